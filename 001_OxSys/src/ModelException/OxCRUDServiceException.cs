@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Ox.Sys.ModelException
+{
+  /// <summary>
+  /// Représente l'exception sur les services CRUD.
+  /// </summary>
+  [Serializable]
+  public class OxCRUDServiceException : OxException
+  {
+    #region Constructors
+
+    /// <summary>
+    /// Constructeur par défaut.
+    /// </summary>
+    public OxCRUDServiceException()
+      : base()
+    {
+    }
+
+    /// <summary>
+    /// Constructeur avec un message.
+    /// </summary>
+    /// <param name="message">
+    /// Message techinique.
+    /// </param>
+    public OxCRUDServiceException( string message )
+      : base( message )
+    {
+    }
+
+    /// <summary>
+    /// Constructeur avec un message et une exception interne.
+    /// </summary>
+    /// <param name="message">
+    /// Message techinique.
+    /// </param>
+    /// <param name="inner">
+    /// L'exception interne.
+    /// </param>
+    public OxCRUDServiceException( string message, Exception inner )
+      : base( message, inner )
+    {
+    }
+    #endregion
+
+    #region ISerializable Members
+
+    /// <summary>
+    /// Initialise une nouvelle instance avec une instance dé-sérialisée.
+    /// </summary>
+    /// <param name="info">
+    /// Information pour sérialiser l'instance.
+    /// </param>
+    /// <param name="context">
+    /// Contexte pour la sérialisation.
+    /// </param>
+    protected OxCRUDServiceException( SerializationInfo info, StreamingContext context )
+      : base( info, context ) { }
+    #endregion
+
+  }
+}

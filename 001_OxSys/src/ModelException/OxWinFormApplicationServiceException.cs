@@ -1,0 +1,63 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Ox.Sys.ModelException
+{
+  /// <summary>
+  /// Représente le service WinFormApplicationService manquant.
+  /// </summary>
+  [Serializable]
+  public class OxWinFormApplicationServiceException : OxException
+  {
+    #region Constructors
+
+    /// <summary>
+    /// Constructeur par défaut.
+    /// </summary>
+    public OxWinFormApplicationServiceException()
+      : base()
+    {
+    }
+
+    /// <summary>
+    /// Constructeur avec un message.
+    /// </summary>
+    /// <param name="message">
+    /// Message techinique.
+    /// </param>
+    public OxWinFormApplicationServiceException( string message )
+      : base( message )
+    {
+    }
+
+    /// <summary>
+    /// Constructeur avec un message et une exception interne.
+    /// </summary>
+    /// <param name="message">
+    /// Message techinique.
+    /// </param>
+    /// <param name="inner">
+    /// L'exception interne.
+    /// </param>
+    public OxWinFormApplicationServiceException( string message, Exception inner )
+      : base( message, inner )
+    {
+    }
+    #endregion
+
+    #region ISerializable Members
+
+    /// <summary>
+    /// Initialise une nouvelle instance avec une instance dé-sérialisée.
+    /// </summary>
+    /// <param name="info">
+    /// Information pour sérialiser l'instance.
+    /// </param>
+    /// <param name="context">
+    /// Contexte pour la sérialisation.
+    /// </param>
+    protected OxWinFormApplicationServiceException( SerializationInfo info, StreamingContext context )
+      : base( info, context ) { }
+    #endregion
+  }
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Security.Permissions;
+using IxdeNia.Sys.ITCReflection;
+using Ox.Sys.ModelException;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Contracts.ContractTypeAttributes;
+using System.Runtime.Serialization;
+
+namespace Ox.Sys.OxComponentModel
+{
+    /// <summary>
+    /// InvalideTypeMessageException
+    /// </summary>
+    [Serializable]
+    public class InvalideTypeMessageException : RegisterMessagesException
+    {
+        public InvalideTypeMessageException()
+        {
+        }
+
+        public InvalideTypeMessageException(string message)
+            : base(message)
+        {
+        }
+
+        public InvalideTypeMessageException(string message, Exception inner)
+            : base(message, inner)
+        {
+        }
+        protected InvalideTypeMessageException(
+            SerializationInfo info,
+            StreamingContext context) : base(info, context)
+        {
+        }
+    }
+}

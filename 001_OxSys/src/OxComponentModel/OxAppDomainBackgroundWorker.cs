@@ -1,0 +1,6 @@
+using System.Security.Authentication;
+using System.Security.Permissions;
+
+namespace Ox.Sys.OxComponentModel
+{
+}

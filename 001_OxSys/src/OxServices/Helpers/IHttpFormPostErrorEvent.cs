@@ -1,0 +1,7 @@
+namespace Ox.Sys.OxServices.Helpers
+{
+    public interface IHttpFormPostErrorEvent
+    {
+        event HttpFormPostErrorHandler SendError;
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.Serialization;
+using Ox.Sys.ModelException;
+
+namespace Ox.Sys.OxServices.OxIO
+{
+    /// <summary>
+    /// Exception levé par les instances de <see cref="ImageStreamObject"/>
+    /// </summary>
+    /// <seealso cref="ImageStreamObject"/>
+    [Serializable]
+    public class ImageStreamObjectException : OxTechnicalException
+    {
+        #region constructors
+        /// <summary>
+        /// Initializes a new instance of the class.
+        /// </summary>
+        public ImageStreamObjectException()
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the class.
+        /// </summary>
+        /// <param name="message">Message describing the error.</param>
+        public ImageStreamObjectException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the class
+        /// with serialized data.
+        /// </summary>
+        /// <param name="info">The System.Runtime.Serialization.SerializationInfo that holds the serialized object data about the exception being thrown.</param>
+        /// <param name="context">The System.Runtime.Serialization.StreamingContext that contains contextual information about the source or destination.</param>
+        protected ImageStreamObjectException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the class.
+        /// </summary>
+        /// <param name="message">Message describing the error.</param>
+        /// <param name="inner">The exception that is the cause of the current exception. If the innerException parameter is not
+        ///    a null reference, the current exception is raised in a catch block that
+        ///    handles the inner exception.</param>
+        public ImageStreamObjectException(string message, Exception inner)
+            : base(message, inner)
+        {
+        } 
+        #endregion
+    }
+}

@@ -1,0 +1,30 @@
+using Ox.CRUDServices.Contracts;
+using IxdeNia.Sys.ITCData.Data.DataClasses;
+using IxdeNia.Sys.ITCData.Data.Translator;
+using IxdeNia.Sys.ITCData.Data.Translator.Interfaces;
+using Ox.Sys.StoredProcedures;
+
+namespace Ox.CommonCRUDServices.Contracts
+{
+    /// <summary>
+    /// Stored procedure: DeleteUpSellItem
+    /// Procédure de suppression d'un UpSell Item.
+    /// </summary>
+    public interface IDeleteUpSellItemStoredProcedure
+    {
+    	/// <summary>
+    	/// Account identifier.
+    	/// </summary>
+    	int AccountId { get; set; }
+
+    	/// <summary>
+    	/// Origin product identifier.
+    	/// </summary>
+    	int ProductId { get; set; }
+
+    	/// <summary>
+    	/// Destination product identifier.
+    	/// </summary>
+    	int RelatedProductId { get; set; }
+    }
+}

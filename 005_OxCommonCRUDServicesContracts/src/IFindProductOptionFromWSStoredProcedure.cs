@@ -1,0 +1,34 @@
+using System;
+using Ox.CRUDServices.Contracts;
+using IxdeNia.Sys.ITCData.Data.DataClasses;
+using IxdeNia.Sys.ITCData.Data.Translator;
+using IxdeNia.Sys.ITCData.Data.Translator.Interfaces;
+using Ox.Sys.StoredProcedures;
+
+namespace Ox.CommonCRUDServices.Contracts
+{
+    /// <summary>
+    /// Stored procedure: FindProductOptionFromWS
+    /// Procédure au service Web permettant de récupérer l'identifiant d'un produit lié à un produit options en fonction des valeurs d'option.
+    /// </summary>
+    public interface IFindProductOptionFromWSStoredProcedure
+    {
+    	/// <summary>
+    	/// ParentProductDesignation.
+    	/// </summary>
+    	int ParentID { get; set; }
+
+    	/// <summary>
+    	/// ReturnValue.
+    	/// </summary>
+    	int ReturnValue { get; set; }
+
+    	#region Output
+    	/// <summary>
+    	/// LinkedProductID.
+    	/// Type: int.
+    	/// </summary>
+    	int LinkedProductID { get; set; }
+		#endregion
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Ox.Sys;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.OxPlugIn;
+
+namespace DordeVel.OxPlugIn
+{
+    [Serializable]
+    internal sealed class OxToolStripItemNode: OxPluginIdItemNode<IComponent, ToolStripMenuItem>
+    {
+        public OxToolStripItemNode(IComponent parent, IOxCommandIdNode node)
+            : base(parent, node)
+        {
+        }
+
+        /// <summary>
+        /// Only action nodes get a click handler and carry their action key in Tag; others serve
+        /// only as submenus.
+        /// </summary>
+        protected override void DoSetNode(IOxCommandIdNode Node)
+        {
+            if (this.Node is IOxPlugInActionNode)
+            {
+                this.ContainerNode.Click += new EventHandler(ItemOnClick);
+                this.ContainerNode.Tag = (this.Node as IOxPlugInActionNode).ActionInfo.Key;
+            }
+            this.ContainerNode.Text = ((_IOxAddOnInformation)Node.Info).Text;
+            this.ContainerNode.ToolTipText = ((_IOxAddOnInformation)Node.Info).ToolTip;
+            ContainerNode.Visible = true;
+            if (this.Parent is MenuStrip)
+            {
+                (this.Parent as MenuStrip).Items.Add(this.ContainerNode);
+            }
+            if (this.Parent is ToolStripMenuItem)
+            {
+                (this.Parent as ToolStripMenuItem).DropDown.Items.Add(this.ContainerNode);
+            }
+
+        }
+
+        /// <summary>
+        /// Shows the wait cursor while the action runs and always restores the previous cursor; an
+        /// exception from the action is caught and does not leave this handler.
+        /// </summary>
+        private void ItemOnClick(object sender, EventArgs e)
+        {
+            Cursor oldCursor = Cursor.Current;
+            try
+            {
+                Cursor.Current = Cursors.WaitCursor;
+                (this.Node as IOxPlugInActionNode).Processing();
+            }
+            catch (Exception ex)
+            {
+                string msg = ex.Message;
+            }
+            finally
+            {
+                Cursor.Current = oldCursor;
+            }
+        }
+    }
+
+}

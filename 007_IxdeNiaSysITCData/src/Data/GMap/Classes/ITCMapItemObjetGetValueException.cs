@@ -1,0 +1,46 @@
+#region Using Directives
+
+using System;
+using System.Runtime.Serialization;
+
+#endregion Using Directives
+
+namespace IxdeNia.Sys.ITCData.Data.GMap.Classes
+{
+    /// <u>Classe exception</u>
+    /// <summary>
+    /// Classe d'exception pour  be pour les classe IxdeNia.Sys.ITCData.Data.Classes.ITCClasse* 
+    /// </summary>
+    /// <DateModif>Lundi 03 décembre 2007</DateModif>
+    [Serializable]
+    public class ITCMapItemObjetGetValueException : ITCMapItemObjeException
+    {
+        #region Construteurs
+        /// <summary>
+        /// Raised when reading a mapped member's value fails.
+        /// </summary>
+        public ITCMapItemObjetGetValueException() 
+        {
+        }
+
+      public  ITCMapItemObjetGetValueException(string message) 
+            : base(message)
+        {
+        }
+
+        public ITCMapItemObjetGetValueException(string message, Exception inner) 
+            : base(message, inner)
+        {
+        }
+
+        /// <summary>
+        /// Serialization constructor, required for the exception to cross serialization boundaries.
+        /// </summary>
+        protected ITCMapItemObjetGetValueException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        } 
+        #endregion
+
+    }
+}

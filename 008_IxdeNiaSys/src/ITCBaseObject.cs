@@ -1,0 +1,13 @@
+using System;
+using System.Xml.Serialization;
+using System.Security.Permissions;
+
+namespace IxdeNia.Sys
+{
+    [Serializable]
+    [SoapType(IncludeInSchema = false)]
+    [XmlType(IncludeInSchema = false)]
+    public class ITCBaseObject : Interfaces.IITCBaseObject
+    {
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+
+namespace IxdeNia.Sys.RegisterClasse
+{
+    /// <summary>
+    /// No registry the class infos
+    /// </summary>
+    [Serializable]
+    public class NoRegistryInfosClassException : ClassInfosException
+    {
+        /// <summary>
+        /// Initialise une nouvelle instance de la classe <see cref='NoRegistryInfosClassException'/> 
+        /// qui lance l'exception '<see cref='NoRegistryInfosClassException'/>.
+        /// </summary>
+        public NoRegistryInfosClassException()
+            : base()
+        {
+        }
+
+        /// <summary>
+        /// Initialise une nouvelle instance de la classe <see cref='NoRegistryInfosClassException'/> 
+        /// avec le message d'erreur spécifié.
+        /// </summary>
+        /// <param name="message">Le message d'erreur en clair qui explique la raison de l'exception.</param>
+        public NoRegistryInfosClassException(string message)
+            : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Initialise une nouvelle instance de la classe <see cref='NoRegistryInfosClassException'/> 
+        /// avec le message d'erreur spécifié.
+        /// </summary>
+        /// <param name="message">Le message d'erreur en clair qui explique la raison de l'exception.</param>
+        public NoRegistryInfosClassException(string message, Exception inner)
+            : base(message, inner)
+        {
+        }
+
+        /// <summary>
+        /// Initialise une nouvelle instance de la classe <see cref='NoRegistryInfosClassException'/> 
+        /// avec les informations de sérialisation des données de l'exception contextuelle spécifiée.
+        /// </summary>
+        /// <param name="info">L'objet System.Runtime.Serialization.SerializationInfo qui contient
+        /// les données de sérialisation phisycs des données sur l'exécution.
+        /// </param>
+        /// <param name="context">L'objet System.Runtime.Serialization.StreamingContext qui contient 
+        /// le contexte source du flux pour les données sérialisées associées à l'exception.
+        /// </param>
+        protected NoRegistryInfosClassException(
+        System.Runtime.Serialization.SerializationInfo info,
+        System.Runtime.Serialization.StreamingContext context)
+            : base(info, context)
+        {
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxServices.Contracts;
+using System.Data;
+using IxdeNia.Sys.Utils;
+using IxdeNia.Sys.ITCData.Data.Expression;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
+using IxdeNia.Sys.ITCData.Data.Expression.Builder;
+using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
+
+namespace Ox.ExcelConnector.Helpers
+{
+    /// <summary>
+    /// Exports the current account's users flagged with ExternalId -1 to a CSV, then flags them 1.
+    /// </summary>
+    internal static class ExportUserHelper
+    {
+        #region Private static member
+        private static int _userExported;
+        #endregion
+
+        private static string FormatResult()
+        {
+            // The zero case reuses the "no orders exported" message.
+            return _userExported != 0 ? STRUtils.Format(Resources.SR.UsersExported, _userExported) : Resources.SR.NoOrdersExported;
+        }
+
+        #region Internal Helpers static members
+
+        internal static IList<IResult> Export(string fileName, IOxBackgroundWorker BackgroundWorker)
+        {
+            IList<IResult> results = new List<IResult>();
+
+            _userExported = 0;
+
+            try
+            {
+                var schema = SerializationUtils.LoadObjectXML<Ox.SqlMapping.MappingDefinition>(InnerServicesHelper.SageFacturaPlusSettings.UserSchemaFile);
+
+                var predicateA = new ITCAndJunction();
+                predicateA.Add(new ITCEqualExpressionBuilder("Users", "AccountsId", InnerServicesHelper.Identity.AccountId));
+                // Reused as the update predicate below, so only the same set of users is flagged;
+                // a user flagged -1 between the select and the update would be marked without
+                // being written.
+                predicateA.Add(new ITCEqualExpressionBuilder("Users", "ExternalID", -1));
+
+                using (var sqlc = new ITCSQLCommande(schema.Query, CommandType.Text, ITCTypeRequete.Select))
+                {
+                    sqlc.Predicate = predicateA;
+
+                    using (var dr = Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc))
+                    {
+                        var dt = new System.Data.DataTable();
+                        dt.Load(dr);
+
+                        // The file is saved even when there are no rows.
+                        Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
+
+                        var sqlc2 = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.Update)
+                        {
+                            Predicate = predicateA
+                        };
+                        Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc2);
+
+                        _userExported = dt.Rows.Count;
+
+                        results.Add(Sys.OxServices.Helpers.ResultServiceHelper.NewResultOK(string.Format(Resources.SR.UsersExported, dt.Rows.Count)));
+
+                        dt.Dispose();
+                    }
+                }
+            }
+            catch (Exception exception)
+            {
+                // Only the message is kept; on failure after the save, the CSV may exist while the
+                // users stay flagged -1.
+                results.Add(Sys.OxServices.Helpers.ResultServiceHelper.NewError(exception.Message));
+            }
+
+            return results;
+        }
+        #endregion
+    }
+}

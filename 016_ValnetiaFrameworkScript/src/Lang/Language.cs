@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml.Serialization;
+
+namespace Valnetia.Framework.Script.Lang
+{
+    [Serializable]
+    public class Language
+    {
+        [XmlAttribute]
+        public string ISOCode { get; set; }
+
+        public string InternalName { get; set; }
+
+        private List<Label> _labels;
+
+        /// <summary>
+        /// The lookup dictionary is filled only on the first assignment; later lists replace Labels
+        /// but not the dictionary. A duplicate or null Index throws while filling, and so does a
+        /// null list.
+        /// </summary>
+        public List<Label> Labels
+        {
+            get
+            {
+                return _labels;
+            }
+            set
+            {
+                if (_labels == null)
+                {
+                    foreach (Label l in value)
+                    {
+                        this._text.Add(l.Index, l.Value);
+                    }
+                }
+                _labels = value;
+            }
+        }
+
+        private Dictionary<String, String> _text = new Dictionary<String, String>();
+
+        /// <summary>
+        /// Throws KeyNotFoundException for an unknown index; check with Contains first.
+        /// </summary>
+        public String this[String index]
+        {
+            get
+            {
+                return _text[index];
+            }
+        }
+
+        public bool Contains(String index)
+        {
+            return _text.ContainsKey(index);
+        }
+
+        public string Description { get; set; }
+    }
+
+    public class Label
+    {
+        [XmlAttribute]
+        public string Index { get; set; }
+
+        [XmlText]
+        public string Value { get; set; }
+    }
+}

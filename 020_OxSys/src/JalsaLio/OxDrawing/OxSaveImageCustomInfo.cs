@@ -1,0 +1,45 @@
+#region Intellisense that deactivate warning message
+
+#pragma warning disable 1570 //XML comment has badly formed XML
+
+#endregion
+
+#region Using Directives
+
+using System;
+
+using Ox.Sys.JalsaLio.Ressources;
+
+#endregion
+
+namespace Ox.Sys.JalsaLio.OxDrawing
+{
+    /// <summary>
+    /// Registry entry for OxSaveImageCustom; id and caption are taken from that class so the two
+    /// stay in step.
+    /// </summary>
+    internal sealed class OxSaveImageCustomInfo : OxSaveModeImageInfo
+    {
+        #region IOxDrawingClassInfo Member
+
+        public override Guid DrawingClassId
+        {
+            get { return OxSaveImageCustom.SaveModeGuid; }
+        }
+
+        public override string Caption
+        {
+            get { return SR.OxSaveImageCustom_Caption; }
+        }
+
+        /// <summary>
+        /// Returns a new instance each time, so callers never share one.
+        /// </summary>
+        public override OxSaveModeImage NewDrawingClass()
+        {
+            return new OxSaveImageCustom();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,45 @@
+#region Intellisense that deactivate warning message
+
+#pragma warning disable 1570 //XML comment has badly formed XML
+
+#endregion
+
+#region Using Directives
+
+using System;
+
+using Ox.Sys.JalsaLio.Ressources;
+
+#endregion
+
+namespace Ox.Sys.JalsaLio.OxDrawing
+{
+    /// <summary>
+    /// Registry entry that describes and creates OxSaveImageToGif; its id must match that class's
+    /// SaveModeGuid.
+    /// </summary>
+    internal sealed class OxSaveImageToGifInfo : OxSaveModeImageInfo
+    {
+        #region IOxDrawingClassInfo Member
+
+        public override Guid DrawingClassId
+        {
+            get { return OxSaveImageToGif.SaveModeGuid; }
+        }
+
+        public override string Caption
+        {
+            get { return SR.OxSaveImageToGif_Caption; }
+        }
+
+        /// <summary>
+        /// Every call returns a new instance, since this mode has no settings to share.
+        /// </summary>
+        public override OxSaveModeImage NewDrawingClass()
+        {
+            return new OxSaveImageToGif();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,9 @@
+namespace Ox.Sys.OxServices.Data
+{
+    class IConfigEntity
+    {
+        public IConfigEntity()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using Ox.Sys.OxSecurity;
+
+namespace Ox.Sys.OxServices.Entity.Testing
+{
+    public interface IFactoryWSIdentity
+    {
+        /// <summary>
+        /// Authenticates token and returns the status.
+        /// </summary>
+        IAuthenticationStatus NewIWSIdentity(String token);
+    }
+
+}

@@ -1,0 +1,12 @@
+using IxdeNia.Constants;
+using IxdeNia.Sys.ClassAttributes;
+using Ox.Sys.ModelException;
+
+namespace Ox.Sys.OxServices.OxDrawing {
+    /// <summary>
+    /// Common base for the registration entries, each of which creates a transformation mode.
+    /// </summary>
+    public abstract class OxTransformationModeInfo : OxDrawingClassInfo<OxTransformationMode> {
+
+    }
+}

@@ -1,0 +1,17 @@
+using Ox.Sys.OxSecurity;
+using Ox.Sys.PelraVos.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    public interface IAdvancedTaxRateListEntity : IEntity
+    {
+        #region Properties
+
+        /// <summary>
+        /// Read-only array; the setter is left to implementations.
+        /// </summary>
+        IAdvancedTaxRateEntity[] TaxRateList { get; }
+
+        #endregion 
+    }
+}

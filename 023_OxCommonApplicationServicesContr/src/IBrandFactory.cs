@@ -1,0 +1,17 @@
+using Ox.Sys.OxSecurity;
+using Ox.Sys.PelraVos.Contracts;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    public interface IBrandFactory : IOxEntityFactory
+    {
+        #region Methods
+
+        /// <summary>
+        /// Returns a new brand entity for the caller to fill.
+        /// </summary>
+        IBrandEntity NewBrandEntity();
+        
+        #endregion 
+    }
+}

@@ -1,0 +1,22 @@
+using System.Xml.Serialization;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.PelraVos.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    /// <summary>
+    /// V2 bundled item. It shares the "BundledItem" XML root with V1.
+    /// </summary>
+    [XmlRootAttribute("BundledItem")]
+    public interface IBundledItemV2Entity : IBundledItemBaseEntity
+    {
+        #region Properties
+
+        /// <summary>
+        /// Double, which allows fractional quantities.
+        /// </summary>
+        double Quantity { get; set; }
+
+        #endregion
+    }
+}

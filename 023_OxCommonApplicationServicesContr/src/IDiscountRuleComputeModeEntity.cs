@@ -1,0 +1,16 @@
+using Ox.Sys.OxServices.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    /// <summary>
+    ///The interface of DiscountRuleComputeModeEntity
+    /// </summary>
+    public partial interface IDiscountRuleComputeModeEntity : IEntity
+    {
+        /// <summary>
+        ///compute mode
+        /// </summary>
+        byte ComputeMode { get; set; }
+
+    }
+}

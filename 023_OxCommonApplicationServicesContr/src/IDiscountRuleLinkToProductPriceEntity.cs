@@ -1,0 +1,16 @@
+using Ox.Sys.OxServices.Entity;
+using Ox.InternalConstants.Enum;
+using System.Xml.Serialization;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    [XmlRoot("DiscountRuleLinkToProductPrice")]
+    public partial interface IDiscountRuleLinkToProductPriceEntity : IProductPriceIndexEntity
+    {
+        /// <summary>
+        /// Return or set the DiscountRuleEntity
+        /// </summary>
+        IDiscountRuleEntity DiscountRuleEntity { get; set; }
+
+    }
+}

@@ -1,0 +1,15 @@
+using Ox.Sys.OxServices.Entity;
+using Ox.Sys.OxSecurity;
+using System.Xml.Serialization;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    public partial interface ILinkedProductEntity : ILinkedProductBaseEntity
+    {
+        /// <summary>
+        /// Whole-number quantity; the V2 variant allows fractions.
+        /// </summary>
+        int Quantity { get; set; }
+
+    }
+}

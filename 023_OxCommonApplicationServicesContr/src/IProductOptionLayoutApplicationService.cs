@@ -1,0 +1,26 @@
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Contracts.Rules;
+using Ox.InternalContracts.Resources.WSInformations;
+using Ox.Sys.OxServices.Entity.Services;
+using Ox.InternalConstants.Resources;
+using IxdeNia.Sys.ITCFactoryServices.Interfaces;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+	/// <summary>
+	/// The service and both endpoints share the name "ProductOptionLayoutService".
+	/// </summary>
+	[OxWSInfos((uint)OxApplicationID.ProductOptionLayoutService, Name = "ProductOptionLayoutService")]
+	[WSSOAPURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductOptionLayoutService")]
+	[WSRESTURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductOptionLayoutService")]
+	public interface IProductOptionLayoutApplicationService : IApplicationService, IOxService, IITCService
+	{
+		/// <summary>
+		/// Needs ManageCatalogProducts and is refused while the service is busy or not ready.
+		/// </summary>
+		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductOptionLayoutService |
+							(uint)OxRestrictionIsReadyApplicationFlags.ProductOptionLayoutService |
+							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductOptionLayoutUpdate")]
+		IDataResult<int> ProductOptionLayoutUpdate(OxSecurity.IWSIdentity identity, IProductOptionLayoutEntity productOptionLayout);
+	}
+}

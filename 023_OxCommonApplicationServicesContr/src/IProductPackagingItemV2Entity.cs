@@ -1,0 +1,11 @@
+using System.Drawing; using Ox.Sys.OxServices.Entity;
+using Ox.Sys.OxServices.Contracts.Rules;
+using IxdeNia.Sys.ITCCollection.ITCGeneric;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    public interface IProductPackagingItemV2Entity : IProductPackagingItemBaseEntity
+    {
+        double Quantity { get; set; }
+    }
+}

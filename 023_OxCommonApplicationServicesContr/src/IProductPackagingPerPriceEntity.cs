@@ -1,0 +1,10 @@
+using Ox.Sys.OxServices.Entity;
+using System.Xml.Serialization;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    public interface IProductPackagingPerPriceEntity : IValnetiaEntity
+    {
+        short PriceIndex { get; set; }
+    }
+}

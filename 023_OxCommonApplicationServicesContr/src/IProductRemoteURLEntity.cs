@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+using Ox.Sys.OxServices.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    [XmlRoot("ProductRemoteURL")]
+
+    public interface IProductRemoteURLEntity : IValnetiaEntity
+    {
+        string Url { get; set; }
+
+    }
+}

@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+using Ox.Sys.OxServices.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    [XmlRoot("ProductWebBlock")]
+
+    public interface IProductWebBlockEntity : IValnetiaEntity
+    {
+        string DescriptionWebBlock { get; set; }
+        string LongDescriptionWebBlock { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using Ox.Sys.OxServices.Contracts;
+using IxdeNia.Sys.Interfaces.CollectionInterface;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices.Contracts.Rules;
+using Ox.Sys.OxServices.Entity.Services;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    [OxWSInfos(27, Name = "ProgressStateServices")]
+    public interface IProgressStateApplicationService : IApplicationService
+    {
+        [OxWSMethodInfos(55010, default(WSMethodsSectionVersion), Name = "ProgressStateGet")]
+        IDataResult<IProgressStateEntity> ProgressStateGet(IWSIdentity identity, IProgressStateIdEntity progressStateIdEntity);
+
+        [OxWSMethodInfos(55020, default(WSMethodsSectionVersion), Name = "ProgressStateGetList")]
+        IDataResult<IProgressStateListEntity> ProgressStateGetList(IWSIdentity identity);
+    }
+}

@@ -1,0 +1,20 @@
+using Ox.Sys.OxServices.Contracts;
+using IxdeNia.Sys.Interfaces.CollectionInterface;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices.Contracts.Rules;
+using Ox.Sys.OxServices.Entity.Services;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    [OxWSInfos(27, Name = "ProgressStateLogServices"),
+  WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProgressStateLogServices"),
+  WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProgressStateLogServices")]
+    public interface IProgressStateLogApplicationService : IApplicationService
+    {
+        [OxWSMethodInfos(62310, default(WSMethodsSectionVersion), Name = "GetOrderProgressStateLogs")]
+        IDataResult<IOrderProgressStateLogsEntity> GetOrderProgressStateLogs(IWSIdentity identity, IOrderIdEntity orderIdEntity);
+
+        [OxWSMethodInfos(62320, default(WSMethodsSectionVersion), Name = "GetUpdatedOrderList")]
+        IDataResult<IProgressStatePeriodEntity> GetUpdatedOrderList(IWSIdentity identity, IProgressStatePeriodEntity progressStatePeriodEntity);
+    }
+}

@@ -1,0 +1,10 @@
+using Ox.Sys.OxServices.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    public interface IQuantityEntity : IEntity
+    {
+        bool? Append { get; set; }
+        int? Value { get; set; }
+    }
+}

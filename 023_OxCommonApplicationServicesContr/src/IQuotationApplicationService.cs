@@ -1,0 +1,38 @@
+using Ox.Sys.OxServices.Contracts;
+using IxdeNia.Sys.Interfaces.CollectionInterface;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices.Contracts.Rules;
+using Ox.Sys.OxServices.Entity.Services;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+    [OxWSInfos(27, Name = "QuotationServices"),
+    WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "QuotationServices"),
+    WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "QuotationServices")]
+    public interface IQuotationApplicationService : IApplicationService
+    {
+
+
+        [OxWSMethodInfos(61050, default(WSMethodsSectionVersion), Name = "QuotationCount")]
+        IDataResult<int> QuotationCount(IWSIdentity identity, IQuotationListEntity quotationListEntity);
+
+        [OxWSMethodInfos(61002, WSMethodsSectionVersion.ParameterModifiedSinceOxEu, Name = "QuotationDelete")]
+        IDataResult<int> QuotationDelete(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
+
+        [OxWSMethodInfos(61010, default(WSMethodsSectionVersion), Name = "QuotationGet")]
+        IDataResult<IQuotationEntity> QuotationGet(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
+
+        [OxWSMethodInfos(61020, default(WSMethodsSectionVersion), Name = "QuotationGetDetails")]
+        IDataResult<IQuotationEntity> QuotationGetDetails(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
+
+        [OxWSMethodInfos(61040, default(WSMethodsSectionVersion), Name = "QuotationGetList")]
+        IDataResult<IQuotationListEntity> QuotationGetList(IWSIdentity identity, IQuotationListEntity quotationListHeaderEntity);
+
+
+        [OxWSMethodInfos(61030, default(WSMethodsSectionVersion), Name = "QuotationGetMoreDetails")]
+        IDataResult<IQuotationEntity> QuotationGetMoreDetails(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
+
+        [OxWSMethodInfos(61060, default(WSMethodsSectionVersion), Name = "QuotationGetSummaryList")]
+        IDataResult<IQuotationSummaryListEntity> QuotationGetSummaryList(IWSIdentity identity, IQuotationSummaryListEntity QuotationListSummaryEntity);
+    }
+}

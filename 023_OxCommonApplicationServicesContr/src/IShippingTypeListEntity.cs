@@ -1,0 +1,13 @@
+using Ox.Sys.OxServices.Constant;
+using Ox.Sys.OxServices.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+	/// <summary>
+	/// Read-only wrapper around a list of shipping types.
+	/// </summary>
+	public interface IShippingTypeListEntity : IEntity
+	{
+		IShippingTypeEntity[] ShippingTypeList { get; }
+	}
+}

@@ -1,0 +1,12 @@
+using Ox.Sys.OxServices.Entity;
+
+namespace Ox.CommonApplicationServices.Contracts
+{
+	/// <summary>
+	/// Named tax class, used by shipping types and tax rules.
+	/// </summary>
+	public interface ITaxClassEntity : IValnetiaEntity
+	{
+		string Name { get; set; }
+	}
+}

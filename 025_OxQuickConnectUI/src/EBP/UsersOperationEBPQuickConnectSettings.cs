@@ -1,0 +1,33 @@
+using Ox.JsonSerializer;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.OxPlugIn;
+using System;
+
+namespace Ox.QuickConnect.UI.EBP
+{
+    public class UsersOperationEBPQuickConnectSettings
+    {
+        public bool ImportProspect
+        {
+            get;
+            set;
+        }
+
+        /// <summary>
+        /// Replaces the stored Users settings with opSettings and this object as JSON; returns true
+        /// unless the host reports an error.
+        /// </summary>
+        internal bool SaveSettings(string connectorName, SharedOperationsSettings opSettings)
+        {
+            SharedSettings shareSettings = new SharedSettings
+            {
+                Type = SettingType.Users,
+                SharedOperationsSettings = opSettings,
+                GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize<UsersOperationEBPQuickConnectSettings>(this)
+            };
+
+            IxoPluginResult res = PluginServicesHost.Instance.SaveSimpleSettings(connectorName, shareSettings);
+            return (!res.IsError);
+        }
+    }
+}

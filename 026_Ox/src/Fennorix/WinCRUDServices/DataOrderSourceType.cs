@@ -1,0 +1,94 @@
+using System.ServiceModel;
+using Fennorix.Sys.OxServices.Data;
+using Fennorix.Sys.OxManager;
+using IxdeNia.Sys.ITCData.Utils.Classes;
+using Fennorix.Sys.OxServices.Utils.Classes;
+using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
+using IxdeNia.Sys.ITCData.Data.CIL;
+using IxdeNia.Sys.ITCData.Data.Query.Classes;
+using Fennorix.WinCRUDServices.Triggers;
+using Fennorix.CRUDServices;
+using IxdeNia.Sys.ITCData.Data.Query.Enums;
+using Fennorix.CRUDServices.Contracts;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
+
+
+namespace Fennorix.WinCRUDServices
+{
+	/// <summary>
+	/// Implementation of DataOrderSourceType
+	/// </summary> 
+	[MapInfosORAttribute("OrderSourceType", Isolation=TransactionIsolation.ReadUncommitted)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	public class DataOrderSourceType : BaseInfosData, Fennorix.CommonCRUDServices.Contracts.IDataOrderSourceType
+	{
+		#region Datamembers
+		/// <summary>
+		/// The column name in FieldMapping and the contract member name must stay equal to the
+		/// table column; the contract match ignores case, so renaming only the field does not
+		/// change the mapping.
+		/// </summary>
+		[ FieldMapping("Name")]
+		[ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.NamesAndTypes, IgnoreCase = true)]
+		private string name;
+		
+		[ FieldMapping("ExternalID")]
+		[ContratDataMemberCIL("ExternalID", Filter = FiltreContratDataMemberType.NamesAndTypes, IgnoreCase = true)]
+		private string externalID;
+		
+		/// <summary>
+		/// Unlike the country, language and title mappings, order sources also keep the name used
+		/// by the outside system next to its code.
+		/// </summary>
+		[ FieldMapping("ExternalName")]
+		[ContratDataMemberCIL("ExternalName", Filter = FiltreContratDataMemberType.NamesAndTypes, IgnoreCase = true)]
+		private string externalName;
+		#endregion
+
+
+		#region Proprieties
+		/// <summary>
+		/// Plain pass-through with no check; null or empty values reach the trigger handlers
+		/// unchanged on insert or update.
+		/// </summary>
+		public string ExternalName
+		{
+			get { return externalName; }
+			set { externalName = value; }
+		}
+
+
+		public string ExternalID
+		{
+			get { return externalID; }
+			set { externalID = value; }
+		}
+
+
+		public string Name
+		{
+			get { return name; }
+			set { name = value; }
+		}
+		#endregion
+		#region Constructor
+		/// <summary>
+		/// Public, unlike the other shop mappings, so code outside this assembly can build an order
+		/// source with an identity.
+		/// </summary>
+		public DataOrderSourceType(Fennorix.Sys.OxSecurity.IWSIdentity identity)
+			 : base(identity)
+ 		{
+		}
+
+		// For Serialized only
+		internal DataOrderSourceType()
+		{}
+		#endregion
+	}
+}

@@ -1,0 +1,94 @@
+using System;
+using System.ServiceModel;
+using Fennorix.Sys.OxServices.Data;
+using Fennorix.Sys.OxManager;
+using IxdeNia.Sys.ITCData.Utils.Classes;
+using Fennorix.Sys.OxServices.Utils.Classes;
+using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
+using IxdeNia.Sys.ITCData.Data.CIL;
+using IxdeNia.Sys.ITCData.Data.Query.Classes;
+using Fennorix.WinCRUDServices.Triggers;
+using Fennorix.CRUDServices;
+using IxdeNia.Sys.ITCData.Data.Query.Enums;
+using Fennorix.CRUDServices.Contracts;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
+
+
+namespace Fennorix.WinCRUDServices
+{
+	/// <summary>
+	/// Implementation of DataSyncTablesAnnexe
+	/// </summary> 
+	[MapInfosORAttribute("SyncTablesAnnexe", Isolation=TransactionIsolation.Unspecified)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
+	[OrderByMapping("ID", Fields="ID", OrderByType=TypeOrderBy.Croissant)]
+	[DefautOrderByMapping("ID")]
+	public class DataSyncTablesAnnexe : BaseInfosData, IDataSyncTablesAnnexe
+	{
+		#region Datamembers
+		/// <summary>
+		/// Name of the extra table the synchronisation job copies, kept as text and not checked
+		/// against existing tables here.
+		/// </summary>
+		[ FieldMapping("TableName")]
+		[ContratDataMemberCIL("TableName", Filter = FiltreContratDataMemberType.NamesAndTypes, IgnoreCase = true)]
+		private string tableName;
+		
+		/// <summary>
+		/// Maps the DataToSynchronize column; its content is stored as given, with no parsing or
+		/// validation in this class.
+		/// </summary>
+		[ FieldMapping("DataToSynchronize")]
+		[ContratDataMemberCIL("DataToSynchronize", Filter = FiltreContratDataMemberType.NamesAndTypes, IgnoreCase = true)]
+		private string dataToSynchronize;
+		#endregion
+
+
+		#region Proprieties
+		/// <summary>
+		/// Plain pass-through with no check; null or empty values reach the trigger handlers
+		/// unchanged on insert or update.
+		/// </summary>
+		public string DataToSynchronize
+		{
+			get { return dataToSynchronize; }
+			set { dataToSynchronize = value; }
+		}
+
+
+		public string TableName
+		{
+			get { return tableName; }
+			set { tableName = value; }
+		}
+		#endregion
+		#region Constructor
+		/// <summary>
+		/// Both stamps take the local time at construction, so a new record starts with Created and
+		/// Modified set, and Modified is the same as Created until a trigger or caller changes it.
+		/// The two calls to DateTime.Now can differ by a few ticks.
+		/// </summary>
+		internal DataSyncTablesAnnexe(Fennorix.Sys.OxSecurity.IWSIdentity identity)
+			 : base(identity)
+ 		{
+			Created = DateTime.Now;
+			Modified = DateTime.Now;
+		}
+
+		// For Serialized only
+		public DataSyncTablesAnnexe()
+		{
+				// Also stamped here so an object built by deserialization has times set before any
+				// stored values are applied; this constructor is public, unlike the other one.
+				Created = DateTime.Now;
+				Modified = DateTime.Now;
+		}
+		#endregion
+	}
+}

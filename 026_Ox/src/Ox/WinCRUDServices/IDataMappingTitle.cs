@@ -1,0 +1,13 @@
+using Ox.CRUDServices.Contracts;
+
+namespace Ox.WinCRUDServices
+{
+	/// <summary>
+	/// Maps a customer title to an id in the external system.
+	/// </summary>
+	public interface IDataMappingTitle : Ox.CRUDServices.Contracts.IInfosData, Ox.CRUDServices.Contracts.IValnetiaData, Ox.Sys.OxServices.Data.IData, System.IDisposable, Ox.CRUDServices.Contracts.IAgregatIdentity
+	{
+		string ExternalID { get; set; }
+		string Name { get; set; }
+	}
+}

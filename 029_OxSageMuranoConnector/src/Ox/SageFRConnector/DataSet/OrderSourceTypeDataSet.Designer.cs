@@ -1,0 +1,6 @@
+namespace Ox.SageFRConnector.DataSet {
+    public class OrderSourceTypeDataSet {
+        public OrderSourceTypeDataSet() {
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using Fennorix.CommonApplicationServices;
+using Fennorix.CommonApplicationServices.Contracts;
+using Fennorix.Sys.OxSecurity;
+using Fennorix.Sys.OxServices;
+using Fennorix.Sys.OxServices.Contracts;
+using Fennorix.Sys.OxServices.Entity;
+using Fennorix.ProxyApplicationServices.Catalog.ShippingType;
+using Fennorix.ProxyApplicationServices.Configuration;
+using Fennorix.Sys.OxServices.Data;
+
+namespace Fennorix.ProxyApplicationServices.Services
+{
+    /// <summary>
+    /// Registered as the implementation of IShippingTypeApplicationService, the same way the tax
+    /// proxy is registered.
+    /// </summary>
+    [OxRegistryApplicationService(typeof(IShippingTypeApplicationService))]
+    internal sealed class ProxyShippingTypeApplicationService : BaseProxyApplicationService, IShippingTypeApplicationService
+    {
+        /// <summary>
+        /// Get a shippingType
+        /// </summary>
+        /// <param name="identity">Sender identity</param>
+        /// <param name="shippingTypeIdEntity">Entity containing id to get</param>
+        /// <returns>Result shipping type entity</returns>
+        public IDataResult<IShippingTypeEntity> ShippingTypeGet(IWSIdentity identity, IShippingTypeIdEntity shippingTypeIdEntity)
+        {
+            // The method name string must match the remote method. The concrete result is copied
+            // and cast so that callers receive the interface entity type.
+            return DataResultService<ShippingTypeEntity>.CopyAndCast<ShippingTypeEntity, IShippingTypeEntity>((IDataResult<ShippingTypeEntity>)InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeEntity>, IShippingTypeIdEntity>(this, "ShippingTypeGet", identity, shippingTypeIdEntity));
+        }
+
+        /// <summary>
+        /// Get all shippingTypes
+        /// </summary>
+        /// <param name="identity">Sender identity</param>
+        /// <returns>Result shipping types union type entity</returns>
+        public IDataResult<IShippingTypeListEntity> ShippingTypeGetList(IWSIdentity identity)
+        {
+            // The payload is null because listing needs only the identity. The second generic
+            // argument just types that null.
+            return DataResultService<ShippingTypeListEntity>.CopyAndCast<ShippingTypeListEntity, IShippingTypeListEntity>((IDataResult<ShippingTypeListEntity>)InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeListEntity>, IShippingTypeListEntity>(this, "ShippingTypeGetList", identity, null));
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using IxdeNia.Sys.Diagnostics;
+
+namespace IxdeNia.Sys {
+    /// <summary>
+    /// Exception levée par <see cref="IITCParamFormatVStringController.DoFormat()"/> ou par <see cref="IITCParamFormatVStringController.DoFormat(System.IFormatProvider)"/>
+    /// </summary>
+    [Serializable]
+    public class ITCFormatException : ITCException {
+        /// <summary>
+        /// Initialises a new instance of the <see cref="ITCFormatException"/> class.
+        /// </summary>
+        public ITCFormatException()
+            : base() {
+        }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ITCFormatException"/> class with a specified error message.
+        /// </summary>
+        /// <param name="message">The message that describes the error.</param>
+        public ITCFormatException(String message)
+            : base(message) {
+        }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ITCFormatException"/> class with a specified error message and a reference to the inner exception
+        /// that is the cause of this exception.
+        /// <param name="message">The error message that explains the reason for the exception.</param>
+        /// <param name="inner">The exception that is the cause of the current exception. If the innerException parameter is not a nullreference, the current exception is raised in a catch block that handles the inner exception.</param>
+        /// </summary>
+        public ITCFormatException(String message, Exception inner)
+            : base(message, inner) {
+        }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ITCFormatException"/> class with serialized data.
+        /// </summary>
+        /// <param name="data">The object that holds the serialized object data.</param>
+        /// <param name="context">The contextual information about the source or destination.</param>
+        /// <exception cref="System.ArgumentNullException">The <paramref name="data"/> parameter is null.</exception>
+        /// <exception cref="System.Runtime.Serialization.SerializationException">The class name is null or <see cref="P:System.Exception.HResult"/> is zero (0).</exception>
+        protected ITCFormatException(SerializationInfo info, StreamingContext context)
+            : base(info, context) {
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Runtime.Serialization;
+using IxdeNia.Sys.Diagnostics;
+
+namespace IxdeNia.Sys {
+    /// <summary>
+    /// L'exeption est levée pour une tentative d'écriture ou de suppression dans une collection en "Read Only"
+    /// <seealso cref="System.Collections.ObjectModel.ReadOnlyCollection{T}"/>
+    /// </summary>
+    [Serializable]
+    public class ITCReadOnlyCollectionException : ITCException {
+
+        /// <summary>
+        /// Initialises a new instance of the <see cref="ITCReadOnlyCollectionException"/> class.
+        /// </summary>
+        public ITCReadOnlyCollectionException()
+            : base() {
+        }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ITCReadOnlyCollectionException"/> class with a specified error message.
+        /// </summary>
+        /// <param name="message">The message that describes the error.
+        /// </param>
+        public ITCReadOnlyCollectionException(String message)
+            : base(message) {
+        }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ITCReadOnlyCollectionException"/> class with a specified error message and a reference to the inner exception
+        /// that is the cause of this exception.
+        /// </summary>
+        /// <param name="message">The error message that explains the reason for the exception.</param>
+        /// <param name="inner">The exception that is the cause of the current exception. If the innerException parameter is not a nullreference, the current exception is raised in a catch block that handles the inner exception.
+        /// </param>
+        public ITCReadOnlyCollectionException(String message, Exception inner)
+            : base(message, inner) {
+        }
+        /// <summary>
+        /// Initializes a new instance of the <see cref="ITCReadOnlyCollectionException"/> class with serialized data.
+        /// </summary>
+        /// <param name="data">The object that holds the serialized object data.</param>
+        /// <param name="context">The contextual information about the source or destination.</param>
+        /// <exception cref="System.ArgumentNullException">The <paramref name="data"/> parameter is null.</exception>
+        /// <exception cref="System.Runtime.Serialization.SerializationException">The class name is null or <see cref="P:System.Exception.HResult"/> is zero (0).</exception>
+        protected ITCReadOnlyCollectionException(SerializationInfo info, StreamingContext context)
+            : base(info, context) {
+        }
+    }
+}

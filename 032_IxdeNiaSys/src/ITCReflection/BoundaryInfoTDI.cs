@@ -1,0 +1,5 @@
+using System.Runtime;
+
+namespace IxdeNia.Sys.ITCReflection
+{
+}

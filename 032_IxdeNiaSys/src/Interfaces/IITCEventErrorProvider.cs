@@ -1,0 +1,9 @@
+using IxdeNia.Sys;
+
+namespace IxdeNia.Sys.Interfaces
+{
+    public interface IITCEventErrorProvider
+    {
+        event ITCEventErrorsHandler OnError;
+    }
+}

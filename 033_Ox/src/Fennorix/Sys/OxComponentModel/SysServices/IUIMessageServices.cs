@@ -1,0 +1,13 @@
+namespace Fennorix.Sys.OxComponentModel.SysServices
+{
+    /// <summary>
+    /// Interface IUIMessageServices.
+    /// </summary>
+    public interface IUIMessageServices  {
+        /// <summary>
+        /// procedure ProcessMessage.
+        /// </summary>
+        void ProcessMessage();
+    }
+
+}

@@ -1,0 +1,14 @@
+namespace Fennorix.Sys.OxSecurity {
+    /// <summary>
+    /// Interface IOxISVIdentity.
+    /// </summary>
+    public interface IOxISVIdentity {
+        /// <summary>
+        /// Obtient l'identifiant d'une application.
+        /// </summary>
+        /// <value>
+        /// L'identifiant de l'application.
+        /// </value>
+        string APPID { get; }
+    }
+}

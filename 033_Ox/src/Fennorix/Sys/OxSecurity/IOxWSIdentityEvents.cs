@@ -1,0 +1,25 @@
+namespace Fennorix.Sys.OxSecurity
+{
+    using Fennorix.Sys.OxComponentModel;
+    using IxdeNia.Sys.Interfaces;
+
+    /// <summary>
+    /// Interface IOxWSIdentityEvents.
+    /// </summary>
+    public interface IOxWSIdentityEvents : IOxEventHandler, IITCEventHandler {
+        /// <summary>
+        /// Événement Identity changed.
+        /// </summary>
+        event OxIdentityChangedHandler IdentityChanged;
+
+        /// <summary>
+        /// Événement Identity changed.
+        /// </summary>
+        event OxIdentityChangedHandler AsyncIdentityChanged;
+
+        /// <summary>
+        /// Événement Identity changed.
+        /// </summary>
+        event OxIdentityChangedHandler BeforeIdentityChanged;
+    }
+}

@@ -1,0 +1,13 @@
+namespace Fennorix.Sys.OxSecurity
+{
+    /// <summary>
+    /// Interface IWSDataContextExtended.
+    /// </summary>
+    public interface IWSDataContextExtended
+        : IWSDataContext {
+        /// <summary>
+        /// Obtient <see cref="IWSIdentityContextCache"/>
+        /// </summary>
+        IWSIdentityContextCache WSIdentityContextCache { get; }
+    }
+}

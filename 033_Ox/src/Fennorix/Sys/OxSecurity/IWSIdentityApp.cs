@@ -1,0 +1,15 @@
+namespace Fennorix.Sys.OxSecurity {
+    /// <summary>
+    /// Interface IWSIdentityApp
+    /// </summary>
+    public interface IWSIdentityApp  {
+        /// <summary>
+        /// Obtient l'identifiant d'une application.
+        /// </summary>
+        /// <value>
+        /// L'identifiant de l'application.
+        /// </value>
+        string AppId { get; set; }
+    }
+
+}

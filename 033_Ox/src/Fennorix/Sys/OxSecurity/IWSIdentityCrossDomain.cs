@@ -1,0 +1,17 @@
+namespace Fennorix.Sys.OxSecurity {
+    using System;
+    using Fennorix.Sys.OxComponentModel;
+    using Fennorix.Sys.OxServices.Contracts;
+    using IxdeNia.Sys.Interfaces;
+
+    /// <summary>
+    /// Interface IWSIdentityCrossDomain
+    /// </summary>
+    public interface IWSIdentityCrossDomain : IWSIdentity, IITCMarshalByRefObject{
+        /// <summary>
+        /// Obtient Un domaine cross domaine ( appartient à un autre AppDomain)
+        /// </summary>
+        bool IsCrossDomain { get; }
+    }
+
+}

@@ -1,0 +1,10 @@
+namespace Fennorix.Sys.OxSecurity
+{
+    /// <summary>
+    /// OxIdentityChangedHandler declaration.
+    /// </summary>
+    /// <param name="sender">L'émetteur.</param>
+    /// <param name="args"><see cref="IOxIdentityChangedArgs"/></param>
+    public delegate void OxIdentityChangedHandler(object sender, IOxIdentityChangedArgs args);
+
+}

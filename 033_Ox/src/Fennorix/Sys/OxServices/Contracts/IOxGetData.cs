@@ -1,0 +1,29 @@
+namespace Fennorix.Sys.OxServices.Contracts {
+    using System;
+    using Fennorix.Sys.OxComponentModel;
+
+    /// <summary>
+    /// Interface IGetData
+    /// </summary>
+    public interface IOxGetData {
+        /// <summary>
+        /// Obtient la data.
+        /// </summary>
+        object GetObject();
+
+        /// <summary>
+        /// Vérifie le type de data.
+        /// </summary>
+        bool CheckData(System.Type type, bool throwError, Exception exception);
+
+        /// <summary>
+        /// Vérifie le type de data.
+        /// </summary>
+        bool CheckData(System.Type type, bool throwError);
+
+        /// <summary>
+        /// Vérifie le type de data.
+        /// </summary>
+        bool CheckData(System.Type type);
+    }
+}

@@ -1,0 +1,11 @@
+namespace Fennorix.Sys.OxServices.Contracts {
+    /// <summary>
+    /// Interface ISummaryListResultService.
+    /// </summary>
+    public interface ISummaryListResultService<T> : IDataResult<ISummaryResultList<T>> {
+        /// <summary>
+        /// Obtient un tableau de T.
+        /// </summary>
+        T[] ToArray();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Fennorix.Sys.OxServices.Scheduling
+{
+    /// <summary>
+    /// Delegates OxTaskHandler.
+    /// </summary>
+    public delegate void OxTaskHandler(object sender, IOxTaskHandlerArgs args);
+}

@@ -1,0 +1,12 @@
+namespace Ox.Sys.OxComponentModel {
+  /// <summary>
+  /// Represents the mode of connexion on server where the plug-in will be load.
+  /// </summary>
+  public enum DataPlugModeEnum {
+    AdvancedMode = 0,
+    /// <summary>
+    /// Activate the client to run its own session without reading the session file.
+    /// </summary>
+    QuickConnect
+  }
+}

@@ -1,0 +1,10 @@
+namespace Ox.Sys.OxComponentModel {
+
+  using IxdeNia.Sys.Interfaces;
+
+  public interface IOxThreadExceptionProxy : IOxEventHandler {
+
+    event OxThreadExceptionEventHandler ThreadException;
+    event OxThreadExceptionEventHandler AsyncThreadException;
+  }
+}

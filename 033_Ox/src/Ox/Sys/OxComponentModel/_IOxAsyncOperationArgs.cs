@@ -1,0 +1,9 @@
+namespace Ox.Sys.OxComponentModel {
+
+  using IxdeNia.Sys.Interfaces;
+
+  public interface _IOxAsyncOperationArgs : IITCObject {
+
+    void DoEvent();
+  }
+}

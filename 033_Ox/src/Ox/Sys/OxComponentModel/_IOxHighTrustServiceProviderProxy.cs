@@ -1,0 +1,7 @@
+namespace Ox.Sys.OxComponentModel {
+  internal interface _IOxHighTrustServiceProviderProxy {
+    _IOxHighTrustServiceProvider HighTrustServiceProvider {
+      get;
+    }
+  }
+}

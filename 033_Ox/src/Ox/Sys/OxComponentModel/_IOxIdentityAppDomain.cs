@@ -1,0 +1,14 @@
+namespace Ox.Sys.OxComponentModel {
+
+  using IxdeNia.Sys.ITCReflection;
+
+  using System;
+
+  internal interface _IOxIdentityAppDomain : IOxIdentityAppDomain, IITCIdInstance<String, _IOxIdentityAppDomain>, IOxProxyServiceProvider {
+
+    AppDomain GetAppDomain();
+    _IOxIdentityAppDomain _Owner { get; }
+    void SetAssemblyID(Guid assemblyId);
+  }
+
+}

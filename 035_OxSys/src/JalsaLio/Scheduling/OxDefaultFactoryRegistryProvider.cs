@@ -1,0 +1,11 @@
+namespace Ox.Sys.JalsaLio.Scheduling
+{
+    internal sealed class OxDefaultFactoryRegistryProvider : OxAbstractFactoryRegistryProvider
+    {
+        public override IOxRegistryProvider NewRegistryProvider(IOxSchedulerProvider schedulerProvider)
+        {
+            // Tasks are discovered from assemblies through OxRegistryProviderAssembly.
+            return new OxRegistryProviderAssembly(schedulerProvider);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+
+namespace Ox.Sys.OxServices.Scheduling
+{
+    [Serializable]
+    public enum HaltTaskReason
+    {
+        /// <summary>
+        /// None is the default value, meaning no halt was requested.
+        /// </summary>
+        None,
+        UserHalt,
+        WindowsShutDown,
+        TaskManagerClosing,
+        ApplicationExitCall
+    }
+}

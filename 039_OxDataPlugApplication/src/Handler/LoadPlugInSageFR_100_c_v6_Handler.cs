@@ -1,0 +1,92 @@
+using System;
+
+using Ox.InternalConstants.DataPlug;
+using Ox.Sys.ApplicationDomain;
+using Ox.Sys.OxComponentModel;
+
+namespace Ox.DataPlug.Application.Handler
+{
+    /// <summary>
+    /// Plug-in identity for the SageFR 100c v6 connector, built like the v7 handler with its own
+    /// GUID, assembly and menu item.
+    /// </summary>
+    internal sealed class LoadPlugInSageFR_100_c_v6_Handler : AbstractPlugInIdentityEventsHandler
+    {
+        #region Private Fields
+
+        private const string cst_FriendlyName = @"SageFR\100c\v6";
+
+        #endregion
+
+        #region Methods
+
+        public override void MainFormCreated(Forms.IOxMainForm mainForm)
+        {
+            // Hidden additional menu entry tagged with this connector; the command GUID must stay
+            // unique among the connectors.
+            mainForm.Sage100GestionCommerciale_100_c_v6_ToolStripMenuItem.Visible = false;
+            mainForm.Sage100GestionCommerciale_100_c_v6_ToolStripMenuItem.Tag = this.ConnectorTag;
+            mainForm.ToolStripPlugin.SetCommandId(mainForm.Sage100GestionCommerciale_100_c_v6_ToolStripMenuItem, new Guid("D08D3F07-04E3-4701-9951-5082AFA7C6B8"));
+            mainForm.ToolStripPlugin.SetIsAddtionnalMenu(mainForm.Sage100GestionCommerciale_100_c_v6_ToolStripMenuItem, true);
+        }
+
+        #endregion
+
+        #region AbstractPlugInIdentityEventsHandler Members
+
+        public override string FriendlyName
+        {
+            get { return cst_FriendlyName; }
+        }
+
+        public override Guid PluginGuid
+        {
+            get { return ModulesInfos.SageFRBOPlugin_100c_v6; }
+        }
+
+        public override string ConnectorModuleName { get { return "[FR-SAGE-I7]"; } }
+
+        public override string AssemblyFileName
+        {
+            get { return @"Ox.SageFRConnector.100c.v6.dll"; }
+        }
+
+        public override string SRName
+        {
+            get { return Ox.InternalConstants.Resources.SR.ConnectorSageGC100cv6; }
+        }
+
+        /// <summary>
+        /// Null means no download name is given for this connector.
+        /// </summary>
+        public override string DownloadName
+        {
+            get { return null; }
+        }
+
+        public override bool Load
+        {
+            get
+            {
+                // Load is false whenever the installation check fails, even if base.Load was set
+                // true; the setter only writes the base flag.
+                if (!Ox.DataPlug.Application.Helper.InnerServicesHelperQuickConnect.SageOM100IsInstalled(this))
+                {
+                    return false;
+                }
+                return base.Load;
+            }
+            set { base.Load = value; }
+        }
+
+        public override bool PlugInAllowedInMainQuickConnect
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        #endregion
+    }
+}

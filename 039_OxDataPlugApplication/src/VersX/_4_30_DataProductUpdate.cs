@@ -1,0 +1,67 @@
+namespace Ox.DataPlug.Application.VersX
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+
+    using Ox.Sys.OxConstantes;
+    using Ox.Sys.OxServices.Data.VerX;
+    using Ox.Sys.OxServices.Contracts;
+    using Ox.Sys.OxServices.Data.Vx;
+    using Ox.Sys.OxConstantes.Constantes;
+    using Ox.CommonConnectAdmin.Entities;
+    using Ox.Sys.OxSqlConnectorCollections;
+    using Ox.Sys.OxSqlConnectorCollections.Helpers;
+    using Ox.Sys.OxOperation.Systems;
+
+    using Ox.Sys.OxConnectorEntity.Enums;
+    using Ox.Sys.OxServices.Helpers;
+    using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+    using IxdeNia.Sys.ITCData.ManagerDrivers;
+
+    /// <summary>
+    /// Upgrade step that adds a nullable AppID column of up to 40 characters to Products, matching
+    /// the column added to Orders and Users.
+    /// </summary>
+    internal sealed class _4_30_DataProductUpdate : AbstractDbVerXCallBack
+    {
+        #region Champs et Const
+
+        private const string cst_AlterAddAppID = "ALTER TABLE Products ADD AppID nvarchar(40) NULL";
+
+        #endregion
+
+        #region Constructeurs
+
+        public _4_30_DataProductUpdate()
+            : base()
+        { }
+
+        #endregion
+
+        #region Méthodes
+
+        public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
+        {
+            return ResultServiceHelper.NewResultOK();
+        }
+
+        /// <summary>
+        /// Reports success only when the ALTER returns nonzero. The statement does not check
+        /// whether AppID is already present, so a database that has the column cannot report
+        /// success here.
+        /// </summary>
+        public override IResult Execute(Object sender, IOxDbVersXCallBackArgs args)
+        {
+            using (var cmd = new ITCSQLCommande(cst_AlterAddAppID, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0)
+                {
+                    return ResultServiceHelper.NewResultOK();
+                }
+            // Returned whenever the ALTER returns zero.
+            return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
+        }
+
+        #endregion    
+    }
+}

@@ -1,0 +1,88 @@
+#region Usings
+
+using IxdeNia.Data;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Data.VerX;
+using Ox.Sys.OxServices.Helpers;
+using System.Data;
+
+#endregion
+
+namespace Ox.DataPlug.Application.VersX
+{
+	/// <summary>
+	/// Schema step that adds the nullable UrlExternalLink column to Products.
+	/// </summary>
+	internal sealed class _5_52_DataProductUpdate : AbstractDbVerXCallBack
+	{
+		#region Constantes
+
+		/// <summary>
+		/// Only a count of exactly 1 marks the column as present. A non-int or null scalar counts
+		/// as missing.
+		/// </summary>
+		private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name='UrlExternalLink'";
+		private const string cst_AlterAddUrlExternalLink = "ALTER TABLE [Products] ADD UrlExternalLink nvarchar(225) NULL";
+
+		#endregion
+
+		#region Variables
+
+		/// <summary>
+		/// Set only by Init, so Init must run before Execute.
+		/// </summary>
+		private bool _Exists;
+
+		#endregion
+
+		#region Initialisation
+
+		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
+		{
+			// Vérification si la colonne existe
+			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			{
+				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, request) as int?;
+				if (result != null && result == 1)
+				{
+					this._Exists = true;
+				}
+			}
+			return ResultServiceHelper.NewResultOK();
+		}
+
+		#endregion
+
+		#region Méthode Override
+
+		/// <summary>
+		/// Mise à jour de d'une table.
+		/// </summary>
+		/// <param name="sender">L'object sender</param>
+		/// <param name="args">Les paramètres de la callback.</param>
+		/// <returns>Le résultat de l'opération.</returns>
+		public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
+		{
+			// The ALTER runs only when Init found no column.
+			if (!this._Exists)
+			{
+				using (var request = new ITCSQLCommande(cst_AlterAddUrlExternalLink, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				{
+					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)
+					{
+						return ResultServiceHelper.NewResultOK();
+					}
+				}
+			}
+			// This path returns the same OK result whether the column existed or whatever the
+			// ALTER returned.
+			return ResultServiceHelper.NewResultOK();
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,117 @@
+using System;
+
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data.VerX;
+using Ox.Sys.OxServices.Helpers;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using System.Data;
+using Ox.Sys.OxServices.Data;
+
+namespace Ox.DataPlug.Application.VersX
+{
+	/// <summary>
+	/// Set ProductPackaging.Quantity to not null
+	/// </summary>
+	internal sealed class _7_90_DataProductPackagingUpdate : AbstractDbVerXCallBack
+	{
+		#region constants
+		private const string cst_AlterColQuantityInStock = @"ALTER TABLE[ProductPackaging] ALTER COLUMN[Quantity] float not NULL";
+		private const string cst_AlterColQuantityInStockDropDefault = @"ALTER TABLE[ProductPackaging] ALTER COLUMN[Quantity] DROP DEFAULT";
+		private const string cst_AlterColQuantityInStockSetDefault = @"ALTER TABLE[ProductPackaging] ALTER COLUMN[Quantity] set DEFAULT(1)";
+		private const string cst_DropConstraint = @"ALTER TABLE ProductPackaging DROP CONSTRAINT [{0}]";
+		/// <summary>
+		/// Returns default constraint names for every column of ProductPackaging, not only
+		/// Quantity. ExecuteScalar takes the first row.
+		/// </summary>
+		private const string cst_findConstraintName = @"SELECT 
+                                                        dc.Name    
+                                                        FROM sys.tables t
+                                                        INNER JOIN sys.default_constraints dc ON t.object_id = dc.parent_object_id
+                                                        INNER JOIN sys.columns c ON dc.parent_object_id = c.object_id AND c.column_id = dc.parent_column_id
+                                                        where t.name = 'ProductPackaging'";
+		private const string cst_AlterAddConstraint = @"ALTER TABLE [ProductPackaging] ADD CONSTRAINT DEFAULTQTYVALUE DEFAULT 1 FOR QUANTITY";
+
+
+		#endregion constants
+
+		#region public constructor
+		/// <summary>
+		/// Default constructor
+		/// </summary>
+		public _7_90_DataProductPackagingUpdate()
+		{ }
+		#endregion public constructor
+
+		#region public overrides methods
+		public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
+		{
+			// Two paths. One drops and sets the default through ALTER COLUMN syntax. The other
+			// looks up the default constraint by name, drops it, and adds DEFAULTQTYVALUE.
+			if (!DataHelper.IsLocalDB)
+			{
+				// The default is removed before the type change and put back afterwards, so the
+				// column is never altered while its default is attached.
+				using(var command1 = new ITCSQLCommande(cst_AlterColQuantityInStockDropDefault, ITCTypeRequete.Execute))
+				{
+					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1) != 0)
+					{
+						using (var command = new ITCSQLCommande(cst_AlterColQuantityInStock, CommandType.Text, ITCTypeRequete.Execute))
+						{
+							// Making Quantity NOT NULL fails in SQL Server while any row still
+							// holds NULL.
+							if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
+							{
+								using (var command2 = new ITCSQLCommande(cst_AlterColQuantityInStockSetDefault, CommandType.Text, ITCTypeRequete.Execute))
+								{
+									if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command2) != 0)
+									{
+										return ResultServiceHelper.NewResultOK();
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			else
+			{
+				using (var commandGetConstraintName = new ITCSQLCommande(cst_findConstraintName, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+				{
+					var constraint = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, commandGetConstraintName);
+					// With no default constraint found, nothing is altered and the step returns an
+					// error.
+					if (constraint != null)
+					{
+						// Doubling "]" keeps the name valid inside square-bracket quoting. For
+						// example, a]b becomes [a]]b].
+						using (var commandDropConstraint = new ITCSQLCommande(String.Format(cst_DropConstraint, constraint.ToString().Replace("]", "]]")), CommandType.Text, ITCTypeRequete.Execute))
+						{
+							if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandDropConstraint) != 0)
+							{
+								using (var command = new ITCSQLCommande(cst_AlterColQuantityInStock, CommandType.Text, ITCTypeRequete.Execute))
+								{
+									if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
+									{
+										using (var commandNewConstraint = new ITCSQLCommande(cst_AlterAddConstraint, CommandType.Text, ITCTypeRequete.Execute))
+										{
+											if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandNewConstraint) != 0)
+											{
+												return ResultServiceHelper.NewResultOK();
+											}
+										}
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			// Reached by every path where a statement returned zero. Changes made before that
+			// point are not undone.
+			return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
+		}
+
+		#endregion public overrides methods
+	}
+}

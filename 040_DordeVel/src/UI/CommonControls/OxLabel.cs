@@ -1,0 +1,9 @@
+namespace DordeVel.UI.CommonControls {
+
+    public class OxLabel : System.Windows.Forms.Label {
+
+        public OxLabel() {
+        }
+    }
+
+}

@@ -1,0 +1,8 @@
+namespace DordeVel.UI.CommonControls {
+
+    public class OxLinkLabel : System.Windows.Forms.LinkLabel {
+
+        public OxLinkLabel() {
+        }
+    }
+}

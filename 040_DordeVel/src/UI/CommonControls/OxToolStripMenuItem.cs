@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace DordeVel.UI.CommonControls {
+    public class OxToolStripMenuItem : MenuStrip {
+
+        public OxToolStripMenuItem():base() {
+        }
+    }
+
+}

@@ -1,0 +1,24 @@
+using System;
+using Ox.Sys.OxLog;
+using IxdeNia.Sys.Exception;
+using IxdeNia.Sys;
+using IxdeNia.Sys.ExceptionHandling;
+
+
+namespace DordeVel.UI
+{
+    #region Source
+    /// <summary>
+    /// Explicit values keep the numbers fixed if members are reordered.
+    /// </summary>
+    [Serializable]
+    public enum OxMessageType
+    {
+        Standard = 0,
+        Untyped = 1,
+        User = 2
+    }
+    #endregion
+
+
+}

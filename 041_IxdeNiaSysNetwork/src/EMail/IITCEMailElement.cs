@@ -1,0 +1,7 @@
+namespace IxdeNia.Sys.Network.EMail
+{
+    public interface IITCEMailElement : IITCManagerEmailElement
+    {
+        string Name { get; }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+
+
+#region class ProxyType
+namespace IxdeNia.Sys.Network.HTTPTransport
+{
+    /// <summary>
+    /// Type de proxy.
+    /// </summary>
+    public enum HTTPProxyType
+    { 
+        /// <summary>
+        /// None is value 0, so an unset field means no proxy.
+        /// </summary>
+        None,
+        ProxyUser,
+        ProxyIE,
+    }
+}
+#endregion

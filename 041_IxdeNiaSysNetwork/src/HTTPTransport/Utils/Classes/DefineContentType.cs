@@ -1,0 +1,10 @@
+namespace IxdeNia.Sys.Network.HTTPTransport.Utils.Classes
+{
+    public enum DefineContentType
+    {
+        /// <summary>
+        /// The only member, so it is always the default value.
+        /// </summary>
+        Formulaire
+    }
+}

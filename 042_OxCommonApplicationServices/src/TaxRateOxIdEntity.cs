@@ -1,0 +1,23 @@
+using System;
+using System.ComponentModel;
+using System.Xml.Serialization;
+using Ox.Sys.OxServices.Entity;
+using Ox.CommonApplicationServices.Contracts;
+
+namespace Ox.CommonApplicationServices
+{
+    /// <summary>
+    /// Entity with no members of its own; everything it carries comes from ValnetiaEntity. Internal
+    /// constructor.
+    /// </summary>
+    [Serializable]
+    [XmlRoot("TaxRateOxId")]
+    [TypeConverter(typeof(ExpandableObjectConverter))]
+    [ProviderMemberNameEntity(typeof(ResourceMemberNameEntity))]        
+    public class TaxRateOxIdEntity : ValnetiaEntity, ITaxRateOxIdEntity
+    {
+        internal TaxRateOxIdEntity()
+        {
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using IxdeNia.Sys.Utils.Helpers;
+using OxExceptions.ExtendedExceptions;
+using OxConnectorEntity.ExportConnector;
+using Ox.WinApplicationServices.Resources;
+using System.Resources;
+
+namespace Ox.WinApplicationServices
+{
+    public sealed class OxSRExportFormatType : AbstractSRExportFormatType
+    {
+        protected override ResourceManager Resource
+        {
+            get { return SR.ResourceManager; }
+        }
+    }
+}
