@@ -126,7 +126,7 @@ namespace Ox.Sys.ApplicationDomain
         {
             Exception exc = ErreursUtils.FindInnerException(error, new Type[0]);
 
-            Framework.Sys.Interfaces.IITCDefinitionError def =
+            IxdeNia.Sys.Interfaces.IITCDefinitionError def =
         ModelException.OxErrorHelper.GetDefinitionError(exc.Message, exc, false);
             using (OxAppDomainErrorArgs OxAppDomainErrorArgs = new OxAppDomainErrorArgs(true, isTerminating, def))
             {
@@ -218,7 +218,7 @@ namespace Ox.Sys.ApplicationDomain
                 }
 
                 ConfigurationUtils.InitConfigManager(this.confManager);
-                Framework.Sys.RegisterClasse.ControlerRegisterClass.AutoRegisterClassAssembly();
+                IxdeNia.Sys.RegisterClasse.ControlerRegisterClass.AutoRegisterClassAssembly();
 
 
                 this.DoEvent_AppDomainContext(_Initialization);
@@ -466,7 +466,7 @@ namespace Ox.Sys.ApplicationDomain
             {
                 throw new ModelException.OxArgumentNullException("newIdentity");
             }
-            if (!Framework.Sys.ITCRemoting.ITCRemotingServicesHelper.IsProxy(newIdentity) && !(newIdentity is MarshalByRefObject))
+            if (!IxdeNia.Sys.ITCRemoting.ITCRemotingServicesHelper.IsProxy(newIdentity) && !(newIdentity is MarshalByRefObject))
             {
                 throw new ManagerRemoteAppDomainException("Identity not CrossDomain : " + newIdentity.GetType().FullName);
             }
@@ -543,7 +543,7 @@ namespace Ox.Sys.ApplicationDomain
         }
         #endregion
 
-        public Framework.Sys.Module.IITCInfosFileAssembly[] GetDependentAssemblies()
+        public IxdeNia.Sys.Module.IITCInfosFileAssembly[] GetDependentAssemblies()
         {
             return OxAppDomainManager.ControlerAssembliesDependent.GetDependentAssemblies();
         }

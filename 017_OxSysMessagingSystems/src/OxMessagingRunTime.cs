@@ -16,7 +16,7 @@ namespace Ox.Sys.MessagingSystems
         /// </summary>
         private static void UnauthorizedRelease_ExpliciteDisposed(object sender, EventArgs e)
         {
-            throw new Framework.Sys.UnauthorizedReleaseException(((IOxMessagingSystem)sender).Id.ToString());
+            throw new IxdeNia.Sys.UnauthorizedReleaseException(((IOxMessagingSystem)sender).Id.ToString());
         }
 
 

@@ -1,5 +1,5 @@
 using Ox.Sys.OxSecurity;
-using Ox.Sys.PelraVos.Entity;
+using Ox.Sys.OxServices.Entity;
 using IxdeNia.Sys.Interfaces;
 
 namespace Ox.CommonApplicationServices.Contracts

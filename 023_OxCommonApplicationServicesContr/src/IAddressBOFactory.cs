@@ -1,5 +1,5 @@
 using Ox.Sys.OxSecurity;
-using Ox.Sys.PelraVos.Contracts;
+using Ox.Sys.OxServices.Contracts;
 
 namespace Ox.CommonApplicationServices.Contracts
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.PelraVos.Entity;
+using Ox.Sys.OxServices.Entity;
 
 
 namespace Ox.CommonApplicationServices.Contracts

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.PelraVos.Entity;
+using Ox.Sys.OxServices.Entity;
 
 namespace Ox.CommonApplicationServices.Contracts
 {

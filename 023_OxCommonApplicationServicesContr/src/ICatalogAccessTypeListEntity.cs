@@ -1,5 +1,5 @@
 using Ox.Sys.OxSecurity;
-using Ox.Sys.PelraVos.Entity;
+using Ox.Sys.OxServices.Entity;
 
 namespace Ox.CommonApplicationServices.Contracts
 {

@@ -1,8 +1,8 @@
 using Ox.InternalConstants.Resources;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.PelraVos.Contracts;
-using Ox.Sys.PelraVos.Contracts.Rules;
-using Ox.Sys.PelraVos.Entity.Services;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Contracts.Rules;
+using Ox.Sys.OxServices.Entity.Services;
 using IxdeNia.Sys.ITCFactoryServices.Interfaces;
 using IxdeNia.Sys.Interfaces;
 

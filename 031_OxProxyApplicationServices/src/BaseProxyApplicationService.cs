@@ -21,7 +21,7 @@ namespace Ox.ProxyApplicationServices
 			// Returns null rather than an empty pair so callers can skip the AppId entry when no
 			// id was set.
 			if (
-				!Framework.Sys.Utils.STRUtils.IsNullOrEmpty(_AppId)
+				!IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(_AppId)
 				)
 			{
 				return new KeyValuePair<string, string>("AppId", _AppId);

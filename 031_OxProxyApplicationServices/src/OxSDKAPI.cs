@@ -86,7 +86,7 @@ namespace Ox.ProxyApplicationServices
 		static bool InitSdK()
 		{
 			// Tags outgoing HTTP requests with the SDK assembly file version.
-			HTTPTransportUtils.AddUserAgent(null, "OxSDK " + Framework.Sys.Utils.StandardAttributeUtils.GetAssemblyFileVersion(typeof(OxSDKHelpers).Assembly));
+			HTTPTransportUtils.AddUserAgent(null, "OxSDK " + IxdeNia.Sys.Utils.StandardAttributeUtils.GetAssemblyFileVersion(typeof(OxSDKHelpers).Assembly));
 			return true;
 		}
 
@@ -130,12 +130,12 @@ namespace Ox.ProxyApplicationServices
 		/// </summary>
 		public static void DisableProxySetting()
 		{
-			Framework.Sys.Network.HTTPTransport.Utils.HTTPTransportUtils.ProxyType = HTTPProxyType.None;
+			IxdeNia.Sys.Network.HTTPTransport.Utils.HTTPTransportUtils.ProxyType = HTTPProxyType.None;
 		}
 
 		public static void ProxySettingGetIE()
 		{
-			Framework.Sys.Network.HTTPTransport.Utils.HTTPTransportUtils.ProxyType = HTTPProxyType.IEPoxy;
+			IxdeNia.Sys.Network.HTTPTransport.Utils.HTTPTransportUtils.ProxyType = HTTPProxyType.IEPoxy;
 		}
 
 		/// <param name="username"></param>
@@ -145,7 +145,7 @@ namespace Ox.ProxyApplicationServices
 		{
 			// The proxy type must be set to SpecificProxy for the address and credentials passed
 			// next to be used.
-			Framework.Sys.Network.HTTPTransport.Utils.HTTPTransportUtils.ProxyType = HTTPProxyType.SpecificProxy;
+			IxdeNia.Sys.Network.HTTPTransport.Utils.HTTPTransportUtils.ProxyType = HTTPProxyType.SpecificProxy;
 			// USERNAME
 			// PASSWORD
 			// URL

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices
 {
-    using Framework.Sys.Interfaces;
+    using IxdeNia.Sys.Interfaces;
     using Sys.OxServices.Entity;
     using Contracts;
 

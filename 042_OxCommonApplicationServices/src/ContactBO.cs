@@ -4,8 +4,8 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices
 {
-	using Framework.Sys.Interfaces;
-	using Framework.Sys.Utils;
+	using IxdeNia.Sys.Interfaces;
+	using IxdeNia.Sys.Utils;
 	using Sys.OxServices.Entity;
 	using Contracts;
 

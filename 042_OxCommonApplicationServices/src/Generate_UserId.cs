@@ -116,7 +116,7 @@ namespace Ox.CommonApplicationServices
       // Both dates start at the same current value, then the start is moved back two hours, so a
       // list built without setting the dates covers the last two hours of changes. For example, a
       // current value of 14:00 gives a window from 12:00 to 14:00.
-      startLatestModifiedDate = endLatestModifiedDate = Framework.Sys.Utils.DateUtils.Aujourdhui();
+      startLatestModifiedDate = endLatestModifiedDate = IxdeNia.Sys.Utils.DateUtils.Aujourdhui();
       startLatestModifiedDate = startLatestModifiedDate.AddHours(-2);
     }
     #endregion
@@ -408,9 +408,9 @@ namespace Ox.CommonApplicationServices
     /// <summary>Initializes a new instance of the <see cref="OrderLogisticsServiceProviderEntity" /> class.</summary>
     internal OrderLogisticsServiceProviderEntity()
     {
-      this.Date = Framework.Sys.Utils.DateUtils.Aujourdhui();
+      this.Date = IxdeNia.Sys.Utils.DateUtils.Aujourdhui();
       this.OrderID = 0;
-      this.Date = Framework.Sys.Utils.DateUtils.Aujourdhui();
+      this.Date = IxdeNia.Sys.Utils.DateUtils.Aujourdhui();
       // Instructions start as a single space rather than null or empty, and a single space passes
       // the length check.
       this.Instructions = " ";

@@ -6,8 +6,8 @@ using System.Xml.Serialization;
 namespace Ox.CommonApplicationServices
 {
 	using Contracts;
-	using Framework.Sys.ITCCollection.ITCGeneric;
-	using Framework.Sys.Utils;
+	using IxdeNia.Sys.ITCCollection.ITCGeneric;
+	using IxdeNia.Sys.Utils;
     using Sys.OxServices;
 
 

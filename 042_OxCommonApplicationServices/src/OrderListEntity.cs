@@ -90,7 +90,7 @@ namespace Ox.CommonApplicationServices
 
             if (OrderList.OrderDateStart.HasValue)
             {
-                if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.Date, OrderList.OrderDateStart.Value, DateWhenStartAndEndDatesAreSet) < 0)
+                if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.Date, OrderList.OrderDateStart.Value, DateWhenStartAndEndDatesAreSet) < 0)
                 {
                     result.AppendLine(STRUtils.Format(Resources.SR.StartDateMinimum, DateWhenStartAndEndDatesAreSet.ToShortDateString()));
                     result.IsError = true;
@@ -99,7 +99,7 @@ namespace Ox.CommonApplicationServices
             }
             if (OrderList.OrderDateEnd.HasValue)
             {
-                if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.Date, OrderList.OrderDateEnd.Value, DateWhenStartAndEndDatesAreSet) < 0)
+                if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.Date, OrderList.OrderDateEnd.Value, DateWhenStartAndEndDatesAreSet) < 0)
                 {
                     result.AppendLine(STRUtils.Format(Resources.SR.EndDateMinimum, DateWhenStartAndEndDatesAreSet.ToShortDateString()));
                     result.IsError = true;
@@ -131,7 +131,7 @@ namespace Ox.CommonApplicationServices
                 {
                     // Ordering is compared with time included, so start and end on the same day
                     // pass only if end is not earlier in the day.
-                    if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.OrderDateEnd.Value, OrderList.OrderDateStart.Value) < 0)
+                    if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.OrderDateEnd.Value, OrderList.OrderDateStart.Value) < 0)
                     {
                         result.AppendLine(Resources.SR.StartDateGreaterThanEndDate);
                         result.IsError = true;
@@ -142,7 +142,7 @@ namespace Ox.CommonApplicationServices
 
             if (OrderList.LogisticDateStart.HasValue)
             {
-                if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.Date, OrderList.LogisticDateStart.Value, DateWhenStartAndEndDatesAreSet) < 0)
+                if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.Date, OrderList.LogisticDateStart.Value, DateWhenStartAndEndDatesAreSet) < 0)
                 {
                     result.AppendLine(STRUtils.Format(Resources.SR.StartLogisticDateMinimum, DateWhenStartAndEndDatesAreSet.ToShortDateString()));
                     result.IsError = true;
@@ -151,7 +151,7 @@ namespace Ox.CommonApplicationServices
             }
             if (OrderList.LogisticDateEnd.HasValue)
             {
-                if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.Date, OrderList.LogisticDateEnd.Value, DateWhenStartAndEndDatesAreSet) < 0)
+                if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.Date, OrderList.LogisticDateEnd.Value, DateWhenStartAndEndDatesAreSet) < 0)
                 {
                     result.AppendLine(STRUtils.Format(Resources.SR.EndLogisticDateMinimum, DateWhenStartAndEndDatesAreSet.ToShortDateString()));
                     result.IsError = true;
@@ -179,7 +179,7 @@ namespace Ox.CommonApplicationServices
             {
                 if (OrderList.LogisticDateEnd.HasValue == true)
                 {
-                    if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.LogisticDateEnd.Value, OrderList.LogisticDateStart.Value) < 0)
+                    if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.LogisticDateEnd.Value, OrderList.LogisticDateStart.Value) < 0)
                     {
                         result.AppendLine(Resources.SR.StartLogisticDateGreaterThanEndLogisticDate);
                         result.IsError = true;
@@ -190,7 +190,7 @@ namespace Ox.CommonApplicationServices
 
             if (OrderList.PaymentStatusDateStart.HasValue)
             {
-                if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.Date, OrderList.PaymentStatusDateStart.Value, DateWhenStartAndEndDatesAreSet) < 0)
+                if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.Date, OrderList.PaymentStatusDateStart.Value, DateWhenStartAndEndDatesAreSet) < 0)
                 {
                     result.AppendLine(STRUtils.Format(Resources.SR.StartPaymentStatusDateMinimum, DateWhenStartAndEndDatesAreSet.ToShortDateString()));
                     result.IsError = true;
@@ -199,7 +199,7 @@ namespace Ox.CommonApplicationServices
             }
             if (OrderList.PaymentStatusDateEnd.HasValue)
             {
-                if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.Date, OrderList.PaymentStatusDateEnd.Value, DateWhenStartAndEndDatesAreSet) < 0)
+                if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.Date, OrderList.PaymentStatusDateEnd.Value, DateWhenStartAndEndDatesAreSet) < 0)
                 {
                     result.AppendLine(STRUtils.Format(Resources.SR.EndPaymentStatusDateMinimum, DateWhenStartAndEndDatesAreSet.ToShortDateString()));
                     result.IsError = true;
@@ -227,7 +227,7 @@ namespace Ox.CommonApplicationServices
             {
                 if (OrderList.PaymentStatusDateEnd.HasValue == true)
                 {
-                    if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.PaymentStatusDateEnd.Value, OrderList.PaymentStatusDateStart.Value) < 0)
+                    if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.PaymentStatusDateEnd.Value, OrderList.PaymentStatusDateStart.Value) < 0)
                     {
                         result.AppendLine(Resources.SR.StartPaymentStatusDateGreaterThanEndPaymentStatusDate);
                         result.IsError = true;
@@ -258,7 +258,7 @@ namespace Ox.CommonApplicationServices
             {
                 if (OrderList.InvoiceDateEnd.HasValue == true)
                 {
-                    if (DateUtils.CompareDateTime(Framework.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.InvoiceDateEnd.Value, OrderList.InvoiceDateStart.Value) < 0)
+                    if (DateUtils.CompareDateTime(IxdeNia.Sys.Utils.TypeCompareDateTime.DateTime, OrderList.InvoiceDateEnd.Value, OrderList.InvoiceDateStart.Value) < 0)
                     {
                         result.AppendLine(Resources.SR.StartInvoiceDateGreaterThanEndInvoiceDate);
                         result.IsError = true;

@@ -1,9 +1,9 @@
 using System;
-using Ox.Sys.JalsaLio;
+using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.JalsaLio.Helpers;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxServices.Contracts;
 
 namespace Ox.CommonApplicationServices
 {

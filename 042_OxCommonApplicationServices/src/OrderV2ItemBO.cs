@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices
 {
-	using Framework.Sys.Utils;
+	using IxdeNia.Sys.Utils;
 	using Contracts;
     using Sys.OxServices;
     using Sys.OxServices.Entity;

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices
 {
-    using Framework.Sys.Utils;
+    using IxdeNia.Sys.Utils;
     using Contracts;
     using Sys.OxServices.Entity;
 

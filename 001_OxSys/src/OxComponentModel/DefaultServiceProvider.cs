@@ -20,7 +20,7 @@ namespace Ox.Sys.OxComponentModel
     /// </summary>
     [Serializable]
     public sealed class DefaultServiceProvider
-        : AbstractServiceProvider, IOxSetServiceProvider, Framework.Sys.Interfaces.IITCSyncClasse, _IOxHighTrustServiceProviderProxy, _IOxCahedServicesType
+        : AbstractServiceProvider, IOxSetServiceProvider, IxdeNia.Sys.Interfaces.IITCSyncClasse, _IOxHighTrustServiceProviderProxy, _IOxCahedServicesType
     {
         #region Members
 
@@ -127,7 +127,7 @@ namespace Ox.Sys.OxComponentModel
         {
             if (identityAppDomain == null) { throw new OxArgumentNullException("identityAppDomain"); }
 
-            if (Framework.Sys.ITCRemoting.ITCRemotingServicesHelper.IsProxy(identityAppDomain))
+            if (IxdeNia.Sys.ITCRemoting.ITCRemotingServicesHelper.IsProxy(identityAppDomain))
             {
                 throw new OxSecurityServiceTypeException("identityAppDomain is proxy");
             }
@@ -177,7 +177,7 @@ namespace Ox.Sys.OxComponentModel
         [ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
         protected override bool ValidateIdentity(IOxProxyServiceType serviceType, IOxIdentityAppDomain identityAppDomain)
         {
-            if (!Framework.Sys.ITCRemoting.ITCRemotingServicesHelper.IsProxy(identityAppDomain))
+            if (!IxdeNia.Sys.ITCRemoting.ITCRemotingServicesHelper.IsProxy(identityAppDomain))
             {
                 throw new OxSecurityServiceTypeException("identityAppDomain is not proxy");
             }
@@ -241,12 +241,12 @@ namespace Ox.Sys.OxComponentModel
 
         #region IITCSyncClasse Membres
 
-        object Framework.Sys.Interfaces.IITCSyncClasse.SyncRoot
+        object IxdeNia.Sys.Interfaces.IITCSyncClasse.SyncRoot
         {
             get { return base.SyncRoot; }
         }
 
-        bool Framework.Sys.Interfaces.IITCSyncClasse.IsSynchronized
+        bool IxdeNia.Sys.Interfaces.IITCSyncClasse.IsSynchronized
         {
             get { return base.IsSynchronized; }
         }

@@ -30,7 +30,7 @@ namespace Ox.Sys.OxComponentModel
         /// Bound once in the constructor, either to the real dispatcher or to the one that always
         /// throws, so DispatchMessage never branches.
         /// </summary>
-        Framework.Sys.ITCGEventTypeSenderHandle<IResult, object> _DispatchMessage;
+        IxdeNia.Sys.ITCGEventTypeSenderHandle<IResult, object> _DispatchMessage;
         Type underlyingMessageType;
 
         bool _IsUserMessageType;
@@ -218,11 +218,11 @@ namespace Ox.Sys.OxComponentModel
                     // The handler is created once per entry and shared by all dispatches, so it
                     // must tolerate concurrent calls.
                     this.handler = (IOxHandlerMessage)this._HandlerTypeof.CreateInstanceWithReflectionPermission();
-                    this._DispatchMessage = new Framework.Sys.ITCGEventTypeSenderHandle<IResult, object>(InnerDispatchMessage);
+                    this._DispatchMessage = new IxdeNia.Sys.ITCGEventTypeSenderHandle<IResult, object>(InnerDispatchMessage);
                     return;
                 }
             }
-            this._DispatchMessage = new Framework.Sys.ITCGEventTypeSenderHandle<IResult, object>(InnerUnhautrizedDispatchMessage);
+            this._DispatchMessage = new IxdeNia.Sys.ITCGEventTypeSenderHandle<IResult, object>(InnerUnhautrizedDispatchMessage);
 
             return;
         }

@@ -78,7 +78,7 @@ namespace Ox.Sys.OxComponentModel
                
                 this._Root = this;
                 // Only the root reads the Guid attribute of its own entry assembly.
-                this._AssemblyId = IxdeNia.Sys.Utils.StandardAttributeUtils.GetGuid(Framework.Sys.Utils.AssemblyUtils.GetEntryAssembly());
+                this._AssemblyId = IxdeNia.Sys.Utils.StandardAttributeUtils.GetGuid(IxdeNia.Sys.Utils.AssemblyUtils.GetEntryAssembly());
         
             }
 

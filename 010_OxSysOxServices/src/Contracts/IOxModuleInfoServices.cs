@@ -24,7 +24,7 @@ namespace Ox.Sys.OxServices.Contracts
     /// Represent informations about Module.
     /// </summary>
     [XmlRoot("ModuleInfo")]
-    public interface IOxModuleInfo : System.IDisposable, Framework.Sys.Interfaces.IITCloneable<IOxModuleInfo>, System.ICloneable
+    public interface IOxModuleInfo : System.IDisposable, IxdeNia.Sys.Interfaces.IITCloneable<IOxModuleInfo>, System.ICloneable
     {
         /// <summary>
         /// Represent module code.

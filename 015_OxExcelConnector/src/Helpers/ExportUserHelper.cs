@@ -50,7 +50,7 @@ namespace Ox.ExcelConnector.Helpers
                 {
                     sqlc.Predicate = predicateA;
 
-                    using (var dr = Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc))
+                    using (var dr = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc))
                     {
                         var dt = new System.Data.DataTable();
                         dt.Load(dr);
@@ -58,11 +58,11 @@ namespace Ox.ExcelConnector.Helpers
                         // The file is saved even when there are no rows.
                         Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
 
-                        var sqlc2 = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.Update)
+                        var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.Update)
                         {
                             Predicate = predicateA
                         };
-                        Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc2);
+                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc2);
 
                         _userExported = dt.Rows.Count;
 

@@ -4,8 +4,8 @@ using System.Text.RegularExpressions;
 using PhoneNumbers;
 using Ox.CommonExternalServiceHelper.Resources;
 using Ox.InternalConstants.Enum;
-using Ox.Sys.JalsaLio.Contracts;
-using Ox.Sys.JalsaLio.Helpers;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Helpers;
 
 namespace Ox.CommonApplicationServices
 {

@@ -36,7 +36,7 @@ namespace Ox.CRUDServices.Helpers
 		/// </summary>
 		private sealed class SessionContext : AbstractWSDataContext, IDataSession, IQuerySession, IInformationsSession
 		{
-			private Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver contextSession;
+			private IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver contextSession;
 
 			private bool isError;
 
@@ -82,7 +82,7 @@ namespace Ox.CRUDServices.Helpers
 				}
 			}
 
-			void IDataSession.SetSession(Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver context)
+			void IDataSession.SetSession(IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver context)
 			{
 				this.contextSession = context;
 			}
@@ -245,7 +245,7 @@ namespace Ox.CRUDServices.Helpers
 				}
 			}
 
-			Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver IQuerySession.ContextSession
+			IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver IQuerySession.ContextSession
 			{
 				get
 				{

@@ -8,7 +8,7 @@ namespace Ox.SageMuranoConnector.UI
 {
     public partial class LanguageChoiceForm : DordeVel.UI.OxForm
     {
-        private readonly Framework.Sys.Utils.ITCEnumValues<LanguageEnum> _var = new Framework.Sys.Utils.ITCEnumValues<LanguageEnum>();
+        private readonly IxdeNia.Sys.Utils.ITCEnumValues<LanguageEnum> _var = new IxdeNia.Sys.Utils.ITCEnumValues<LanguageEnum>();
 
         private int maxHeight = 400;
 

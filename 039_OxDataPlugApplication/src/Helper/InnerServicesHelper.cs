@@ -538,11 +538,11 @@ namespace Ox.DataPlug.Application.Helper {
       }
       ITCManagerDriver manager = DataHelper.NewManagerDriver();
       using (ITCSQLCommande SQLCommande = new
-        ITCSQLCommande(sb.ToString(), CommandType.Text, Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Ecriture)) {
+        ITCSQLCommande(sb.ToString(), CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Ecriture)) {
         manager.StartTransaction();
         if (ITCManagerDriver.ExecuteNonQuery(manager, SQLCommande) != 0) {
           using (ITCSQLCommande SQLCommandeExt = new
-        ITCSQLCommande(sbExt.ToString(), CommandType.Text, Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Ecriture)) {
+        ITCSQLCommande(sbExt.ToString(), CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Ecriture)) {
             if (ITCManagerDriver.ExecuteNonQuery(manager, SQLCommandeExt) != 0) {
               manager.Transaction_Commit();
               return ResultServiceHelper.NewResultOK();

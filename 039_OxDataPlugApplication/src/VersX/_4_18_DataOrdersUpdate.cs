@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     using Ox.Sys.OxSqlConnectorCollections.Helpers;
     using Ox.Sys.OxOperation.Systems;
 
-    using Ox.Sys.OxConnectorEntity.Enums;
+    using OxConnectorEntity.Enums;
     using Ox.Sys.OxServices.Helpers;
     using IxdeNia.Sys.ITCData.Data.ExpertSQL;
     using IxdeNia.Sys.ITCData.ManagerDrivers;

@@ -7,7 +7,7 @@ namespace Ox.DataPlug.Application.VersX
     using IxdeNia.Sys.ITCData.Data.ExpertSQL;
     using IxdeNia.Sys.ITCData.ManagerDrivers;
     using Ox.Sys;
-    using Ox.Sys.OxConnectorEntity.Enums;
+    using OxConnectorEntity.Enums;
     using Ox.Sys.OxConstantes;
     using Ox.Sys.OxConstantes.Constantes;
     using Ox.Sys.OxOperation.Systems;

@@ -1,5 +1,5 @@
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
@@ -30,9 +30,9 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_AlterAddDoNotCreateCustomerAccount,
                                               CommandType.Text,
-                                              PRISATROTypeRequete.Creating))
+                                              ITCTypeRequete.Creating))
             {
-                int result = PRISATROManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
+                int result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
 
                 // Any nonzero count from the driver is taken as success; zero falls through to the
                 // error result.

@@ -1,5 +1,5 @@
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
@@ -80,11 +80,11 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_ColumnExists,
                                               CommandType.Text,
-                                              PRISATROTypeRequete.Creating))
+                                              ITCTypeRequete.Creating))
             {
                 // A null or non-int scalar leaves _Exists false, so Execute will attempt the
                 // CREATE.
-                int? result = PRISATROManagerDriver.ExecuteScalar(args.ManagerDriver, CmdText) as int?;
+                int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, CmdText) as int?;
                 if (result.HasValue)
                 {
                     if (result == 1)
@@ -104,11 +104,11 @@ namespace Ox.DataPlug.Application.VersX
             {
                 using (var CmdText = new ITCSQLCommande(cst_AlterAddInternalGUID,
                                               CommandType.Text,
-                                              PRISATROTypeRequete.Creating))
+                                              ITCTypeRequete.Creating))
                 {
                     // A return of 0 from the driver is reported as an error, even if the CREATE
                     // succeeded.
-                    int result = PRISATROManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
+                    int result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
 
                     if (result != 0)
                     {

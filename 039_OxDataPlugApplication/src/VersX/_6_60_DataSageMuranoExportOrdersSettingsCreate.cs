@@ -1,5 +1,5 @@
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
@@ -79,11 +79,11 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_TableExists,
                                               CommandType.Text,
-                                              PRISATROTypeRequete.Creating))
+                                              ITCTypeRequete.Creating))
             {
                 // A scalar that is not an int, including null, leaves _Exists false, so Execute
                 // will try to create the table.
-                int? result = PRISATROManagerDriver.ExecuteScalar(args.ManagerDriver, CmdText) as int?;
+                int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, CmdText) as int?;
                 if (result.HasValue)
                 {
                     if (result == 1)
@@ -103,12 +103,12 @@ namespace Ox.DataPlug.Application.VersX
             {
                 using (var CmdText = new ITCSQLCommande(cst_Create_SageMuranoExportOrdersSettings,
                                               CommandType.Text,
-                                              PRISATROTypeRequete.Creating))
+                                              ITCTypeRequete.Creating))
                 {
                     // Only a nonzero count from the driver counts as success, so a driver that
                     // reports 0 for DDL makes this step fail even after the table has been
                     // created.
-                    int result = PRISATROManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
+                    int result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
 
                     if (result != 0)
                     {

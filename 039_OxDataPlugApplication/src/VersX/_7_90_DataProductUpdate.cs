@@ -1,6 +1,6 @@
 namespace Ox.DataPlug.Application.VersX {
-    using Framework.Sys.ITCData.Data.ExpertSQL;
-    using Framework.Sys.ITCData.ManagerDrivers;
+    using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+    using IxdeNia.Sys.ITCData.ManagerDrivers;
     using Sys.OxServices.Contracts;
     using Sys.OxServices.Data.VerX;
     using Sys.OxServices.Helpers;
@@ -23,13 +23,13 @@ namespace Ox.DataPlug.Application.VersX {
             // The columns are altered in a fixed order, and each step runs only if the previous
             // one returned non-zero. A zero result stops the chain and leads to the error return
             // inside the block.
-            using(ITCSQLCommande v_CmdQuantityInStock = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQuantityInStock,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
+            using(ITCSQLCommande v_CmdQuantityInStock = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQuantityInStock,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
                 if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQuantityInStock) != 0) {
-                    using(ITCSQLCommande v_CmdQuantityReorder = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQuantityReorder,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
+                    using(ITCSQLCommande v_CmdQuantityReorder = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQuantityReorder,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
                         if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQuantityReorder) != 0) {
-                            using(ITCSQLCommande v_CmdQtyInStockToAppend = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterQtyInStockToAppend,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
+                            using(ITCSQLCommande v_CmdQtyInStockToAppend = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterQtyInStockToAppend,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
                                 if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQtyInStockToAppend) != 0) {
-                                    using(ITCSQLCommande v_CmdQtyReorderToAppend = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQtyReorderToAppend,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
+                                    using(ITCSQLCommande v_CmdQtyReorderToAppend = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQtyReorderToAppend,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
                                         if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQtyReorderToAppend) != 0)
                                             return ResultServiceHelper.NewResultOK();
                                 }

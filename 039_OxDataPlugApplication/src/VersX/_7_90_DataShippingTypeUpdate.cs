@@ -1,6 +1,6 @@
 namespace Ox.DataPlug.Application.VersX {
-    using Framework.Sys.ITCData.Data.ExpertSQL;
-    using Framework.Sys.ITCData.ManagerDrivers;
+    using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+    using IxdeNia.Sys.ITCData.ManagerDrivers;
     using Sys.OxServices.Contracts;
     using Sys.OxServices.Data.VerX;
     using Sys.OxServices.Helpers;
@@ -24,7 +24,7 @@ namespace Ox.DataPlug.Application.VersX {
         public override IResult Execute(object sender,IOxDbVersXCallBackArgs args) {
             // _Exists is set only by Init, so Execute relies on Init having run first.
             if(!_Exists) {
-                using(ITCSQLCommande v_CmdAddIsDefault = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddIsDefault,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+                using(ITCSQLCommande v_CmdAddIsDefault = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddIsDefault,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                     if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdAddIsDefault) != 0)
                         return ResultServiceHelper.NewResultOK();
                     return ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase);
@@ -34,7 +34,7 @@ namespace Ox.DataPlug.Application.VersX {
         }
 
         public override IResult Init(object sender,IOxDbVersXCallBackArgs args) {
-            using(ITCSQLCommande v_CmdColumnExists = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+            using(ITCSQLCommande v_CmdColumnExists = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                 Int32? v_Res = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver,v_CmdColumnExists) as Int32?;
                 if(v_Res.HasValue && v_Res.GetValueOrDefault() == 1)
                     this._Exists = true;

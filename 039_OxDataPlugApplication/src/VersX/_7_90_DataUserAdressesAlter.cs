@@ -47,9 +47,9 @@ namespace Ox.DataPlug.Application.VersX
 		#region public overrides methods
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
-			using (var command = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute))
+			using (var command = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute))
 			{
-				var intResult = Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
+				var intResult = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
 
 				// Any other count, including just one of the two columns, leaves _Exists false,
 				// and Execute then does nothing.
@@ -70,7 +70,7 @@ namespace Ox.DataPlug.Application.VersX
 			{
 				foreach (var command in CommandList())
 				{
-					if (Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) == 0)
+					if (IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) == 0)
 					{
 						return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
 					}
@@ -85,17 +85,17 @@ namespace Ox.DataPlug.Application.VersX
 		/// <summary>
 		/// Builds a new list of commands on each call. The commands are not disposed here.
 		/// </summary>
-		private List<Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
+		private List<IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
-			var list = new List<Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>()
+			var list = new List<IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>()
 			{      
-				new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColAddressFloor, 
+				new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColAddressFloor, 
 					System.Data.CommandType.Text, 
-					Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
+					IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
 				
-				new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColAddressBuilding, 
+				new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColAddressBuilding, 
 					System.Data.CommandType.Text, 
-					Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
+					IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
 			};
 			return list;
 		}

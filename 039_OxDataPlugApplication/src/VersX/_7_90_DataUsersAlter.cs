@@ -45,9 +45,9 @@ namespace Ox.DataPlug.Application.VersX
 		#region public overrides methods
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
-			using (var command = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute))
+			using (var command = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute))
 			{
-				var intResult = Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
+				var intResult = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
 
 				// A partial set of columns, for example 3 of 4, leaves _Exists false, so no Users
 				// column is altered.
@@ -69,7 +69,7 @@ namespace Ox.DataPlug.Application.VersX
 			{
 				foreach (var command in CommandList())
 				{
-					if (Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) == 0)
+					if (IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) == 0)
 					{
 						return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
 					}
@@ -83,22 +83,22 @@ namespace Ox.DataPlug.Application.VersX
 		/// <summary>
 		/// Order here sets the order of execution in Execute.
 		/// </summary>
-		private List<Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
+		private List<IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
-			var list = new List<Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>()
+			var list = new List<IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>()
 			{      
-				new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBillingAddressFloor, 
+				new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBillingAddressFloor, 
 					System.Data.CommandType.Text, 
-					Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
-				new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBillingAddressBuilding, 
+					IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
+				new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBillingAddressBuilding, 
 					System.Data.CommandType.Text, 
-					Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
-				new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColShippingAddressFloor, 
+					IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
+				new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColShippingAddressFloor, 
 					System.Data.CommandType.Text, 
-					Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
-				new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColShippingAddressBuilding, 
+					IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
+				new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColShippingAddressBuilding, 
 					System.Data.CommandType.Text, 
-					Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
+					IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Execute),
 			};
 			return list;
 		}

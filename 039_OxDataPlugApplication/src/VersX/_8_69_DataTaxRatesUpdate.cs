@@ -1,6 +1,6 @@
 namespace Ox.DataPlug.Application.VersX {
-    using Framework.Sys.ITCData.Data.ExpertSQL;
-    using Framework.Sys.ITCData.ManagerDrivers;
+    using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+    using IxdeNia.Sys.ITCData.ManagerDrivers;
     using Sys.OxServices.Contracts;
     using Sys.OxServices.Data.VerX;
     using Sys.OxServices.Helpers;
@@ -32,18 +32,18 @@ namespace Ox.DataPlug.Application.VersX {
             // When the column already exists the whole sequence is skipped, so EUZone is never
             // read on a database that has already been migrated.
             if(!_Exists) {
-                using(ITCSQLCommande v_CmdAddColumnTaRates = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddGeographicZone,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+                using(ITCSQLCommande v_CmdAddColumnTaRates = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddGeographicZone,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                     // A zero result from the ALTER is treated as failure and falls through to the
                     // error below. The copy, the remap and the drop run only after the add
                     // succeeds.
                     if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdAddColumnTaRates) != 0) {
-                        using(ITCSQLCommande v_CmdSetGeographicZone = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterSetGeographicZone,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+                        using(ITCSQLCommande v_CmdSetGeographicZone = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterSetGeographicZone,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                             ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdSetGeographicZone);
-                            using(ITCSQLCommande v_CmdSetGeographicZoneValue = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterSetGeographicZoneValue,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+                            using(ITCSQLCommande v_CmdSetGeographicZoneValue = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterSetGeographicZoneValue,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                                 ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdSetGeographicZoneValue);
                                 // The drop must come last, because both updates above read or
                                 // depend on the EUZone values.
-                                using(ITCSQLCommande v_CmdDropColumnTaRates = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterDropEUZone,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+                                using(ITCSQLCommande v_CmdDropColumnTaRates = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterDropEUZone,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                                     ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdDropColumnTaRates);
                                     return ResultServiceHelper.NewResultOK();
                                 }
@@ -57,7 +57,7 @@ namespace Ox.DataPlug.Application.VersX {
         }
 
         public override IResult Init(object sender,IOxDbVersXCallBackArgs args) {
-            using(ITCSQLCommande v_CmdColumnExists = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists,System.Data.CommandType.Text,Framework.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
+            using(ITCSQLCommande v_CmdColumnExists = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
                 Int32? v_Res = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver,v_CmdColumnExists) as Int32?;
                 // The count query returns 1 only when the GeographicZone column is present on
                 // TaxRates.

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using System.Data;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Interfaces;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Data;
 
 namespace Ox.DataPlug.Application.VersX
@@ -67,9 +67,9 @@ or Col.Column_name = 'Modified'
         {
             if (DataHelper.DataBaseEngineIsAvailable(sender))
             {
-                using (var CmdText = new ITCSQLCommande(cst_CreateIndex, CommandType.Text, PRISATROTypeRequete.Select))
+                using (var CmdText = new ITCSQLCommande(cst_CreateIndex, CommandType.Text, ITCTypeRequete.Select))
                 {
-                    var CmdReader = PRISATROManagerDriver.ExecuteReader(args.ManagerDriver, CmdText);
+                    var CmdReader = ITCManagerDriver.ExecuteReader(args.ManagerDriver, CmdText);
 
                     while (CmdReader.Read())
                     {
@@ -101,9 +101,9 @@ or Col.Column_name = 'Modified'
                     {
                         var CmdText = new ITCSQLCommande(req,
                               CommandType.Text,
-                              PRISATROTypeRequete.Create);
+                              ITCTypeRequete.Create);
 
-                        PRISATROManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
+                        ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
 
                         // The counter starts at 0 and is shown before it is incremented, so the
                         // last message reads one less than the total.

@@ -5,7 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.PRISATRODiagnostics;
+using IxdeNia.Sys.ITCDiagnostics;
 using Ox.Sys.OxComponentModel;
 using DordeVel.Helpers;
 using DordeVel.Resources;
@@ -81,7 +81,7 @@ namespace DordeVel.UI
 
             StringBuilder builder = new StringBuilder();
 
-            builder.AppendLine(PRISATRORuntimeEnvironmentInfos.GetRuntimeEnvironment());
+            builder.AppendLine(ITCRuntimeEnvironmentInfos.GetRuntimeEnvironment());
             builder.Append(ErreursUtils.ExceptionToString(error, true));
 
             this.DetailErrorRichTextBox.Text = builder.ToString();

@@ -3,7 +3,7 @@ using System.IO;
 
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.PRISATROReflection;
+using IxdeNia.Sys.ITCReflection;
 
 namespace DordeVel.UI
 {
@@ -12,7 +12,7 @@ namespace DordeVel.UI
     /// with a FileSystemInfo through its FullName.
     /// </summary>
     [Serializable]
-    sealed class OxFileSystemInfo : PRISATROIdentifInstanceComparer<String,IOxFileSystemInfo>, IOxFileSystemInfo
+    sealed class OxFileSystemInfo : ITCIdentifInstanceComparer<String,IOxFileSystemInfo>, IOxFileSystemInfo
     {
 
         #region Variables
@@ -21,7 +21,7 @@ namespace DordeVel.UI
         /// <summary>
         /// A single comparer is shared by all instances and used for both ordering and equality.
         /// </summary>
-        private static PRISATROInsensitiveStringComparer comparer = new PRISATROInsensitiveStringComparer();
+        private static ITCInsensitiveStringComparer comparer = new ITCInsensitiveStringComparer();
     
         private String name;
         

@@ -5,9 +5,9 @@ using System.Collections.Generic;
 using System.Reflection;
 using Ox.InternalConstants.Enum;
 using Ox.WinApplicationServices.Properties;
-using Ox.Sys.JalsaLio;
+using Ox.Sys.OxServices;
 using Ox.WinCRUDServices.Helpers;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Contracts;
 using Ox.WinApplicationServices.Resources;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.EntityFactories;
@@ -19,7 +19,7 @@ namespace Ox.WinApplicationServices.Helper
     /// Structure permettant de préciser la valeur 
     /// </summary>
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = false)]
-    public sealed class EnumIntervalValueAttribute : Framework.Sys.ITCBaseAttribute
+    public sealed class EnumIntervalValueAttribute : IxdeNia.Sys.ITCBaseAttribute
     {
         private int _intervalValue;
 
@@ -39,7 +39,7 @@ namespace Ox.WinApplicationServices.Helper
     /// Structure permettant de stocker une description d'un enum
     /// </summary>
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = false, Inherited = false)]
-    public sealed class EnumIntervalDescriptionAttribute : Framework.Sys.ITCBaseAttribute
+    public sealed class EnumIntervalDescriptionAttribute : IxdeNia.Sys.ITCBaseAttribute
     {
         private string _description;
 

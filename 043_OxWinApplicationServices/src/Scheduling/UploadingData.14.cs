@@ -99,7 +99,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
             // The returned result reports whether the quantity has decimals that are not allowed
             // for the linked SKU; the entity fields are set either way.
-            return Helpers.InnerServicesHelper.CheckQtyDecimals(OxSecurityPrincipal.Principal.Identity, linkedProductEntity.LinkedItem.ItemSKU, linkedProductEntity.Quantity, Framework.Sys.Utils.STRUtils.Format(WinApplicationServices.Resources.SR.Item, linkedProductEntity.Item.ItemSKU) + WinApplicationServices.Resources.SR.LinkedtemDecimalQtyUnauthorized);
+            return Helpers.InnerServicesHelper.CheckQtyDecimals(OxSecurityPrincipal.Principal.Identity, linkedProductEntity.LinkedItem.ItemSKU, linkedProductEntity.Quantity, IxdeNia.Sys.Utils.STRUtils.Format(WinApplicationServices.Resources.SR.Item, linkedProductEntity.Item.ItemSKU) + WinApplicationServices.Resources.SR.LinkedtemDecimalQtyUnauthorized);
         }
 
 

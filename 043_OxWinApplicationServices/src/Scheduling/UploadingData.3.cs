@@ -40,7 +40,7 @@ using Ox.CommonApplicationServices.Entities.CIL;
 using Ox.CommonApplicationServices.EntityFactories;
 using Ox.Sys.OxServices.ExceptionController;
 using Ox.Sys.OxModelClasses;
-using Ox.Sys.OxConnectorEntity;
+using OxConnectorEntity;
 using Ox.MiroVanPlug.OptionsManager.Options;
 using Ox.MiroVanPlug.OptionsManager.Services;
 using Ox.WinCRUDServices.Contract;

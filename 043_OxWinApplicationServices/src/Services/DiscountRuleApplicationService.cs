@@ -64,11 +64,11 @@ namespace Ox.WinApplicationServices.Services
             {
                 using (var discountRulesCRUDService = InnerServicesHelper.DiscountRulesCRUDService())
                 {
-                    using (var expProductID = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductID", productID))
+                    using (var expProductID = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductID", productID))
                     {
-                        using (var expUserID = new Framework.Sys.ITCData.Data.Expression.ITCNotNullExpression("UserID"))
+                        using (var expUserID = new IxdeNia.Sys.ITCData.Data.Expression.ITCNotNullExpression("UserID"))
                         {
-                            using (var exp = new Framework.Sys.ITCData.Data.Expression.ITCAndJunction())
+                            using (var exp = new IxdeNia.Sys.ITCData.Data.Expression.ITCAndJunction())
                             {
                                 exp.Add(expProductID);
                                 exp.Add(expUserID);
@@ -79,7 +79,7 @@ namespace Ox.WinApplicationServices.Services
 
                                 foreach (DataDiscountRules dataDiscount in data)
                                 {
-                                    using (var exp1 = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("ID", dataDiscount.UserID))
+                                    using (var exp1 = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("ID", dataDiscount.UserID))
                                     {
                                         var dataUsers = userCRUDService.Select(identity, exp1);
                                         // MPriceIdx is compared after adding 1, so a customer with
@@ -382,11 +382,11 @@ namespace Ox.WinApplicationServices.Services
         /// </summary>
         private static CommonCRUDServices.Contracts.IDataDiscountRules DataDiscountRulesProductRecordExists(IWSIdentity identity, DiscountRulesCRUDService discountRulesCRUDService, int productId, int priceIndex)
         {
-            using (var criPId = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductID", productId))
+            using (var criPId = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductID", productId))
             {
-                using (var criPIn = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("PriceIndex", priceIndex))
+                using (var criPIn = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("PriceIndex", priceIndex))
                 {
-                    using (var cri = new Framework.Sys.ITCData.Data.Expression.ITCAndExpression(criPId, criPIn))
+                    using (var cri = new IxdeNia.Sys.ITCData.Data.Expression.ITCAndExpression(criPId, criPIn))
                     {
                         var dataOld = discountRulesCRUDService.Select(identity, cri);
 
@@ -408,11 +408,11 @@ namespace Ox.WinApplicationServices.Services
         /// </summary>
         private static CommonCRUDServices.Contracts.IDataDiscountRules DataDiscountRulesCustomPriceRecordExists(IWSIdentity identity, DiscountRulesCRUDService discountRulesCRUDService, int productId, int userId)
         {
-            using (var criPId = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductID", productId))
+            using (var criPId = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductID", productId))
             {
-                using (var criPIn = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("UserID", userId))
+                using (var criPIn = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("UserID", userId))
                 {
-                    using (var cri = new Framework.Sys.ITCData.Data.Expression.ITCAndExpression(criPId, criPIn))
+                    using (var cri = new IxdeNia.Sys.ITCData.Data.Expression.ITCAndExpression(criPId, criPIn))
                     {
                         var dataOld = discountRulesCRUDService.Select(identity, cri);
 
@@ -431,11 +431,11 @@ namespace Ox.WinApplicationServices.Services
         /// </summary>
         private static CommonCRUDServices.Contracts.IDataDiscountRules DataDiscountRulesProductFamilyCustomPriceRecordExists(IWSIdentity identity, DiscountRulesCRUDService discountRulesCRUDService, string productFamily, int userId)
         {
-            using (var criProductFamily = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductFamily", productFamily))
+            using (var criProductFamily = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("ProductFamily", productFamily))
             {
-                using (var criUserId = new Framework.Sys.ITCData.Data.Expression.ITCEqualExpression("UserID", userId))
+                using (var criUserId = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("UserID", userId))
                 {
-                    using (var cri = new Framework.Sys.ITCData.Data.Expression.ITCAndExpression(criProductFamily, criUserId))
+                    using (var cri = new IxdeNia.Sys.ITCData.Data.Expression.ITCAndExpression(criProductFamily, criUserId))
                     {
                         var dataOld = discountRulesCRUDService.Select(identity, cri);
 

@@ -21,7 +21,7 @@ namespace Ox.Sys.OxServices.Contracts.Rules
             // before this null check.
             if (typeofProvider == null)
                 throw new ITCArgNullException("typeofProvider");
-            if (Framework.Sys.Utils.STRUtils.IsNullOrEmpty(rootUrl))
+            if (IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(rootUrl))
                 throw new ITCArgumentException("rootUrl not defined");
         }
         /// <summary>
@@ -32,7 +32,7 @@ namespace Ox.Sys.OxServices.Contracts.Rules
             : base(rootUrl)
         {
             // The root URL is required on both constructors.
-            if (Framework.Sys.Utils.STRUtils.IsNullOrEmpty(rootUrl))
+            if (IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(rootUrl))
                 throw new ITCArgumentException("rootUrl not defined");
         }
         public override OxProtocolType ProtocoleType { get { return OxProtocolType.REST; } }

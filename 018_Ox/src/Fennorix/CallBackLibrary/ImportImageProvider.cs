@@ -1,18 +1,18 @@
-namespace Fennorix.CallBackLibrary
+namespace Ox.CallBackLibrary
 {
     using System;
     using System.Drawing;
     using System.IO;
-    using Fennorix.CallBackLibrary.Resources;
+    using Ox.CallBackLibrary.Resources;
     using IxdeNia.Sys.ITCData.Data.Expression;
     using IxdeNia.Sys.Utils;
-    using Fennorix.Sys.OxDomain.Exceptions;
-    using Fennorix.Sys.OxServices;
-    using Fennorix.Sys.OxServices.Contracts;
-    using Fennorix.Sys.OxServices.Helpers;
-    using Fennorix.Sys.OxServices.OxDrawing;
-    using Fennorix.Sys.OxServices.OxIO;
-    using Fennorix.WinCRUDServices.Services;
+    using Ox.Sys.OxDomain.Exceptions;
+    using Ox.Sys.OxServices;
+    using Ox.Sys.OxServices.Contracts;
+    using Ox.Sys.OxServices.Helpers;
+    using Ox.Sys.OxServices.OxDrawing;
+    using Ox.Sys.OxServices.OxIO;
+    using Ox.WinCRUDServices.Services;
     
     using OxConnectorEntity.CallBack;
 

@@ -1,27 +1,27 @@
-namespace Fennorix.CallBackLibrary
+namespace Ox.CallBackLibrary
 {
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using Fennorix.CallBackLibrary.Resources;
-    using Fennorix.CallBackLibrary.Rules;
-    using Fennorix.CommonApplicationServices;
+    using Ox.CallBackLibrary.Resources;
+    using Ox.CallBackLibrary.Rules;
+    using Ox.CommonApplicationServices;
     using IxdeNia.Sys.ITCData.Data.Attribute;
     using IxdeNia.Sys.ITCData.Data.TypeDescriptionExtension;
     using IxdeNia.Sys.Utils;
-    using Fennorix.Sys.ModelDomain;
-    using Fennorix.Sys.ModelException;
-    using Fennorix.Sys.OxDomain.Conventions;
-    using Fennorix.Sys.OxDomain.EventArgs;
-    using Fennorix.Sys.OxDomain.Exceptions;
-    using Fennorix.Sys.OxServices;
-    using Fennorix.Sys.OxServices.Contracts;
-    using Fennorix.Sys.OxServices.Helpers;
-    using Fennorix.Sys.OxServices.OxDrawing;
-    using Fennorix.Sys.OxServices.OxIO;
-    using Fennorix.WinApplicationServices.WinEntity;
-    using Fennorix.WinApplicationServices.Services;
-    using Fennorix.WinCRUDServices.Services;
+    using Ox.Sys.ModelDomain;
+    using Ox.Sys.ModelException;
+    using Ox.Sys.OxDomain.Conventions;
+    using Ox.Sys.OxDomain.EventArgs;
+    using Ox.Sys.OxDomain.Exceptions;
+    using Ox.Sys.OxServices;
+    using Ox.Sys.OxServices.Contracts;
+    using Ox.Sys.OxServices.Helpers;
+    using Ox.Sys.OxServices.OxDrawing;
+    using Ox.Sys.OxServices.OxIO;
+    using Ox.WinApplicationServices.WinEntity;
+    using Ox.WinApplicationServices.Services;
+    using Ox.WinCRUDServices.Services;
     using IxdeNia.Sys.ITCData.Data.Expression;
 
     using OxConnectorEntity.CallBack;

@@ -6,9 +6,9 @@ namespace Ox.CallBackLibrary
     using System.IO;
     using System.Runtime.Serialization;
     using System.Threading;
-    using Framework.Sys.ITCData.Data;
-    using Framework.Sys.ITCData.Data.Expression;
-    using Framework.Sys.Utils;
+    using IxdeNia.Sys.ITCData.Data;
+    using IxdeNia.Sys.ITCData.Data.Expression;
+    using IxdeNia.Sys.Utils;
     using Ox.CallBackLibrary.Rules;
     using Ox.CommonApplicationServices.CommonEntity;
     using Ox.CommonApplicationServices.EntityFactories;

@@ -4,13 +4,13 @@ using System.Net.Mail;
 using IxdeNia.Sys.Network.EMail;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.Impl;
-using Ox.Sys.JalsaLio.Contracts;
-using Ox.Sys.JalsaLio.DesignPatterns;
-using Ox.Sys.JalsaLio.Entities;
-using Ox.Sys.JalsaLio.Helpers;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.DesignPatterns;
+using Ox.Sys.OxServices.Entities;
+using Ox.Sys.OxServices.Helpers;
 using EMail = IxdeNia.Sys.Network.EMail.EMailHelper;
 
-namespace Ox.Sys.JalsaLio.Network
+namespace Ox.Sys.OxServices.Network
 {
 	public static class OxEmailHelper
 	{

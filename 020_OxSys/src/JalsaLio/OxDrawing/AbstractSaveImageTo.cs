@@ -13,15 +13,15 @@ using System.IO;
 
 using Ox.Sys.Helper;
 
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Helpers;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxServices.Contracts;
 
 using Ox.Sys.ModelException;
 
 #endregion
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Base for the fixed-format save modes: each subclass only supplies ImageFormat, and this

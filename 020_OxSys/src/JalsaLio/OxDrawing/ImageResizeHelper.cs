@@ -1,13 +1,13 @@
 using Ox.Sys.ModelException;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Contracts;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System;
 using System.Drawing.Drawing2D;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.JalsaLio.Helpers;
-namespace Ox.Sys.JalsaLio.OxDrawing
+using Ox.Sys.OxServices.Helpers;
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Static helper with no state beyond fixed sizes. Every method that returns an image creates a

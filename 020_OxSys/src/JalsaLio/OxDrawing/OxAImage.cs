@@ -1,9 +1,9 @@
 using System;
 using IxdeNia.Sys.Interfaces;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys;
 using Ox.Sys.ModelException;
-using Ox.Sys.JalsaLio.Helpers;
+using Ox.Sys.OxServices.Helpers;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.Helper;
 using System.ComponentModel;
@@ -11,10 +11,10 @@ using System.IO;
 using System.Diagnostics;
 
 using System.Drawing;
-using Ox.Sys.JalsaLio.OxModelModuleLibrary.Contracts;
+using Ox.Sys.OxServices.OxModelModuleLibrary.Contracts;
 using Ox.Sys.Resources;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Wraps a System.Drawing image together with the stream it was loaded from, the object that

@@ -3,7 +3,7 @@ using Ox.Sys.ModelException;
 using IxdeNia.Sys.Diagnostics.Utils;
 using System.Runtime.Serialization;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Base type for all image-wrapper failures, so callers can catch them with a single handler.

@@ -4,11 +4,11 @@ using System.Diagnostics;
 using System.ComponentModel;
 using IxdeNia.Sys.ComposantModel;
 using Ox.Sys.ModelException;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 using Ox.Sys.Helper;
 using Ox.Sys.OxComponentModel;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Contains information about the resize operation of an image according to its width and height with an ImageResizeHelper like 100, 500x400 ou Small, Small

@@ -3,11 +3,11 @@ using System.Drawing;
 using System.ComponentModel;
 using IxdeNia.Sys.ComposantModel;
 using Ox.Sys.ModelException;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 using Ox.Sys.Helper;
 using Ox.Sys.OxComponentModel;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Contains information about the crop operation of an image according to its width, height and the 4/9 anchor positions

@@ -3,11 +3,11 @@ using System.Linq;
 using System.ComponentModel;
 using System.Drawing;
 using IxdeNia.Sys.ComposantModel;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 using Ox.Sys.Helper;
 using Ox.Sys.OxComponentModel;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Contains information about the resize operation of a image to a fixed size

@@ -1,9 +1,9 @@
 using System.ComponentModel;
 using System.Security.Permissions;
 
-using OxDc = Ox.Sys.JalsaLio.OxDrawing;
+using OxDc = Ox.Sys.OxServices.OxDrawing;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Supplies the property editor's list of save modes to choose from.

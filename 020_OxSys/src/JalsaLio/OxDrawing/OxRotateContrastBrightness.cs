@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Carries only rotation, flip, brightness and contrast settings held by the base class; it

@@ -15,13 +15,13 @@ using Ox.Sys.Helper;
 using IxdeNia.Sys.ComposantModel;
 
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.ModelException;
 
 #endregion
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Save mode that dispatches on the source file's format to one of four nested modes, one per

@@ -8,11 +8,11 @@
 
 using System;
 
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 
 #endregion
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Registry entry for OxSaveImageCustom; id and caption are taken from that class so the two

@@ -13,13 +13,13 @@ using System.IO;
 
 using Ox.Sys.Helper;
 
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Helpers;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxServices.Contracts;
 
 
 #endregion
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Save mode that keeps the source format: the path is returned unchanged and the image is

@@ -16,14 +16,14 @@ using Ox.Sys.Helper;
 using IxdeNia.Sys.ComposantModel;
 
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Helpers;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxServices.Contracts;
 
 
 #endregion
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// OxSaveImageOptimizedToJpg

@@ -11,14 +11,14 @@ using System.ComponentModel;
 
 using Ox.Sys.Helper;
 
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Helpers;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxServices.Contracts;
 
 
 #endregion
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Always writes GIF through AbstractSaveImageTo, whatever the source format.

@@ -4,11 +4,11 @@ using System.ComponentModel;
 using IxdeNia.Sys.ComposantModel;
 using Ox.Sys.Helper;
 using Ox.Sys.ModelException;
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Helpers;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Helpers;
 using System.Drawing.Imaging;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Marked obsolete as an error, so any code referencing this type fails to compile.

@@ -8,11 +8,11 @@
 
 using System;
 
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 
 #endregion
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Marked obsolete with error set to true, so any use of this type fails to compile and it

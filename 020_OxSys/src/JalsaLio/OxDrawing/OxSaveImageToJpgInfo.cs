@@ -8,10 +8,10 @@
 
 using System;
 
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 
 #endregion
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
     /// <summary>
     /// Registry entry for OxSaveImageToJpg; id and caption come from that class so the two stay in

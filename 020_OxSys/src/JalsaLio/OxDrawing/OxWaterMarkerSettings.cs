@@ -11,12 +11,12 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys.Helper;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.JalsaLio.Contracts;
-using Ox.Sys.JalsaLio.Helpers;
-using Ox.Sys.JalsaLio.OxDrawing;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxServices.OxDrawing;
+using Ox.Sys.OxServices.Ressources;
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
 	#region OxWaterMarkerSetting
 

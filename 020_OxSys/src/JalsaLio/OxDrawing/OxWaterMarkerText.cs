@@ -8,12 +8,12 @@ using IxdeNia.Sys;
 using Ox.Sys.Helper;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
-using Ox.Sys.JalsaLio.Contracts;
-using Ox.Sys.JalsaLio.Ressources;
-using Ox.Sys.JalsaLio.Helpers;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Ressources;
+using Ox.Sys.OxServices.Helpers;
 
 
-namespace Ox.Sys.JalsaLio.OxDrawing
+namespace Ox.Sys.OxServices.OxDrawing
 {
 	#region OxWaterMarkerText
 	/// <summary>

@@ -1,19 +1,19 @@
 using System.ServiceModel;
-using Fennorix.Sys.OxServices.Data;
-using Fennorix.Sys.OxManager;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxManager;
 using IxdeNia.Sys.ITCData.Utils.Classes;
-using Fennorix.Sys.OxServices.Utils.Classes;
+using Ox.Sys.OxServices.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
-using Fennorix.WinCRUDServices.Triggers;
-using Fennorix.CRUDServices;
+using Ox.WinCRUDServices.Triggers;
+using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Data.Query.Enums;
-using Fennorix.CRUDServices.Contracts;
+using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 
 
-namespace Fennorix.WinCRUDServices
+namespace Ox.WinCRUDServices
 {
 	/// <summary>
 	/// Implementation of DataMappingCountry
@@ -70,7 +70,7 @@ namespace Fennorix.WinCRUDServices
 		/// Internal, so outside this assembly records are created by the service layer, which
 		/// supplies the identity the base class keeps.
 		/// </summary>
-		internal DataMappingCountry(Fennorix.Sys.OxSecurity.IWSIdentity identity)
+		internal DataMappingCountry(Ox.Sys.OxSecurity.IWSIdentity identity)
 			 : base(identity)
  		{
 		}

@@ -1,19 +1,19 @@
 using System.ServiceModel;
-using Fennorix.Sys.OxServices.Data;
-using Fennorix.Sys.OxManager;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxManager;
 using IxdeNia.Sys.ITCData.Utils.Classes;
-using Fennorix.Sys.OxServices.Utils.Classes;
+using Ox.Sys.OxServices.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
-using Fennorix.WinCRUDServices.Triggers;
-using Fennorix.CRUDServices;
+using Ox.WinCRUDServices.Triggers;
+using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Data.Query.Enums;
-using Fennorix.CRUDServices.Contracts;
+using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 
 
-namespace Fennorix.WinCRUDServices
+namespace Ox.WinCRUDServices
 {
 	/// <summary>
 	/// Implementation of DataOrderSourceType
@@ -25,7 +25,7 @@ namespace Fennorix.WinCRUDServices
 	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
 	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
 	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	public class DataOrderSourceType : BaseInfosData, Fennorix.CommonCRUDServices.Contracts.IDataOrderSourceType
+	public class DataOrderSourceType : BaseInfosData, Ox.CommonCRUDServices.Contracts.IDataOrderSourceType
 	{
 		#region Datamembers
 		/// <summary>
@@ -81,7 +81,7 @@ namespace Fennorix.WinCRUDServices
 		/// Public, unlike the other shop mappings, so code outside this assembly can build an order
 		/// source with an identity.
 		/// </summary>
-		public DataOrderSourceType(Fennorix.Sys.OxSecurity.IWSIdentity identity)
+		public DataOrderSourceType(Ox.Sys.OxSecurity.IWSIdentity identity)
 			 : base(identity)
  		{
 		}

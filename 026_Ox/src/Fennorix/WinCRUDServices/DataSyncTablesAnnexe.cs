@@ -1,21 +1,21 @@
 using System;
 using System.ServiceModel;
-using Fennorix.Sys.OxServices.Data;
-using Fennorix.Sys.OxManager;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxManager;
 using IxdeNia.Sys.ITCData.Utils.Classes;
-using Fennorix.Sys.OxServices.Utils.Classes;
+using Ox.Sys.OxServices.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
-using Fennorix.WinCRUDServices.Triggers;
-using Fennorix.CRUDServices;
+using Ox.WinCRUDServices.Triggers;
+using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Data.Query.Enums;
-using Fennorix.CRUDServices.Contracts;
+using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 
 
-namespace Fennorix.WinCRUDServices
+namespace Ox.WinCRUDServices
 {
 	/// <summary>
 	/// Implementation of DataSyncTablesAnnexe
@@ -74,7 +74,7 @@ namespace Fennorix.WinCRUDServices
 		/// Modified set, and Modified is the same as Created until a trigger or caller changes it.
 		/// The two calls to DateTime.Now can differ by a few ticks.
 		/// </summary>
-		internal DataSyncTablesAnnexe(Fennorix.Sys.OxSecurity.IWSIdentity identity)
+		internal DataSyncTablesAnnexe(Ox.Sys.OxSecurity.IWSIdentity identity)
 			 : base(identity)
  		{
 			Created = DateTime.Now;

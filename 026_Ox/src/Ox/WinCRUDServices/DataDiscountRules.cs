@@ -24,7 +24,7 @@ namespace Ox.WinCRUDServices
 	/// </summary>
 	[ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion)),
  	 FileConfigQuery("ConnectionString"),
-	 MapInfosORAttribute("DiscountRules",Isolation=Framework.Sys.ITCData.Utils.Classes.TransactionIsolation.RepeatableRead),
+	 MapInfosORAttribute("DiscountRules",Isolation=IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.RepeatableRead),
 	 HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.PostExecuteTrigger),
 	 HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.PostExecuteTrigger),
 	 HandlerQueryDelete(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.PostExecuteTrigger),

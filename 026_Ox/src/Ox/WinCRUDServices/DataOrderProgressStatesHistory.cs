@@ -16,7 +16,7 @@ namespace Ox.WinCRUDServices
     /// Order progress-state history row. After every insert, update, delete or select, the
     /// post-step handlers listed here run; the dates trigger only runs on insert and update.
     /// </summary>
-    [MapInfosOR("OrderProgressStatesHistory", Isolation = Framework.Sys.ITCData.Utils.Classes.TransactionIsolation.MyAccessMode)]
+    [MapInfosOR("OrderProgressStatesHistory", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.MyAccessMode)]
     [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Post)]
     [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Post)]
     [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Post)]

@@ -28,7 +28,7 @@ namespace Ox.SageMuranoConnector.Data.Services
         /// This overload takes only the args and builds an instance with no identity. Select does
         /// not use it.
         /// </summary>
-        private object NewInstanceDataCILHandler(Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
+        private object NewInstanceDataCILHandler(IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
         {
             return new DataSageMuranoSettings();
         }

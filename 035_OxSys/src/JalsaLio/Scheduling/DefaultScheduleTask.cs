@@ -2,7 +2,7 @@ using System;
 
 using IxdeNia.Sys.Utils;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Task state; isBusy and threadId follow the WorkStarted and WorkCompleted events of clients

@@ -5,13 +5,13 @@ using System.Collections.Generic;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Contracts;
 
 using System.Threading;
 using Ox.Sys.OxComponentModel.SysServices;
 using Ox.Sys.OxComponentModel;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Scheduler that polls registered tasks on a timer and starts due ones, never more than

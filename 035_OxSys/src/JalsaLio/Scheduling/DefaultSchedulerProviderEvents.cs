@@ -5,7 +5,7 @@ using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Interfaces;
 using System.Security.Permissions;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     // evenement fournis par le schedulerprovider
     [Serializable]

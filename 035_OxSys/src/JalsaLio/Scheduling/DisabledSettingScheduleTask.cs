@@ -3,7 +3,7 @@ using System;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Temporaire pour être assez souple ...

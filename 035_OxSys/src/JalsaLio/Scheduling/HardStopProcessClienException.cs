@@ -1,7 +1,7 @@
 using Ox.Sys.ModelException;
 using System;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Défins l'exception level system de type HardStopProcessClienException

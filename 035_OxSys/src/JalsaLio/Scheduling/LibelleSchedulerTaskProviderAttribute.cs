@@ -2,7 +2,7 @@ using System;
 
 using IxdeNia.Sys.Utils;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Names the type that supplies a task label. The type is checked at construction, so a null

@@ -1,4 +1,4 @@
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     internal sealed class OxDefaultFactoryRegistryProvider : OxAbstractFactoryRegistryProvider
     {

@@ -1,8 +1,8 @@
 using IxdeNia.Sys.Utils;
-using Ox.Sys.JalsaLio.Ressources;
+using Ox.Sys.OxServices.Ressources;
 using System;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Class provider pour le formattage des énums standard du système.

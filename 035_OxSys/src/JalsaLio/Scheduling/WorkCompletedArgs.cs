@@ -1,6 +1,6 @@
 using System;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Carries result, error and cancellation of a finished run.

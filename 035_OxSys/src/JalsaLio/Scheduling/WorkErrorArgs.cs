@@ -1,6 +1,6 @@
 using System;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// The task travels as Argument; the message is never null, since Convert.ToString turns null

@@ -1,6 +1,6 @@
-using Ox.Sys.JalsaLio.Contracts;
+using Ox.Sys.OxServices.Contracts;
 
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Result is null when the user state is not an IResult.

@@ -1,4 +1,4 @@
-namespace Ox.Sys.JalsaLio.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// The task travels as the Argument of DoWorkEventArgs.

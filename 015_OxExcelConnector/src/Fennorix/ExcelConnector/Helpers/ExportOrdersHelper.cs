@@ -4,10 +4,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using OxConnectorEntity;
-using Fennorix.CommonApplicationServices;
-using Fennorix.CommonApplicationServices.Helper;
-using Fennorix.CommonApplicationServices.Interface;
-using Fennorix.CommonCRUDServices.Contracts;
+using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.Helper;
+using Ox.CommonApplicationServices.Interface;
+using Ox.CommonCRUDServices.Contracts;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Builder;
@@ -15,24 +15,24 @@ using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.Utils;
-using Fennorix.Sys.ModelException;
-using Fennorix.Sys.OxComponentModel;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Data;
-using Fennorix.Sys.OxServices.Helpers;
-using Fennorix.SqlMapping;
-using Fennorix.WinApplicationServices.Interface;
-using Fennorix.WinApplicationServices.Services;
-using Fennorix.WinApplicationServices.WinEntity;
-using Fennorix.WinCRUDServices;
-using Fennorix.WinCRUDServices.Services;
+using Ox.Sys.ModelException;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Helpers;
+using Ox.SqlMapping;
+using Ox.WinApplicationServices.Interface;
+using Ox.WinApplicationServices.Services;
+using Ox.WinApplicationServices.WinEntity;
+using Ox.WinCRUDServices;
+using Ox.WinCRUDServices.Services;
 using Valnetia.Framework.IO;
 using Valnetia.Framework.Script.Helper;
-using Fennorix.InternalConstants.Resources;
+using Ox.InternalConstants.Resources;
 
 
-namespace Fennorix.ExcelConnector.Helpers
+namespace Ox.ExcelConnector.Helpers
 {
     public static class ExportOrdersHelper
     {
@@ -369,7 +369,7 @@ namespace Fennorix.ExcelConnector.Helpers
                                 {
                                     _dataToDisplay = STRUtils.Format(Resources.SR.OrderExport,
                                                                             dataOrder.ValnetiaId.ToString(),
-                                                                            Framework.Sys.Utils.DateUtils.DateTimeToString(dataOrder.OrderDate.Value));
+                                                                            IxdeNia.Sys.Utils.DateUtils.DateTimeToString(dataOrder.OrderDate.Value));
 
                                     // The order is stamped in memory here and saved by the Update
                                     // below. This happens before the file is written, so an order
@@ -381,12 +381,12 @@ namespace Fennorix.ExcelConnector.Helpers
                                     {
                                         using (DataPlugOrderEntity orderEntity = new DataPlugOrderEntity())
                                         {
-                                            Fennorix.WinApplicationServices.Services.OrderApplicationService.CopyDataOrderToOrderEntity(dataOrder, orderEntity);
+                                            Ox.WinApplicationServices.Services.OrderApplicationService.CopyDataOrderToOrderEntity(dataOrder, orderEntity);
                                             if (!excludeLineItems)
-                                                Fennorix.WinApplicationServices.Services.OrderApplicationService.GetOrderDetails(InnerServicesHelper.Identity,
+                                                Ox.WinApplicationServices.Services.OrderApplicationService.GetOrderDetails(InnerServicesHelper.Identity,
                                                                                                                dataOrder, orderEntity,
                                                                                                                exportFormatType.Name == "xml");
-                                            Fennorix.WinApplicationServices.Services.OrderApplicationService.GetOrderTaxDetails(
+                                            Ox.WinApplicationServices.Services.OrderApplicationService.GetOrderTaxDetails(
                                                 InnerServicesHelper.Identity, dataOrder, orderEntity);
                                             orderEntityList.Add(orderEntity);
                                         }

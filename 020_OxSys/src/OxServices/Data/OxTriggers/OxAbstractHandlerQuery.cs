@@ -39,7 +39,7 @@ namespace Ox.Sys.OxServices.Data.OxTriggers
         protected abstract IResult[] DoHandlerAfter();
 
 
-        public Framework.Sys.ITCData.ManagerDrivers.ITCManagerDriver ManagerDriver
+        public IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver ManagerDriver
         {
             get
             {

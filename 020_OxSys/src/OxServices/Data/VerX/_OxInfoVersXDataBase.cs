@@ -25,7 +25,7 @@ namespace Ox.Sys.OxServices.Data.VerX
         }
 
         private _OxInfoVersXDataBase() : 
-            base(Framework.Sys.StringIdComparerType.Invariant)
+            base(IxdeNia.Sys.StringIdComparerType.Invariant)
         {
             // Both versions come from the entry assembly's attributes, so this snapshot reflects
             // the running application rather than any database.
@@ -41,7 +41,7 @@ namespace Ox.Sys.OxServices.Data.VerX
         }
 
         internal _OxInfoVersXDataBase(IOxDbVerXControler controler) :
-            base(Framework.Sys.StringIdComparerType.Invariant)
+            base(IxdeNia.Sys.StringIdComparerType.Invariant)
         {
             // Cloned so later changes to the controller's version object cannot alter this
             // snapshot.

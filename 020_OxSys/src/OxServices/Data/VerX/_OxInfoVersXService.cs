@@ -6,7 +6,7 @@ namespace Ox.Sys.OxServices.Data.VerX
     [TorreVia(TypeOfContractService = typeof(IOxInfoVersXService))]
     [OxInternalSystemService]
     [OxManageInstanceService]
-   public sealed class _OxInfoVersXService :  Framework.Sys.ITCMarshalByRefObject, IOxInfoVersXService 
+   public sealed class _OxInfoVersXService :  IxdeNia.Sys.ITCMarshalByRefObject, IOxInfoVersXService 
     {
         /// <summary>
         /// Looks up the version service in the current application domain and returns its snapshot,

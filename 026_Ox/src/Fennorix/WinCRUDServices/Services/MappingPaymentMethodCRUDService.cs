@@ -1,20 +1,20 @@
-using Fennorix.CRUDServices;
-using Fennorix.CRUDServices.Contracts;
-using Fennorix.CRUDServices.Helpers;
+using Ox.CRUDServices;
+using Ox.CRUDServices.Contracts;
+using Ox.CRUDServices.Helpers;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Data;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
 using System;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Fennorix.WinCRUDServices.Services
+namespace Ox.WinCRUDServices.Services
 {
     /// <summary>
     /// Two fill callbacks exist. The identity-aware one serves MiroVanList, and the argument-only
@@ -33,11 +33,11 @@ namespace Fennorix.WinCRUDServices.Services
         /// <summary>
         /// Used by the identity-free Select, so rows built here carry no identity.
         /// </summary>
-        private object NewInstanceDataCILHandler(Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
+        private object NewInstanceDataCILHandler(IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
         {
             return new DataMappingPaymentMethod();
         }
-        private IDataMappingPaymentMethod NewInstanceDataCILHandler(object sender, Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
+        private IDataMappingPaymentMethod NewInstanceDataCILHandler(object sender, IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
         {
             return new DataMappingPaymentMethod(((IAgregatIdentity)sender).Identity);
         }
@@ -137,7 +137,7 @@ namespace Fennorix.WinCRUDServices.Services
 
         public int Count(IITCCritere predicate)
         {
-            return Framework.Sys.ITCData.Data.SQLMapBuilder.GetCountListe<DataMappingPaymentMethod>(predicate);
+            return IxdeNia.Sys.ITCData.Data.SQLMapBuilder.GetCountListe<DataMappingPaymentMethod>(predicate);
         }     
 
     }

@@ -10,21 +10,21 @@ using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 
-using Fennorix.CRUDServices;
-using Fennorix.CRUDServices.Contracts;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Data;
+using Ox.CRUDServices;
+using Ox.CRUDServices.Contracts;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
 
 using IxdeNia.Sys.ITCData.Data.CIL;
-using Fennorix.Sys.OxServices.Helpers;
-using Fennorix.CRUDServices.Helpers;
-using Fennorix.CRUDServices.Constants;
+using Ox.Sys.OxServices.Helpers;
+using Ox.CRUDServices.Helpers;
+using Ox.CRUDServices.Constants;
 using IxdeNia.Sys.OxSecurity.Exceptions;
 using IxdeNia.Sys.Utils;
 
-namespace Fennorix.WinCRUDServices.Services
+namespace Ox.WinCRUDServices.Services
 {
     /// <summary>
     /// Service CRUD de base de donnée ProductLinkedItem

@@ -1,17 +1,17 @@
 using System;
 using System.Collections.Generic;
-using Fennorix.CRUDServices;
-using Fennorix.CRUDServices.Helpers;
-using Fennorix.CRUDServices.Contracts;
+using Ox.CRUDServices;
+using Ox.CRUDServices.Helpers;
+using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys.Utils;
 using System.Data;
 
-namespace Fennorix.WinCRUDServices.Services
+namespace Ox.WinCRUDServices.Services
 {
     /// <summary>
     /// Packaging rows are scoped to the caller's identity, and each row read from the store is
@@ -31,7 +31,7 @@ namespace Fennorix.WinCRUDServices.Services
         /// This is the list fill callback. The sender is the list that owns the identity, so every
         /// row it builds carries the caller's identity.
         /// </summary>
-        private IDataProductPackaging NewInstanceDataCILHandler(object sender, Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
+        private IDataProductPackaging NewInstanceDataCILHandler(object sender, IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
         {
             return new DataProductPackaging(((IAgregatIdentity)sender).Identity);
         }
@@ -271,7 +271,7 @@ namespace Fennorix.WinCRUDServices.Services
         /// </summary>
         public int Count(IITCCritere predicate)
         {
-            return Framework.Sys.ITCData.Data.SQLMapBuilder.GetCountListe<DataProductPackaging>(predicate); 
+            return IxdeNia.Sys.ITCData.Data.SQLMapBuilder.GetCountListe<DataProductPackaging>(predicate); 
         }
 
         /// <summary>
@@ -284,12 +284,12 @@ namespace Fennorix.WinCRUDServices.Services
             try
             {
                 ITCOMQuery<DataProductPackaging> query = new ITCOMQuery<DataProductPackaging>();
-                Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande Commande = new Framework.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("SELECT DISTINCT ProductID FROM ProductPackaging", CommandType.Text);
+                IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande Commande = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("SELECT DISTINCT ProductID FROM ProductPackaging", CommandType.Text);
                 // The account id is concatenated into the SQL text as a value, not passed as a
                 // parameter.
                 var where = "ProductID IS NOT NULL AND ProductPriceID IS NOT NULL AND AccountsId = " + identity.AccountId;
                 Commande.Where = where;
-                var selectResult = new Framework.Sys.ITCData.Data.Query.ITCDataTableQuery(query.NameDriver, query.ConnectionString).Select(Commande);
+                var selectResult = new IxdeNia.Sys.ITCData.Data.Query.ITCDataTableQuery(query.NameDriver, query.ConnectionString).Select(Commande);
                 if (selectResult != null && selectResult.Rows != null)
                 {
                     result =  selectResult.Rows.Count;

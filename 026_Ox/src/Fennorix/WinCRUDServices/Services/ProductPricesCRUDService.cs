@@ -1,18 +1,18 @@
-using Fennorix.CommonCRUDServices.Contracts;
-using Fennorix.CRUDServices;
-using Fennorix.CRUDServices.Contracts;
-using Fennorix.CRUDServices.Helpers;
+using Ox.CommonCRUDServices.Contracts;
+using Ox.CRUDServices;
+using Ox.CRUDServices.Contracts;
+using Ox.CRUDServices.Helpers;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Data;
-using Fennorix.Sys.OxServices.Helpers;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Helpers;
 using System.Collections.Generic;
 using System.Data;
 
-namespace Fennorix.WinCRUDServices.Services
+namespace Ox.WinCRUDServices.Services
 {
     /// <summary>
     /// Prices are read per product, and each row is built with the caller's identity.
@@ -26,7 +26,7 @@ namespace Fennorix.WinCRUDServices.Services
         {
             return new DataProductPrices(identity);
         }
-        private IDataProductPrices NewInstanceDataCILHandler(object sender, Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
+        private IDataProductPrices NewInstanceDataCILHandler(object sender, IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args)
         {
             return new DataProductPrices(((IAgregatIdentity)sender).Identity);
         }

@@ -4,10 +4,10 @@ namespace Ox.WinCRUDServices.Helpers
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
-    using Framework.Sys.ITCData.Data;
-    using Framework.Sys.ITCData.Data.Expression;
-    using Framework.Sys.ITCData.Data.Expression.Interfaces;
-    using Framework.Sys.Utils;
+    using IxdeNia.Sys.ITCData.Data;
+    using IxdeNia.Sys.ITCData.Data.Expression;
+    using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
+    using IxdeNia.Sys.Utils;
     using Ox.Sys.OxServices;
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Data;

@@ -135,7 +135,7 @@ namespace Ox.WinCRUDServices.Services
         }
         #endregion
 
-        public int Count(Framework.Sys.ITCData.Data.Expression.Interfaces.IITCCritere predicate)
+        public int Count(IxdeNia.Sys.ITCData.Data.Expression.Interfaces.IITCCritere predicate)
         {
             return GetCountListe<DataCatalogAccessRights>(predicate);
         }

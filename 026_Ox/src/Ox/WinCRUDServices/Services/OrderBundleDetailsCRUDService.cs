@@ -147,7 +147,7 @@ namespace Ox.WinCRUDServices.Services
         /// <summary>
         /// Counts the rows matching the predicate without loading them.
         /// </summary>
-        public int Count(Framework.Sys.ITCData.Data.Expression.Interfaces.IITCCritere predicate)
+        public int Count(IxdeNia.Sys.ITCData.Data.Expression.Interfaces.IITCCritere predicate)
         {
             return IxdeNia.Sys.ITCData.Data.SQLMapBuilder.GetCountListe<DataOrderBundleDetails>(predicate);
         }

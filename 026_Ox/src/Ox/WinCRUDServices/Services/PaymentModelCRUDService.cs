@@ -133,7 +133,7 @@ namespace Ox.WinCRUDServices.Services
         /// <summary>
         /// Returns the number of matching rows without loading them.
         /// </summary>
-        public int Count(Framework.Sys.ITCData.Data.Expression.Interfaces.IITCCritere predicate)
+        public int Count(IxdeNia.Sys.ITCData.Data.Expression.Interfaces.IITCCritere predicate)
         {
             return IxdeNia.Sys.ITCData.Data.SQLMapBuilder.GetCountListe<DataPaymentModel>(predicate);
         }

@@ -27,7 +27,7 @@ namespace Ox.WinCRUDServices.Services
     {
         public IDataSalesRep NewDataSalesRep(IWSIdentity identity) { return new DataSalesRep(identity); }
         private IDataSalesRep NewInstanceDataCILHandler(object sender, IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataSalesRep((sender as IAgregatIdentity).Identity); }
-        private object NewInstanceDataCILHandler(Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataSalesRep(); }
+        private object NewInstanceDataCILHandler(IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataSalesRep(); }
 
         public IDataResult<int> Add(IDataSalesRep salesRep)
         {

@@ -24,12 +24,12 @@ namespace Ox.WinCRUDServices.Services
     public class TaxRatesCRUDService : WinCRUDService
     {
         public Ox.CommonCRUDServices.Contracts.IDataTaxRatesV2 NewDataTaxRates(IWSIdentity identity) { return new DataTaxRates(identity); }
-        private object NewInstanceDataCILHandler(Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataTaxRates(); }
+        private object NewInstanceDataCILHandler(IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataTaxRates(); }
         /// <summary>
         /// Callback handed to MiroVanList so each loaded row is built with the identity of the list
         /// that loads it.
         /// </summary>
-        private Ox.CommonCRUDServices.Contracts.IDataTaxRatesV2 NewInstanceDataCILHandler(object sender, Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataTaxRates((sender as IAgregatIdentity).Identity); }
+        private Ox.CommonCRUDServices.Contracts.IDataTaxRatesV2 NewInstanceDataCILHandler(object sender, IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataTaxRates((sender as IAgregatIdentity).Identity); }
 
         public IDataResult<int> Add(Ox.CommonCRUDServices.Contracts.IDataTaxRatesV2 user)
         {

@@ -23,12 +23,12 @@ namespace Ox.WinCRUDServices.Services
     public class UserTaxClassesCRUDService : WinCRUDService
     {
         public Ox.CommonCRUDServices.Contracts.IDataUserTaxClasses NewDataUserTaxClasses(IWSIdentity identity) { return new DataUserTaxClasses(identity); }
-        private object NewInstanceDataCILHandler(Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataUserTaxClasses(); }
+        private object NewInstanceDataCILHandler(IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataUserTaxClasses(); }
         /// <summary>
         /// List row factory: every row gets the identity of the MiroVanList that raises the
         /// callback, so rows share the caller's session context.
         /// </summary>
-        private Ox.CommonCRUDServices.Contracts.IDataUserTaxClasses NewInstanceDataCILHandler(object sender, Framework.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataUserTaxClasses((sender as IAgregatIdentity).Identity); }
+        private Ox.CommonCRUDServices.Contracts.IDataUserTaxClasses NewInstanceDataCILHandler(object sender, IxdeNia.Sys.ITCData.Data.CIL.Utils.NewInstanceDataCILArgs args) { return new DataUserTaxClasses((sender as IAgregatIdentity).Identity); }
 
         public IDataResult<int> Add(Ox.CommonCRUDServices.Contracts.IDataUserTaxClasses user)
         {

@@ -1,13 +1,13 @@
 using System.ComponentModel;
 using IxdeNia.Sys.ComposantModel;
-using Fennorix.Sys.OxComponentModel.OxPlugIn;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.SageMuranoConnector.Classes;
+using Ox.Sys.OxComponentModel.OxPlugIn;
+using Ox.Sys.OxServices.Contracts;
+using Ox.SageMuranoConnector.Classes;
 using System.Runtime.InteropServices;
-using Fennorix.Sys.OxServices.Scheduling;
+using Ox.Sys.OxServices.Scheduling;
 using OxConnectorEntity;
 
-namespace Fennorix.SageMuranoConnector.UI
+namespace Ox.SageMuranoConnector.UI
 {
     /// <summary>
     /// Both menu actions use this class's Guid as their MenuGroup. The third action is marked

@@ -1,14 +1,14 @@
-using Fennorix.CommonApplicationServices;
-using Fennorix.CommonApplicationServices.Contracts;
-using Fennorix.ProxyApplicationServices.Catalog.AdvancedTax;
-using Fennorix.ProxyApplicationServices.Configuration;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Data;
-using Fennorix.Sys.OxServices.Entity;
+using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.Contracts;
+using Ox.ProxyApplicationServices.Catalog.AdvancedTax;
+using Ox.ProxyApplicationServices.Configuration;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Entity;
 
-namespace Fennorix.ProxyApplicationServices.Services
+namespace Ox.ProxyApplicationServices.Services
 {
     /// <summary>
     /// Registered as the implementation of IAdvancedTaxApplicationService, so callers reach the

@@ -1,14 +1,14 @@
-using Fennorix.CommonApplicationServices;
-using Fennorix.CommonApplicationServices.Contracts;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Entity;
-using Fennorix.ProxyApplicationServices.Catalog.ShippingType;
-using Fennorix.ProxyApplicationServices.Configuration;
-using Fennorix.Sys.OxServices.Data;
+using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.Contracts;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Entity;
+using Ox.ProxyApplicationServices.Catalog.ShippingType;
+using Ox.ProxyApplicationServices.Configuration;
+using Ox.Sys.OxServices.Data;
 
-namespace Fennorix.ProxyApplicationServices.Services
+namespace Ox.ProxyApplicationServices.Services
 {
     /// <summary>
     /// Registered as the implementation of IShippingTypeApplicationService, the same way the tax

@@ -1,7 +1,7 @@
-namespace Fennorix.Sys.OxSecurity {
+namespace Ox.Sys.OxSecurity {
     using System;
-    using Fennorix.Sys.OxServices.Contracts;
-    using Fennorix.Sys.Network;
+    using Ox.Sys.OxServices.Contracts;
+    using Ox.Sys.Network;
 
     /// <summary>
     /// Interface IAuthenticationStatus.

@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxSecurity {
+namespace Ox.Sys.OxSecurity {
     /// <summary>
     /// Interface IOxAppIdProvider.
     /// </summary>

@@ -1,6 +1,6 @@
-namespace Fennorix.Sys.OxSecurity
+namespace Ox.Sys.OxSecurity
 {
-    using Fennorix.Sys.OxComponentModel;
+    using Ox.Sys.OxComponentModel;
     using IxdeNia.Sys.Interfaces;
 
     /// <summary>

@@ -1,6 +1,6 @@
-namespace Fennorix.Sys.OxSecurity {
-    using Fennorix.Sys.OxServices.Contracts;
-    using Fennorix.Sys.Network;
+namespace Ox.Sys.OxSecurity {
+    using Ox.Sys.OxServices.Contracts;
+    using Ox.Sys.Network;
 
     /// <summary>
     /// Interface IWSIdentity

@@ -1,7 +1,7 @@
-namespace Fennorix.Sys.OxSecurity {
+namespace Ox.Sys.OxSecurity {
     using System;
-    using Fennorix.Sys.OxComponentModel;
-    using Fennorix.Sys.OxServices.Contracts;
+    using Ox.Sys.OxComponentModel;
+    using Ox.Sys.OxServices.Contracts;
     using IxdeNia.Sys.Interfaces;
 
     /// <summary>

@@ -1,29 +1,29 @@
 using System;
-using Fennorix;
+using Ox;
 using IxdeNia;
-using Fennorix.Sys.OxServices;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxServices.Entity;
-using Fennorix.Sys.OxServices.Helpers;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.Sys.ModelException;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Entity;
+using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.ModelException;
 using IxdeNia.Sys.Log;
 using IxdeNia.Sys.Utils;
 using Valnetia.Framework.Sys.Data.Orm;
 using Valnetia.Framework.Sys.Data.Orm.Contract;
 using Valnetia.Framework.Sys.Constantes;
-using Fennorix.CommonApplicationServices;
-using Fennorix.CommonApplicationServices.WsAttribute;
+using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.WsAttribute;
 using Valnetia.Framework.Service.Help.Fault;
-using Fennorix.CommonApplicationServices.Contract;
-using Fennorix.CommonApplicationServices.Contract.IntralocEntity;
-using Fennorix.WinCRUDServices;
-using Fennorix.WinApplicationServices.WinEntity;
-using Fennorix.WinApplicationServices.Contract.Services;
-using Fennorix.WinApplicationServices.Database;
-using Fennorix.ProxyApplicationServices.Contract.WsMain;
+using Ox.CommonApplicationServices.Contract;
+using Ox.CommonApplicationServices.Contract.IntralocEntity;
+using Ox.WinCRUDServices;
+using Ox.WinApplicationServices.WinEntity;
+using Ox.WinApplicationServices.Contract.Services;
+using Ox.WinApplicationServices.Database;
+using Ox.ProxyApplicationServices.Contract.WsMain;
 
-namespace Fennorix.WinApplicationServices.Services
+namespace Ox.WinApplicationServices.Services
 {
     public partial class ProductApplicationService : WinApplicationServices
     {

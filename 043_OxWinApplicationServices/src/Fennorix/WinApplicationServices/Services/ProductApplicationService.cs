@@ -3,21 +3,21 @@ using Valnetia.Framework.Data;
 using Valnetia.Framework.Data.MetaCRUD;
 using Valnetia.Framework.System;
 using Valnetia.Internal.UnitsOfMeasure;
-using Fennorix.CommonApplicationServices;
-using Fennorix.CommonApplicationServices.Contracts;
-using Fennorix.CommonApplicationServices.Proxies;
-using Fennorix.CommonApplicationServices.Reports.Reporting_V1;
-using Fennorix.CommonApplicationServices.Security;
-using Fennorix.CommonApplicationServices.SQLConnection;
-using Fennorix.CommonCRUDServices.Contracts;
-using Fennorix.Sys.OxSecurity;
-using Fennorix.WinApplicationServices.Contracts;
-using Fennorix.WinCRUDServices;
-using Fennorix.WinApplicationServices.WinEntity;
-using Fennorix.WinCRUDServices.Contexts;
+using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.Contracts;
+using Ox.CommonApplicationServices.Proxies;
+using Ox.CommonApplicationServices.Reports.Reporting_V1;
+using Ox.CommonApplicationServices.Security;
+using Ox.CommonApplicationServices.SQLConnection;
+using Ox.CommonCRUDServices.Contracts;
+using Ox.Sys.OxSecurity;
+using Ox.WinApplicationServices.Contracts;
+using Ox.WinCRUDServices;
+using Ox.WinApplicationServices.WinEntity;
+using Ox.WinCRUDServices.Contexts;
 
 
-namespace Fennorix.WinApplicationServices.Services
+namespace Ox.WinApplicationServices.Services
 {
     public partial class ProductApplicationService : WinApplicationServices
     {

@@ -6,17 +6,17 @@
 //     the code is regenerated.
 //     
 //------------------------------------------------------------------------------
-namespace Fennorix.WinApplicationServices.WinEntity
+namespace Ox.WinApplicationServices.WinEntity
 {
-	using Fennorix.Sys.OxServices;
-	using Fennorix.Sys.OxServices.Entity;
-	using Fennorix.CommonApplicationServices;
+	using Ox.Sys.OxServices;
+	using Ox.Sys.OxServices.Entity;
+	using Ox.CommonApplicationServices;
 	using System.Xml.Serialization;
 
 
 
 	/// <summary>Auto generated</summary>
-	public class DataPlugDiscountRuleEntity : DiscountRuleEntity, Fennorix.WinApplicationServices.Contracts.IDataPlugDiscountRuleEntity
+	public class DataPlugDiscountRuleEntity : DiscountRuleEntity, Ox.WinApplicationServices.Contracts.IDataPlugDiscountRuleEntity
 	{
 	}
 }

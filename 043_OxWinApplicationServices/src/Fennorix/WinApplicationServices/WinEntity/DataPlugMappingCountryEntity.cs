@@ -1,8 +1,8 @@
-namespace Fennorix.WinApplicationServices.WinEntity {
+namespace Ox.WinApplicationServices.WinEntity {
     using System;
-    using Fennorix.Sys.OxServices;
-    using Fennorix.Sys.OxServices.Entity;
-    using Fennorix.CommonApplicationServices;
+    using Ox.Sys.OxServices;
+    using Ox.Sys.OxServices.Entity;
+    using Ox.CommonApplicationServices;
     using System.Xml.Serialization;
 
     /// <summary>
@@ -13,7 +13,7 @@ namespace Fennorix.WinApplicationServices.WinEntity {
     [System.Xml.Serialization.XmlRootAttribute("MappingCountry")]
     [System.Serializable]
     [ProviderMemberNameEntity(typeof(ResourceMemberNameEntity))]
-    public class DataPlugMappingCountryEntity : ValnetiaEntity, Fennorix.WinApplicationServices.Contracts.IDataPlugMappingCountryEntity{
+    public class DataPlugMappingCountryEntity : ValnetiaEntity, Ox.WinApplicationServices.Contracts.IDataPlugMappingCountryEntity{
         #region Fields
             /// <summary>
             /// This maps a country name to an external identifier. Both strings are stored as

@@ -1,8 +1,8 @@
-namespace Fennorix.WinApplicationServices.WinEntity {
+namespace Ox.WinApplicationServices.WinEntity {
     using System;
-    using Fennorix.Sys.OxServices;
-    using Fennorix.Sys.OxServices.Entity;
-    using Fennorix.CommonApplicationServices;
+    using Ox.Sys.OxServices;
+    using Ox.Sys.OxServices.Entity;
+    using Ox.CommonApplicationServices;
     using System.Xml.Serialization;
 
     /// <summary>
@@ -13,7 +13,7 @@ namespace Fennorix.WinApplicationServices.WinEntity {
     [System.Xml.Serialization.XmlRootAttribute("MappingLanguage")]
     [System.Serializable]
     [ProviderMemberNameEntity(typeof(ResourceMemberNameEntity))]
-    public class DataPlugMappingLanguageEntity : ValnetiaEntity, Fennorix.WinApplicationServices.Contracts.IDataPlugMappingLanguageEntity{
+    public class DataPlugMappingLanguageEntity : ValnetiaEntity, Ox.WinApplicationServices.Contracts.IDataPlugMappingLanguageEntity{
         #region Fields
             /// <summary>
             /// This maps a language name to an external identifier. No format is enforced for

@@ -1,8 +1,8 @@
-namespace Fennorix.WinApplicationServices.WinEntity {
+namespace Ox.WinApplicationServices.WinEntity {
     using System;
-    using Fennorix.Sys.OxServices;
-    using Fennorix.Sys.OxServices.Entity;
-    using Fennorix.CommonApplicationServices;
+    using Ox.Sys.OxServices;
+    using Ox.Sys.OxServices.Entity;
+    using Ox.CommonApplicationServices;
     using System.Xml.Serialization;
 
     /// <summary>

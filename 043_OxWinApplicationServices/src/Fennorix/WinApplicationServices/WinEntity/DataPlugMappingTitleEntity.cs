@@ -1,8 +1,8 @@
-namespace Fennorix.WinApplicationServices.WinEntity {
+namespace Ox.WinApplicationServices.WinEntity {
     using System;
-    using Fennorix.Sys.OxServices;
-    using Fennorix.Sys.OxServices.Entity;
-    using Fennorix.CommonApplicationServices;
+    using Ox.Sys.OxServices;
+    using Ox.Sys.OxServices.Entity;
+    using Ox.CommonApplicationServices;
     using System.Xml.Serialization;
 
     /// <summary>
@@ -13,7 +13,7 @@ namespace Fennorix.WinApplicationServices.WinEntity {
     [System.Xml.Serialization.XmlRootAttribute("MappingTitle")]
     [System.Serializable]
     [ProviderMemberNameEntity(typeof(ResourceMemberNameEntity))]
-    public class DataPlugMappingTitleEntity : ValnetiaEntity, Fennorix.WinApplicationServices.Contracts.IDataPlugMappingTitleEntity{
+    public class DataPlugMappingTitleEntity : ValnetiaEntity, Ox.WinApplicationServices.Contracts.IDataPlugMappingTitleEntity{
         #region Fields
             /// <summary>
             /// This maps a title name to an external identifier. The values are kept exactly as

@@ -1,8 +1,8 @@
-using Fennorix.JsonSerializer;
-using Fennorix.QuickConnect.UI.Resources;
-using Fennorix.Sys.OxComponentModel;
-using Fennorix.Sys.OxComponentModel.OxPlugIn;
-using Fennorix.QuickConnect.UI.Models;
+using Ox.JsonSerializer;
+using Ox.QuickConnect.UI.Resources;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.OxPlugIn;
+using Ox.QuickConnect.UI.Models;
 using DordeVel.UI.CommonControls;
 using System;
 using System.ComponentModel;
@@ -11,7 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-namespace Fennorix.QuickConnect.UI.Sage100cv7
+namespace Ox.QuickConnect.UI.Sage100cv7
 {
     /// <summary>
     /// Cette classe rapresente l'affichage des parametres des produits
@@ -70,14 +70,14 @@ namespace Fennorix.QuickConnect.UI.Sage100cv7
             #region Load settings from Valnetia API (Json Serializer)
 
             // Get settings
-            var simpleSettings = Fennorix.Sys.OxComponentModel.OxPlugIn.PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName,
-                                      (int)Fennorix.Sys.OxComponentModel.OxPlugIn.SettingType.OperationsSettings, true);
+            var simpleSettings = Ox.Sys.OxComponentModel.OxPlugIn.PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName,
+                                      (int)Ox.Sys.OxComponentModel.OxPlugIn.SettingType.OperationsSettings, true);
             // With nothing stored for this connector, start from an empty operations settings
             // object so the rest of the load can run unchanged.
             if (simpleSettings == null)
             {
                 simpleSettings =
-                    new Fennorix.Sys.OxComponentModel.OxPlugIn.SharedSettings { Type = Fennorix.Sys.OxComponentModel.OxPlugIn.SettingType.OperationsSettings };
+                    new Ox.Sys.OxComponentModel.OxPlugIn.SharedSettings { Type = Ox.Sys.OxComponentModel.OxPlugIn.SettingType.OperationsSettings };
             }
 
             if (simpleSettings.SharedOperationsSettings == null)

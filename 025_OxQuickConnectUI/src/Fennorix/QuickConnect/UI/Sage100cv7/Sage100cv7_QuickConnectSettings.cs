@@ -1,16 +1,16 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Fennorix.Sys.OxServices.Contracts;
-using Fennorix.Sys.OxComponentModel.OxPlugIn;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxComponentModel.OxPlugIn;
 using IxdeNia.Sys.Utils;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Fennorix.WinApplicationServices.Helpers;
+using Ox.WinApplicationServices.Helpers;
 
 
-namespace Fennorix.QuickConnect.UI.Sage100cv7
+namespace Ox.QuickConnect.UI.Sage100cv7
 {
     /// <summary>
     /// This class represents the Sage 100c v7 settings

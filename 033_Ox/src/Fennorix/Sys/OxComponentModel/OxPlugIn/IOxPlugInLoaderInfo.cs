@@ -1,5 +1,5 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn {
-    using Fennorix.Sys.OxSecurity;
+namespace Ox.Sys.OxComponentModel.OxPlugIn {
+    using Ox.Sys.OxSecurity;
 
     /// <summary>
     /// Interface decrivant les information necessaire au démarrage. 

@@ -1,7 +1,7 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn {
+namespace Ox.Sys.OxComponentModel.OxPlugIn {
     using System;
-    using Fennorix.Sys.OxSecurity;
-    using Fennorix.Sys.OxServices.Contracts;
+    using Ox.Sys.OxSecurity;
+    using Ox.Sys.OxServices.Contracts;
 
     /// <summary>
     /// Interface d'initialisation d'un plug_in

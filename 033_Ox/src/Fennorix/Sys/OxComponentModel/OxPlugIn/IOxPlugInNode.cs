@@ -1,7 +1,7 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn {
+namespace Ox.Sys.OxComponentModel.OxPlugIn {
     using IxdeNia.Sys.ITCReflection;
     using IxdeNia.Sys.Interfaces;
-    using Fennorix.Sys.OxServices.Contracts;
+    using Ox.Sys.OxServices.Contracts;
 
     /// <summary>
     /// Interface d'un élément de plug_in

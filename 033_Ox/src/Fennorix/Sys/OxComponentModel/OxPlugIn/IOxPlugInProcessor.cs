@@ -1,5 +1,5 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn {
-    using Fennorix.Sys.OxServices.Contracts;
+namespace Ox.Sys.OxComponentModel.OxPlugIn {
+    using Ox.Sys.OxServices.Contracts;
     using IxdeNia.Sys.Interfaces;
     using IxdeNia.Sys.ITCReflection;
     using System.ComponentModel;

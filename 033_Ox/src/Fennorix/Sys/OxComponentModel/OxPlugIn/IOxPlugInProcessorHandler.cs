@@ -1,10 +1,10 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn
+namespace Ox.Sys.OxComponentModel.OxPlugIn
 {
     using System;
-    using Fennorix.Sys.OxServices.Contracts;
+    using Ox.Sys.OxServices.Contracts;
     using System.ComponentModel;
-    using Fennorix.Sys.OxSecurity;
-    using Fennorix.Sys.OxServices.Scheduling;
+    using Ox.Sys.OxSecurity;
+    using Ox.Sys.OxServices.Scheduling;
 
     /// <summary>
     /// Delegate IOxPlugInProcessorHandler.

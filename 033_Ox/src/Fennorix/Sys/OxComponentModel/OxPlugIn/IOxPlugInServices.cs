@@ -1,7 +1,7 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn
+namespace Ox.Sys.OxComponentModel.OxPlugIn
 {
     using System.Reflection;
-    using Fennorix.Sys.OxComponentModel.OxPlugIn.FormConfiguration;
+    using Ox.Sys.OxComponentModel.OxPlugIn.FormConfiguration;
 
     /// <summary>
     /// Gère les services de Plug_In et la creation d'instance plug_in contenu dans une assembly.

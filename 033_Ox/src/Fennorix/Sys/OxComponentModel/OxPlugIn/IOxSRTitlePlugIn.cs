@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn
+namespace Ox.Sys.OxComponentModel.OxPlugIn
 {
     using IxdeNia.Sys.Interfaces;
     using IxdeNia.Sys.ITCReflection;

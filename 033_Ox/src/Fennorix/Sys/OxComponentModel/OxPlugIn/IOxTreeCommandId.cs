@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn {
+namespace Ox.Sys.OxComponentModel.OxPlugIn {
     using IxdeNia.Sys.ITCReflection;
     using IxdeNia.Sys.Interfaces;
 

@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxComponentModel.OxPlugIn {
+namespace Ox.Sys.OxComponentModel.OxPlugIn {
 
     /// <summary>
     /// Les modes d'isolation applicable aux plug_in.

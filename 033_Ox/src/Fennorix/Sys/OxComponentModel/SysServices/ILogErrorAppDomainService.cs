@@ -1,6 +1,6 @@
-namespace Fennorix.Sys.OxComponentModel.SysServices {
+namespace Ox.Sys.OxComponentModel.SysServices {
     using System;
-    using Fennorix.Sys.OxSecurity;
+    using Ox.Sys.OxSecurity;
 
     /// <summary>
     /// Interface LogErrorAppDomainService

@@ -1,8 +1,8 @@
-namespace Fennorix.Sys.OxComponentModel.SysServices
+namespace Ox.Sys.OxComponentModel.SysServices
 {
     using System;
-    using Fennorix.Sys.OxSecurity;
-    using Fennorix.Sys.OxServices.Contracts;
+    using Ox.Sys.OxSecurity;
+    using Ox.Sys.OxServices.Contracts;
 
     /// <summary>
     /// Interface IOxRemoteRegistrationService.

@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxComponentModel.SysServices
+namespace Ox.Sys.OxComponentModel.SysServices
 {
     /// <summary>
     /// Interface IUIMessageServices.

@@ -1,6 +1,6 @@
-namespace Fennorix.Sys.OxServices.Contracts {
+namespace Ox.Sys.OxServices.Contracts {
     using System;
-    using Fennorix.Sys.OxComponentModel;
+    using Ox.Sys.OxComponentModel;
 
     /// <summary>
     /// Interface IGetData

@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxServices.Contracts {
+namespace Ox.Sys.OxServices.Contracts {
     /// <summary>
     /// Interface ISummaryListResultService.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace Fennorix.Sys.OxServices.Scheduling
+namespace Ox.Sys.OxServices.Scheduling
 {
     /// <summary>
     /// Delegates OxTaskHandler.

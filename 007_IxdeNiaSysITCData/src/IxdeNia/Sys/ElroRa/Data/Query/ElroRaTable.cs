@@ -1,23 +1,23 @@
 using System;
 using IxdeNia.Sys;
-using IxdeNia.Sys.ElroRa.Data;
+using IxdeNia.Sys.ITCData.Data;
 using System.Runtime.Serialization;
 using System.Data;
-using IxdeNia.Sys.ElroRa.Data.Expression.Interfaces;
-using IxdeNia.Sys.ElroRa.Data.GMap.Classes;
-using IxdeNia.Sys.ElroRa.Data.Classes;
-using IxdeNia.Sys.ElroRa.Data.Query.Classes;
-using IxdeNia.Sys.ElroRa.Data.Query.Utils;
+using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
+using IxdeNia.Sys.ITCData.Data.GMap.Classes;
+using IxdeNia.Sys.ITCData.Data.Classes;
+using IxdeNia.Sys.ITCData.Data.Query.Classes;
+using IxdeNia.Sys.ITCData.Data.Query.Utils;
 
-namespace IxdeNia.Sys.ElroRa.Data.Query
+namespace IxdeNia.Sys.ITCData.Data.Query
 {
     /// <summary>
     /// A DataTable whose columns, key and name come from the map of one business class.
     /// </summary>
     [Serializable]
-    public class ElroRaTable : DataTable, IElroRaTable
+    public class ITCDataTable : DataTable, IITCDataTable
     {
-        private const String cst_NameType = "ElroRaTable_InfosRootMapClasse";
+        private const String cst_NameType = "ITCDataTable_InfosRootMapClasse";
         [NonSerialized]
         private ITCMapClasse _RootMapClasse;
         public ITCMapClasse RootMapClasse { get { return (_RootMapClasse); } }
@@ -25,7 +25,7 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
         /// Clones and filtered copies are created with the same root map, so they get the same
         /// schema and key.
         /// </summary>
-        protected override DataTable CreateInstance() { return (new ElroRaTable(_RootMapClasse)); }
+        protected override DataTable CreateInstance() { return (new ITCDataTable(_RootMapClasse)); }
 
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
             // the table.
             this.TableName = _RootMapClasse.TableName;
             this.Namespace = _RootMapClasse.MapType.AssemblyQualifiedName;
-            ElroRaTableUtils.BuildSchema(this, _RootMapClasse);
+            ITCDataTableUtils.BuildSchema(this, _RootMapClasse);
         }
         private void SetRootMapClasse(Type in_Type)
         {
@@ -54,57 +54,57 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
             {
                 try
                 {
-                    SetRootMapClasse(IxdeNia.Sys.ElroRa.Data.GMap.Utils.MapClassUtils.MapClasse(in_Type));
+                    SetRootMapClasse(IxdeNia.Sys.ITCData.Data.GMap.Utils.MapClassUtils.MapClasse(in_Type));
                 }
-                catch (MapClasseException e) { throw new ElroRaTableException("Erreur lors de la récupération du mappage de classe", e); }
-                catch (Exception e) { throw new ElroRaTableException("Erreur lors de l'initialisation de l'instance", e); }
+                catch (MapClasseException e) { throw new ITCDataTableException("Erreur lors de la récupération du mappage de classe", e); }
+                catch (Exception e) { throw new ITCDataTableException("Erreur lors de l'initialisation de l'instance", e); }
             }
             else throw new ITCArgNullException("in_Type n'est pas renseigné!");
         }
 
 
 
-        #region memebre de IElroRaTable
-        public  ElroRaTable ToTable(IITCCritere in_Critere)
+        #region memebre de IITCDataTable
+        public  ITCDataTable ToTable(IITCCritere in_Critere)
         {
-            return (ToTable(in_Critere, false, ElroRaTableUtils.EmptyColumnNames));
+            return (ToTable(in_Critere, false, ITCDataTableUtils.EmptyColumnNames));
         }
-        public ElroRaTable ToTable(String filter)
+        public ITCDataTable ToTable(String filter)
         {
-            return (ToTable(filter, false, ElroRaTableUtils.EmptyColumnNames));
+            return (ToTable(filter, false, ITCDataTableUtils.EmptyColumnNames));
         }
         /// <summary>
         /// permet de filter sur les données de la dataTable courante et de retourner la dataTable filtrée
         /// </summary>
         /// <param name="distinct">doit retourner des lignes uniques</param>
         /// <param name="columnNames">renvoi uniquement les colonnes demandées</param> 
-        public  ElroRaTable ToTable(String filter, Boolean distinct, params String[] columnNames)
+        public  ITCDataTable ToTable(String filter, Boolean distinct, params String[] columnNames)
         {
             // The destination already has the full schema. When columnNames is given, Load only
             // fills the requested columns and leaves the others null.
-            ElroRaTable dtDestination = (ElroRaTable)CreateInstance();
-            ElroRaTableUtils.ToTable((DataTable)this, (DataTable)dtDestination, filter, distinct, columnNames);
+            ITCDataTable dtDestination = (ITCDataTable)CreateInstance();
+            ITCDataTableUtils.ToTable((DataTable)this, (DataTable)dtDestination, filter, distinct, columnNames);
             return (dtDestination);
         }
-        public  ElroRaTable ToTable(IITCCritere in_Critere, Boolean distinct, params String[] columnNames)
+        public  ITCDataTable ToTable(IITCCritere in_Critere, Boolean distinct, params String[] columnNames)
         {
             return (ToTable(GetRowFilter(in_Critere), distinct, columnNames));
         }
-        public  String GetRowFilter(IITCCritere in_Critere, IxdeNia.Sys.ElroRa.ManagerDrivers.ITCManagerDriver managerDriver) { return (ElroRaTableUtils.GetRowFilter(in_Critere, RootMapClasse,managerDriver)); }
-        public  String GetRowFilter(IITCCritere in_Critere) { return (ElroRaTableUtils.GetRowFilter(in_Critere, RootMapClasse)); }
+        public  String GetRowFilter(IITCCritere in_Critere, IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver managerDriver) { return (ITCDataTableUtils.GetRowFilter(in_Critere, RootMapClasse,managerDriver)); }
+        public  String GetRowFilter(IITCCritere in_Critere) { return (ITCDataTableUtils.GetRowFilter(in_Critere, RootMapClasse)); }
         /// <summary>
         /// Requires a primary key in the schema. Rows.Find throws if the table has none.
         /// </summary>
-        public Boolean IsExiste(Object in_Instance) { return (Rows.Find(ElroRaTableUtils.GetObjectsKey(in_Instance, _RootMapClasse)) != null); }
-        public  DataRow FindRowByKey(Object in_Instance) { return (Rows.Find(ElroRaTableUtils.GetObjectsKey(in_Instance, _RootMapClasse))); }
+        public Boolean IsExiste(Object in_Instance) { return (Rows.Find(ITCDataTableUtils.GetObjectsKey(in_Instance, _RootMapClasse)) != null); }
+        public  DataRow FindRowByKey(Object in_Instance) { return (Rows.Find(ITCDataTableUtils.GetObjectsKey(in_Instance, _RootMapClasse))); }
         public Boolean FindByKey(Object in_Instance)
         {
-            DataRow dataRow = Rows.Find(ElroRaTableUtils.GetObjectsKey(in_Instance, _RootMapClasse));
+            DataRow dataRow = Rows.Find(ITCDataTableUtils.GetObjectsKey(in_Instance, _RootMapClasse));
             if (dataRow != null)
             {
                 // Only members and joins are copied. The key values already match, because they
                 // were used to find the row.
-                ElroRaTableUtils.DataRowToObjectMetier(dataRow, in_Instance, _RootMapClasse, ITCBindingMode.Champs | ITCBindingMode.Jointures);
+                ITCDataTableUtils.DataRowToObjectMetier(dataRow, in_Instance, _RootMapClasse, ITCBindingMode.Champs | ITCBindingMode.Jointures);
                 return (true);
             }
             else return (false);
@@ -116,37 +116,37 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
         /// Left parameterless. Any use of it leaves _RootMapClasse null, which makes GetObjectData
         /// and the key lookups fail.
         /// </summary>
-        private ElroRaTable()  { } 
-        public ElroRaTable(Type in_Type) {SetRootMapClasse(in_Type); }
-        public ElroRaTable(String in_NameType)
+        private ITCDataTable()  { } 
+        public ITCDataTable(Type in_Type) {SetRootMapClasse(in_Type); }
+        public ITCDataTable(String in_NameType)
         {
             Type type = IxdeNia.Sys.Utils.TypeUtils.GetTypeCharge(in_NameType, false, true);
             if (type != null) SetRootMapClasse(type);
-            else throw new ElroRaTableException("Le type de la classe mappée n'a pas été résolu --> " + in_NameType);
+            else throw new ITCDataTableException("Le type de la classe mappée n'a pas été résolu --> " + in_NameType);
         }
-        public ElroRaTable(ITCMapClasse in_RootMap)
+        public ITCDataTable(ITCMapClasse in_RootMap)
         {
             if (in_RootMap != null) SetRootMapClasse(in_RootMap);
-            else throw new ElroRaTableException("La classe d'information sur la classe mappée est à null");
+            else throw new ITCDataTableException("La classe d'information sur la classe mappée est à null");
         }
 
         /// <summary>
         /// Restores the root map from the stored type name. The schema and rows come back from the
         /// base deserialization, not from BuildSchema.
         /// </summary>
-        protected ElroRaTable (SerializationInfo info,StreamingContext context): base(info,context)
+        protected ITCDataTable (SerializationInfo info,StreamingContext context): base(info,context)
         {
             String NameRootMapClasse = info.GetString(cst_NameType);
             Type type = IxdeNia.Sys.Utils.TypeUtils.GetType(NameRootMapClasse,false, true);
             if (type != null)
             {
-                try {this._RootMapClasse = IxdeNia.Sys.ElroRa.Data.GMap.Utils.MapClassUtils.MapClasse(type);}
-                catch (MapClasseException e){ throw new ElroRaTableDeserializationException("Erreur lors de la récupération du mappage de classe", e); }
+                try {this._RootMapClasse = IxdeNia.Sys.ITCData.Data.GMap.Utils.MapClassUtils.MapClasse(type);}
+                catch (MapClasseException e){ throw new ITCDataTableDeserializationException("Erreur lors de la récupération du mappage de classe", e); }
                 catch(Exception e)
-                {throw new ElroRaTableDeserializationException("Erreur lors de la deserialisation de l'instance", e);}
+                {throw new ITCDataTableDeserializationException("Erreur lors de la deserialisation de l'instance", e);}
             }
             else 
-                throw new ElroRaTableDeserializationException("Le type de la classe mappée n'a pas été résolu --> " + NameRootMapClasse);
+                throw new ITCDataTableDeserializationException("Le type de la classe mappée n'a pas été résolu --> " + NameRootMapClasse);
         }
     }
 
@@ -156,23 +156,23 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
    
 
     [Serializable]
-    public class ElroRaTableDeserializationException : ElroRaTableException
+    public class ITCDataTableDeserializationException : ITCDataTableException
     {
-        public ElroRaTableDeserializationException() { }
-        public ElroRaTableDeserializationException(String message) : base(message) { }
-        public ElroRaTableDeserializationException(String message, System.Exception inner) : base(message, inner) { }
-        protected ElroRaTableDeserializationException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
+        public ITCDataTableDeserializationException() { }
+        public ITCDataTableDeserializationException(String message) : base(message) { }
+        public ITCDataTableDeserializationException(String message, System.Exception inner) : base(message, inner) { }
+        protected ITCDataTableDeserializationException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 
 
 
     /// <summary>
-    /// A query that uses its own ElroRaTable as the data target instead of creating a new table
+    /// A query that uses its own ITCDataTable as the data target instead of creating a new table
     /// for each call.
     /// </summary>
-    class ITCMapDataTableQuery : ElroRaTableQuery
+    class ITCMapDataTableQuery : ITCDataTableQuery
     {
-        private ElroRaTable _FluxData;
+        private ITCDataTable _FluxData;
         private  Boolean leaveToInstance;
         internal  void FreeDataTable() { FreeAndNull_FluxData(); }
         /// <summary>
@@ -181,11 +181,11 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
         protected override Boolean IsFreeData { get { return (!leaveToInstance); } }
         public  override ITCMapClasse RootMap { get { return _FluxData.RootMapClasse; } }
         protected internal override DataTable NewFluxData(String in_TableName) { return (_FluxData); }
-        public  override IxdeNia.Sys.ElroRa.Utils.Classes.TransactionIsolation IsolationTransaction { get { return (_FluxData.RootMapClasse.Isolation); } }
+        public  override IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation IsolationTransaction { get { return (_FluxData.RootMapClasse.Isolation); } }
 
         public ITCMapDataTableQuery(ITCMapClasse in_RootMap, Boolean leaveToInstance )
         {
-            _FluxData = new ElroRaTable(in_RootMap);
+            _FluxData = new ITCDataTable(in_RootMap);
             this.leaveToInstance = leaveToInstance;
         }
     }

@@ -2,34 +2,34 @@ using System;
 using System.Globalization;
 using System.Text;
 using System.Data;
-using IxdeNia.Sys.ElroRa;
-using IxdeNia.Sys.ElroRa.Utils;
-using IxdeNia.Sys.ElroRa.Data;
-using IxdeNia.Sys.ElroRa.Data.GMap.Classes;
-using IxdeNia.Sys.ElroRa.Data.GMap.Interfaces;
-using IxdeNia.Sys.ElroRa.Data.Classes;
-using IxdeNia.Sys.ElroRa.Data.Query;
-using IxdeNia.Sys.ElroRa.Data.Expression.Interfaces;
-using IxdeNia.Sys.ElroRa.Data.GMap.Attributs;
-using IxdeNia.Sys.ElroRa.Data.Expression;
-using IxdeNia.Sys.ElroRa.Data.Query.Interfaces;
-using IxdeNia.Sys.ElroRa.ManagerDrivers;
+using IxdeNia.Sys.ITCData;
+using IxdeNia.Sys.ITCData.Utils;
+using IxdeNia.Sys.ITCData.Data;
+using IxdeNia.Sys.ITCData.Data.GMap.Classes;
+using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
+using IxdeNia.Sys.ITCData.Data.Classes;
+using IxdeNia.Sys.ITCData.Data.Query;
+using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
+using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
+using IxdeNia.Sys.ITCData.Data.Expression;
+using IxdeNia.Sys.ITCData.Data.Query.Interfaces;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 
-namespace IxdeNia.Sys.ElroRa.Data.Query
+namespace IxdeNia.Sys.ITCData.Data.Query
 {
     /// <summary>
     /// Static helpers that turn a mapped class description into a DataTable layout, filter its
     /// rows, locate rows by key and copy row values onto business objects.
     /// </summary>
-    public static class ElroRaTableUtils
+    public static class ITCDataTableUtils
     {
         private static readonly String[] _EmptyColumnNames;
-        static ElroRaTableUtils() { _EmptyColumnNames = IxdeNia.Sys.Utils.CollectionUtils.EmptyArray<String>(); }
+        static ITCDataTableUtils() { _EmptyColumnNames = IxdeNia.Sys.Utils.CollectionUtils.EmptyArray<String>(); }
         /// <summary>
         /// Driver used by the two-argument GetRowFilter to turn a criterion into parameters when
         /// the caller supplies none.
         /// </summary>
-        private static ITCManagerDriver _BuilderParams = IxdeNia.Sys.ElroRa.Utils.DriversUtils.NewManagerDriverEmptyDB();
+        private static ITCManagerDriver _BuilderParams = IxdeNia.Sys.ITCData.Utils.DriversUtils.NewManagerDriverEmptyDB();
 
 
 
@@ -222,7 +222,7 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
                         values[i] =  primaryKey.MapObjet.GetValue(in_Instance);
                         i++;
                     }
-                    catch (Exception e) { throw new ElroRaTableUtilsException("Erreur lors de la récupération des valeurs clefs : \r\n Type Mappé en cours : " + in_RootMapClasse.MapType.AssemblyQualifiedName  +"\r\nInstance : "+in_Instance.GetType().AssemblyQualifiedName , e); }
+                    catch (Exception e) { throw new ITCDataTableUtilsException("Erreur lors de la récupération des valeurs clefs : \r\n Type Mappé en cours : " + in_RootMapClasse.MapType.AssemblyQualifiedName  +"\r\nInstance : "+in_Instance.GetType().AssemblyQualifiedName , e); }
                 }
                 return values;
             }
@@ -303,7 +303,7 @@ namespace IxdeNia.Sys.ElroRa.Data.Query
                 case DbType.Xml:
                     throw new ITCNotImplementedException("DbType non géré " + in_Param.DbType.ToString());
                 default:
-                    throw new ElroRaTableUtilsException("DbType inconnue : " + in_Param.DbType.ToString());
+                    throw new ITCDataTableUtilsException("DbType inconnue : " + in_Param.DbType.ToString());
             }
         }
 

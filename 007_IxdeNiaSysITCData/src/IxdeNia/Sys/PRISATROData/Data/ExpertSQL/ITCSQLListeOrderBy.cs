@@ -1,13 +1,13 @@
 using System.Collections;
 using IxdeNia.Sys.Utils;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
     /// <summary>
     /// ITCSQLListeOrderBy.
     /// </summary>
     [System.Obsolete]
-    public class ITCSQLListeOrderBy : PRISATROObject
+    public class ITCSQLListeOrderBy : ITCObject
     {
         #region fields
         private Hashtable liste;
@@ -116,7 +116,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
         /// </summary>
         /// <param name="OrderByName">Nom de la Clause OrderBy a générée.</param>
         /// <returns>Retourne le code de la clause OrderBy.</returns>
-        /// <exception cref="IxdeNia.Sys.PRISATROData.Data.ExpertSQL.PRISATROException">Lorsque le nom passé en argument n'a pas été trouvé.</exception>
+        /// <exception cref="IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCException">Lorsque le nom passé en argument n'a pas été trouvé.</exception>
         public string OrderByText(string OrderByName)
         {
             ITCSQLOrderBy orderby = (ITCSQLOrderBy)liste[getNameOrderBy(OrderByName)];
@@ -126,7 +126,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                 return orderby.OrderByText;
             }
 
-            throw new PRISATROException("Impossible de générer le Order By, OrderBy non trouvé : " + OrderByName);
+            throw new ITCException("Impossible de générer le Order By, OrderBy non trouvé : " + OrderByName);
         }
 
         /// <summary>
@@ -157,7 +157,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             // An empty name is rejected before the duplicate check.
             if (STRUtils.IsNullOrEmpty(orderby.OrderByName))
             {
-                throw new PRISATROArgumentException("orderby.OrderByName");
+                throw new ITCArgumentException("orderby.OrderByName");
             }
 
             if (!ContainsOrderBy(orderby.OrderByName))
@@ -168,7 +168,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             {
                 // Duplicates throw rather than replace, including names that differ only by case
                 // when ignoreCase is set.
-                throw new PRISATROArgumentException("OrderBy dupliqué!!");
+                throw new ITCArgumentException("OrderBy dupliqué!!");
             }
         }
         #endregion

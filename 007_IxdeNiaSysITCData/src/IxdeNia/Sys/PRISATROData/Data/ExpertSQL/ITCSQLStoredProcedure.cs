@@ -1,15 +1,15 @@
 using System;
 using System.Data;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.BaseClasses;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Interfaces;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.BaseClasses;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
 	/// <summary>
 	/// ITCSQLStoredProcedure.
 	/// </summary>
 	[Serializable()]
-	public sealed class ITCSQLStoredProcedure : PRISATROAbstractCommande, IITCSQLStoredProcedure
+	public sealed class ITCSQLStoredProcedure : ITCAbstractCommande, IITCSQLStoredProcedure
     {
         #region fields
         private string procedureName;
@@ -56,11 +56,11 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             }
         }
 
-        public override PRISATROTypeRequete TypeRequete
+        public override ITCTypeRequete TypeRequete
         {
             get
             {
-                return PRISATROTypeRequete.tr_StoredProcedure;
+                return ITCTypeRequete.tr_StoredProcedure;
             }
         }
 

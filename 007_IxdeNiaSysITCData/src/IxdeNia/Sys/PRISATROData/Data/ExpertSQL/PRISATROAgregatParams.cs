@@ -4,19 +4,19 @@ using System.Data;
 using System.Collections.Generic;
 using IxdeNia.Sys.Utils;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
     /// <summary>
     /// Agrégat de la collection de champ pour SQLServeur, Oracle, ...
     /// </summary>
-    public sealed class PRISATROAgregatParams : PRISATROObject, IEnumerable
+    public sealed class ITCAgregatParams : ITCObject, IEnumerable
 	{
         #region Fields
         /// <summary>
         /// Static and shared by all instances, so names are matched without regard to case
         /// everywhere.
         /// </summary>
-        private static PRISATROInsensitiveStringComparer comparer = new PRISATROInsensitiveStringComparer();
+        private static ITCInsensitiveStringComparer comparer = new ITCInsensitiveStringComparer();
         private Dictionary<string, IDbDataParameter> _paramNameparam = new Dictionary<string, IDbDataParameter>(comparer);
         #endregion
 
@@ -84,7 +84,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             if (param.Direction == ParameterDirection.Output ||
                 param.Direction == ParameterDirection.ReturnValue)
             {
-                throw new PRISATROException("Impossible d'affecter une valeur. Ce parametre est un parametre de sortie : " + param.ParameterName);
+                throw new ITCException("Impossible d'affecter une valeur. Ce parametre est un parametre de sortie : " + param.ParameterName);
             }
 
             if (value == null)
@@ -103,7 +103,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             // Only Input parameters can be read through this path; every other direction throws.
             if (param.Direction != ParameterDirection.Input)
             {
-                throw new PRISATROException("Impossible de lire cette une valeur. Ce parametre est un parametre d'entré : " + param.ParameterName);
+                throw new ITCException("Impossible de lire cette une valeur. Ce parametre est un parametre d'entré : " + param.ParameterName);
             }
 
 
@@ -151,7 +151,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
         #region Get Set Value
 
-        /// <exception cref="PRISATROArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
+        /// <exception cref="ITCArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
         public object ParamName_GetValue(string name, object value)
         {
             // ParamName uses the dictionary indexer, which throws KeyNotFoundException for an
@@ -162,10 +162,10 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                 return GetValue(param);
             }
 
-            throw new PRISATROArgNullException("param");
+            throw new ITCArgNullException("param");
         }
 
-        /// <exception cref="PRISATROArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
+        /// <exception cref="ITCArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
         public object ColName_GetValue(string name, object value)
         {
             // ColonneName returns null when no column matches, so the throw below is reached for
@@ -176,10 +176,10 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                 return GetValue(param);
             }
 
-            throw new PRISATROArgNullException("param");
+            throw new ITCArgNullException("param");
         }
 
-        /// <exception cref="PRISATROArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
+        /// <exception cref="ITCArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
         public void ParamName_SetValue(string name, object value)
         {
             IDbDataParameter param = ParamName(name);
@@ -190,18 +190,18 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             }
             else
             {
-                throw new PRISATROArgNullException("param");
+                throw new ITCArgNullException("param");
             }
         }
 
-        /// <exception cref="PRISATROArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
+        /// <exception cref="ITCArgNullException">Le paramêtre fournis n'a pas été trouvé!</exception>
         public void ColName_SetValue(string name, object value)
         {
             IDbDataParameter param = ColonneName(name);
 
             if (param == null)
             {
-                throw new PRISATROArgNullException("param");
+                throw new ITCArgNullException("param");
             }
 
             SetValue(param, value);
@@ -274,7 +274,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                         break;
 
                     default:
-                        throw new PRISATROArgumentException(direction.ToString());
+                        throw new ITCArgumentException(direction.ToString());
                 }
             }
             else
@@ -309,7 +309,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             }
             catch (Exception ex)
             {
-                throw new PRISATROException("Erreur lors de l'ajout d'un paramêtre! Erreur sur le paramêtre --> "  + parametre.ParameterName, ex);
+                throw new ITCException("Erreur lors de l'ajout d'un paramêtre! Erreur sur le paramêtre --> "  + parametre.ParameterName, ex);
             }
         }
         #endregion

@@ -1,12 +1,12 @@
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.BaseClasses;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.BaseClasses;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
     /// <summary>
     /// Class correspondant a une requête SQL de type DELETE.
     /// </summary>
-    public sealed class PRISATRODeleteRequete : PRISATROAbstractRequete
+    public sealed class ITCDeleteRequete : ITCAbstractRequete
     {
         #region methode
 
@@ -37,18 +37,18 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
         #region ctor
 
-        public PRISATRODeleteRequete()
+        public ITCDeleteRequete()
         {
         }
         #endregion
 
         #region property
 
-        public override PRISATROTypeRequete TypeRequete
+        public override ITCTypeRequete TypeRequete
         {
             get
             {
-                return PRISATROTypeRequete.tr_Delete;
+                return ITCTypeRequete.tr_Delete;
             }
         }
         #endregion

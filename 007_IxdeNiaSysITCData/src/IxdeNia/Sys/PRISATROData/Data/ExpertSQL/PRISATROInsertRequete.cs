@@ -1,11 +1,11 @@
 using System;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.BaseClasses;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Interfaces;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.BaseClasses;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using IxdeNia.Sys.Utils;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
-    public sealed class PRISATROInsertRequete : PRISATROCorpsRequete, IITCInsertRequete
+    public sealed class ITCInsertRequete : ITCCorpsRequete, IITCInsertRequete
     {
 
 
@@ -85,11 +85,11 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             }
         }
 
-        public override PRISATROTypeRequete TypeRequete
+        public override ITCTypeRequete TypeRequete
         {
             get
             {
-                return PRISATROTypeRequete.tr_Insert;
+                return ITCTypeRequete.tr_Insert;
             }
         }
         #endregion

@@ -5,7 +5,7 @@ using IxdeNia.Sys.Utils;
 using System.Diagnostics;
 using System.Collections.Generic;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
     /// <summary>
     /// JoinCollection.
@@ -13,7 +13,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
     /// Class correspondant a listes de joinCollections.
     /// </summary>
     [DebuggerDisplay("TableMaitre = {TableMaitre}")]
-    public sealed class PRISATROJoins : List<PRISATROSelectJoin>
+    public sealed class ITCJoins : List<ITCSelectJoin>
     {
         #region fields
         /// <summary>
@@ -63,7 +63,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             {
                 StringBuilder Result = new StringBuilder(String.Empty);
 
-                foreach (PRISATROSelectJoin sjc in this)
+                foreach (ITCSelectJoin sjc in this)
                 {
                     string temp = sjc.JoinChamps;
                     if (!STRUtils.IsNullOrEmpty(temp))
@@ -79,7 +79,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
         #region methode
 
-        internal class CompareJoin : IComparer<PRISATROSelectJoin>
+        internal class CompareJoin : IComparer<ITCSelectJoin>
         {
 
             #region IComparer Members
@@ -88,7 +88,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             /// Orders joins by depth from the master table: 0 for joins hanging directly off it,
             /// then 1, 2 and so on.
             /// </summary>
-            public int Compare(PRISATROSelectJoin x, PRISATROSelectJoin y)
+            public int Compare(ITCSelectJoin x, ITCSelectJoin y)
             {
                 return x.position.CompareTo(y.position);
             }
@@ -102,7 +102,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
         /// </summary>
         /// <param name="item">Item recherché.</param>
         /// <returns>True si l'Item satisfait les conditions de recherche.</returns>
-        private bool FindJointurePrincipale(PRISATROSelectJoin item)
+        private bool FindJointurePrincipale(ITCSelectJoin item)
         {
             // Compares table names as text, following STRUtils.IdemTEXT.
             return STRUtils.IdemTEXT(item.TableParent, TableMaitre);
@@ -113,7 +113,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
         /// </summary>
         /// <param name="item">Item recherché.</param>
         /// <returns>True si l'Item satisfait les conditions de recherche.</returns>
-        private static bool FindJointureNonTriees(PRISATROSelectJoin item)
+        private static bool FindJointureNonTriees(ITCSelectJoin item)
         {
             return item.position == -1;
         }
@@ -123,7 +123,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
         /// </summary>
         /// <param name="item">Item recherché.</param>
         /// <returns>True si l'Item satisfait les conditions de recherche.</returns>
-        private bool FindJointureTableParent(PRISATROSelectJoin item)
+        private bool FindJointureTableParent(ITCSelectJoin item)
         {
             // Finds the join that brings in the wanted table as its child.
             return STRUtils.IdemTEXT(item.TableEnfant, tableParentFind);
@@ -139,10 +139,10 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             tableParentFind = TableMaitre;
 
             // Prends les jointures dans la Liste contenant la table maitre.
-            List<PRISATROSelectJoin> liste = base.FindAll(FindJointurePrincipale);
+            List<ITCSelectJoin> liste = base.FindAll(FindJointurePrincipale);
 
             // Defini l'index de position a 0 pour ces jointures.
-            foreach (PRISATROSelectJoin item in liste)
+            foreach (ITCSelectJoin item in liste)
             {
                 // Joins whose parent is the master table become the roots of the ordering.
                 item.position = 0;
@@ -150,7 +150,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
             // Parcours les items de la liste pour ordonner 
             // par la même occasion les jointures.
-            foreach (PRISATROSelectJoin sjc in this)
+            foreach (ITCSelectJoin sjc in this)
             {
                 // Each position is depth from the master. For example, master A with joins A->B
                 // and B->C gives B position 0 and C position 1.
@@ -184,12 +184,12 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
         /// D'ou l'invalidité de cette requête.
         /// </summary>
         /// <param name="sjc"></param>
-        /// <exception cref="PRISATROJoinsException">
+        /// <exception cref="ITCJoinsException">
         /// Cette exception est levée lors d'un problème dans les relations ParentTable 
         /// / EnfantTable. Pour éviter ce genre d'exception, la liste de relations Parent Enfant 
         /// doivent correspondrent entièrement. Il ne doit donc pas y avoir de relations interrompues!
         /// </exception>
-        private void Ordre(PRISATROSelectJoin sjc)
+        private void Ordre(ITCSelectJoin sjc)
         {
             // Si l'index de position est a -1
             if (sjc.position == -1)
@@ -197,7 +197,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                 // assigne la table parent a l'attribut.
                 tableParentFind = sjc.TableParent;
 
-                PRISATROSelectJoin sjcFind = null;
+                ITCSelectJoin sjcFind = null;
 
                 // Tente d'aller récupérer la jointure au même niveau.
                 try
@@ -221,10 +221,10 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                     // missing parent table.
                     if (ClassUtils.IsNull(sjcFind))
                     {
-                        throw new PRISATROJoinsException("Ordre : Table Parent non trouvée : " + tableParentFind, calledEx);
+                        throw new ITCJoinsException("Ordre : Table Parent non trouvée : " + tableParentFind, calledEx);
                     }
 
-                    throw new PRISATROJoinsException("Ordre : Exception levée lors du trie des jointures!", calledEx);
+                    throw new ITCJoinsException("Ordre : Exception levée lors du trie des jointures!", calledEx);
                 }
 
                 // on incremente d'un cran l'index de position.
@@ -244,7 +244,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
             StringBuilder Result = new StringBuilder(String.Empty);
 
-            foreach (PRISATROSelectJoin sjc in this)
+            foreach (ITCSelectJoin sjc in this)
             {
                 Result.Append(sjc.ToString() + " ");
             }
@@ -256,25 +256,25 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
         #region constructor
         /// <summary>
-        /// Constructeur de la classe <see cref="PRISATROJoins"></see>
+        /// Constructeur de la classe <see cref="ITCJoins"></see>
         /// </summary>
-        public PRISATROJoins(int capacite)
+        public ITCJoins(int capacite)
             : base(capacite)
         {
         }
 
         /// <summary>
-        /// Constructeur de la classe <see cref="PRISATROJoins"></see>
+        /// Constructeur de la classe <see cref="ITCJoins"></see>
         /// </summary>
-        public PRISATROJoins()
+        public ITCJoins()
             : base()
         {
         }
 
         /// <summary>
-        /// Constructeur de la classe <see cref="PRISATROJoins"></see>
+        /// Constructeur de la classe <see cref="ITCJoins"></see>
         /// </summary>
-        public PRISATROJoins(IEnumerable<PRISATROSelectJoin> collection)
+        public ITCJoins(IEnumerable<ITCSelectJoin> collection)
             : base(collection)
         {
         }

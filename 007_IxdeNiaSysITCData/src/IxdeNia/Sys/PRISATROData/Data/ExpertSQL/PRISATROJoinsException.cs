@@ -2,24 +2,24 @@ using System;
 using System.Runtime.Serialization;
 
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
 	/// <summary>
-	/// PRISATROJoinsException.
+	/// ITCJoinsException.
 	/// </summary>
 	[Serializable]
-	public class PRISATROJoinsException : PRISATROException
+	public class ITCJoinsException : ITCException
 	{
         /// <summary>
-        /// These constructors only forward to PRISATROException.
+        /// These constructors only forward to ITCException.
         /// </summary>
-        public PRISATROJoinsException() : base() {}
+        public ITCJoinsException() : base() {}
         
-        public PRISATROJoinsException(string message) : base(message) {}
+        public ITCJoinsException(string message) : base(message) {}
 
-        public PRISATROJoinsException(string message, Exception inner) : base(message, inner) {}
+        public ITCJoinsException(string message, Exception inner) : base(message, inner) {}
 
-		protected PRISATROJoinsException(
+		protected ITCJoinsException(
 			SerializationInfo info, 
 			StreamingContext context) : base(info, context) {}
 

@@ -1,20 +1,20 @@
 using System;
 using IxdeNia.Sys.Utils;
 
-namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
+namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
     /// <summary>
     /// Class correspondant a JOIN.
     /// </summary>
-    /// <seealso cref="IxdeNia.Sys.PRISATROData.Data.ExpertSQL.PRISATROSelectJoin"/>
-    public sealed class PRISATROSelectJoin : PRISATROObject
+    /// <seealso cref="IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSelectJoin"/>
+    public sealed class ITCSelectJoin : ITCObject
     {
         #region fields
         private string tableParent;
         private string enfantChamp;
         private string parentChamp;
         /// <summary>
-        /// -1 means not yet ordered; PRISATROJoins sets it to the depth from the master table.
+        /// -1 means not yet ordered; ITCJoins sets it to the depth from the master table.
         /// </summary>
         internal int position = -1;
         private TypeSQLJoin jointure = TypeSQLJoin.sj_Inner;
@@ -182,7 +182,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
                     case TypeSQLJoin.sj_Rigth:
                         return STRUtils.Format("RIGHT OUTER JOIN {0} ON ({1} = {2})", JoinTableEnfant, JoinChampParent, JoinChampEnfant);
                     default:
-                        throw new PRISATROArgumentException(jointure.ToString());
+                        throw new ITCArgumentException(jointure.ToString());
                 }
             }
         }
@@ -205,7 +205,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
             {
                 try
                 {
-                    return STRUtils.IdemTEXT(((PRISATROSelectJoin)obj).JoinText, this.JoinText);
+                    return STRUtils.IdemTEXT(((ITCSelectJoin)obj).JoinText, this.JoinText);
                 }
                 catch (Exception ex)
                 {
@@ -238,7 +238,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.ExpertSQL
 
         #region constructor
 
-        internal PRISATROSelectJoin(string tableParent, string tableEnfant, TypeSQLJoin jointure, string enfantChamp, string parentChamp)
+        internal ITCSelectJoin(string tableParent, string tableEnfant, TypeSQLJoin jointure, string enfantChamp, string parentChamp)
         {
             // Names are trimmed and upper-cased, so string comparisons elsewhere always see this
             // form.

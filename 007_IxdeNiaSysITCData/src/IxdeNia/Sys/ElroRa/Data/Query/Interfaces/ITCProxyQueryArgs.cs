@@ -1,8 +1,8 @@
-using IxdeNia.Sys.ElroRa.Data.ExpertSQL;
-using IxdeNia.Sys.ElroRa.ManagerDrivers;
-using IxdeNia.Sys.ElroRa.Utils.Classes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Utils.Classes;
 
-namespace IxdeNia.Sys.ElroRa.Data.Query.Interfaces
+namespace IxdeNia.Sys.ITCData.Data.Query.Interfaces
 {
     /// <summary>
     /// Immutable pair of driver and command type, both set once by the constructor.

@@ -1,11 +1,11 @@
-using IxdeNia.Sys.ElroRa.Data.Query.Classes;
-using IxdeNia.Sys.ElroRa.Data.Query.Interfaces;
+using IxdeNia.Sys.ITCData.Data.Query.Classes;
+using IxdeNia.Sys.ITCData.Data.Query.Interfaces;
 using System;
-using IxdeNia.Sys.ElroRa.Data.Classes;
-using IxdeNia.Sys.ElroRa.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.Classes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 
 
-namespace IxdeNia.Sys.ElroRa.Data.Query.Utils
+namespace IxdeNia.Sys.ITCData.Data.Query.Utils
 {
     public static class QueryInstanceMapUtils
     {

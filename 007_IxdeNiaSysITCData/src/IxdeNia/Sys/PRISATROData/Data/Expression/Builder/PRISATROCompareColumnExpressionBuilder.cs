@@ -1,18 +1,18 @@
 using System;
 using System.Data;
-using IxdeNia.Sys.PRISATROData.Data.GMap.Interfaces;
-using IxdeNia.Sys.PRISATROData.ExceptionSys;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Constantes;
+using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
+using IxdeNia.Sys.ITCData.ExceptionSys;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
 	/// <summary>
-	/// PRISATROCompareColumnExpressionBuilder.
+	/// ITCCompareColumnExpressionBuilder.
 	/// </summary>
 	[Serializable()]
-	public class PRISATROCompareColumnExpressionBuilder : PRISATROExpressionBuilder
+	public class ITCCompareColumnExpressionBuilder : ITCExpressionBuilder
 	{
         #region Fields
         /// <summary>
@@ -53,7 +53,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
                 case SQLCondition.LIKE:
                 case SQLCondition.BETWEEN:
                 case SQLCondition.NOTBETWEEN:
-                    throw new PRISATROException("Invalide condition : " + Condition.ToString());
+                    throw new ITCException("Invalide condition : " + Condition.ToString());
                 case SQLCondition.EQUAL:
                 case SQLCondition.LESS:
                 case SQLCondition.LESSOREQUAL:
@@ -61,7 +61,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
                 case SQLCondition.DIFF:
                     break;
                 default:
-                    throw new PRISATROException("Invalide condition : " + Condition.ToString());
+                    throw new ITCException("Invalide condition : " + Condition.ToString());
             }
         }
 
@@ -77,13 +77,13 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
 		/// <summary>
 		/// The second column is taken from the same table as the first.
 		/// </summary>
-		public PRISATROCompareColumnExpressionBuilder(SQLCondition condition, string table, string nameChamp, string nameChamp2)
+		public ITCCompareColumnExpressionBuilder(SQLCondition condition, string table, string nameChamp, string nameChamp2)
             : this(condition, table, nameChamp, table, nameChamp2)
 		{
 
 		}
 
-		public PRISATROCompareColumnExpressionBuilder(SQLCondition condition, string table, string nameChamp, string table2, string nameChamp2)
+		public ITCCompareColumnExpressionBuilder(SQLCondition condition, string table, string nameChamp, string table2, string nameChamp2)
             : base(table, nameChamp)
 		{
             // Checked before anything is stored, so a rejected condition leaves no half-built
@@ -120,7 +120,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Column-to-column comparisons bind no values.
         /// </summary>
-        public override IDbDataParameter[] Get_DBParametres(IITCMapClasse in_MapClasse, PRISATROManagerDriver in_Context)
+        public override IDbDataParameter[] Get_DBParametres(IITCMapClasse in_MapClasse, ITCManagerDriver in_Context)
         {
             return NoParam;
         }

@@ -1,19 +1,19 @@
 using System;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Constantes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
 	/// <summary>
-	/// PRISATROGreaterOrEqualExpressionBuilder.
+	/// ITCGreaterOrEqualExpressionBuilder.
 	/// </summary>
 	[Serializable]
-	public class PRISATROGreaterOrEqualExpressionBuilder : PRISATROSimpleExpressionBuilder
+	public class ITCGreaterOrEqualExpressionBuilder : ITCSimpleExpressionBuilder
 	{
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROGreaterOrEqualExpressionBuilder(string table, string nameChamp, object val)
+        public ITCGreaterOrEqualExpressionBuilder(string table, string nameChamp, object val)
             : base(table, nameChamp, val)
         {
         }
@@ -22,17 +22,17 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// These overloads differ only in how the column and table are named; the operator is fixed
         /// by Condition.
         /// </summary>
-        public PRISATROGreaterOrEqualExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
+        public ITCGreaterOrEqualExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
             : base(table, nameChamp, aliasChamp, val)
         {
         }
 
-        public PRISATROGreaterOrEqualExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
+        public ITCGreaterOrEqualExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
             : base(table, aliasTable, nameChamp, aliasChamp, val)
         {
         }
 
-        public PRISATROGreaterOrEqualExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
+        public ITCGreaterOrEqualExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
             : base(in_ChampSQL, _Val)
         {
         }

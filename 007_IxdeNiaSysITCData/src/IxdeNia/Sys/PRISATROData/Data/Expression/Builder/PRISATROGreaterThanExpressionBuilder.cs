@@ -1,19 +1,19 @@
 using System;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Constantes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
 	/// <summary>
-	/// PRISATROGreaterThanExpressionBuilder.
+	/// ITCGreaterThanExpressionBuilder.
 	/// </summary>
 	[Serializable]
-	public class PRISATROGreaterThanExpressionBuilder : PRISATROSimpleExpressionBuilder
+	public class ITCGreaterThanExpressionBuilder : ITCSimpleExpressionBuilder
 	{
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROGreaterThanExpressionBuilder(string table, string nameChamp, object val)
+        public ITCGreaterThanExpressionBuilder(string table, string nameChamp, object val)
             : base(table, nameChamp, val)
         {
         }
@@ -22,17 +22,17 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// Same naming overloads as the other simple builders; only Condition changes the generated
         /// SQL.
         /// </summary>
-        public PRISATROGreaterThanExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
+        public ITCGreaterThanExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
             : base(table, nameChamp, aliasChamp, val)
         {
         }
 
-        public PRISATROGreaterThanExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
+        public ITCGreaterThanExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
             : base(table, aliasTable, nameChamp, aliasChamp, val)
         {
         }
 
-        public PRISATROGreaterThanExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
+        public ITCGreaterThanExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
             : base(in_ChampSQL, _Val)
         {
         }

@@ -1,19 +1,19 @@
 using System;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Constantes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
 	/// <summary>
-	/// PRISATROLessThanExpressionBuilder.
+	/// ITCLessThanExpressionBuilder.
 	/// </summary>
 	[Serializable]
-	public class PRISATROLessThanExpressionBuilder : PRISATROSimpleExpressionBuilder
+	public class ITCLessThanExpressionBuilder : ITCSimpleExpressionBuilder
 	{
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROLessThanExpressionBuilder(string table, string nameChamp, object val)
+        public ITCLessThanExpressionBuilder(string table, string nameChamp, object val)
             : base(table, nameChamp, val)
         {
         }
@@ -22,17 +22,17 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// Alias overloads only pass names through; the comparison operator always comes from
         /// Condition below.
         /// </summary>
-        public PRISATROLessThanExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
+        public ITCLessThanExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
             : base(table, nameChamp, aliasChamp, val)
         {
         }
 
-        public PRISATROLessThanExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
+        public ITCLessThanExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
             : base(table, aliasTable, nameChamp, aliasChamp, val)
         {
         }
 
-        public PRISATROLessThanExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
+        public ITCLessThanExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
             : base(in_ChampSQL, _Val)
         {
         }

@@ -1,22 +1,22 @@
 using System;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL.Constantes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
 	/// <summary>
-	/// PRISATROLikeExpressionBuilder.
+	/// ITCLikeExpressionBuilder.
 	/// </summary>
 	[Serializable]
-	public sealed class PRISATROLikeExpressionBuilder : PRISATROSimpleExpressionBuilder
+	public sealed class ITCLikeExpressionBuilder : ITCSimpleExpressionBuilder
 	{
         // Fields
-        private PRISATROMatchMode _MatchMode = PRISATROMatchMode.Start;
+        private ITCMatchMode _MatchMode = ITCMatchMode.Start;
 
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROLikeExpressionBuilder(string table, string nameChamp, object val)
+        public ITCLikeExpressionBuilder(string table, string nameChamp, object val)
             : base(table, nameChamp, val)
         {
         }
@@ -24,7 +24,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROLikeExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
+        public ITCLikeExpressionBuilder(string table, string nameChamp, string aliasChamp, object val)
             : base(table, nameChamp, aliasChamp, val)
         {
         }
@@ -32,7 +32,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROLikeExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
+        public ITCLikeExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp, object val)
             : base(table, aliasTable, nameChamp, aliasChamp, val)
         {
         }
@@ -40,7 +40,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATROLikeExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
+        public ITCLikeExpressionBuilder(ITCSQLChamp in_ChampSQL, object _Val)
             : base(in_ChampSQL, _Val)
         {
         }
@@ -80,7 +80,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// Defaults to Start; change it before calling Where(), because the mode is read only when
         /// the text is built.
         /// </summary>
-        public PRISATROMatchMode MatchMode
+        public ITCMatchMode MatchMode
         {
             get
             {

@@ -1,18 +1,18 @@
 using System;
 using System.Data;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.Data.GMap.Interfaces;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
     /// <summary>
-    /// PRISATRONotNullExpressionBuilder.
+    /// ITCNotNullExpressionBuilder.
     /// </summary>
     /// <remarks>Class qui représente une condition WHERE du type SQL "IS NOT NULL".</remarks>
-    /// <seealso cref="IxdeNia.Sys.PRISATROData.Data.Expression.Builder.PRISATROExpressionBuilder"/>
+    /// <seealso cref="IxdeNia.Sys.ITCData.Data.Expression.Builder.ITCExpressionBuilder"/>
     [Serializable]
-    public class PRISATRONotNullExpressionBuilder : PRISATROExpressionBuilder
+    public class ITCNotNullExpressionBuilder : ITCExpressionBuilder
     {
         #region methode
         /// <summary>
@@ -26,7 +26,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// An IS NOT NULL test carries no value, so there is nothing to bind.
         /// </summary>
-        public override IDbDataParameter[] Get_DBParametres(IITCMapClasse in_MapClasse, PRISATROManagerDriver in_Context)
+        public override IDbDataParameter[] Get_DBParametres(IITCMapClasse in_MapClasse, ITCManagerDriver in_Context)
         {
             return NoParam;
         }
@@ -47,7 +47,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// The overloads only choose how the column and table are named in the output.
         /// </summary>
-        public PRISATRONotNullExpressionBuilder(string table, string nameChamp)
+        public ITCNotNullExpressionBuilder(string table, string nameChamp)
             : base(table, nameChamp)
         {
 
@@ -56,7 +56,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATRONotNullExpressionBuilder(string table, string nameChamp, string aliasChamp)
+        public ITCNotNullExpressionBuilder(string table, string nameChamp, string aliasChamp)
             : base(table, nameChamp, aliasChamp)
         {
         }
@@ -64,13 +64,13 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATRONotNullExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp)
+        public ITCNotNullExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp)
             : base(table, aliasTable, nameChamp, aliasChamp)
         {
 
         }
 
-        public PRISATRONotNullExpressionBuilder(ITCSQLChamp in_ChampSQL)
+        public ITCNotNullExpressionBuilder(ITCSQLChamp in_ChampSQL)
             : base(in_ChampSQL)
 		{
 		}

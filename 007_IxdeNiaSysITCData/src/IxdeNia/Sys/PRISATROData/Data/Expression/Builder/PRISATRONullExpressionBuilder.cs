@@ -1,17 +1,17 @@
 using System;
 using System.Data;
-using IxdeNia.Sys.PRISATROData.Data.ExpertSQL;
-using IxdeNia.Sys.PRISATROData.Data.GMap.Interfaces;
-using IxdeNia.Sys.PRISATROData.ManagerDrivers;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
 
-namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
+namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
 {
     /// <summary>
-    /// PRISATRONullExpressionBuilder.
+    /// ITCNullExpressionBuilder.
     /// </summary>
     /// <remarks>Class qui représente une condition WHERE du type SQL "IS NULL".</remarks>
     [Serializable]
-    public class PRISATRONullExpressionBuilder : PRISATROExpressionBuilder
+    public class ITCNullExpressionBuilder : ITCExpressionBuilder
     {
         #region methode
         /// <summary>
@@ -25,7 +25,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// An IS NULL test binds no value.
         /// </summary>
-        public override IDbDataParameter[] Get_DBParametres(IITCMapClasse in_MapClasse, PRISATROManagerDriver in_Context)
+        public override IDbDataParameter[] Get_DBParametres(IITCMapClasse in_MapClasse, ITCManagerDriver in_Context)
         {
             return NoParam;
         }
@@ -46,7 +46,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Overloads differ only in table and column naming.
         /// </summary>
-        public PRISATRONullExpressionBuilder(string table, string nameChamp)
+        public ITCNullExpressionBuilder(string table, string nameChamp)
             : base(table, nameChamp)
         {
 
@@ -55,7 +55,7 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATRONullExpressionBuilder(string table, string nameChamp, string aliasChamp)
+        public ITCNullExpressionBuilder(string table, string nameChamp, string aliasChamp)
             : base(table, nameChamp, aliasChamp)
         {
         }
@@ -63,13 +63,13 @@ namespace IxdeNia.Sys.PRISATROData.Data.Expression.Builder
         /// <summary>
         /// Constructor.
         /// </summary>
-        public PRISATRONullExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp)
+        public ITCNullExpressionBuilder(string table, string aliasTable, string nameChamp, string aliasChamp)
             : base(table, aliasTable, nameChamp, aliasChamp)
         {
 
         }
 
-        public PRISATRONullExpressionBuilder(ITCSQLChamp in_ChampSQL)
+        public ITCNullExpressionBuilder(ITCSQLChamp in_ChampSQL)
             : base(in_ChampSQL)
 		{
 		}
