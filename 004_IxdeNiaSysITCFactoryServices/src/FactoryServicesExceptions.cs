@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using System.Security.Permissions;
-using IxdeNia.Sys.ExceptionWithDumpService;
 
 namespace IxdeNia.Sys.ITCFactoryServices
 {

@@ -1,5 +1,3 @@
-using IxdeNia.Sys.ExceptionWithDumpService;
-
 namespace IxdeNia.Sys.ITCFactoryServices
 {
     /// <summary>

@@ -13,5 +13,13 @@ namespace IxdeNia.Sys
     [ComVisible(true)]
     public abstract class ITCBaseMarshalByRefObject : MarshalByRefObject, 
                                                         IxdeNia.Sys.Interfaces.IITCBaseMarshalByRefObject 
-    {}
+    {
+        /// <summary>
+        /// Nothing to release here; ITCMarshalByRefObject brings the full dispose sequence and
+        /// ITCHideDiposeMashalByRef keeps its release for its subclasses.
+        /// </summary>
+        void IDisposable.Dispose()
+        {
+        }
+    }
 }

@@ -9,5 +9,11 @@ namespace IxdeNia.Sys
     [XmlType(IncludeInSchema = false)]
     public class ITCBaseObject : Interfaces.IITCBaseObject
     {
+        /// <summary>
+        /// Nothing to release here; ITCObject brings the full dispose sequence.
+        /// </summary>
+        void IDisposable.Dispose()
+        {
+        }
     }
 }

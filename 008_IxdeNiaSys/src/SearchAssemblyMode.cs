@@ -21,6 +21,16 @@ namespace IxdeNia.Sys {
         /// <summary>
         /// Les Assembly seront recherchées en entiers, les doublons seront éliminés.
         /// </summary>
-        Unic = 0x01
+        Unic = 0x01,
+
+        /// <summary>
+        /// Same as FirstFound.
+        /// </summary>
+        OneFile = FirstFound,
+
+        /// <summary>
+        /// Same as Unic: every place is searched and a second file is an error.
+        /// </summary>
+        TrowErrorDuplicateFile = Unic
     } 
 }

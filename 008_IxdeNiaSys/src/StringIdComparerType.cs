@@ -22,6 +22,20 @@ namespace IxdeNia.Sys {
         /// <summary>
         /// Value 0x3.
         /// </summary>
-        All = InvariantCulture | CaseInsensitive
+        All = InvariantCulture | CaseInsensitive,
+        /// <summary>
+        /// Current culture, case sensitive.
+        /// </summary>
+        CaseSensitive = 0x0,
+        IgnoreCase = CaseInsensitive,
+        Invariant = InvariantCulture,
+        /// <summary>
+        /// Invariant culture, case insensitive.
+        /// </summary>
+        CompareTypeA = All,
+        /// <summary>
+        /// Invariant culture, case insensitive.
+        /// </summary>
+        enmInstanceAndId = All
     }
 }

@@ -1,6 +1,5 @@
 using System;
 
-using IxdeNia.Sys.Config.Common;
 using IxdeNia.Sys.Config.SOA.Interfaces;
 using IxdeNia.Sys.Config.SOA.ServicesEntreprise;
 using IxdeNia.Sys.Config.SOA.ServicesApplication;

@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.Diagnostics;
 
 namespace IxdeNia.Sys {
 	/// <summary>

@@ -1,4 +1,3 @@
-using IxdeNia.Sys.Diagnostics;
 
 namespace IxdeNia.Sys {
     /// <summary>

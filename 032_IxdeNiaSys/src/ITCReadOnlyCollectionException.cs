@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using IxdeNia.Sys.Diagnostics;
 
 namespace IxdeNia.Sys {
     /// <summary>

@@ -40,9 +40,8 @@ namespace IxdeNia.Sys.ComposantModel.ITCDesign {
 			// below.
 			if( component != null ) {
 				this.component = component;
-				// Only non-public instance methods, inherited ones included, are scanned, so a
-				// public method carrying ITCVerbComponentAttribute gets no verb.
-				MethodInfo[] methods = component.GetType().GetMethods( BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy | BindingFlags.InvokeMethod );
+				// Public and non-public instance methods, inherited ones included, are scanned.
+				MethodInfo[] methods = component.GetType().GetMethods( BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy | BindingFlags.InvokeMethod );
 				foreach( MethodInfo m in methods ) {
 					ITCVerbComponentAttribute rule = StandardAttributeUtils.GetCustomAttributesNotAllowMultiple<ITCVerbComponentAttribute , MethodInfo>( m , true );
 
@@ -192,7 +191,7 @@ namespace IxdeNia.Sys.ComposantModel.ITCDesign {
 			this.method = method;
 			// Invokable is computed once here; Rule.InvokeMethod must be true for the method to be
 			// run on click.
-			this.Invokable = this.method != null && CollectionUtils.IsElementArray( this.method.GetParameters() ) && rule.InvokeMethod;
+			this.Invokable = this.method != null && !CollectionUtils.IsElementArray( this.method.GetParameters() ) && rule.InvokeMethod;
 			this.Rule = rule;
 		}
 	}

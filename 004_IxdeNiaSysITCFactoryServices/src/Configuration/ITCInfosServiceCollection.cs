@@ -3,6 +3,7 @@ using IxdeNia.Sys.Config;
 using IxdeNia.Sys.ITCFactoryServices.Interfaces;
 using IxdeNia.Sys.ITCFactoryServices.Utils;
 using IxdeNia.Sys.Utils;
+using IxdeNia.Sys.Utils.Classes.Configuration;
 
 namespace IxdeNia.Sys.ITCFactoryServices.Configuration
 {

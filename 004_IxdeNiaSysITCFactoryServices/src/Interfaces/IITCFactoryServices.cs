@@ -47,4 +47,32 @@ namespace IxdeNia.Sys.ITCFactoryServices.Interfaces
         /// </summary>		
         T this[U InfosService] { get; }
     }
+
+    /// <summary>
+    /// Fabrique synchronisée : elle enveloppe une fabrique et partage son objet de verrou.
+    /// </summary>
+    public interface IITCBaseSyncFactory<T, U> : IITCBaseFactory<T, U>, IITCBaseSyncService where T : IITCBaseService where U : IITCInfosElement
+    {
+    }
+
+    /// <summary>
+    /// Cette interface represente la fabrique des services d'un assembly
+    /// </summary>
+    public interface IITCFactoryServices : IITCBaseFactory<IITCService, IITCInfosService>
+    {
+    }
+
+    /// <summary>
+    /// Fabrique de services qui connaît son synchroniseur.
+    /// </summary>
+    public interface IITCRefSyncFactoryServices : IITCFactoryServices, IITCBaseRefSyncService
+    {
+    }
+
+    /// <summary>
+    /// Synchroniseur d'une fabrique de services.
+    /// </summary>
+    public interface IITCSyncFactoryServices : IITCFactoryServices, IITCBaseSyncFactory<IITCService, IITCInfosService>
+    {
+    }
 }

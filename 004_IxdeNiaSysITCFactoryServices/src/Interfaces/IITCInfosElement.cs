@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using IxdeNia.Sys.Utils.Classes.Configuration;
 
 namespace IxdeNia.Sys.ITCFactoryServices.Interfaces
 {
@@ -24,6 +26,25 @@ namespace IxdeNia.Sys.ITCFactoryServices.Interfaces
         /// Turns on SOA-compilation checks during validation.
         /// </summary>
         bool SOACompilation { get;}
+    }
+
+    /// <summary>
+    /// Description d'une fabrique de services.
+    /// </summary>
+    public interface IITCInfosFactoryServices : IITCInfosFactory
+    {
+    }
+
+    public interface IITCInfosElementCollection<T> : IITCConfigurationElementCollection<T> where T : IITCInfosElement
+    {
+    }
+
+    public interface IITCInfosServiceCollection : IITCConfigurationElementCollection<IITCInfosService>
+    {
+    }
+
+    public interface IITCInfosFactoryServicesCollection : IITCConfigurationElementCollection<IITCInfosFactoryServices>, IEnumerable
+    {
     }
 
     public interface IITCInfosSOAEnvironnement : IITCInfosFactory, IITCInfosElement

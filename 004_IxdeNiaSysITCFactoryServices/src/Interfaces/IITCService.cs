@@ -10,4 +10,18 @@ namespace IxdeNia.Sys.ITCFactoryServices.Interfaces
         /// </summary>
         IITCFactoryServices Owner { get;}
     }
+
+    /// <summary>
+    /// Service qui connaît son synchroniseur.
+    /// </summary>
+    public interface IITCRefSyncService : IITCService, IITCBaseRefSyncService
+    {
+    }
+
+    /// <summary>
+    /// Synchroniseur d'un service; son Owner est la fabrique du service.
+    /// </summary>
+    public interface IITCSyncService : IITCService, IITCBaseSyncService
+    {
+    }
 }

@@ -14,7 +14,7 @@ namespace IxdeNia.Sys.ITCReflection
     [XmlType(IncludeInSchema = false)]
     [SoapType(IncludeInSchema = false)]
     [System.Diagnostics.DebuggerDisplay("Id={Id};")]
-    public abstract class AbstractIdentifInstance<Key, IT> : ITCMarshalByRefObject, IITCIdInstance<Key, IT>
+    public abstract class AbstractIdentifInstance<Key, IT> : ITCMarshalByRefObject, IITCIdInstance<Key, IT>, IITCIdInstance
         where IT : IITCIdInstance<Key, IT>
     {
         private Key id;

@@ -6,7 +6,7 @@ namespace IxdeNia.Sys.ITCRemoting
 {
     public static class ITCRemotingServicesHelper
     {
-        public static bool IsProxy(object instance)
+        public static bool IsProxy(this object instance)
         {
             return RemotingServices.IsTransparentProxy(instance);
         }

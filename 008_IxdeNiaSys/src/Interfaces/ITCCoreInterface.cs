@@ -27,7 +27,79 @@ namespace IxdeNia.Sys.Interfaces {
 		/// <summary>
 		/// No reference is kept.
 		/// </summary>
-		None = 2
+		None = 2,
+		/// <summary>
+		/// Held by reference, whatever Owner holds.
+		/// </summary>
+		Reference = 3,
+		/// <summary>
+		/// Each caller receives its own copy.
+		/// </summary>
+		Copy = 4,
+		/// <summary>
+		/// Created for one call only.
+		/// </summary>
+		SingleCall = 5,
+		/// <summary>
+		/// Held by the system, with no owner: same rules as None.
+		/// </summary>
+		System = None,
+		/// <summary>
+		/// Chosen by the factory.
+		/// </summary>
+		Auto = 7,
+		/// <summary>
+		/// One instance per class.
+		/// </summary>
+		ByClasse = 8,
+		/// <summary>
+		/// One instance per owning object.
+		/// </summary>
+		ByObject = 9,
+		/// <summary>
+		/// Built through a constructor that takes parameters.
+		/// </summary>
+		ConstructeurAvecParametre = 10,
+		/// <summary>
+		/// Created on demand.
+		/// </summary>
+		Dynamic = 11,
+		/// <summary>
+		/// A plain instance.
+		/// </summary>
+		Instance = 12,
+		/// <summary>
+		/// A new instance on every request.
+		/// </summary>
+		NewInstance = 13,
+		/// <summary>
+		/// Referenced by its owner.
+		/// </summary>
+		OwnerReference = 14,
+		/// <summary>
+		/// Kept in the instance cache.
+		/// </summary>
+		ReferenceInstanceClassCache = 15,
+		/// <summary>
+		/// One shared instance.
+		/// </summary>
+		SingleInstance = 16,
+		/// <summary>
+		/// Unique in the process.
+		/// </summary>
+		Unique = 17,
+		/// <summary>
+		/// Free: not tied to an owner.
+		/// </summary>
+		rFree = 18,
+		/// <summary>
+		/// Scoped: tied to its owner.
+		/// </summary>
+		rScop = 19,
+		/// <summary>
+		/// Singleton.
+		/// </summary>
+		rSingleton = 20
 	}
 
 	#endregion Enumerations

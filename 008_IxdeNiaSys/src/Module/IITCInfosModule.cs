@@ -43,6 +43,30 @@ namespace IxdeNia.Sys.Module {
         /// </summary>
         Driver = 0x20,
         /// <summary>
+        /// Dll système.
+        /// </summary>
+        Systeme = 0x40,
+        /// <summary>
+        /// Dll sans informations de module.
+        /// </summary>
+        Standard = 0x80,
+        /// <summary>
+        /// Dll plug-in.
+        /// </summary>
+        PLUGIN = 0x100,
+        /// <summary>
+        /// Dll add-on.
+        /// </summary>
+        ADDON = 0x200,
+        /// <summary>
+        /// Composant ActiveX.
+        /// </summary>
+        ACTIVEX = 0x400,
+        /// <summary>
+        /// Dll de contrôles.
+        /// </summary>
+        CONTROLE = 0x800,
+        /// <summary>
         /// Dll inconnue (mais = à Dll utilisateurs) (initialement UnKnown)
         /// </summary>
         Unknow = 0x00

@@ -1,3 +1,4 @@
+using IxdeNia.Sys.Utils.Classes.Configuration;
 using IxdeNia.Sys.Config.SOA.Interfaces;
 
 namespace IxdeNia.Sys.Config.SOA.ServicesApplication

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using IxdeNia.Sys.Interfaces;
 using System.Collections;
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.ITCText;
 
 namespace IxdeNia.Sys.ITCCaching
 {

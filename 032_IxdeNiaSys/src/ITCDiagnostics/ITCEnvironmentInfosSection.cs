@@ -8,7 +8,6 @@ using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Utils.Classes.Configuration;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Security.ClassBehavorType;
 
 namespace IxdeNia.Sys.ITCDiagnostics
 {

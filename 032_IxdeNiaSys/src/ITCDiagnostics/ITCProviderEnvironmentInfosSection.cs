@@ -4,7 +4,6 @@ using System.Configuration;
 using IxdeNia.Sys.Config;
 using IxdeNia.Sys.Config.Helper;
 using IxdeNia.Sys.ComposantModel;
-using IxdeNia.Sys.Security.ClassBehavorType;
 using IxdeNia.Sys.Utils.Classes.Configuration;
 
 namespace IxdeNia.Sys.ITCDiagnostics

@@ -7,7 +7,7 @@ namespace IxdeNia.Sys.ITCDiagnostics
     /// Collection of environment-info elements keyed by Name. Two entries with the same Name share
     /// a key.
     /// </summary>
-    public sealed class ITCRegistriesEnvironmentInfos : ITCConfigurationElementCollection<ITCEnvironmentInfosConfElement>
+    public sealed class ITCRegistriesEnvironmentInfos : ITCConfigurationElementCollection<ITCEnvironmentInfosConfElement>, IITCRegistriesEnvironmentInfos
     {
         #region ITCConfigurationElementCollection<ITCEnvironmentInfosConfElement> Membres
 

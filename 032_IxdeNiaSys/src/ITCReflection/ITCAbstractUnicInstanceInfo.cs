@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using IxdeNia.Sys.Interfaces;
 
 namespace IxdeNia.Sys.ITCReflection
 {

@@ -1,8 +1,6 @@
 using IxdeNia.Sys.Utils;
 using System.Resources;
-using IxdeNia.Sys.DiagnosticsSYS;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Exception;
 
 namespace IxdeNia.Sys.OxRessourceManager
 {

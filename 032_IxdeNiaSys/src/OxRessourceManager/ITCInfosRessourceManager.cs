@@ -1,7 +1,6 @@
 using System;
 using IxdeNia.Sys.Ressources;
 using IxdeNia.Sys.OxRessourceManager;
-using IxdeNia.Sys.Provider;
 
 namespace IxdeNia.Sys.OxRessourceManager
 {

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using IxdeNia.Sys.Ressources;
-using IxdeNia.Sys.Utils.ClassUtils.ITCExpression;
 
 namespace IxdeNia.Sys.Utils
 {

@@ -80,7 +80,7 @@ namespace IxdeNia.Sys.Utils
 		/// <summary>
 		/// Loads an assembly given its file name or path.
 		/// </summary>
-		public static Assembly Load(string assemblyName)
+		public static Assembly Load(this string assemblyName)
 		{
 			// Every member below delegates to the current Provider, so replacing it changes all
 			// lookups process-wide.
@@ -90,7 +90,7 @@ namespace IxdeNia.Sys.Utils
 		/// <summary>
 		/// Loads an assembly given an assembly name.
 		/// </summary>
-		public static Assembly Load(AssemblyName assemblyName)
+		public static Assembly Load(this AssemblyName assemblyName)
 		{
 			return Provider.Load(assemblyName);
 		}

@@ -83,7 +83,7 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <remarks>Retour le type par défaut de T si value null</remarks>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static T Cast<T>(object value) {
+		public static T Cast<T>(this object value) {
 			try {
 				// A null value gives default(T), e.g. 0 for int, false for bool. A non-null value
 				// is unboxed or cast exactly, so a boxed int requested as long throws and is
@@ -141,7 +141,7 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <param name="instanceCall">L'identifiant de l'instance appelante</param>
 		/// <param name="obj">Objet à libérer</param>
-		public static bool FreeClassInstance(object instanceCall, IITCClassInstance obj) {
+		public static bool FreeClassInstance(this object instanceCall, IITCClassInstance obj) {
 			if (obj == null)
 				throw new ITCArgNullException("obj");
 
@@ -194,7 +194,7 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <param name="o">Objet à libérer</param>
 		/// <remarks>Fonctionne avec une interface</remarks>
-		public static void FreeObject(object o) {
+		public static void FreeObject(this object o) {
 			_ClassUtils.FreeObject(o);
 		}
 
@@ -280,7 +280,7 @@ namespace IxdeNia.Sys.Utils {
 		/// Rettourne une nouvelle instance initialiser avec le paramètre
 		/// </summary>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static object NewInstance(Type type, object parametre) {
+		public static object NewInstance(this Type type, object parametre) {
 			object obj = NewInstance(type);
 			try {
 				// The hard cast throws InvalidCastException for a type lacking the interface. The
@@ -297,7 +297,7 @@ namespace IxdeNia.Sys.Utils {
 		/// Créé une nouvelle instance du type
 		/// </summary>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static object NewInstance(Type in_Type) {
+		public static object NewInstance(this Type in_Type) {
 			// Only public constructors are considered by this overload.
 			return NewInstance(in_Type, false);
 		}
@@ -307,7 +307,7 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <param name="_Type">Type à créer</param><param name="nonPublic">L'instance peux-t-elle être public</param>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static object NewInstance(Type _Type, bool nonPublic) {
+		public static object NewInstance(this Type _Type, bool nonPublic) {
 			return _ClassUtils.NewInstance(_Type, nonPublic);
 		}
 
@@ -315,7 +315,7 @@ namespace IxdeNia.Sys.Utils {
 		/// Créé une nouvelle instance du type
 		/// </summary>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static object NewInstance(Type _Type, object[] Arguments) {
+		public static object NewInstance(this Type _Type, object[] Arguments) {
 			if (_Type != null) {
 				try {
 					// Activator selects the public constructor matching Arguments. A missing match
@@ -333,7 +333,7 @@ namespace IxdeNia.Sys.Utils {
 		/// Créé une nouvelle instance du type
 		/// </summary>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static object NewInstance(Type in_Type, object[] args, System.Reflection.BindingFlags in_Flags) {
+		public static object NewInstance(this Type in_Type, object[] args, System.Reflection.BindingFlags in_Flags) {
 			if (in_Type != null) {
 				try {
 					return Activator.CreateInstance(in_Type, in_Flags, null, args, null);
@@ -365,14 +365,14 @@ namespace IxdeNia.Sys.Utils {
 		/// Vérifie si la classe implémente l'interface
 		/// </summary>
 		/// <returns>Retourne false sans erreur, sinon une illeagarugument exception.</returns>
-		public static bool CheckInterface(Type type, string interfaceType, bool in_IgnoreCase) {
+		public static bool CheckInterface(this Type type, string interfaceType, bool in_IgnoreCase) {
 			return CheckInterface(type, interfaceType, in_IgnoreCase, false);
 		}
 
 		/// <summary>
 		/// Vérifie si la classe implémente l'interface
 		/// </summary>
-		public static bool CheckInterface(Type type, string interfaceType) {
+		public static bool CheckInterface(this Type type, string interfaceType) {
 			// Defaults: case-insensitive name match and no exception, just false when not
 			// implemented.
 			return CheckInterface(type, interfaceType, true, false);
@@ -401,7 +401,7 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <remarks>Case IgnoreCase</remarks>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static bool CheckInterface(Type in_Type, Type in_TypeInterface, bool throwErreur) {
+		public static bool CheckInterface(this Type in_Type, Type in_TypeInterface, bool throwErreur) {
 			if (in_Type == null)
 				throw new ITCArgNullException("in_Type à null");
 			if (in_TypeInterface == null)
@@ -415,7 +415,7 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <remarks>Case IgnoreCase</remarks>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static bool CheckInterface<I>(Type in_Type, bool throwErreur) where I : class {
+		public static bool CheckInterface<I>(this Type in_Type, bool throwErreur) where I : class {
 			if (in_Type == null)
 				throw new ITCArgNullException("in_Type à null");
 
@@ -432,7 +432,7 @@ namespace IxdeNia.Sys.Utils {
 		/// Vérifi l'interface
 		/// </summary><param name="type"></param><param name="interfaceType"></param><param name="throwErreur"></param>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static bool CheckInterface(Type type, string interfaceType, bool in_IgnoreCase, bool throwErreur) {
+		public static bool CheckInterface(this Type type, string interfaceType, bool in_IgnoreCase, bool throwErreur) {
 			if (Assigned(type)) {
 				// A null or empty interface name is an error rather than a false result.
 				if (STRUtils.IsNullOrEmpty(interfaceType))
@@ -447,14 +447,14 @@ namespace IxdeNia.Sys.Utils {
 		/// <summary>
 		/// Classe est de type?
 		/// </summary>
-		public static bool ClassIs<T>(Type child) {
+		public static bool ClassIs<T>(this Type child) {
 			return ClassIs(typeof(T), child);
 		}
 
 		/// <summary>
 		/// Renvoi true si les 2 objs sont de même type
 		/// </summary><param name="child">Objet enfant</param>
-		public static bool ClassIs<T>(object child) {
+		public static bool ClassIs<T>(this object child) {
 			return ClassIs(typeof(T), child);
 		}
 
@@ -464,7 +464,7 @@ namespace IxdeNia.Sys.Utils {
 		/// <param name="_TypeP">Type parent</param><param name="objc">Objet enfant</param>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
 		/// <remarks>Syntaxe de test ex : typeof(AObject), obj </remarks>
-		public static bool ClassIs(Type _TypeP, object objc) {
+		public static bool ClassIs(this Type _TypeP, object objc) {
 			return _ClassUtils.ClassIs(_TypeP, objc);
 		}
 
@@ -473,14 +473,14 @@ namespace IxdeNia.Sys.Utils {
 		/// </summary>
 		/// <param name="_TypeP">Type parent</param><param name="_TypeC">Type enfant</param>
 		/// <exception cref="Sys.Utils.Classes.ClassUtilsException"/>
-		public static bool ClassIs(Type _TypeP, Type _TypeC) {
+		public static bool ClassIs(this Type _TypeP, Type _TypeC) {
 			return _ClassUtils.ClassIs(_TypeP, _TypeC);
 		}
 
 		/// <summary>
 		/// Vérifi l'utilisation des classes
 		/// </summary><param name="objp">Objet parent</param><param name="objc">Objet enfant</param>
-		public static bool ClassIs(object objp, object objc) {
+		public static bool ClassIs(this object objp, object objc) {
 			// A null parent object returns false without evaluating the child.
 			return Assigned(objp) && ClassIs(objp.GetType(), objc);
 		}

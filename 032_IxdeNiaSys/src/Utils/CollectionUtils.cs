@@ -70,28 +70,28 @@ namespace IxdeNia.Sys.Utils
 			return new KeyValuePair<string, T>(in_Name, in_Value);
 		}
 
-		public static IList ListToReadOnly(IList in_Liste)
+		public static IList ListToReadOnly(this IList in_Liste)
 		{
 			return new ITCReadOnlyList(in_Liste);
 		}
 
-		public static IList<T> ListToReadOnly<T>(IList<T> in_Liste)
+		public static IList<T> ListToReadOnly<T>(this IList<T> in_Liste)
 		{
 			return new ITCReadOnlyCollection<T>(in_Liste);
 		}
 
-		public static bool IsElementArray(Array in_Array)
+		public static bool IsElementArray(this Array in_Array)
 		{
 			// Null or zero-length arrays give false.
 			return IsElementListe(in_Array);
 		}
 
-		public static bool IsElementListe<T>(ICollection<T> in_Liste)
+		public static bool IsElementListe<T>(this ICollection<T> in_Liste)
 		{
 			return in_Liste != null && in_Liste.Count > 0;
 		}
 
-		public static bool IsElementListe(ICollection in_Liste)
+		public static bool IsElementListe(this ICollection in_Liste)
 		{
 			return in_Liste != null && in_Liste.Count > 0;
 		}
@@ -134,7 +134,7 @@ namespace IxdeNia.Sys.Utils
 			return new List<TOutPut>(ArrayInnerCast<TInput, TOutPut>(CreateArray<TInput>(collection)));
 		}
 
-		public static List<TOutPut> ListCast<TInput, TOutPut>(IEnumerable<TInput> collection) where TInput : TOutPut
+		public static List<TOutPut> ListCast<TInput, TOutPut>(this IEnumerable<TInput> collection) where TInput : TOutPut
 		{
 			return new List<TOutPut>(ArrayCast<TInput, TOutPut>(CreateArray<TInput>(collection)));
 		}
@@ -216,12 +216,12 @@ namespace IxdeNia.Sys.Utils
 			return ArrayInnerCast<TInput, TOutPut>(in_Array);
 		}
 
-		public static TOutPut[] ArrayCast<TInput, TOutPut>(TInput[] in_Array) where TInput : TOutPut
+		public static TOutPut[] ArrayCast<TInput, TOutPut>(this TInput[] in_Array) where TInput : TOutPut
 		{
 			return ArrayInnerCast<TInput, TOutPut>(in_Array);
 		}
 
-		public static T[] CopyToArray<T>(ICollection source)
+		public static T[] CopyToArray<T>(this ICollection source)
 		{
 			try
 			{
@@ -235,7 +235,7 @@ namespace IxdeNia.Sys.Utils
 			}
 		}
 
-		public static T[] CopyToArray<T>(Array source)
+		public static T[] CopyToArray<T>(this Array source)
 		{
 			try
 			{
@@ -341,7 +341,7 @@ namespace IxdeNia.Sys.Utils
 			return newCollection;
 		}
 
-		public static void DisposeAll<T>(IEnumerable<T> enumerableCollection) where T : IDisposable
+		public static void DisposeAll<T>(this IEnumerable<T> enumerableCollection) where T : IDisposable
 		{
 			foreach (T item in enumerableCollection)
 			{
@@ -358,7 +358,7 @@ namespace IxdeNia.Sys.Utils
 			}
 		}
 
-		public static void ClearAndDispose<T>(IList<T> list) where T : IDisposable
+		public static void ClearAndDispose<T>(this IList<T> list) where T : IDisposable
 		{
 			// Items are disposed before the list is emptied so none are lost before they are
 			// freed.
@@ -366,7 +366,7 @@ namespace IxdeNia.Sys.Utils
 			list.Clear();
 		}
 
-		public static void ClearAndDispose(IList liste)
+		public static void ClearAndDispose(this IList liste)
 		{
 			try
 			{
@@ -379,7 +379,7 @@ namespace IxdeNia.Sys.Utils
 			}
 		}
 
-		public static void DisposeAll(IEnumerable liste)
+		public static void DisposeAll(this IEnumerable liste)
 		{
 			try
 			{

@@ -5,7 +5,6 @@ using System.Configuration;
 using System.Security.Permissions;
 
 using IxdeNia.Sys.Config;
-using IxdeNia.Sys.Collections;
 
 #endregion
 

@@ -7,9 +7,6 @@ using IxdeNia.Sys.Utils.Classes;
 using IxdeNia.Sys.Config.Helper;
 using IxdeNia.Sys.Ressources;
 using IxdeNia.Sys.Config;
-using IxdeNia.Sys.Utils.Constants;
-using IxdeNia.Sys.Helper;
-using IxdeNia.Sys.Utils.ClassUtils;
 
 namespace IxdeNia.Sys.Utils
 {
@@ -64,7 +61,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="member"></param>
         /// <param name="includeSandardTypeFromStringConverter">Chercher un converter si utilisation d'un type standard</param>
         /// <returns></returns>
-        public static System.ComponentModel.TypeConverter GetNewTypeConverter(MemberInfo member, bool includeSandardTypeFromStringConverter)
+        public static System.ComponentModel.TypeConverter GetNewTypeConverter(this MemberInfo member, bool includeSandardTypeFromStringConverter)
         {
             System.ComponentModel.TypeConverter converter;
             Type destinationType = null;
@@ -103,7 +100,7 @@ namespace IxdeNia.Sys.Utils
         /// Creates a new instance of the converter declared by TypeConverterAttribute; returns null
         /// when the member has no such attribute.
         /// </summary>
-        public static System.ComponentModel.TypeConverter GetNewTypeConverter(MemberInfo member)
+        public static System.ComponentModel.TypeConverter GetNewTypeConverter(this MemberInfo member)
         {
             Type TypeConverter = GetTypeConverter(member);
             System.ComponentModel.TypeConverter converter;

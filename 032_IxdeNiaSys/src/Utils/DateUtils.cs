@@ -382,6 +382,14 @@ namespace IxdeNia.Sys.Utils
         }
 
         /// <summary>
+        /// Compare in_DateTime1 with in_DateTime2 on the fields of in_CompareType.
+        /// </summary>
+        public static int CompareDateTime(this DateTime in_DateTime1, TypeCompareDateTime in_CompareType, DateTime in_DateTime2)
+        {
+            return CompareDateTime(in_CompareType, in_DateTime1, in_DateTime2);
+        }
+
+        /// <summary>
         /// Compare de deux DateTime
         /// </summary>
         /// <param name="in_CompareType">Type de comparaison</param>
@@ -506,7 +514,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="date"></param>
         /// <param name="time"></param>
         /// <returns></returns>
-        public static DateTime ChangeTime(DateTime date, TimeSpan time)
+        public static DateTime ChangeTime(this DateTime date, TimeSpan time)
         {
             // A time of 24 hours or more, or a negative time, carries into another day.
             return date.Subtract(date.TimeOfDay).Add(time);

@@ -326,13 +326,13 @@ namespace IxdeNia.Sys.Utils {
 			return fullName;
 		}
 
-		public static string CompleteDirName(DirectoryInfo directory) {
+		public static string CompleteDirName(this DirectoryInfo directory) {
 			if(directory == null)
 				throw new ITCArgNullException(DirUtils.STR_Directory);
 			return innerCompleteDirName(directory.FullName);
 		}
 
-		public static string CompleteDirName(string aString) {
+		public static string CompleteDirName(this string aString) {
 			if(!STRUtils.IsNullOrEmpty(aString)) {
 				aString = innerCompleteDirName(aString);
 			}

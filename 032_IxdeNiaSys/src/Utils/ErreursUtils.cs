@@ -275,12 +275,12 @@ namespace IxdeNia.Sys.Utils
             throw new ITCException();
         }
 
-        public static string ExceptionToString(Exception exception)
+        public static string ExceptionToString(this Exception exception)
         {
             return ExceptionToString(exception, false);
         }
 
-        public static string ExceptionToString(Exception in_Exception, bool in_IncludePile)
+        public static string ExceptionToString(this Exception in_Exception, bool in_IncludePile)
         {
             return ExceptionToString(in_Exception, in_IncludePile, true);
         }
@@ -308,12 +308,12 @@ namespace IxdeNia.Sys.Utils
             return STRUtils.StringReplaceIgnoreCase(templateError, @"\r\n", Environment.NewLine);
         }
 
-        public static string ExceptionToString(Exception in_Exception, ExceptionMemberToString memberExceptToString)
+        public static string ExceptionToString(this Exception in_Exception, ExceptionMemberToString memberExceptToString)
         {
             return ErreursUtils.ExceptionToString(in_Exception, memberExceptToString, false);
         }
 
-        public static string ExceptionToString(Exception in_Exception, ExceptionMemberToString memberExceptToString, bool byOrderExcept)
+        public static string ExceptionToString(this Exception in_Exception, ExceptionMemberToString memberExceptToString, bool byOrderExcept)
         {
             return ErreursUtils.ExceptionToString(CultureInfo.CurrentCulture, in_Exception, memberExceptToString, byOrderExcept);
         }
@@ -387,7 +387,7 @@ namespace IxdeNia.Sys.Utils
         /// when TargetSite is known, the stack only when in_IncludePile is set, and a blank line
         /// after each block.
         /// </summary>
-        public static string ExceptionToString(Exception in_Exception, bool in_IncludePile, bool byOrderExcept)
+        public static string ExceptionToString(this Exception in_Exception, bool in_IncludePile, bool byOrderExcept)
         {
             StringBuilder builder = new StringBuilder();
             List<Exception> list;
@@ -486,7 +486,7 @@ namespace IxdeNia.Sys.Utils
             return null;
         }
 
-        public static Exception FindInnerException(Exception exception, params Type[] tyeofInnerException)
+        public static Exception FindInnerException(this Exception exception, params Type[] tyeofInnerException)
         {
             return ErreursUtils.FindInnerException(exception, exception, tyeofInnerException);
         }
@@ -496,7 +496,7 @@ namespace IxdeNia.Sys.Utils
         /// type with any match wins, even when an earlier-listed type would match a deeper
         /// exception; an empty type list returns defaultException.
         /// </summary>
-        public static Exception FindInnerException(Exception exception, Exception defaultException, params Type[] tyeofInnerException)
+        public static Exception FindInnerException(this Exception exception, Exception defaultException, params Type[] tyeofInnerException)
         {
             foreach (Type item in tyeofInnerException)
             {
@@ -534,7 +534,7 @@ namespace IxdeNia.Sys.Utils
             else
             {
                 string template = error != null ? error.ToString() : "Unknow Error Type";
-                error = (Exception)ClassUtils.NewInstance(wrapException, template, error);
+                error = (Exception)ClassUtils.NewInstance(wrapException, new object[] { template, error });
             }
             return error;
         }
@@ -560,7 +560,7 @@ namespace IxdeNia.Sys.Utils
             {
                 Exception error = ComUtils.GetLastWin32Error();
                 string template = args.ExceptionObject != null ? args.ExceptionObject.ToString() : "Unknow Error Type";
-                realException = (Exception)ClassUtils.NewInstance(wrapException, template, error);
+                realException = (Exception)ClassUtils.NewInstance(wrapException, new object[] { template, error });
             }
             return realException;
         }

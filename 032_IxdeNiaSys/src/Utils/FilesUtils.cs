@@ -26,13 +26,13 @@ namespace IxdeNia.Sys.Utils {
 		#endregion
 
 		#region GetFileVersion
-		public static string GetFileVersion(string fullNameFile) {
+		public static string GetFileVersion(this string fullNameFile) {
 			if(STRUtils.IsNullOrEmpty(fullNameFile))
 				throw new ITCArgNullException(FilesUtils.STR_FullNameFile);
 			return GetFileVersion(new FileInfo(fullNameFile));
 		}
 
-		public static string GetFileVersion(FileInfo fileInfos) {
+		public static string GetFileVersion(this FileInfo fileInfos) {
 			if(fileInfos == null)
 				throw new ITCArgNullException(FilesUtils.STR_File);
 			if(fileInfos.Exists) {
@@ -50,7 +50,7 @@ namespace IxdeNia.Sys.Utils {
 			return aFileName;
 		}
 
-		public static bool Exists(string aFileName) {
+		public static bool Exists(this string aFileName) {
 			return File.Exists(aFileName);
 
 		}
@@ -89,26 +89,26 @@ namespace IxdeNia.Sys.Utils {
 			return string.Empty;
 		}
 
-		public static string ExtractFileName(string _DirFileName) {
+		public static string ExtractFileName(this string _DirFileName) {
 			if(STRUtils.IsNullOrEmpty(_DirFileName))
 				return _DirFileName;
 			return Path.GetFileName(_DirFileName);
 		}
 
-		public static string ExtractDirFileName(string _DirFileName) {
+		public static string ExtractDirFileName(this string _DirFileName) {
 			if(STRUtils.IsNullOrEmpty(_DirFileName))
 				return _DirFileName;
 			return Path.GetDirectoryName(_DirFileName);
 		}
 
-		public static string ExtractExtFileName(string _DirFileName) {
+		public static string ExtractExtFileName(this string _DirFileName) {
 			if(!STRUtils.IsNullOrEmpty(_DirFileName)) {
 				return Path.GetExtension(_DirFileName);
 			}
 			return string.Empty;
 		}
 
-		public static string ExtractFileNameSansExt(string _DirFileName) {
+		public static string ExtractFileNameSansExt(this string _DirFileName) {
 			if(!STRUtils.IsNullOrEmpty(_DirFileName)) {
 				return Path.GetFileNameWithoutExtension(_DirFileName);
 			}

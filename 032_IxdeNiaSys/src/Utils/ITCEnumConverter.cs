@@ -8,7 +8,6 @@ using System.ComponentModel.Design.Serialization;
 using System.Globalization;
 using System.Reflection;
 
-using IxdeNia.Sys.Common.Collections.Generic.Array;
 
 #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using IxdeNia.Sys.Utils.ClassUtils;
 using IxdeNia.Sys.Ressources;
 
 namespace IxdeNia.Sys.Utils

@@ -1,6 +1,5 @@
 using System;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using IxdeNia.Sys.Utils.ClassUtils;
 
 namespace IxdeNia.Sys.Utils
 {

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Security.Permissions;
 
 using IxdeNia.Sys;
-using IxdeNia.Sys.Resource;
 
 #endregion
 

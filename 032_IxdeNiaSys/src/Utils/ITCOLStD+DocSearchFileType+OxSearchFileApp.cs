@@ -16,6 +16,10 @@ namespace IxdeNia.Sys.Utils
     public enum ErrorFileMode
     {
         None = 0,
+        /// <summary>
+        /// No error (same as None).
+        /// </summary>
+        Success = None,
         PathFileNull = 1,
         PathFileEmpty = 2,
         PathFileNotSupported = 4,
@@ -71,7 +75,24 @@ namespace IxdeNia.Sys.Utils
         CompareTime     = Heure | Minute,
         CompareTimeP    = Heure | Minute | Seconde,
         CompareDateTime = Annee | Mois | Jour | Heure | Minute,
-        CompareDateTimeP = Annee | Mois | Jour | Heure | Minute | Seconde
+        CompareDateTimeP = Annee | Mois | Jour | Heure | Minute | Seconde,
+        /// <summary>
+        /// Other names callers use for the same precisions.
+        /// </summary>
+        Year = Annee,
+        Month = Mois,
+        Day = Jour,
+        Hour = Heure,
+        Second = Seconde,
+        Date = CompareDate,
+        DateOnly = CompareDate,
+        dmy = CompareDate,
+        DateTime = CompareDateTime,
+        SecondDateTime = CompareDateTimeP,
+        /// <summary>
+        /// Every part, down to the millisecond.
+        /// </summary>
+        All = Annee | Mois | Jour | Heure | Minute | Seconde | MilliSeconde
     }
 
     [Serializable, Flags]

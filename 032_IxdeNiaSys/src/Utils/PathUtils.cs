@@ -73,7 +73,7 @@ namespace IxdeNia.Sys.Utils {
 			return ((fileSystemInfo.Attributes & FileAttributes.Archive) == FileAttributes.Archive);
 		}
 
-		public static bool IsOfflineFile(FileSystemInfo fileSystemInfo) {
+		public static bool IsOfflineFile(this FileSystemInfo fileSystemInfo) {
 			return ((fileSystemInfo.Attributes & FileAttributes.Offline) == FileAttributes.Offline);
 		}
 
@@ -81,7 +81,7 @@ namespace IxdeNia.Sys.Utils {
 			return ((fileSystemInfo.Attributes & FileAttributes.Temporary) == FileAttributes.Temporary);
 		}
 
-		public static bool IsDirectory(FileSystemInfo fileSystemInfo) {
+		public static bool IsDirectory(this FileSystemInfo fileSystemInfo) {
 			return ((fileSystemInfo.Attributes & FileAttributes.Directory) == FileAttributes.Directory);
 		}
 
@@ -89,11 +89,11 @@ namespace IxdeNia.Sys.Utils {
 			return (((fileSystemInfo.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly));
 		}
 
-		public static bool IsHiddenFile(FileSystemInfo fileSystemInfo) {
+		public static bool IsHiddenFile(this FileSystemInfo fileSystemInfo) {
 			return ((fileSystemInfo.Attributes & FileAttributes.Hidden) == FileAttributes.Hidden);
 		}
 
-		public static bool IsFileSystem(FileSystemInfo fileSystemInfo) {
+		public static bool IsFileSystem(this FileSystemInfo fileSystemInfo) {
 			return ((fileSystemInfo.Attributes & FileAttributes.System) == FileAttributes.System);
 		}
 	}

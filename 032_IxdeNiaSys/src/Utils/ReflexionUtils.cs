@@ -176,7 +176,7 @@ namespace IxdeNia.Sys.Utils
         /// For constructors and methods this gives the declaring type, not a return type. For
         /// events it gives the handler delegate type.
         /// </summary>
-        public static Type GetMemberType(MemberInfo memberInfo)
+        public static Type GetMemberType(this MemberInfo memberInfo)
         {
             if (memberInfo == null)
                 throw new ITCArgNullException(STR_MemberInfo);
@@ -505,7 +505,7 @@ namespace IxdeNia.Sys.Utils
         /// <summary>
         /// Checks IsValueType first so a reference type returns false without the generic test.
         /// </summary>
-        public static bool IsValueTypeNullable(Type t)
+        public static bool IsValueTypeNullable(this Type t)
         {
             if (!t.IsValueType)
                 return false;
@@ -525,7 +525,7 @@ namespace IxdeNia.Sys.Utils
         /// Reference types are always nullable. Value types count only when they are
         /// Nullable&lt;T&gt;.
         /// </summary>
-        public static bool IsNullable(Type t)
+        public static bool IsNullable(this Type t)
         {
             if (t == null)
                 throw new ITCArgNullException(IxdeNia.Sys.Ressources.SR.ReflexionUtils_tNotAssigned);
@@ -537,7 +537,7 @@ namespace IxdeNia.Sys.Utils
         /// Unwraps Nullable&lt;T&gt; to T. Any other type, reference or value, comes back
         /// unchanged.
         /// </summary>
-        public static Type GetUnderlyingType(Type type)
+        public static Type GetUnderlyingType(this Type type)
         {
             Type baseType = Nullable.GetUnderlyingType(type);
             if (baseType == null)

@@ -8,7 +8,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Threading;
 using IxdeNia.Sys.Utils.Classes;
-using IxdeNia.Sys.Utils.Properties;
 
 
 namespace IxdeNia.Sys.Utils
@@ -287,7 +286,7 @@ namespace IxdeNia.Sys.Utils
         /// </summary>
         /// <param name="aString">Chaîne a testée</param>
         /// <returns>Résultat du test</returns>
-        public static bool IsNullOrEmpty(String aString)
+        public static bool IsNullOrEmpty(this String aString)
         {
             // The || short-circuit keeps IsEmpty from running on null.
             return (IsNull(aString)) || (IsEmpty(aString));
@@ -297,7 +296,7 @@ namespace IxdeNia.Sys.Utils
         /// </summary>
         /// <param name="value">Chaîne a testée</param>
         /// <returns>Résultat du test</returns>
-        public static bool IsNullOrEmptyOrWhiteSpace(String value)
+        public static bool IsNullOrEmptyOrWhiteSpace(this String value)
         {
             if(IsNullOrEmpty(value))
             {
@@ -498,7 +497,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Values">Tableau de chaîne <see cref="System.String"/></param>
         /// <returns>Chaîne formatée</returns>
         /// <remarks>Le séparateur utilisé par défaut est <see cref="ITCDEFSeparateur"/></remarks>        
-        public static String ArrayStringToString(String[] _Values)
+        public static String ArrayStringToString(this String[] _Values)
         {
             // Uses the shared ITCDEFSeparateur, which any caller can change at run time.
             return String.Join(ITCDEFSeparateur, _Values);
@@ -509,7 +508,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Values">Tableau de chaîne <see cref="System.String"/></param>
         /// <param name="separateur">Chaîne de séparation</param>
         /// <returns>Chaîne formatée</returns>
-        public static String ArrayStringToString(String[] _Values, String separateur)
+        public static String ArrayStringToString(this String[] _Values, String separateur)
         {
             return String.Join(separateur, _Values);
         }
@@ -519,7 +518,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Values">Tableau de chaîne <see cref="System.String"/></param>
         /// <param name="separateur">Caractère de séparation</param>
         /// <returns>Chaîne formatée</returns>
-        public static String ArrayStringToString(String[] _Values, Char separateur)
+        public static String ArrayStringToString(this String[] _Values, Char separateur)
         {
             return ArrayStringToString(_Values, new Char[] { separateur });
         }
@@ -529,7 +528,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Values">Tableau de chaîne <see cref="System.String"/></param>
         /// <param name="separateur">Tableau de caractère</param>
         /// <returns>Chaîne formatée</returns>
-        public static String ArrayStringToString(String[] _Values, Char[] separateur)
+        public static String ArrayStringToString(this String[] _Values, Char[] separateur)
         {
             // The characters are joined into a single separator. Example: ['-', '-'] gives "--".
             return String.Join(CharToString(separateur), _Values);
@@ -541,7 +540,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Value">Chaîne à formater</param>
         /// <param name="separateur">Caractère séparateur</param>
         /// <returns>Chaîne transformée</returns>
-        public static String[] StringToArrayString(String _Value, Char separateur)
+        public static String[] StringToArrayString(this String _Value, Char separateur)
         {
             return StringToArrayString(_Value, new Char[]{separateur});
         }
@@ -551,7 +550,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Value">Chaîne à formater</param>
         /// <param name="separateur">Tableau de séparateurs de caractères</param>
         /// <returns>Chaîne transformée</returns>
-        public static String[] StringToArrayString(String _Value, Char[] separateur)
+        public static String[] StringToArrayString(this String _Value, Char[] separateur)
         {
             // Keeps empty entries, unlike the string-separator overload with two arguments.
             return _Value.Split(separateur);
@@ -565,7 +564,7 @@ namespace IxdeNia.Sys.Utils
         /// <remarks>
         /// Utilisation du mode <see cref="StringSplitOptions.RemoveEmptyEntries"></see>
         /// </remarks>
-        public static String[] StringToArrayString(String _Value, String separateur)
+        public static String[] StringToArrayString(this String _Value, String separateur)
         {
             // Empty entries are dropped by default here. Example: "a,,b" with "," gives ["a",
             // "b"].
@@ -579,7 +578,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="option">options de séparation de chaîne</param>
         /// <param name="trim">effectue un <see cref="Trim(String)"/> sur chaque complément de chaîne</param>
         /// <returns></returns>
-        public static String[] StringToArrayString(String _Value, String separateur, StringSplitOptions option, bool trim)
+        public static String[] StringToArrayString(this String _Value, String separateur, StringSplitOptions option, bool trim)
         {
             string[] strs = _Value.Split(new String[] { separateur }, option);
             // Trimming happens after the split, so with RemoveEmptyEntries a part made only of
@@ -600,7 +599,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="separateur">Chaîne de séparation</param>
         /// <param name="option">options de séparation de chaîne</param>
         /// <returns></returns>
-        public static String[] StringToArrayString(String _Value, String separateur, StringSplitOptions option)
+        public static String[] StringToArrayString(this String _Value, String separateur, StringSplitOptions option)
         {
             return _Value.Split(new String[] { separateur }, option);
         }
@@ -886,7 +885,7 @@ namespace IxdeNia.Sys.Utils
         /// <para>CHANGEMENT IMPORTANT (Manipulation du numéro de version : 7.11.0.0) :</para>
         /// <para><see cref="Contains"/> réintégrée, utilisée pour <see cref="PosIgnoreCase"/></para>
         /// </remarks>
-        public static bool ContainsIgnoreCase(String Chaine, String SousChaine)
+        public static bool ContainsIgnoreCase(this String Chaine, String SousChaine)
         {
             // Relies on PosIgnoreCase returning -1 when the text is not found.
             return (PosIgnoreCase(Chaine, SousChaine) != -1);
@@ -932,7 +931,7 @@ namespace IxdeNia.Sys.Utils
         /// <remarks>
         /// Cette méthode est utilisée par <see cref="ContainsIgnoreCase"/>
         /// </remarks>
-        public static int PosIgnoreCase(String Chaine, String SousChaine)
+        public static int PosIgnoreCase(this String Chaine, String SousChaine)
         {
             try
             {
@@ -958,7 +957,7 @@ namespace IxdeNia.Sys.Utils
         /// ~ False : Les chaînes sont différentes
         /// </returns>
         /// <remarks>Utilisation de <see cref="AnsiString"/></remarks>
-        public static bool IdemTEXT(string _STR1, string _STR2)
+        public static bool IdemTEXT(this string _STR1, string _STR2)
         {
             // Equality ignores case and uses the invariant culture, so the result is the same on
             // every thread.
@@ -974,7 +973,7 @@ namespace IxdeNia.Sys.Utils
         /// ~ False : Les chaînes sont différentes
         /// </returns>
         /// <remarks>Utilisation de <see cref="AnsiString"/></remarks>        
-        public static bool IdemString(string _STR1, string _STR2)
+        public static bool IdemString(this string _STR1, string _STR2)
         {
             // Case-sensitive and based on the current culture, not ordinal.
             return (String.Compare(_STR1, _STR2) == 0);
@@ -1334,7 +1333,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="count">Le nombre de caractère de la chaîne à extraire</param>
         /// <returns>Succés de l'extraction</returns>
         /// <exception cref="ITCArgNullException">StrValue</exception>
-        public static String Copy(String strValue, int idx, int count)
+        public static String Copy(this String strValue, int idx, int count)
         {
             if (strValue != null)
             {
@@ -1396,7 +1395,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Occ">Les points a supprimer</param>
         /// <returns>chaîne nettoyé</returns>
         /// <exception cref="System.ArgumentException">La chaîne  contient des caractères de la série A-Z ou a-z mais CMP_NLS n'est pas défini.</exception>
-        public static String TrimSpe(String _Value, String _Occ)
+        public static String TrimSpe(this String _Value, String _Occ)
         {
             // A null _Occ falls back to trimming whitespace. An empty _Occ also trims whitespace,
             // because String.Trim with an empty array does so.
@@ -1532,7 +1531,7 @@ namespace IxdeNia.Sys.Utils
         /// <returns>Chaîne formatée</returns>
         /// <exception cref="System.ArgumentException">La chaîne  contient des caractères de la série A-Z ou a-z mais CMP_NLS n'est pas défini.</exception>
         /// <exception cref="System.ArgumentNullException">La chaîne est null.</exception>
-        public static String TrimUpperCase(String _Value)
+        public static String TrimUpperCase(this String _Value)
         {
             if (_Value == null)
             {
@@ -1599,7 +1598,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="Count">taille a supprimer</param>
         /// <returns><see cref="String"/></returns>
         /// <exception cref="ITCFonctionsException">startIndex ou count est negatif. Ou la somme de startIndex et de count est supérieur a la longueur de la chaîne source</exception>
-        public static String Delete(String _Value, int Index, int Count)
+        public static String Delete(this String _Value, int Index, int Count)
         {
             try
             {
@@ -1641,7 +1640,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_Param">Paramètres</param>
         /// <returns>Retourne la chaine formatée</returns>
         /// <see cref="String.Format"/>
-        public static String Format(String _Value, params Object[] _Param)
+        public static String Format(this String _Value, params Object[] _Param)
         {
             // Vérification CultureProfile.SpecificCulture
             if (Thread.CurrentThread.CurrentUICulture.IsNeutralCulture)
@@ -1681,7 +1680,7 @@ namespace IxdeNia.Sys.Utils
         /// <remarks>Utilisation de <see cref="UpperCase(String)"/></remarks>
         /// <see cref="StringReplace(System.String, System.String, System.String, System.Boolean)"/> 
         /// <exception cref="ArgumentOutOfRangeException">Index was out of range. Must be non-negative and less than the size of the collection.</exception>
-        public static String StringReplaceIgnoreCase(String _Chaine, String _OldChaine, String _NewChaine)
+        public static String StringReplaceIgnoreCase(this String _Chaine, String _OldChaine, String _NewChaine)
         {
             // Matches are searched in an upper-cased copy, while the text that is kept comes from
             // _Chaine with its original case. This relies on UpperCase keeping the length of the
@@ -1734,7 +1733,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_IgnoreCase">indique si la recherche de la valeur à remplacée ne doit pas distinguée la casse</param>
         /// <returns>Chaîne résultante</returns>
         /// <remarks>Remplace <see cref="StringReplaceIgnoreCase(System.String, System.String, System.String)"/></remarks>
-        public static String StringReplace(String _Chaine, String _OldChaine, String _NewChaine, bool _IgnoreCase)
+        public static String StringReplace(this String _Chaine, String _OldChaine, String _NewChaine, bool _IgnoreCase = false)
         {
             System.Text.RegularExpressions.RegexOptions options = (System.Text.RegularExpressions.RegexOptions.None);
             if (_IgnoreCase)
@@ -1793,7 +1792,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="_NewChaine">la sous chaîne de remplacement</param>
         /// <param name="_Option"><see cref="TTypeReplace"/></param>
         /// <returns>Chaîne résultante</returns>
-        public static String StringReplace(String _Chaine, String _OldChaine, String _NewChaine, TTypeReplace _Option)
+        public static String StringReplace(this String _Chaine, String _OldChaine, String _NewChaine, TTypeReplace _Option)
         {
             // Whole-word mode wins over plain mode, and IgnoreCase is passed through as a flag.
             if (IsMotEntier(_Option))
@@ -1862,7 +1861,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="in_Array">Tableau à transformer</param>
         /// <returns>Chaîne formatée</returns>
         /// <remarks>Les valeurs à null sont par "null"</remarks>
-        public static string ObjectToString(object[] in_Array)
+        public static string ObjectToString(this object[] in_Array)
         {
             // Nulls appear as the text "null" (CstDefautStringNullObject).
             return InnerArrayObjectToString(in_Array, CstDefautStringNullObject);
@@ -1875,7 +1874,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="in_StringDefaut">Valeur quand on trouve une valeur nulle</param>
         /// <returns>Chaîne formatée</returns>
         /// <exception cref="ITCArgNullException">in_StringDefaut ne peut être à null</exception>
-        public static string ObjectToString(object[] in_Array, String in_StringDefaut)
+        public static string ObjectToString(this object[] in_Array, String in_StringDefaut)
         {
             // The default text must not be null, otherwise the output could not show where null
             // elements were.
@@ -1891,7 +1890,7 @@ namespace IxdeNia.Sys.Utils
         /// </summary>
         /// <param name="in_Value">object à convertir</param>
         /// <returns>Valeur de l'objet en chaîne. Si la valeur est nulle <see cref="CstDefautStringNullObject"/>"/> est retournée.</returns>
-        public static string ObjectToString(object in_Value)
+        public static string ObjectToString(this object in_Value)
         {
             return InnerObjectToString(in_Value, CstDefautStringNullObject);
         }
@@ -1901,7 +1900,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="in_Value">object à convertir</param>
         /// <param name="in_StringDefaut">string par défaut si object null</param>
         /// <returns>Valeur de l'objet en chaîne. Si la valeur est nulle in_StringDefaut est retournée</returns>
-        public static string ObjectToString(object in_Value, String in_StringDefaut)
+        public static string ObjectToString(this object in_Value, String in_StringDefaut)
         {
             if (in_StringDefaut == null)
             {
@@ -2118,7 +2117,7 @@ namespace IxdeNia.Sys.Utils
         /// </summary>
         /// <param name="value">Chaîne à traitée</param>
         /// <returns>résultat du remplacement</returns>
-        public static String ReplaceDiatoniqueChar(String value)
+        public static String ReplaceDiatoniqueChar(this String value)
         {
             if (!IsNullOrEmpty(value))
             {
@@ -2271,7 +2270,7 @@ namespace IxdeNia.Sys.Utils
             return TransformToAlphaNum(rxInvalidChar, source, isReplaceDiatoniqueChar, replacevalue);
         }
 
-        public static string TransformToFileName(string source, bool isReplaceDiatoniqueChar, string replacevalue)
+        public static string TransformToFileName(this string source, bool isReplaceDiatoniqueChar, string replacevalue)
         {
             // Letters, digits, '-' and '_' are kept; everything else becomes replacevalue.
             return TransformToAlphaNum(rxInvalidFileName, source, isReplaceDiatoniqueChar, replacevalue);
@@ -2399,7 +2398,7 @@ namespace IxdeNia.Sys.Utils
         /// <see cref="Trim"/>
         /// <see cref="StringToArrayString(System.String,System.String,System.StringSplitOptions,System.Boolean)"/>
         /// <exception cref="ArgumentException">La chaîne  contient des caractères de la série A-Z ou a-z mais CMP_NLS n'est pas défini.</exception>
-        public static String CleanString(String value)
+        public static String CleanString(this String value)
         {
             if (value == null)
             {
@@ -2435,7 +2434,7 @@ namespace IxdeNia.Sys.Utils
         /// <see cref="CleanString(System.String)"/>
         /// <see cref="StringToArrayString(System.String,System.String,System.StringSplitOptions)"/>
         /// <exception cref="ArgumentException">La chaîne  contient des caractères de la série A-Z ou a-z mais CMP_NLS n'est pas défini.</exception>
-        public static String[] Cut(string value, int charPerLigne, bool clean)
+        public static String[] Cut(this string value, int charPerLigne, bool clean = false)
         {
             if (value == null)
             {
@@ -2545,7 +2544,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="clean">effectue un nettoyage de chaîne</param>
         /// <param name="numberLigne">nombre de ligne à retourner</param>
         /// <returns>Chaîne transormée</returns>
-        public static String[] Cut(string value, int charPerLigne, bool clean, int numberLigne)
+        public static String[] Cut(this string value, int charPerLigne, bool clean, int numberLigne)
         {
             return Cut(value, charPerLigne, clean, numberLigne, StringSplitOptions.None);
         }
@@ -2558,7 +2557,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="numberLigne">nombre de ligne à retourner</param>
         /// <param name="option">options de coupe de chaîne</param>
         /// <returns>Chaîne transormée</returns>
-        public static string[] Cut(string value, int charPerLigne, bool clean, int numberLigne, StringSplitOptions option)
+        public static string[] Cut(this string value, int charPerLigne, bool clean, int numberLigne, StringSplitOptions option)
         {
             // The cut lines come first; numberLigne then decides how many of them are kept.
             string[] strTemp = Cut(value, charPerLigne, clean);
@@ -2606,7 +2605,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="value">Chaîne à formater</param>
         /// <param name="charPerLigne">Permet d'effectuer un découpage de la chaîne</param>
         /// <returns>Tableau de chaînes</returns>
-        public static String[] StringToArrayString(String value, int charPerLigne)
+        public static String[] StringToArrayString(this String value, int charPerLigne)
         {
             if (!IsNullOrEmpty(value))
             {
@@ -2747,7 +2746,7 @@ namespace IxdeNia.Sys.Utils
         /// ~ True --> la chaîne est null ou contient des espaces
         /// ~ False --> la chaîne n'est pas à null ou ne contient pas des espaces
         /// </returns>
-        public static bool IsNullOrWhiteSpace(string value)
+        public static bool IsNullOrWhiteSpace(this string value)
         {
             // Delegates to _STRUtils.IsNullOrWhiteSpace.
             return _STRUtils.IsNullOrWhiteSpace(value);
@@ -2788,7 +2787,7 @@ namespace IxdeNia.Sys.Utils
         /// Retourne le nom du fichier transformé en un nom de  fichier valide.
         /// </summary>
         /// <returns></returns>
-        public static string GetValidFileName(string inFileName)
+        public static string GetValidFileName(this string inFileName)
         {
             // An empty or null name is rejected, since nothing could be made of it.
             if (IsNullOrEmpty(inFileName))

@@ -113,7 +113,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="context">Un ITCContextFormatter initialisé correctement</param>
         /// <param name="instance">Objet à enregistrer</param>
         /// <param name="leaveToOpen">Laisse le stream ouvert</param>
-		public static void SaveObjectToStream(Stream stream, IITCContextFormatter context, object instance, bool leaveToOpen)
+		public static void SaveObjectToStream(this Stream stream, IITCContextFormatter context, object instance, bool leaveToOpen)
 		{
 			if (context == null)
 				throw new ITCArgNullException("context");
@@ -149,7 +149,7 @@ namespace IxdeNia.Sys.Utils
 		/// <param name="stream">Stream dans lequel l'objet est sérialisé</param>
 		/// <param name="instance">Objet à enregistrer</param>
 		/// <param name="leaveToOpen">Laisse le stream ouvert</param>
-		public static void SaveObjectToStream(Stream stream, object instance, bool leaveToOpen)
+		public static void SaveObjectToStream(this Stream stream, object instance, bool leaveToOpen)
 		{
 			if (stream == null)
 				throw new ITCArgNullException(STR_Stream);

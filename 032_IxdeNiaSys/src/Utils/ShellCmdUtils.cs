@@ -145,7 +145,7 @@ namespace IxdeNia.Sys.Utils
 			}
 		}
 
-		public static ShellCmdException ShellOpenFile(string file)
+		public static ShellCmdException ShellOpenFile(this string file)
 		{
 			try
 			{

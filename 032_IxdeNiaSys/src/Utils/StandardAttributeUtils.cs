@@ -15,7 +15,7 @@ namespace IxdeNia.Sys.Utils
 
 		#region CodeRegion : Accesseur AssemblyAttribut
 
-		public static bool IsDebuggable(Assembly assembly)
+		public static bool IsDebuggable(this Assembly assembly)
 		{	DebuggableAttribute l_DebuggableAttribute = GetCustomAttributesNotAllowMultiple<DebuggableAttribute, Assembly>(assembly);
 			return l_DebuggableAttribute != null ? l_DebuggableAttribute.IsJITTrackingEnabled : false;
 		}
@@ -28,7 +28,7 @@ namespace IxdeNia.Sys.Utils
 		/// <param name="version">version avec gestion de major.minor.build.revision du type Version</param>
 		/// <param name="significantVersion">enumération de validation SignificantVersion</param>
 		/// <returns>si significantVersion séléctionne un nombre de version insuffisant pour compléter les informations suplémentaires de version, la valeur par défault est 0</returns>
-		public static Version GetSignificantVersion(Version version, SignificantVersion significantVersion)
+		public static Version GetSignificantVersion(this Version version, SignificantVersion significantVersion)
 		{   return _StandardAttributeUtils.GetSignificantVersion(version, significantVersion);
 		}
 
@@ -98,7 +98,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		/// <param name="assembly">assembly concernée</param>
 		/// <returns>enumération de validation SignificantVersion</returns>
-		public static SignificantVersion GetDefinedSignificantVersion(Assembly assembly)
+		public static SignificantVersion GetDefinedSignificantVersion(this Assembly assembly)
 		{	return _StandardAttributeUtils.GetDefinedSignificantVersion(assembly);
 		}
 
@@ -107,7 +107,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		/// <param name="assembly">assembly concernée</param>
 		/// <returns>version sous forme de la classse <see cref="System.Version"/></returns>
-		public static Version GetAssemblyVersion(Assembly assembly)
+		public static Version GetAssemblyVersion(this Assembly assembly)
 		{	return assembly.GetName().Version;
 		}
 
@@ -125,7 +125,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		/// <param name="assembly">assembly concernée</param>
 		/// <returns>version sous forme de la classse <see cref="System.Version"/></returns>
-		public static Version GetAssemblyFileVersionToVersion(Assembly assembly)
+		public static Version GetAssemblyFileVersionToVersion(this Assembly assembly)
 		{	return new Version(GetAssemblyFileVersion(assembly));
 		}
 
@@ -134,7 +134,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		/// <param name="assembly">assembly concernée</param>
 		/// <returns>valeur de l'attribut  AssemblyFileVersionAttribute</returns>
-		public static string GetAssemblyFileVersion(Assembly assembly)
+		public static string GetAssemblyFileVersion(this Assembly assembly)
 		{	
 			AssemblyFileVersionAttribute[] ar = GetCustomAttributes<AssemblyFileVersionAttribute, Assembly>(assembly, true);
 			if  (CollectionUtils.IsElementArray(ar))
@@ -158,7 +158,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		/// <param name="assembly">assembly concernée</param>
 		/// <returns>valeur de l'attribut  AssemblyDescriptionAttribute</returns>
-		public static string GetAssemblyDescription(Assembly assembly)
+		public static string GetAssemblyDescription(this Assembly assembly)
 		{	
 			AssemblyDescriptionAttribute[] ar = GetCustomAttributes<AssemblyDescriptionAttribute, Assembly>(assembly, true);
             if (CollectionUtils.IsElementArray(ar))
@@ -222,7 +222,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		/// <param name="assembly">assembly concernée</param>
 		/// <returns>valeur de l'attribut  AssemblyTitleAttribute</returns>
-		public static string GetAssemblyTitle(Assembly assembly)
+		public static string GetAssemblyTitle(this Assembly assembly)
 		{	return _StandardAttributeUtils.GetAssemblyTitle(assembly);
 		}
 
@@ -236,7 +236,7 @@ namespace IxdeNia.Sys.Utils
 		/// <typeparam name="T">Type de l'objet à fournir à la méthode</typeparam>
 		/// <param name="in_Provider">Classe portant éventuellement l'attribut.</param>
 		/// <returns>GUID ITC ou TC_Const.ST_6_GUID_ITC (guid vide) si l'attribut n'a pas été défini.</returns>
-        public static Guid GetGuid<T>(T in_Provider) where T : ICustomAttributeProvider
+        public static Guid GetGuid<T>(this T in_Provider) where T : ICustomAttributeProvider
 		{	return _StandardAttributeUtils.GetGuid<T>(in_Provider);
 		}
 
@@ -248,7 +248,7 @@ namespace IxdeNia.Sys.Utils
 		/// <param name="in_Provider">Classe portant éventuellement l'attribut.</param>
 		/// <param name="in_DefautValue">GUID renvoyé si l'attribut n'est pas trouvé.</param>
 		/// <returns>GUID ITC ou TC_Const.ST_6_GUID_ITC (guid vide) si l'attribut n'a pas été défini.</returns>
-        public static Guid GetGuid<T>(T in_Provider, Guid in_DefautValue) where T : ICustomAttributeProvider
+        public static Guid GetGuid<T>(this T in_Provider, Guid in_DefautValue) where T : ICustomAttributeProvider
 		{	return _StandardAttributeUtils.GetGuid<T>(in_Provider, in_DefautValue);
 		}
 
@@ -258,14 +258,14 @@ namespace IxdeNia.Sys.Utils
 		/// <typeparam name="T">Type de l'objet fourni</typeparam>
 		/// <param name="in_Provider">Classe portant éventuellement l'attribut.</param>
 		/// <returns>Valeur de l'attribut description ou vide</returns>
-        public static string GetDescription<T>(T in_Provider) where T : ICustomAttributeProvider
+        public static string GetDescription<T>(this T in_Provider) where T : ICustomAttributeProvider
 		{	return GetDescription<T>(in_Provider, true);
 		}
-        public static string GetDescription<T>(T in_Provider, bool in_Inherit) where T : ICustomAttributeProvider
+        public static string GetDescription<T>(this T in_Provider, bool in_Inherit) where T : ICustomAttributeProvider
         {
             return GetDescription<T>(in_Provider, System.ComponentModel.DescriptionAttribute.Default.Description, in_Inherit);
         }
-        public static string GetDescription<T>(T in_Provider, string in_DefautValue, bool in_Inherit) where T : ICustomAttributeProvider
+        public static string GetDescription<T>(this T in_Provider, string in_DefautValue, bool in_Inherit) where T : ICustomAttributeProvider
         {
             return _StandardAttributeUtils.GetDescription<T>(in_Provider, in_DefautValue, in_Inherit);
         }
@@ -386,7 +386,7 @@ namespace IxdeNia.Sys.Utils
         /// dans lequel on recherche l'attribut</typeparam>
         /// <param name="instance"><see cref="System.Reflection.ICustomAttributeProvider"/> dans lequel on recherche l'attribut</param>
         /// <returns>transtypage du premier T répértorié dans instance</returns>
-        public static T GetCustomAttributesNotAllowMultiple<T, A>(A instance)
+        public static T GetCustomAttributesNotAllowMultiple<T, A>(this A instance)
             where T : System.Runtime.InteropServices._Attribute
             where A : ICustomAttributeProvider
         {
@@ -403,7 +403,7 @@ namespace IxdeNia.Sys.Utils
         /// <param name="inherit">vrai si l'on souhaite que les attributs derivés
         /// de < typeparamref name="T"/> soit répertorié </param>
         /// <returns>transtypage du premier T répértorié dans instance</returns>
-        public static T GetCustomAttributesNotAllowMultiple<T, A>(A instance, bool inherit)
+        public static T GetCustomAttributesNotAllowMultiple<T, A>(this A instance, bool inherit)
             where T : System.Runtime.InteropServices._Attribute
             where A : ICustomAttributeProvider
                 {

@@ -679,7 +679,7 @@ namespace IxdeNia.Sys.Utils
 		/// parameterless constructor be instantiated.
 		/// </summary>
 		[ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
-		public static object CreateInstanceWithReflectionPermission(Type type)
+		public static object CreateInstanceWithReflectionPermission(this Type type)
 		{
 			return Activator.CreateInstance(type, true);
 		}
@@ -1040,7 +1040,7 @@ namespace IxdeNia.Sys.Utils
 		/// Nullable types are unwrapped first, so int? counts as standard. Any object category,
 		/// including ITCObject, gives false.
 		/// </summary>
-		public static bool IsStandardType(Type destinationType)
+		public static bool IsStandardType(this Type destinationType)
 		{
 			Type conv = ReflexionUtils.GetUnderlyingType(destinationType);
 			ITCTypeDotNet enumType = TypeToEnumType(conv);

@@ -204,7 +204,11 @@ namespace IxdeNia.Sys.Network.EMail
                     result.Bcc.Add(address);
                 }
             }
-            result.ReplyTo = element.ReplyTo;
+            // ReplyTo is optional; Mono's MailMessage refuses a null one.
+            if (element.ReplyTo != null)
+            {
+                result.ReplyTo = element.ReplyTo;
+            }
             result.Subject = element.Subject;
             return result;
         }

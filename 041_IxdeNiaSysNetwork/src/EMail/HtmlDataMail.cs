@@ -146,7 +146,7 @@ namespace IxdeNia.Sys.Network.EMail
             string direct = System.IO.Path.GetDirectoryName(in_File);
             string nom = System.IO.Path.GetFileNameWithoutExtension(in_File);
             string valeur = string.Format("{0}_{1}", direct, nom);
-            in_FluxHTML = STRUtils.StringReplace(in_FluxHTML, in_File, string.Format("cid:{0}", valeur), TTypeReplace.ttReplaceAll);
+            in_FluxHTML = STRUtils.StringReplace(in_FluxHTML, in_File, string.Format("cid:{0}", valeur), TTypeReplace.tr_None);
             in_Ressource.ContentId = valeur;
         }
 

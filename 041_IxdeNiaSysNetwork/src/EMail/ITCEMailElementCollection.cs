@@ -17,11 +17,7 @@ namespace IxdeNia.Sys.Network.EMail
             return new ITCEMailElement();
         }
 
-        /// <summary>
-        /// Reports ITCManagerSmtpElement as the element type although the items created and stored
-        /// are ITCEMailElement.
-        /// </summary>
-        Type IITCConfigurationElementCollection<IITCEMailElement>.TypeElement => typeof(ITCManagerSmtpElement);
+        Type IITCConfigurationElementCollection<IITCEMailElement>.TypeElement => typeof(ITCEMailElement);
 
         /// <summary>
         /// The cast throws InvalidCastException for any other IITCEMailElement implementation.

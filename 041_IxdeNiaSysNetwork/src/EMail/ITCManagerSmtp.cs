@@ -3,7 +3,6 @@ using System.Configuration;
 using System.ComponentModel;
 using System.Net.Mail;
 using IxdeNia.Sys.Config;
-using IxdeNia.Sys.Exceptions;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Config.Helper;
 

@@ -1,5 +1,4 @@
 using IxdeNia.Sys.Config;
-using IxdeNia.Sys.Exceptions;
 using IxdeNia.Sys.Utils;
 using System;
 using System.Configuration;

@@ -1,7 +1,6 @@
 using System.Configuration;
 using System.ComponentModel;
 using System.Net.Mail;
-using IxdeNia.Sys.Exceptions;
 using IxdeNia.Sys.Config.Helper;
 
 namespace IxdeNia.Sys.Network.EMail

@@ -1,4 +1,3 @@
-using IxdeNia.Sys.Exceptions;
 using System;
 using IxdeNia.Sys.Utils;
 using ITCMailAddress = System.Net.Mail.MailAddress;

@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.Exceptions;
 using IxdeNia.Sys.Utils;
 using ITCMailAddress = System.Net.Mail.MailAddress;
 using ITCConfigConvertBase=IxdeNia.Sys.Config.ITCConfigurationConverterBase;

@@ -15,6 +15,14 @@ namespace IxdeNia.Sys.Network.HTTPTransport
         None,
         ProxyUser,
         ProxyIE,
+        /// <summary>
+        /// Proxy given by HTTPTransportUtils.SetProxy (same as ProxyUser).
+        /// </summary>
+        SpecificProxy = ProxyUser,
+        /// <summary>
+        /// Proxy of the system settings (same as ProxyIE).
+        /// </summary>
+        IEPoxy = ProxyIE,
     }
 }
 #endregion

@@ -6,5 +6,4 @@ namespace IxdeNia.Sys.RegisterClasse.Classes
     public delegate void ITCRefClassEventArgsHandler(object o, ITCRefClassEventArgs e);
     public delegate void ITCInvokEventArgsHandler(object o, ITCInvokEventArgs e);
     public delegate void ITCRefCancelEventArgsHandler(object o, ITCRefCancelEventArgs e);
-    public delegate void INewInstanceRefClassHandler(object o, INewInstanceRefClassArgs e);
 }

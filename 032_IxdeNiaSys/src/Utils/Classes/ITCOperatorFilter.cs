@@ -56,6 +56,10 @@ namespace IxdeNia.Sys.Utils.Classes
         /// Libre allows a free position instead of the standard one.
         /// </summary>
         gp_Standard = 0,
-        gp_Libre = 1
+        gp_Libre = 1,
+        /// <summary>
+        /// Position computed: plain two-colour gradient.
+        /// </summary>
+        gp_Calcule = 2
     }
 }

@@ -115,7 +115,7 @@ namespace IxdeNia.Sys.Network.HTTPTransport.Utils
                             break;
 
                         default:
-                            throw new ITCArgumentException("Invalid HTTPProxyType " + _ProxyType.ToString());
+                            throw new ITCArgumentException("Invalid HTTPProxyType " + value.ToString());
                     }
                 }
             }
@@ -378,7 +378,7 @@ namespace IxdeNia.Sys.Network.HTTPTransport.Utils
                 string key = strArray[i];
                 // Only values are URL-encoded, not keys. Every pair gets a trailing '&', so
                 // {a=1,b=2} gives "a=1&b=2&".
-                builder.Append(STRUtils.Format("{0}={1}", new object[] { key, HttpHelper.UrlEncode(in_QueryValues[key]) }));
+                builder.Append(STRUtils.Format("{0}={1}", new object[] { key, System.Net.WebUtility.UrlEncode(in_QueryValues[key]) }));
                 builder.Append("&");
             }
             return builder.ToString();

@@ -1,0 +1,23 @@
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
+namespace Ox.Tests
+{
+    internal static class TestAssemblyInit
+    {
+        /// <summary>
+        /// The program installs its configuration manager and starts the class registry before
+        /// anything else runs (OxContextApplication.BeginInit); static helpers read their sections
+        /// once, at first use. The tests do the same when their assembly loads, whatever test
+        /// runs first.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Start()
+        {
+            Ox.Tests.Sys.SysTestContext.Init();
+        }
+    }
+}
