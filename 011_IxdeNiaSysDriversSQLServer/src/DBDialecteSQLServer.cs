@@ -53,11 +53,10 @@ namespace IxdeNia.Sys.Drivers.SQLServer
         {
             switch (requeteType)
             {
-                case ITCTypeRequete.Select: return true;
-                case ITCTypeRequete.Insert:
-                case ITCTypeRequete.Update:
-                case ITCTypeRequete.Delete:
-                case ITCTypeRequete.Maj:
+                case ITCTypeRequete.tr_Select: return true;
+                case ITCTypeRequete.tr_Insert:
+                case ITCTypeRequete.tr_Update:
+                case ITCTypeRequete.tr_Delete:
                 case ITCTypeRequete.E_S:
                     return false;
                 default:

@@ -34,6 +34,14 @@ namespace IxdeNia.Sys.Drivers.SQLServer
                                 typeof(DBDialecteSQLServer));
         }
 
+        /// <summary>
+        /// Clone of this driver (an ITCSQLServerDriver, with its error manager and engine)
+        /// </summary>
+        public override object Clone()
+        {
+            return new ITCSQLServerDriver();
+        }
+
         public override bool DbErrorManagerIsAvailable
         {
             get { return true; }

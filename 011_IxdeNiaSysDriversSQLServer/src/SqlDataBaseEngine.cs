@@ -4,7 +4,6 @@ using System.Data;
 using IxdeNia.Sys.ITCData.GenericDrivers;
 using IxdeNia.Sys.ITCData.GenericDrivers.Interfaces;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.Tools.FileParam;
 
 namespace IxdeNia.Sys.Drivers.SQLServer
 {

@@ -5,9 +5,7 @@ using System.Reflection.Emit;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
-using IxdeNia.Sys.ITCData.Data.GMap.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.Query;
-using IxdeNia.Sys.ITCData.Diagnostic;
 
 namespace IxdeNia.Sys.ITCData.Data.CIL
 {
@@ -29,7 +27,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
 			// The map lookup uses the identifier built from the name, not the raw name, so both
 			// setter and getter must build it the same way.
 			String le_identifMap = MapClassUtils.BuildIdentifMap(in_Name);
-			IITCMapItemObjet itemObjet = FindMapItemObjet(le_identifMap, mode);
+			IITCMapChamp itemObjet = FindMapItemObjet(le_identifMap, mode);
 
 			// SET Value
 			itemObjet.SetValue(in_OM, value);
@@ -38,7 +36,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
 		public override object GetValue(object in_OM, string in_Name, BindingMapClasseFlags mode)
 		{
 			String le_identifMap = MapClassUtils.BuildIdentifMap(in_Name);
-			IITCMapItemObjet itemObjet = FindMapItemObjet(le_identifMap, mode);
+			IITCMapChamp itemObjet = FindMapItemObjet(le_identifMap, mode);
 
 			// Get Value            
 			return itemObjet.GetValue(in_OM);            

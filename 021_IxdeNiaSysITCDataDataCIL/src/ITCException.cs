@@ -2,7 +2,6 @@ using System;
 using System.Security.Permissions;
 using System.Runtime.Serialization;
 
-using IxdeNia.Sys.ITCData.Diagnostic;
 
 namespace IxdeNia.Sys.ITCData.Data.CIL
 {

@@ -10,10 +10,8 @@ using IxdeNia.Sys.ITCData;
 using IxdeNia.Sys.ITCData.Utils;
 
 using IxdeNia.Sys.ITCData.Data.Classes;
-using IxdeNia.Sys.ITCData.Data.GMap.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
-using IxdeNia.Sys.ITCData.Diagnostic;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using IxdeNia.Sys.Utils;

@@ -6,7 +6,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
     /// Raised by the NoContratDataCIL check to wrap the exception configured on the attribute.
     /// </summary>
     [Serializable]
-    public class ITCNoContratCILException : IxdeNia.Sys.ITCData.Data.CIL.ITCException
+    public class ITCNoContratCILException : IxdeNia.Sys.ITCException
     {
         public ITCNoContratCILException() : base() { }
 

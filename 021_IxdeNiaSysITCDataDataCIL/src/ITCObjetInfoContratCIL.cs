@@ -123,56 +123,58 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
             else
             {
                 // Each branch pushes a default of the member's own type before calling the cast
-                // with a default. Integer types share the 32-bit constant 0, strings push null,
+                // with a default. Integer types share the constant 0, strings push null,
                 // Double and Single push 0 at their own width, and TimeSpan and DateTime load
                 // their MinValue fields.
                 switch (IxdeNia.Sys.Utils.TypeUtils.TypeToEnumType(this.TypeDataMember))
                 {
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Bool:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Byte:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Char:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Int16:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.UInt16:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Int32:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.UInt32:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Int64:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.UInt64:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Int:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.UInt:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Bool:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Byte:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Char:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_I16:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_U16:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_I32:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_U32:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
                         break;
 
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.String:
+                    // The 64-bit default is the 32-bit 0 widened.
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_I64:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_U64:
+                        in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldc_I4_0);
+                        in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Conv_I8);
+                        in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
+                        break;
+
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_String:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldnull);
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
                         break;
 
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Double:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Double:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldc_R8, (double)0);
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
                         break;
 
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Single:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Single:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldc_R4, (float)0);
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
                         break;
 
                     // Decimal, enums, object and unknown types have no pushed default, so the cast
                     // overload without a default is used.
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Decimal:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Enum:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Object:
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.Unknown:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Decimal:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_Object:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, false));
                         break;
 
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.TimeSpan:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_TimeStamp:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldsfld, ITCReflexionInfoCIL.TimeSpanMinValue());
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
                         break;
 
-                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.DateTime:
+                    case IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_DateTime:
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Ldsfld, ITCReflexionInfoCIL.DateTimeMinValue());
                         in_ContextCIL.GenerateurIL.Emit(System.Reflection.Emit.OpCodes.Call, in_ContextCIL.DBUtilsCastOfT(this.TypeDataMember, true));
                         break;

@@ -59,39 +59,36 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
         {
             switch (dotNetType)
             {
-                case ITCTypeDotNet.TypeByte:
+                case ITCTypeDotNet.tdn_Byte:
                     return _DefValByte;                    
                 // All signed integer widths share the single int? field.
-                case ITCTypeDotNet.TypeInt16:
-                case ITCTypeDotNet.TypeInt32:   
-                case ITCTypeDotNet.TypeInt64:
+                case ITCTypeDotNet.tdn_I16:
+                case ITCTypeDotNet.tdn_I32:   
+                case ITCTypeDotNet.tdn_I64:
                     return _DefValInt;                                      
-                case ITCTypeDotNet.TypeDouble:
+                case ITCTypeDotNet.tdn_Double:
                     return _DefValDouble;                    
-                case ITCTypeDotNet.TypeBoolean:
+                case ITCTypeDotNet.tdn_Bool:
                     return _DefValBool;                    
                 // All unsigned integer widths share the single uint? field.
-                case ITCTypeDotNet.TypeUInt16:
-                case ITCTypeDotNet.TypeUInt32:
-                case ITCTypeDotNet.TypeUInt64:            
+                case ITCTypeDotNet.tdn_U16:
+                case ITCTypeDotNet.tdn_U32:
+                case ITCTypeDotNet.tdn_U64:            
                     return _DefValUint;                    
-                case ITCTypeDotNet.TypeDateTime:
+                case ITCTypeDotNet.tdn_DateTime:
                     return _DefValDateTime;                    
-                case ITCTypeDotNet.TypeTimeSpan:
+                case ITCTypeDotNet.tdn_TimeStamp:
                     return _DefValTimeSpan;                    
-                case ITCTypeDotNet.TypeDecimal:
+                case ITCTypeDotNet.tdn_Decimal:
                     return _DefValDecimal;                    
-                case ITCTypeDotNet.TypeSByte:
+                case ITCTypeDotNet.tdn_SByte:
                     return _DefValSByte;                    
-                case ITCTypeDotNet.TypeChar:
+                case ITCTypeDotNet.tdn_Char:
                     return _DefValChar;                    
-                case ITCTypeDotNet.TypeSingle:
+                case ITCTypeDotNet.tdn_Single:
                     return _DefValSingle;                    
-                case ITCTypeDotNet.TypeString:                
-                case ITCTypeDotNet.TypeObject:
-                case ITCTypeDotNet.TypeByteArray:
-                case ITCTypeDotNet.TypeCharArray:
-			    case ITCTypeDotNet.TypeNotConvert:
+                case ITCTypeDotNet.tdn_String:                
+                case ITCTypeDotNet.tdn_Object:
                 default:
                     return null;                
             }

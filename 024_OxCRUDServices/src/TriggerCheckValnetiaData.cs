@@ -15,7 +15,7 @@ namespace Ox.CRUDServices
         private static void CheckTrigger(ITCHandlerQueryArgs args)
         {
             // Only the database operation step is accepted; other steps throw.
-            if (args.StepMode != StepExecuteMode.OperationDB)
+            if (args.StepMode != StepExecuteMode.Before)
             {
                 throw new TriggerCheckValnetiaDataException(SR.TriggerCheckValnetiaDataException_InvalidStepMode);
             }

@@ -26,7 +26,7 @@ namespace Ox.CRUDServices
 		/// </summary>
 		[FieldMapping("AccountsId", SegmentedKey = true)]
 		[ContratDataMemberCIL(typeof(IValnetiaData), "AccountsId", IgnoreCase = true, Filter = FiltreContratDataMemberType.TypeFiltre)]
-		[SQLMandatoryFieldCommandList(Constraints = ConstraintsCommandListType.UpdateAndInsert)]
+		[SQLMandatoryFieldCommandList(Constraints = ConstraintsCommandListType.All)]
 		private int _AccountsId;
 
 		protected ValnetiaData(IData data)

@@ -95,12 +95,10 @@ namespace Valnetia.Framework.Compression
             try
             {
                 // FastZip applies this filter to the archive itself. The _Files list above only
-                // sets the total used for progress, so the two TaskClient filters must stay in
-                // step or the percentages drift.
-                if (ExcludeTasksLogs)
-                    _Zip.CreateZip(sOutFile, sInDir, true, "-TaskClient");
-                else
-                    _Zip.CreateZip(sOutFile, sInDir, true, string.Empty);
+                // sets the total used for progress, so the two filters must stay in step or the
+                // percentages drift.
+                _Zip.CreateZip(sOutFile, sInDir, true, (ExcludeTasksLogs ? "-TaskClient;" : string.Empty)
+                                                       + (ExcludePicturesFromArchive ? @"-\.(?:jpg|jpeg|gif|png|bmp)$" : string.Empty));
 
                 _ZipFile = new ZipFile(sOutFile);
             }

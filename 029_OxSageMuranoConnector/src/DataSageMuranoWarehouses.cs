@@ -29,12 +29,12 @@ namespace Ox.SageMuranoConnector
     [ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion))]
     [FileConfigQuery("ConnectionString")]
     [MapInfosORAttribute("SageMuranoWarehouses", Isolation = default(TransactionIsolation))]
-    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.StepExecuteOperationCourant)]
-    [HandlerQueryInsertAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.StepExecuteOperationCourant)]
-    [HandlerQueryDeleteAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.StepExecuteOperationCourant)]
-    [HandlerQueryInsertAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.StepExecuteOperationCourant)]
-    [HandlerQuerySelectAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.StepExecuteOperationCourant)]
-    [HandlerQueryUpdateAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.StepExecuteOperationCourant)]
+    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsertAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDeleteAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsertAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelectAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdateAttribute(typeof(CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataSageMuranoWarehouses : BaseInfosData, IDataSageMuranoWarehouses
     {
         #region Members
@@ -44,16 +44,16 @@ namespace Ox.SageMuranoConnector
         /// names in step with the column.
         /// </summary>
         [FieldMapping(ColumnName = "Language")]
-        [ContratDataMemberCIL("Language", Filter = FiltreContratDataMemberType.WCF, IgnoreCase = true)]
+        [ContratDataMemberCIL("Language", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private string language;
 
 
         [FieldMapping(ColumnName = "WareHouseID")]
-        [ContratDataMemberCIL("WareHouseID", Filter = FiltreContratDataMemberType.WCF, IgnoreCase = true)]
+        [ContratDataMemberCIL("WareHouseID", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private string wareHouseID;
 
         [FieldMapping(ColumnName = "WareHouseName")]
-        [ContratDataMemberCIL("WareHouseName", Filter = FiltreContratDataMemberType.WCF, IgnoreCase = true)]
+        [ContratDataMemberCIL("WareHouseName", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private string wareHouseName;
 
         /// <summary>
@@ -61,14 +61,14 @@ namespace Ox.SageMuranoConnector
         /// removes the row on its own.
         /// </summary>
         [FieldMapping(ColumnName = "ToDelete")]
-        [ContratDataMemberCIL("ToDelete", Filter = FiltreContratDataMemberType.WCF, IgnoreCase = true)]
+        [ContratDataMemberCIL("ToDelete", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private bool toDelete;
 
         /// <summary>
         /// Persisted with the row like the other columns, so a selection survives a reload.
         /// </summary>
         [FieldMapping(ColumnName = "Selected")]
-        [ContratDataMemberCIL("Selected", Filter = FiltreContratDataMemberType.WCF, IgnoreCase = true)]
+        [ContratDataMemberCIL("Selected", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private bool selected;
 
         #endregion

@@ -1033,7 +1033,7 @@ namespace Ox.SageMuranoConnector
         {
             // The transaction is already started when the driver is returned. The caller must pass
             // the driver to EndManageTransaction, which commits or rolls back and then frees it.
-            ITCManagerDriver driver = NewITCManagerDriver(TransactionIsolation.DefaultOption);
+            ITCManagerDriver driver = NewITCManagerDriver(TransactionIsolation.ti_Default);
             driver.StartTransaction();
             return driver;
         }
@@ -1102,9 +1102,9 @@ namespace Ox.SageMuranoConnector
                 case ITCTypeRequete.Count :
                     sqlCommand = providerConnection.ReadConnection.CreateCommand();
                     break;
-                case ITCTypeRequete.Insert:
-                case ITCTypeRequete.ProcedureStockee:
-                case ITCTypeRequete.Update:
+                case ITCTypeRequete.tr_Insert:
+                case ITCTypeRequete.tr_StoredProcedure:
+                case ITCTypeRequete.tr_Update:
                 case ITCTypeRequete.Schema:
                     sqlCommand = providerConnection.WriteConnection.CreateCommand();
                     break;
@@ -1125,9 +1125,9 @@ namespace Ox.SageMuranoConnector
                 case ITCTypeRequete.Query:
                 case ITCTypeRequete.Count:
                     throw new OxTechnicalException(command.TypeRequete.ToString());
-                case ITCTypeRequete.Insert:
-                case ITCTypeRequete.ProcedureStockee:
-                case ITCTypeRequete.Update:
+                case ITCTypeRequete.tr_Insert:
+                case ITCTypeRequete.tr_StoredProcedure:
+                case ITCTypeRequete.tr_Update:
                 case ITCTypeRequete.Schema:
                     sqlCommand = transaction.Connection.CreateCommand();
                     break;
@@ -1185,10 +1185,10 @@ namespace Ox.SageMuranoConnector
                             return dt;
                         }                             
                     
-                    case ITCTypeRequete.Insert:
-                    case ITCTypeRequete.Update:
+                    case ITCTypeRequete.tr_Insert:
+                    case ITCTypeRequete.tr_Update:
                         return sqlCommand.ExecuteNonQuery();
-                    case ITCTypeRequete.ProcedureStockee:
+                    case ITCTypeRequete.tr_StoredProcedure:
                     case ITCTypeRequete.Count:                          
                         return sqlCommand.ExecuteScalar();
                     default:
@@ -1223,10 +1223,10 @@ namespace Ox.SageMuranoConnector
                     case ITCTypeRequete.Schema:
                         throw new OxTechnicalException(command.TypeRequete.ToString()); 
 
-                    case ITCTypeRequete.Insert:
-                    case ITCTypeRequete.Update:
+                    case ITCTypeRequete.tr_Insert:
+                    case ITCTypeRequete.tr_Update:
                         return sqlCommand.ExecuteNonQuery();
-                    case ITCTypeRequete.ProcedureStockee:
+                    case ITCTypeRequete.tr_StoredProcedure:
                     case ITCTypeRequete.Count:
                         return sqlCommand.ExecuteScalar();
                     default:
@@ -1285,7 +1285,7 @@ namespace Ox.SageMuranoConnector
 		#region ... IITCSQLCommandBuilder NewCommand(ITCTypeRequete queryType,string commandText) ...
         public IITCSQLCommandBuilder NewCommand(ITCTypeRequete queryType,string commandText)
         {
-            return NewCommand(queryType, commandText, TransactionIsolation.ReadCommitted);
+            return NewCommand(queryType, commandText, TransactionIsolation.ti_ReadCommitted);
         }
         #endregion
         #region ... IITCSQLCommandBuilder NewCommand(ITCTypeRequete queryType,string commandText,TransactionIsolation isolation) ...
@@ -1301,7 +1301,7 @@ namespace Ox.SageMuranoConnector
         {
             // Without a context, a new ReadCommitted driver is created for this single call and is
             // not freed here.
-            IITCManagerDriver driver = context != null ? context : NewITCManagerDriver(TransactionIsolation.ReadCommitted);
+            IITCManagerDriver driver = context != null ? context : NewITCManagerDriver(TransactionIsolation.ti_ReadCommitted);
             try
             {
 

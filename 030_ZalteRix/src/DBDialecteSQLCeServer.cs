@@ -37,7 +37,7 @@ namespace ZalteRix
         {
             // TOP N is offered only for SELECT; every other request type gets false, so the caller
             // must not add TOP to updates or deletes.
-            return (requeteType == ITCTypeRequete.Select);
+            return (requeteType == ITCTypeRequete.tr_Select);
         }
 
         ///<summary>

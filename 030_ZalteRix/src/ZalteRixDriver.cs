@@ -44,6 +44,14 @@ namespace ZalteRix
         }
 
         ///<summary>
+        ///Clone of this driver (a ZalteRixDriver, with its database engine)
+        ///</summary>
+        public override object Clone()
+        {
+            return new ZalteRixDriver();
+        }
+
+        ///<summary>
         ///Constructor DefaultConstructor
         ///</summary>
         public ZalteRixDriver()

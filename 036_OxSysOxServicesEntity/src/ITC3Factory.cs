@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IxdeNia.Sys.Factory.Generic.BaseFactory;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxSecurity;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
@@ -208,7 +207,7 @@ namespace Ox.Sys.OxServices.Entity {
         }
 
         protected override IWSDataContext InnerNewWSDataContext(IWSIdentity identity) {
-            return NewAccountProperties(identity);
+            return (IWSDataContext)NewAccountProperties(identity);
         }
 
         public IAccountIdentityProperties NewAccountProperties(
@@ -222,7 +221,7 @@ namespace Ox.Sys.OxServices.Entity {
         /// args[0] must be an IOxWSSecurityEnvironment; a shorter array or another type throws.
         /// </summary>
         protected override IWSDataContext InnerNewWSDataContextArgs(IWSIdentity identity, object[] args) {
-            return NewAccountProperties(
+            return (IWSDataContext)NewAccountProperties(
                 (IOxWSSecurityEnvironment)args[0],
                 identity);
         }

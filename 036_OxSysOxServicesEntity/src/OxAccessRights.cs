@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using IxdeNia.Sys.WS.WSSecurity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxSecurity;
 using IxdeNia.Sys.Utils;

@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.WS;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;

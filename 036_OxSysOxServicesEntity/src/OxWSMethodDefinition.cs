@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.WS.WSSecurity;
 
 namespace Ox.Sys.OxServices.Entity {
     /// <summary>

@@ -14,7 +14,7 @@ namespace Ox.Sys.Helper
         {
             // Only enums without FlagsAttribute take the resource path, because a combined flag
             // value has no single name to look up.
-            if (!CollectionUtils.IsElementArray(in_TypeEnum.GetCustomAttributes<FlagsAttribute, Type>(false)))
+            if (!CollectionUtils.IsElementArray(StandardAttributeUtils.GetCustomAttributes<FlagsAttribute, Type>(in_TypeEnum, false)))
             {
                 // Enum.GetName returns null for an undefined value, which gives a key ending in
                 // "_" and no matching resource.
@@ -27,7 +27,7 @@ namespace Ox.Sys.Helper
             else
             {
                 // return format string
-                return EnumUtils.EnumToString(in_TypeEnum, in_Value);
+                return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.F);
             }
 
         }

@@ -30,7 +30,7 @@ namespace Ox.Sys.ModelException
     {
       // The status name is turned into a resource key, e.g. a status named Timeout gives
       // "WebException_Timeout".
-      string state = EnumUtils.EnumToString<WebExceptionStatus>( error.Status, FormatStringEnum.Full, false );
+      string state = EnumUtils.EnumToString<WebExceptionStatus>( error.Status, FormatStringEnum.G, false );
       if( !STRUtils.IsNullOrEmpty( state ) )
       {
         state = STRUtils.Format( CultureInfo.InvariantCulture, cst_Format_WebException, state );
@@ -57,7 +57,7 @@ namespace Ox.Sys.ModelException
     public static string GetSocketException( SocketException error )
     {
       // Same key scheme with the socket error name, e.g. "SocketException_{name}".
-      string state = EnumUtils.EnumToString<SocketError>( error.SocketErrorCode, FormatStringEnum.Full, false );
+      string state = EnumUtils.EnumToString<SocketError>( error.SocketErrorCode, FormatStringEnum.G, false );
       if( !STRUtils.IsNullOrEmpty( state ) )
       {
         state = STRUtils.Format( CultureInfo.InvariantCulture, cst_Format_SocketException, state );

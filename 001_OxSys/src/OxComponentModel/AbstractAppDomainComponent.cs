@@ -5,14 +5,10 @@ using System.Security.Permissions;
 using System.Security;
 using System.Runtime.Remoting.Lifetime;
 
-using IxdeNia.Sys.Logs;
 using IxdeNia.Sys.ComposantModel;
 
 using IxdeNia.Sys.ITCReflection;
-using Ox.Sys.OxLogs;
-using IxdeNia.Sys.ITCLogs;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Polices;
 using IxdeNia.Sys.Interfaces;
 
 namespace Ox.Sys.OxComponentModel

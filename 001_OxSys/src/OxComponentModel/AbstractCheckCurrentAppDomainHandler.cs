@@ -1,6 +1,5 @@
 using System;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Logs;
 using IxdeNia.Sys.ComposantModel;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Contracts;

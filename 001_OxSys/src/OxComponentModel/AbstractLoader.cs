@@ -3,9 +3,6 @@ using System.Runtime.Remoting;
 
 using IxdeNia.Sys.ITCReflection;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxLogs;
-using IxdeNia.Sys.Logs;
-using IxdeNia.Sys.ITCLogs;
 using System.Security.Permissions;
 using IxdeNia.Sys.Interfaces;
 using System.Security;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.RegisterClasse.Classes;
 
-using Ox.Services.Contracts;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices.Contracts;
 

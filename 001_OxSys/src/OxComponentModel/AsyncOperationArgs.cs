@@ -7,8 +7,6 @@ using IxdeNia.Sys.Utils;
 
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Collections.Client;
-using IxdeNia.Sys.Helpers;
 
 
 

@@ -6,8 +6,6 @@ using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Collections.Client;
-using IxdeNia.Sys.Helpers;
 
 namespace Ox.Sys.OxComponentModel
 {

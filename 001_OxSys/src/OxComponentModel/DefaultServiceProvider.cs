@@ -3,7 +3,6 @@
 using System;
 
 using Ox.Sys.ModelException;
-using Ox.Sys.Utils;
 using IxdeNia.Sys.Utils;
 using System.Security.Permissions;
 

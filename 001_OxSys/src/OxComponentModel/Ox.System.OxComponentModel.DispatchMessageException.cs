@@ -3,7 +3,6 @@ using System.Security.Permissions;
 using IxdeNia.Sys.ITCReflection;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Contracts.ContractTypeAttributes;
 using System.Runtime.Serialization;
 
 namespace Ox.Sys.OxComponentModel

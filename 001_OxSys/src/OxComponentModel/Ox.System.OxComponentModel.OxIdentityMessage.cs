@@ -3,6 +3,7 @@ using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
 using System;
+using IxdeNia.Sys;
 using System.Security.Permissions;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Interfaces;

@@ -6,8 +6,6 @@ using IxdeNia.Sys.Interfaces;
 using Ox.Sys;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Contracts.ContractTypeAttributes;
-using Ox.Sys.Patterns.RegisterByType;
 
 namespace Ox.Sys.OxComponentModel
 {

@@ -7,8 +7,6 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxServices.Contracts.ContractTypeAttributes;
-using Ox.Sys.Patterns.RegisterByType;
 
 namespace Ox.Sys.OxComponentModel
 {

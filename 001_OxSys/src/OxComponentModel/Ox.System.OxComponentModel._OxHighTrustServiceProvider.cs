@@ -1,11 +1,10 @@
 using Ox.Sys.OxComponentModel;
 using System;
+using Ox.Sys.ModelException;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.RegisterClasse.Classes;
-using IxdeNia.Sys.Threading;
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.Threading.ObjectsTables;
 using System.Security.Permissions;
 
 namespace Ox.Sys.OxComponentModel

@@ -3,7 +3,6 @@ using System;
 using IxdeNia.Sys.RegisterClasse.Classes;
 
 using Ox.Sys.ModelException;
-using Ox.Sys.OxApplication;
 using IxdeNia.Sys.Utils;
 
 namespace Ox.Sys.OxComponentModel

@@ -1,5 +1,4 @@
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using IxdeNia.Sys.ITCThread;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.RegisterClasse.Classes;
 using IxdeNia.Sys.Interfaces;

@@ -8,7 +8,6 @@ using System.Threading;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using IxdeNia.Sys.ITCThread;
 using IxdeNia.Sys.RegisterClasse.Classes;
 using IxdeNia.Sys.Utils;
 
@@ -103,7 +102,7 @@ namespace Ox.Sys.OxComponentModel
             if ((oxAppDomainAuthorizedHandlerAttribute != null && oxAppDomainAuthorizedHandlerAttribute.Authorized) || this.IsFriendly(assembly))
             {
                 OxAppDomainHandlerRegistryAttribute[] oxAppDomainHandlerRegistryAttribute_List =
-                    assembly.GetCustomAttributes<OxAppDomainHandlerRegistryAttribute, Assembly>(false);
+                    StandardAttributeUtils.GetCustomAttributes<OxAppDomainHandlerRegistryAttribute, Assembly>(assembly, false);
 
                 // An assembly that qualifies but declares no registry attributes adds nothing.
                 if ((oxAppDomainHandlerRegistryAttribute_List != null) && oxAppDomainHandlerRegistryAttribute_List.IsElementArray())
@@ -242,7 +241,7 @@ namespace Ox.Sys.OxComponentModel
         {
             // The state is set before stopping, so handlers registered afterwards are not started
             // by SyncRoot_Add.
-            this.stateContext = OxStateContextAppDomain.Stop;
+            this.stateContext = OxStateContextAppDomain.Finalized;
             this.SyncRoot_Finalize();
         }
 
@@ -255,7 +254,7 @@ namespace Ox.Sys.OxComponentModel
         {
             // The state is set first so that assemblies loaded during or after start-up get their
             // handlers initialized on registration.
-            this.stateContext = OxStateContextAppDomain.Start;
+            this.stateContext = OxStateContextAppDomain.Initialized;
             this.SyncRoot_Initialize();
         }
         #endregion
@@ -313,7 +312,7 @@ namespace Ox.Sys.OxComponentModel
 
                 // During the BeginInit/EndInit window, handlers are not started one assembly at a
                 // time; EndInit starts the whole list once at the end instead.
-                if (((this.initialization == false) && (this.stateContext == OxStateContextAppDomain.Start)))
+                if (((this.initialization == false) && (this.stateContext == OxStateContextAppDomain.Initialized)))
                 {
                     this.OnInitialize(arrayOfHandler);
                 }
@@ -504,7 +503,7 @@ namespace Ox.Sys.OxComponentModel
                 this.authorizedHandler = true;
 
                 OxAppDomainInternalAuthorizedHandlerAttribute[] oxAppDomainInternalAuthorizedHandlerAttributeList =
-                    entryAssembly.GetCustomAttributes<OxAppDomainInternalAuthorizedHandlerAttribute, Assembly>(false);
+                    StandardAttributeUtils.GetCustomAttributes<OxAppDomainInternalAuthorizedHandlerAttribute, Assembly>(entryAssembly, false);
 
                 if ((oxAppDomainInternalAuthorizedHandlerAttributeList != null) && oxAppDomainInternalAuthorizedHandlerAttributeList.IsElementArray())
                 {
@@ -551,7 +550,7 @@ namespace Ox.Sys.OxComponentModel
                     this.RegisterAppDomainHandlers(assembly);
                 }
 
-                if (this.stateContext == OxStateContextAppDomain.Start)
+                if (this.stateContext == OxStateContextAppDomain.Initialized)
                 {
                     // Covers the case where the domain reached Start before EndInit, since
                     // handlers added during initialization were not started.

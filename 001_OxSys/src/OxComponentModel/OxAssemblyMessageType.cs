@@ -4,12 +4,10 @@ using System.Runtime.Serialization;
 
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Resources;
 using IxdeNia.Sys.RegisterClasse.Classes;
 using IxdeNia.Sys.Utils;
 
 using Ox.Sys.ModelException;
-using Ox.Sys.OxApplication;
 
 namespace Ox.Sys.OxComponentModel
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Threading;
 
 using IxdeNia.Sys.Interfaces;
+using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.RegisterClasse.Classes;
 
 using Ox.Sys.ModelException;
@@ -10,14 +11,6 @@ using Ox.Sys.OxServices.Contracts;
 
 namespace Ox.Sys.OxComponentModel
 {
-    /// <summary>
-    /// Sealed indiquant à l'évaluation, si le message est de type inscrit ou non inscrit dans le service OxSystem.Services avec code généré .
-    /// </summary>
-    [System.AttributeUsage(System.AttributeTargets.Class, Inherited = true, AllowMultiple = false)]
-    sealed class UnauthorizedRegistrationMessageAttribute : System.Attribute
-    {
-    }
-
     /// <summary>
     /// Cette classe permet de traiter un gestionnaire de message.
     /// </summary>

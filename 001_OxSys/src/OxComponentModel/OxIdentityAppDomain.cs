@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Runtime.Remoting;
 using System.Security.Permissions;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.Sys.OxComponentModel.OxPlugIn.ColumnsDataInfo;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Interfaces;
@@ -11,20 +10,6 @@ using System.ComponentModel;
 
 namespace Ox.Sys.OxComponentModel
 {
-    /// <summary>
-    /// Interface interne 
-    /// Afin d'empécher d'effectuer des opérations de douteuse sur le contenu des propriétés
-    /// </summary>
-    public interface _IOxIdentityAppDomain : ITCIdentifInstance<string>, IOxIdentityAppDomain
-    {
-        /// <summary>
-        /// Gets the owner.
-        /// </summary>
-        /// <value>The owner.</value>
-        [Browsable(false)]
-        _IOxIdentityAppDomain _Owner { get;}
-    }
-
     /// <summary>
     /// Gestion de l'identification des application domain
     /// </summary>

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.RegisterClasse.Classes;
-using IxdeNia.Sys.Resources;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 

@@ -1,6 +1,5 @@
 using System;
 using Ox.Sys.ModelException;
-using Ox.Sys.Utils;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys;
 using System.Security.Permissions;
@@ -127,7 +126,7 @@ namespace Ox.Sys.OxComponentModel
 
             // The registration mode must agree with where the instance lives: distant mode
             // requires a proxy, local mode forbids one.
-            if (mode == OxRegistrationServiceType.DistantService && !isRemoteInstance)
+            if (mode == OxRegistrationServiceType.RemoteService && !isRemoteInstance)
             {
                 throw new OxNotRemoteServiceUnauthorizedException(service.GetType().FullName);
             }

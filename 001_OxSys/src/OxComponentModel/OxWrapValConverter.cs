@@ -28,18 +28,17 @@ namespace Ox.Sys.OxComponentModel
         {
             switch (TypeUtils.Get_DefinitionType(type).TypeDotNet)
             {
-                case ITCTypeDotNet_.UnknownType: { return innerError; }
-                case ITCTypeDotNet_.SByte:
-                case ITCTypeDotNet_.Byte:
-                case ITCTypeDotNet_.Int16:
-                case ITCTypeDotNet_.UInt16:
-                case ITCTypeDotNet_.Char:
-                case ITCTypeDotNet_.Int32:
-                case ITCTypeDotNet_.UInt32:
-                case ITCTypeDotNet_.Single:
-                case ITCTypeDotNet_.Int64:
-                case ITCTypeDotNet_.UInt64:
-                case ITCTypeDotNet_.Double:
+                case ITCTypeDotNet_.tdn_SByte:
+                case ITCTypeDotNet_.tdn_Byte:
+                case ITCTypeDotNet_.tdn_I16:
+                case ITCTypeDotNet_.tdn_U16:
+                case ITCTypeDotNet_.tdn_Char:
+                case ITCTypeDotNet_.tdn_I32:
+                case ITCTypeDotNet_.tdn_U32:
+                case ITCTypeDotNet_.tdn_Single:
+                case ITCTypeDotNet_.tdn_I64:
+                case ITCTypeDotNet_.tdn_U64:
+                case ITCTypeDotNet_.tdn_Double:
                     {
                         // value and context.PropertyDescriptor must be non-null here, since both
                         // are dereferenced to build the message.
@@ -50,10 +49,9 @@ namespace Ox.Sys.OxComponentModel
                                 context.PropertyDescriptor.DisplayName),
                             innerError);
                     }
-                case ITCTypeDotNet_.DateTime: { return new OxWrapValConverterException(STRUtils.Format(OxSR_.OxWrapValConverter_DateTimeError, value.ToString(), context.PropertyDescriptor.DisplayName), innerError); }
-                // Decimal and currency targets reuse the string error text, not the number one.
-                case ITCTypeDotNet_.CurrencyType:
-                case ITCTypeDotNet_.Decimal:
+                case ITCTypeDotNet_.tdn_DateTime: { return new OxWrapValConverterException(STRUtils.Format(OxSR_.OxWrapValConverter_DateTimeError, value.ToString(), context.PropertyDescriptor.DisplayName), innerError); }
+                // Decimal targets reuse the string error text, not the number one.
+                case ITCTypeDotNet_.tdn_Decimal:
                     {
                         return new OxWrapValConverterException(
                             STRUtils.Format(
@@ -62,7 +60,7 @@ namespace Ox.Sys.OxComponentModel
                                 context.PropertyDescriptor.DisplayName),
                             innerError);
                     }
-                case ITCTypeDotNet_.String: { return new OxWrapValConverterException(STRUtils.Format(OxSR_.OxWrapValConverter_StringError, value.ToString(), context.PropertyDescriptor.DisplayName), innerError); }
+                case ITCTypeDotNet_.tdn_String: { return new OxWrapValConverterException(STRUtils.Format(OxSR_.OxWrapValConverter_StringError, value.ToString(), context.PropertyDescriptor.DisplayName), innerError); }
                 default: { return innerError; }
             }
         }

@@ -7,7 +7,6 @@ using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
 
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Collections.Client;
 
 
 namespace Ox.Sys.OxComponentModel

@@ -91,7 +91,7 @@ namespace Ox.Sys.OxComponentModel
             }
 
             // Attributes declared on the entry assembly register the initial dependent assemblies.
-            RegistryAssemblyDependentAttribute[] registryAssemblies = entryAssembly.GetCustomAttributes<RegistryAssemblyDependentAttribute, Assembly>(false);
+            RegistryAssemblyDependentAttribute[] registryAssemblies = StandardAttributeUtils.GetCustomAttributes<RegistryAssemblyDependentAttribute, Assembly>(entryAssembly, false);
             if (registryAssemblies.IsElementArray())
             {
                 foreach (RegistryAssemblyDependentAttribute registryAssembly in registryAssemblies)
@@ -268,9 +268,9 @@ namespace Ox.Sys.OxComponentModel
                         {
                             string assemblyFile = AssemblySearchProvider.GetAssemblyFile(assemblyDependentInfo.AssemblyName, dirPlugIn);
 
-                            // FoundCheck entries must exist: a missing file is reported, but it
+                            // AlwaysCheck entries must exist: a missing file is reported, but it
                             // does not set hasErrorVersion on its own.
-                            if (assemblyDependentInfo.CheckMode == AssemblyDependentCheckMode.FoundCheck)
+                            if (assemblyDependentInfo.CheckMode == AssemblyDependentCheckMode.AlwaysCheck)
                             {
                                 if (assemblyFile == null)
                                 {

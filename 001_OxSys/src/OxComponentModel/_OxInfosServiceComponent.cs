@@ -1,6 +1,5 @@
 using System;
 using Ox.Sys.ModelException;
-using Ox.Sys.Utils;
 using System.Runtime;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys;

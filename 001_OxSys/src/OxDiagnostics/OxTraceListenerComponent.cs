@@ -12,7 +12,6 @@ using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCDiagnostics;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Logs;
 using IxdeNia.Sys.Utils;
 
 namespace Ox.Sys.OxDiagnostics

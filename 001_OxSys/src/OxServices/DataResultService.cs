@@ -20,6 +20,7 @@ namespace Ox.Sys.OxServices
     /// <summary>
     /// Classe DataResult contenant le résultat d'un service et sa donnée.
     /// </summary>
+    [Serializable]
     [XmlRoot("DataResultService")]
     [TypeConverter(typeof(ExpandableObjectConverter))]
     public class DataResultService<T> : ResultService, IDataResult<T>, IOxGetData
@@ -468,9 +469,9 @@ namespace Ox.Sys.OxServices
         protected override void OnDeserialization(object sender, SerializationInfo info)
         {
             base.OnDeserialization(sender, info);
-            // Reads with typeOfData, which is non-serialized; at this point it holds whatever the
-            // deserialization constructor left there.
-            this.data = (T)info.GetValue(cst_XmlNameElementData, this.typeOfData);
+            // typeOfData is not serialized: the data is read as T, then its type is taken again.
+            this.data = (T)info.GetValue(cst_XmlNameElementData, typeof(T));
+            this.RefreshTypeOfData();
         }
 
         protected override void GetObjectData(SerializationInfo info, StreamingContext context)

@@ -7,8 +7,6 @@ using IxdeNia.Sys.Utils;
 using TxT = Ox.Sys.OxServices.Ressources.SR;
 using ITCService = IxdeNia.Sys.ITCFactoryServices.Classes.ITCService;
 using IITCService = IxdeNia.Sys.ITCFactoryServices.Interfaces.IITCService;
-using ITCFactoryServices = IxdeNia.Sys.ITCFactoryServices.Classes.ITCFactoryServices;
-using ITCServiceAttribute = IxdeNia.Sys.ITCFactoryServices.Attributes.ITCServiceAttribute;
 #endregion
 
 namespace Ox.Sys.OxServices
@@ -70,7 +68,7 @@ namespace Ox.Sys.OxServices
         }
         // sinon erreur de casting.
         string traceStack = 
-            ReflexionUtils.GetTargetSite(1, InfosTargetSite.ALL);
+            ReflexionUtils.GetTargetSite(1, InfosTargetSite.FullNameDeclaringType | InfosTargetSite.TargetSignatureFullNameType | InfosTargetSite.ReturnDescriptionFullNameType);
 
         // A wrong type and a null instance both throw OxInvalidCastException, each with its own
         // message.

@@ -1,4 +1,3 @@
-using IxdeNia.Sys.Attributes;
 using IxdeNia.Sys.Utils;
 using System;
 

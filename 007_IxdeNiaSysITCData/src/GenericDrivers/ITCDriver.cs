@@ -85,10 +85,9 @@ namespace IxdeNia.Sys.ITCData.GenericDrivers
 
 		public override object Clone()
 		{
-			// The clone shares the same Type references, so its instances are created exactly as
-			// in the original.
-			return new ITCDriver(this.typeAdapter, this.typeCommand,  this.typeConnection ,  this.typeParameter, 
-				this.typeTransaction ,  this.typeDataReader ,  this.typeDBDialecte);
+			// The clone is of the driver's own class and shares the same Type references, so its
+			// instances are created exactly as in the original.
+			return MemberwiseClone();
 
 		}
 

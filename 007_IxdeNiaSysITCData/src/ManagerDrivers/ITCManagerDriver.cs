@@ -223,7 +223,7 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
             Exception err;
             if (exceptionType != null)
             {
-                err = (Exception)ClassUtils.NewInstance(exceptionType, error.Message, error);
+                err = (Exception)ClassUtils.NewInstance(exceptionType, new object[] { error.Message, error });
             }
             else
             {
@@ -885,6 +885,14 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
         {
             InitialisationDriver(strDriver);
             InitConnection(Driver, chaineDeConnexion, isolation);
+        }
+
+        /// <summary>
+        /// Driver found by name in the class registry, default isolation
+        /// </summary>
+        public ITCManagerDriver(string strDriver, string chaineDeConnexion)
+            : this(strDriver, chaineDeConnexion, TransactionIsolation.ti_Default)
+        {
         }
         /// <summary>
         /// Sets no connection, connection string or isolation; IsOpen, Open and Close throw

@@ -2,7 +2,6 @@ using System;
 using System.Data.Common;
 
 using IxdeNia.Sys.ITCData.Utils.Classes;
-using IxdeNia.Sys.Utils.Cache;
 using IxdeNia.Sys.Utils.Classes;
 using IxdeNia.Sys.Utils;
 

@@ -16,7 +16,6 @@ using IxdeNia.Sys.ITCData.Data.Query.Configuration;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils.Classes;
-using IxdeNia.Sys.Utils.Cache;
 using IxdeNia.Sys.Utils;
 
 namespace IxdeNia.Sys.ITCData.Utils

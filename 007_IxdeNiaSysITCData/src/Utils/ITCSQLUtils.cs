@@ -5,7 +5,6 @@ using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using IxdeNia.Sys.ITCData.Utils;
-using IxdeNia.Sys.ITCData.Tasks;
 using IxdeNia.Sys.ITCData.GenericDrivers;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data;

@@ -3,11 +3,6 @@ using System.Data.Common;
 
 using IxdeNia.Sys.Utils.Classes;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Utils.Entitys;
-using IxdeNia.Sys.Utils.Extensions;
-using IxdeNia.Sys.Utils.Interfaces;
-using IxdeNia.Sys.Utils.Creator;
-using IxdeNia.Sys.Utils.Helper.DebugInfo;
 using IxdeNia.Sys.ITCData.Utils;
 
 namespace IxdeNia.Sys.ITCData.Utils

@@ -228,7 +228,7 @@ namespace Ox.ExcelConnector.Helpers
             {
                 condition = new ITCAndJunction(condition, condition2);
             }
-            var sqlc = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(IxdeNia.Sys.Utils.SerializationUtils.LoadObjectXML<Ox.SqlMapping.MappingDefinition>(InnerServicesHelper.SageFacturaPlusSettings.OrderSchemaFile).Query, System.Data.CommandType.Text, ITCTypeRequete.Select)
+            var sqlc = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(IxdeNia.Sys.Utils.SerializationUtils.LoadObjectXML<Ox.SqlMapping.MappingDefinition>(InnerServicesHelper.SageFacturaPlusSettings.OrderSchemaFile).Query, System.Data.CommandType.Text, ITCTypeRequete.tr_Select)
             {
                 Predicate = condition,
                 OrderBy = "dProduct, dVariation1, dVariation2",
@@ -276,14 +276,14 @@ namespace Ox.ExcelConnector.Helpers
                                 // These updates run per row, so a quotation with several lines is
                                 // updated several times, and earlier lines of a quotation later
                                 // rejected have already been stamped.
-                                var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", System.Data.CommandType.Text, ITCTypeRequete.Update)
+                                var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
                                 {
                                     Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", ((System.Data.DataRow)dro)["ValnetiaId"])
                                 };
                                 IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc2);
                                 // ExternalId -1 marks the customer as pending for the user export,
                                 // which selects -1 and then sets it to 1.
-                                var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.Update)
+                                var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
                                 {
                                     Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", ((System.Data.DataRow)dro)["UserId"])
                                 };

@@ -46,7 +46,7 @@ namespace Ox.ExcelConnector.Helpers
                 // being written.
                 predicateA.Add(new ITCEqualExpressionBuilder("Users", "ExternalID", -1));
 
-                using (var sqlc = new ITCSQLCommande(schema.Query, CommandType.Text, ITCTypeRequete.Select))
+                using (var sqlc = new ITCSQLCommande(schema.Query, CommandType.Text, ITCTypeRequete.tr_Select))
                 {
                     sqlc.Predicate = predicateA;
 
@@ -58,7 +58,7 @@ namespace Ox.ExcelConnector.Helpers
                         // The file is saved even when there are no rows.
                         Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
 
-                        var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.Update)
+                        var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.tr_Update)
                         {
                             Predicate = predicateA
                         };

@@ -1,6 +1,5 @@
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Classes;
-using IxdeNia.Sys.ITCData.Data.GMap.Utils.Classes;
 namespace IxdeNia.Sys.ITCData.Data.CIL.Utils
 {    
     /// <summary>

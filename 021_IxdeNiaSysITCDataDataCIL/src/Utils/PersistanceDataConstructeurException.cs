@@ -3,7 +3,6 @@ using System.Security;
 using System.Security.Permissions;
 using System.Runtime.Serialization;
 
-using IxdeNia.Sys.ITCData.Diagnostic;
 
 namespace IxdeNia.Sys.ITCData.Data.CIL.Utils
 {

@@ -167,7 +167,7 @@ namespace Ox.CRUDServices.Helpers
 						this.contextSession.Open();
 						// NoneTransaction opens the connection only, so TransactionStarted stays
 						// false and End/Abort will just close.
-						if (isolation != TransactionIsolation.NoneTransaction)
+						if (isolation != TransactionIsolation.ti_None)
 						{
 							this.contextSession.StartTransaction();
 						}
@@ -356,7 +356,7 @@ namespace Ox.CRUDServices.Helpers
 		internal static void StartSession(IWSIdentity identity, bool startTransaction)
 		{
 			// True maps to ReadCommitted, false to no transaction at all.
-			SessionHelper.StartSession(identity, startTransaction ? TransactionIsolation.ReadCommitted : TransactionIsolation.NoneTransaction);
+			SessionHelper.StartSession(identity, startTransaction ? TransactionIsolation.ti_ReadCommitted : TransactionIsolation.ti_None);
 		}
 
 		/// <summary>

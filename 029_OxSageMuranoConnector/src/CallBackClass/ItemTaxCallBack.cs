@@ -119,7 +119,7 @@ namespace Ox.SageMuranoConnector.CallBackClass
 		{
 			// The query is passed through Format with the company number, although the two queries
 			// here contain no placeholder.
-			using (ITCSQLCommande lCom = new ITCSQLCommande(STRUtils.Format(query,InnerServicesHelper.DataSageMuranoSettings.CompanyNo), CommandType.Text, ITCTypeRequete.RequeteSelect))
+			using (ITCSQLCommande lCom = new ITCSQLCommande(STRUtils.Format(query,InnerServicesHelper.DataSageMuranoSettings.CompanyNo), CommandType.Text, ITCTypeRequete.tr_Select))
 			{
 				bool lWasOpen = connection.ReadConnection.State == ConnectionState.Open;
 

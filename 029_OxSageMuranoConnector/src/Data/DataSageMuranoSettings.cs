@@ -19,7 +19,7 @@ namespace Ox.SageMuranoConnector.Data
 	/// </summary>
 	[ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion))]
 	[FileConfigQuery("ConnectionString")]
-	[MapInfosOR("SageMuranoSettings", Isolation = TransactionIsolation.ReadUncommitted)]
+	[MapInfosOR("SageMuranoSettings", Isolation = TransactionIsolation.ti_ReadUncommitted)]
 	public class DataSageMuranoSettings : ValnetiaData, IDataSageMuranoSettings
     {
 		#region Private instances

@@ -487,7 +487,7 @@ namespace Ox.SageMuranoConnector.Helper {
                                             SageMuranoConnector sageConnector,
                                             String sqlCommand) {
       ClassUtils.FreeAndNull<DataTable>(ref dataTable);
-      using (IITCSQLCommandBuilder commandBuilder = sageConnector.NewCommand(ITCTypeRequete.Select,
+      using (IITCSQLCommandBuilder commandBuilder = sageConnector.NewCommand(ITCTypeRequete.tr_Select,
                                                                                                         sqlCommand)) {
         dataTable = commandBuilder.ExecuteReaderDataTable();
       }

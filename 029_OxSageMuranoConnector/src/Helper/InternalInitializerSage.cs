@@ -522,26 +522,26 @@ namespace Ox.SageMuranoConnector.Helper
             if (DbEntityMappingController.Contains<ISageMuranoConnector>(typeof(DataPlugUserEntity)))
                 DbEntityMappingController.Clear<ISageMuranoConnector>();
 
-            ITCSQLCommande custSql = new ITCSQLCommande(customers ? cst_SQL_CLIENTES : cst_UNDEFINED, ITCTypeRequete.Select);
+            ITCSQLCommande custSql = new ITCSQLCommande(customers ? cst_SQL_CLIENTES : cst_UNDEFINED, ITCTypeRequete.tr_Select);
 			custSql.SetTableName(CustomerTableName);
 
-            ITCSQLCommande custSql2 = new ITCSQLCommande(contacts ? cst_SQL_CONTACTOS : cst_UNDEFINED, ITCTypeRequete.Select);
+            ITCSQLCommande custSql2 = new ITCSQLCommande(contacts ? cst_SQL_CONTACTOS : cst_UNDEFINED, ITCTypeRequete.tr_Select);
 			custSql2.SetTableName(ContactTableName);
 
-			ITCSQLCommande custCountSql = new ITCSQLCommande(customers ? cst_SQL_COUNT_CLIENTES : cst_UNDEFINED, ITCTypeRequete.Select);
+			ITCSQLCommande custCountSql = new ITCSQLCommande(customers ? cst_SQL_COUNT_CLIENTES : cst_UNDEFINED, ITCTypeRequete.tr_Select);
 			custCountSql.SetTableName(CustomerTableName);
 
-			ITCSQLCommande custCountSql2 = new ITCSQLCommande(contacts ? cst_SQL_COUNT_CONTACTOS : cst_UNDEFINED, ITCTypeRequete.Select);
+			ITCSQLCommande custCountSql2 = new ITCSQLCommande(contacts ? cst_SQL_COUNT_CONTACTOS : cst_UNDEFINED, ITCTypeRequete.tr_Select);
 			custCountSql2.SetTableName(ContactTableName);
 
 			DbEntityMappingController.AddMapping<ISageMuranoConnector>(typeof(DataPlugUserEntity), CollectionUtils.NewArray<IITCSQLCommande>(custSql, custSql2), CollectionUtils.NewArray<IITCSQLCommande>(custCountSql, custCountSql2));
 
             if (!DbEntityMappingController.Contains<ISageMuranoConnector>(typeof(SageMuranoProductEntity)))
             {
-                ITCSQLCommande productSql = new ITCSQLCommande(cst_SQL_ARTICULOS, ITCTypeRequete.Select);
+                ITCSQLCommande productSql = new ITCSQLCommande(cst_SQL_ARTICULOS, ITCTypeRequete.tr_Select);
                 productSql.SetTableName(ProductsTableName);
 
-                ITCSQLCommande productCountSql = new ITCSQLCommande(cst_SQL_COUNT_ARTICULOS, ITCTypeRequete.Select);
+                ITCSQLCommande productCountSql = new ITCSQLCommande(cst_SQL_COUNT_ARTICULOS, ITCTypeRequete.tr_Select);
                 productCountSql.SetTableName(ProductsTableName);
 
                 DbEntityMappingController.AddMapping<ISageMuranoConnector>(typeof(SageMuranoProductEntity), CollectionUtils.NewArray<IITCSQLCommande>(productSql), CollectionUtils.NewArray<IITCSQLCommande>(productCountSql));

@@ -1,22 +1,10 @@
 using System;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ComposantModel;
-using IxdeNia.Sys.FieldValidation;
-using IxdeNia.Sys.FilterChains;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.LogMessage;
-using IxdeNia.Sys.LogMessage.Resources;
-using IxdeNia.Sys.MacroCommande;
-using IxdeNia.Sys.PipeLines;
-using IxdeNia.Sys.StaticHelpers;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Events;
-using IxdeNia.Sys.IO;
-using IxdeNia.Sys.Xml;
-using IxdeNia.Sys.XmlSerializer;
 using Ox.InternalConstants.Resources;
-using Ox.Sys.Constants;
 using Ox.Sys.OxServices.Contracts;
 namespace Ox.InternalConstants.Resources
 {
@@ -74,22 +62,22 @@ namespace Ox.InternalConstants.Resources
 			// combination throws ITCException.
 			switch (protocolType)
 			{
-		case Ox.Sys.OxServices.Contracts.OxProtocolType.UnKnow:
-		// UnKnow is a defined value that is deliberately rejected. It is reported as "Unmanaged",
+		case Ox.Sys.OxServices.Contracts.OxProtocolType.Undefined:
+		// Undefined is a defined value that is deliberately rejected. It is reported as "Unmanaged",
 		// not "Unknow".
 		throw new ITCException("Unmanaged :" + protocolType.ToString());
 		case Ox.Sys.OxServices.Contracts.OxProtocolType.REST:
 		switch(environment)
       {
 
-       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.UnKnow :
+       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Unknown :
 	 throw new ITCException("Unmanaged :"+environment.ToString()); 
-       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Sandbox :
+       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.SandBox :
     return _SRProvider_REST_SANDBOX;
        case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Production :
     return _SRProvider_REST_PROD;
-       // Development has no REST resources, so it throws even though it is a known environment.
-       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Development :
+       // Local (no server) has no REST resources, so it throws even though it is a known environment.
+       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Local :
 	 throw new ITCException("Unmanaged :"+environment.ToString()); 
 
 	// This branch catches out-of-range enum values, such as integers cast to the enum.
@@ -103,21 +91,21 @@ namespace Ox.InternalConstants.Resources
 		switch(environment)
       {
 
-       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.UnKnow :
+       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Unknown :
 	 throw new ITCException("Unmanaged :"+environment.ToString()); 
-       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Sandbox :
+       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.SandBox :
     return _SRProvider_SOAP_SANDBOX;
        case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Production :
     return _SRProvider_SOAP_PROD;
-       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Development :
+       case Ox.Sys.OxServices.Contracts.OxEnvironmentServer.Local :
 	 throw new ITCException("Unmanaged :"+environment.ToString()); 
 
 	default:
 	 throw new ITCException("Unknow :"+environment.ToString()); 
 	}
 
-		// REST_JSON is a recognized protocol but has no provider.
-		case Ox.Sys.OxServices.Contracts.OxProtocolType.REST_JSON:
+		// Assembly is a recognized protocol but has no provider.
+		case Ox.Sys.OxServices.Contracts.OxProtocolType.Assembly:
 		throw new ITCException("Unmanaged :" + protocolType.ToString());
 		default:
 		throw new ITCException("Unknow :"+protocolType.ToString()); 

@@ -3,9 +3,7 @@ using IxdeNia.Sys;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.StaticHelpers;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.Constants;
 using Ox.Sys.OxServices.Contracts;
 namespace Ox.InternalConstants.Resources
 {
@@ -14,10 +12,14 @@ namespace Ox.InternalConstants.Resources
 	/// itself is therefore reusable.
 	/// </summary>
 	[System.Runtime.InteropServices.Guid("55CE51D9-A75E-463F-AD7D-31D03EE7A5D5")]
-	sealed class _OxStaticProxySRProvider : AbstractIdGuid<IOxProxySRProvider>, IOxProxySRProvider, IITCInstance
+	public sealed class _OxStaticProxySRProvider : AbstractIdGuid<IOxProxySRProvider>, IOxProxySRProvider, IITCInstance
 	{
 		
-		
+			/// <summary>
+			/// Resource key of the root address shared by the common application services.
+			/// </summary>
+			public const string CommonApplicationServicesWS = "CommonApplicationServicesWS";
+
 			public IITCSRProvider GetSRProvider(Ox.Sys.OxServices.Contracts.OxProtocolType protocolType, Ox.Sys.OxServices.Contracts.OxEnvironmentServer environment)
 			{
 				// Every caller receives the same provider objects for a given pair. Disposing that

@@ -15,7 +15,8 @@ namespace Ox.InternalConstants.WebServiceCRUD
         WireTransfer = 2,
         Check = 3,
         CreditCards = 4,
-        Misc = 5
+        Misc = 5,
+        COD = 6
     }
 
     [System.Serializable]
@@ -27,6 +28,7 @@ namespace Ox.InternalConstants.WebServiceCRUD
         None = 0,
         Quotation = 10,
         HyperLink = 20,
+        CreditCards = 30,
         CCOffLine = 40,
         CCOffLine_3x = 43,
         Check = 50,

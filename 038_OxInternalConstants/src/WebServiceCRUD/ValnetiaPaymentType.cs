@@ -38,6 +38,8 @@ namespace Ox.InternalConstants.WebServiceCRUD
                 case ProcessorType.PayPalH3S:
                 case ProcessorType.PayPalExpressCheckout:
                     return PaymentType.PayPal;
+                case ProcessorType.COD:
+                    return PaymentType.COD;
                 // ProcessorType.None maps to Misc, not to the card default.
                 case ProcessorType.None:
                 case ProcessorType.weXpay:

@@ -48,7 +48,7 @@ namespace Ox.DataPlug.Application.VersX
             using (var cmd = new ITCSQLCommande(
                 CST_CREATE_DATADRAVATIXITEMSUBFAMILYEXCLUDE,
                 System.Data.CommandType.Text,
-                ITCTypeRequete.UPDATE))
+                ITCTypeRequete.tr_Update))
             {
                 // Success is taken from the count returned by ExecuteNonQuery: zero is treated as
                 // failure, any other value as success.
@@ -106,7 +106,7 @@ namespace Ox.DataPlug.Application.VersX
         public IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
             bool ok = false;
-            using (var cmd = new ITCSQLCommande(cst_AlterColAddSchedulerModuleIsActivated, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var cmd = new ITCSQLCommande(cst_AlterColAddSchedulerModuleIsActivated, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 ok = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 ? true : false;
             }
@@ -165,7 +165,7 @@ namespace Ox.DataPlug.Application.VersX
             using (var cmd = new ITCSQLCommande(
                 CST_CREATE_DATADRAVATIXRESTAURANTSCHOICE,
                 System.Data.CommandType.Text,
-                ITCTypeRequete.UPDATE))
+                ITCTypeRequete.tr_Update))
             {
                 ok = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 ? true : false;
             }
@@ -220,7 +220,7 @@ namespace Ox.DataPlug.Application.VersX
             using (var cmd = new ITCSQLCommande(
                 cst_AlterAddMapPaymentWireTransfer,
                 System.Data.CommandType.Text,
-                ITCTypeRequete.UPDATE))
+                ITCTypeRequete.tr_Update))
             {
                 ok = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 ? true : false;
             }
@@ -274,7 +274,7 @@ namespace Ox.DataPlug.Application.VersX
             using (var cmd = new ITCSQLCommande(
                 CST_CREATE_DATAPIELECITEMRESFERENCESCREATE,
                 System.Data.CommandType.Text,
-                ITCTypeRequete.UPDATE))
+                ITCTypeRequete.tr_Update))
             {
                 ok = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 ? true : false;
             }

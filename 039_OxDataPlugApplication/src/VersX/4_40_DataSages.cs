@@ -27,7 +27,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd = new ITCSQLCommande(cst_AlterAddWarehouseSales, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var cmd = new ITCSQLCommande(cst_AlterAddWarehouseSales, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 )
                     return ResultServiceHelper.NewResultOK();
@@ -57,7 +57,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd = new ITCSQLCommande(cst_AlterAddNominalCodeCarriage, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var cmd = new ITCSQLCommande(cst_AlterAddNominalCodeCarriage, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 )
                     return ResultServiceHelper.NewResultOK();

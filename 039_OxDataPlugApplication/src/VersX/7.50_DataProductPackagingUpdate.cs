@@ -83,7 +83,7 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists)
             {
                 // This query is flagged as Texte, unlike the SQL flag used by the other commands.
-                using (var cmd = new ITCDataDExpertSQL.ITCSQLCommande(cst_findForeignKey, System.Data.CommandType.Text, ITCDataDExpertSQL.ITCTypeRequete.Texte))
+                using (var cmd = new ITCDataDExpertSQL.ITCSQLCommande(cst_findForeignKey, System.Data.CommandType.Text, ITCDataDExpertSQL.ITCTypeRequete.Text))
                 {
                     var result = ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd);
                     // When no constraint is found the column is not altered at all, and the step

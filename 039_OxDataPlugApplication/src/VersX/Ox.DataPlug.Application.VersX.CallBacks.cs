@@ -32,7 +32,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				// The "as int?" cast yields null for a null or non-int scalar. In that case
 				// _Exists stays false and Execute tries to add the column.
@@ -67,7 +67,7 @@ namespace Ox.DataPlug.Application.VersX
 					// An exception while creating the index is swallowed, so this step still
 					// reports success without the index. The command is typed SELECT and sent
 					// through ExecuteScalar, and its result is not read.
-					using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_CreateNewIndex, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.SELECT))
+					using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_CreateNewIndex, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Select))
                     {
 						// The returned scalar is discarded. Only an exception matters here, and
 						// the catch below ignores it.
@@ -87,7 +87,7 @@ namespace Ox.DataPlug.Application.VersX
 		private global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
 			global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> ret = new global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>();
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterProcessID, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterProcessID, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			return ret;
 		}
 	}
@@ -117,7 +117,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				int? result = global::IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as int?;
 				// Null, 0 or any count other than 1 leaves _Exists false.
@@ -152,10 +152,10 @@ namespace Ox.DataPlug.Application.VersX
 		private global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
 			global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> ret = new global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>();
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterProcessID, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterProcessID, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			// Order matters for the failure path. ProcessStepTxt is changed only after ProcessID
 			// has been added without a 0 result.
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterProcessStepTxt, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterProcessStepTxt, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			return ret;
 		}
 	}
@@ -177,7 +177,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				int? result = global::IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as int?;
 				if (result.HasValue && result == 1)
@@ -191,7 +191,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			if (!_Exists)
 			{
-				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddHandleOptions, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddHandleOptions, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 				{
 
 					// Any non-zero return is success and ends the step at once. A return of 0
@@ -228,7 +228,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				int? result = global::IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as int?;
 				if (result.HasValue && result == 1)
@@ -242,7 +242,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			if (!_Exists)
 			{
-				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddEnableDiscountRulesFile, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddEnableDiscountRulesFile, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 				{
 
 					// Non-zero means success. A return of 0 leads to the error result after the
@@ -277,7 +277,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				int? result = global::IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as int?;
 				if (result.HasValue && result == 1)
@@ -291,7 +291,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			if (!_Exists)
 			{
-				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddPackConfiguratorEnabled, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddPackConfiguratorEnabled, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 				{
 
 					// Non-zero means success. A return of 0 leads to the error result below.
@@ -322,7 +322,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				int? result = global::IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as int?;
 				if (result.HasValue && result == 1)
@@ -336,7 +336,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			if (!_Exists)
 			{
-				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddManageDiscount, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+				using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande command = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddManageDiscount, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 				{
 
 					// Non-zero means success. A return of 0 leads to the error result below.
@@ -393,9 +393,9 @@ namespace Ox.DataPlug.Application.VersX
 		private global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
 			global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> ret = new global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>();
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBundledItemOptionValue1, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBundledItemOptionValue2, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBundledItemOptionValue3, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBundledItemOptionValue1, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBundledItemOptionValue2, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColBundledItemOptionValue3, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			return ret;
 		}
 	}
@@ -413,7 +413,7 @@ namespace Ox.DataPlug.Application.VersX
 
 		public override global::Ox.Sys.OxServices.Contracts.IResult Init(object sender, global::Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
 		{	
-			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnsExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE))
+			using (global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande cmd = new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnsExists, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update))
 			{
 				int? result = global::IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as int?;
 				// Only a count of exactly 1 skips the ALTER.
@@ -452,7 +452,7 @@ namespace Ox.DataPlug.Application.VersX
 		private global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
 			global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> cmds = new global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>();
-			cmds.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddComment, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			cmds.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddComment, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			return cmds;
 		}
 	}
@@ -491,7 +491,7 @@ namespace Ox.DataPlug.Application.VersX
 		private global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
 			global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> ret = new global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>();
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterBundleItemSKU, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterBundleItemSKU, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			return ret;
 		}
 	}
@@ -526,7 +526,7 @@ namespace Ox.DataPlug.Application.VersX
 		private global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> CommandList()
 		{
 			global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande> ret = new global::System.Collections.Generic.List<global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande>();
-			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterItemName, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.UPDATE));
+			ret.Add(new global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterItemName, global::System.Data.CommandType.Text, global::IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.tr_Update));
 			return ret;
 		}
 	}

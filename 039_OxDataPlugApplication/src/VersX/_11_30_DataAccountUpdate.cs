@@ -28,7 +28,7 @@ namespace Ox.DataPlug.Application.VersX
         public Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la colonne a déjà été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 // The count comes back boxed; any value that is not an int becomes null here and
                 // is treated as "column missing".
@@ -52,7 +52,7 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // Ajout de la colonne ResetPackComponentsBeforeUpdate
-                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_AlterColAddResetPackComponentsBeforeUpdate, CommandType.Text, ITCTypeRequete.SQLText))
+                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_AlterColAddResetPackComponentsBeforeUpdate, CommandType.Text, ITCTypeRequete.Text))
                 {
                     // A zero result from the driver is reported as a failed update.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommand) != 0)

@@ -29,7 +29,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // The single Accounts change is made in Init, not Execute. The command sits in a using
             // block, so it is disposed on both the success and the error path.
-            using (ITCSQLCommande txSQLCmdAlterColSageUpperCaseCustomerData = new ITCSQLCommande(cst_AlterColSageUpperCaseCustomerData, CommandType.Text, ITCTypeRequete.Ordinaire))
+            using (ITCSQLCommande txSQLCmdAlterColSageUpperCaseCustomerData = new ITCSQLCommande(cst_AlterColSageUpperCaseCustomerData, CommandType.Text, ITCTypeRequete.Normal))
             {
                 // The new column is a nullable bit, so existing accounts hold NULL rather than
                 // true or false until a value is written. Any nonzero count is treated as success.

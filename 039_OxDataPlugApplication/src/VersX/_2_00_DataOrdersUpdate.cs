@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
             // The Orders columns are added one at a time, in a fixed order, and each ALTER runs
             // only if the one before it returned a nonzero count. ExportDate comes first as a
             // nullable datetime, so existing order rows simply get NULL and need no default value.
-            ITCSQLCommande txSQLCmdAlterExportDate = new ITCSQLCommande(cst_AlterExportDate, CommandType.Text, ITCTypeRequete.Ordinaire);
+            ITCSQLCommande txSQLCmdAlterExportDate = new ITCSQLCommande(cst_AlterExportDate, CommandType.Text, ITCTypeRequete.Normal);
             // The returned count is the only success signal checked here. Any nonzero value,
             // negative or positive, lets the chain continue, and only an exact zero stops it.
             int iRowCountOkAlterExportDate = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterExportDate);
@@ -55,44 +55,44 @@ namespace Ox.DataPlug.Application.VersX
                 // The four billing detail columns follow, each NVARCHAR(38) NULL. Keep this length
                 // in step with the matching Users columns so values can be copied between the two
                 // tables without truncation.
-                ITCSQLCommande txSQLCmdAlterBillingAddressFloor = new ITCSQLCommande(cst_AlterBillingAddressFloor, CommandType.Text, ITCTypeRequete.Ordinaire);
+                ITCSQLCommande txSQLCmdAlterBillingAddressFloor = new ITCSQLCommande(cst_AlterBillingAddressFloor, CommandType.Text, ITCTypeRequete.Normal);
                 int iRowCountOkAlterBillingAddressFloor = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterBillingAddressFloor);
                 // When this check fails, Building, Street, OtherInfo and all the shipping columns
                 // are never attempted. BillingAddressFloor is left added while the method still
                 // reports an error.
                 if (iRowCountOkAlterBillingAddressFloor != 0)
                 {
-                    ITCSQLCommande txSQLCmdAlterBillingAddressBuilding = new ITCSQLCommande(cst_AlterBillingAddressBuilding, CommandType.Text, ITCTypeRequete.Ordinaire);
+                    ITCSQLCommande txSQLCmdAlterBillingAddressBuilding = new ITCSQLCommande(cst_AlterBillingAddressBuilding, CommandType.Text, ITCTypeRequete.Normal);
                     int iRowCountOkAlterBillingAddressBuilding = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterBillingAddressBuilding);
                     if (iRowCountOkAlterBillingAddressBuilding != 0)
                     {
-                        ITCSQLCommande txSQLCmdAlterBillingAddressStreet = new ITCSQLCommande(cst_AlterBillingAddressStreet, CommandType.Text, ITCTypeRequete.Ordinaire);
+                        ITCSQLCommande txSQLCmdAlterBillingAddressStreet = new ITCSQLCommande(cst_AlterBillingAddressStreet, CommandType.Text, ITCTypeRequete.Normal);
                         int iRowCountOkAlterBillingAddressStreet = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterBillingAddressStreet);
                         if (iRowCountOkAlterBillingAddressStreet != 0)
                         {
                             // OtherInfo is the last billing column, and the shipping block starts
                             // only after all four billing columns have passed.
-                            ITCSQLCommande txSQLCmdAlterBillingAddressOtherInfo = new ITCSQLCommande(cst_AlterBillingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Ordinaire);
+                            ITCSQLCommande txSQLCmdAlterBillingAddressOtherInfo = new ITCSQLCommande(cst_AlterBillingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Normal);
                             int iRowCountOkAlterBillingAddressOtherInfo = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterBillingAddressOtherInfo);
                             if (iRowCountOkAlterBillingAddressOtherInfo != 0)
                             {
                                 // The shipping columns mirror the billing ones one for one: Floor,
                                 // Building, Street, OtherInfo, each NVARCHAR(38) NULL.
-                                ITCSQLCommande txSQLCmdAlterShippingAddressFloor = new ITCSQLCommande(cst_AlterShippingAddressFloor, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                ITCSQLCommande txSQLCmdAlterShippingAddressFloor = new ITCSQLCommande(cst_AlterShippingAddressFloor, CommandType.Text, ITCTypeRequete.Normal);
                                 int iRowCountOkAlterShippingAddressFloor = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterShippingAddressFloor);
                                 if (iRowCountOkAlterShippingAddressFloor != 0)
                                 {
-                                    ITCSQLCommande txSQLCmdAlterShippingAddressBuilding = new ITCSQLCommande(cst_AlterShippingAddressBuilding, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                    ITCSQLCommande txSQLCmdAlterShippingAddressBuilding = new ITCSQLCommande(cst_AlterShippingAddressBuilding, CommandType.Text, ITCTypeRequete.Normal);
                                     int iRowCountOkAlterShippingAddressBuilding = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterShippingAddressBuilding);
                                     if (iRowCountOkAlterShippingAddressBuilding != 0)
                                     {
-                                        ITCSQLCommande txSQLCmdAlterShippingAddressStreet = new ITCSQLCommande(cst_AlterShippingAddressStreet, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                        ITCSQLCommande txSQLCmdAlterShippingAddressStreet = new ITCSQLCommande(cst_AlterShippingAddressStreet, CommandType.Text, ITCTypeRequete.Normal);
                                         int iRowCountOkAlterShippingAddressStreet = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterShippingAddressStreet);
                                         if (iRowCountOkAlterShippingAddressStreet != 0)
                                         {
                                             // This is the ninth and last ALTER. Success for the
                                             // whole step needs all nine counts to be nonzero.
-                                            ITCSQLCommande txSQLCmdAlterShippingAddressOtherInfo = new ITCSQLCommande(cst_AlterShippingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                            ITCSQLCommande txSQLCmdAlterShippingAddressOtherInfo = new ITCSQLCommande(cst_AlterShippingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Normal);
                                             int iRowCountOkAlterShippingAddressOtherInfo = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterShippingAddressOtherInfo);
                                             if (iRowCountOkAlterShippingAddressOtherInfo != 0)
                                             {

@@ -31,7 +31,7 @@ namespace Ox.DataPlug.Application.VersX
             // All sixteen Users columns are added in Init, each only after the previous ALTER
             // returned a nonzero count. The order is billing details, then shipping details, then
             // billing lines L1 to L4, then shipping lines L1 to L4.
-            ITCSQLCommande txSQLCmdAlterColumBillingAddressFloor = new ITCSQLCommande(cst_AlterBillingAddressFloor, CommandType.Text, ITCTypeRequete.Ordinaire);
+            ITCSQLCommande txSQLCmdAlterColumBillingAddressFloor = new ITCSQLCommande(cst_AlterBillingAddressFloor, CommandType.Text, ITCTypeRequete.Normal);
             // As elsewhere, the only thing checked is that the count is nonzero. A zero at any
             // step ends the chain at the shared error return.
             int iRowCountOkAlterColumBillingAddressFloor = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressFloor);
@@ -39,40 +39,40 @@ namespace Ox.DataPlug.Application.VersX
             // fails, the columns added before it remain.
             if (iRowCountOkAlterColumBillingAddressFloor != 0)
             {
-                ITCSQLCommande txSQLCmdAlterColumBillingAddressBuilding = new ITCSQLCommande(cst_AlterBillingAddressBuilding, CommandType.Text, ITCTypeRequete.Ordinaire);
+                ITCSQLCommande txSQLCmdAlterColumBillingAddressBuilding = new ITCSQLCommande(cst_AlterBillingAddressBuilding, CommandType.Text, ITCTypeRequete.Normal);
                 int iRowCountOkAlterColumBillingAddressBuilding = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressBuilding);
                 if (iRowCountOkAlterColumBillingAddressBuilding != 0)
                 {
                     // This step nests one brace level deeper than its neighbours. The extra block
                     // does not change the flow, since the Street check still comes immediately
                     // after this ALTER.
-                    ITCSQLCommande txSQLCmdAlterColumBillingAddressStreet = new ITCSQLCommande(cst_AlterBillingAddressStreet, CommandType.Text, ITCTypeRequete.Ordinaire);
+                    ITCSQLCommande txSQLCmdAlterColumBillingAddressStreet = new ITCSQLCommande(cst_AlterBillingAddressStreet, CommandType.Text, ITCTypeRequete.Normal);
                     int iRowCountOkAlterColumBillingAddressStreet = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressStreet);
                     {
                         // The extra brace pair only adds a scope. Street is still tested before
                         // OtherInfo is attempted.
                         if (iRowCountOkAlterColumBillingAddressStreet != 0)
                         {
-                            ITCSQLCommande txSQLCmdAlterColumBillingAddressOtherInfo = new ITCSQLCommande(cst_AlterBillingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Ordinaire);
+                            ITCSQLCommande txSQLCmdAlterColumBillingAddressOtherInfo = new ITCSQLCommande(cst_AlterBillingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Normal);
                             int iRowCountOkAlterColumBillingAddressOtherInfo = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressOtherInfo);
                             if (iRowCountOkAlterColumBillingAddressOtherInfo != 0)
                             {
                                 // The shipping detail columns mirror the billing ones with the
                                 // same NVARCHAR(38) NULL type. They match the Orders columns of
                                 // the same names, so detail values fit in both tables.
-                                ITCSQLCommande txSQLCmdAlterColumShippingAddressFloor = new ITCSQLCommande(cst_AlterShippingAddressFloor, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                ITCSQLCommande txSQLCmdAlterColumShippingAddressFloor = new ITCSQLCommande(cst_AlterShippingAddressFloor, CommandType.Text, ITCTypeRequete.Normal);
                                 int iRowCountOkAlterColumShippingAddressFloor = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressFloor);
                                 if (iRowCountOkAlterColumShippingAddressFloor != 0)
                                 {
-                                    ITCSQLCommande txSQLCmdAlterColumShippingAddressBuilding = new ITCSQLCommande(cst_AlterShippingAddressBuilding, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                    ITCSQLCommande txSQLCmdAlterColumShippingAddressBuilding = new ITCSQLCommande(cst_AlterShippingAddressBuilding, CommandType.Text, ITCTypeRequete.Normal);
                                     int iRowCountOkAlterColumShippingAddressBuilding = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressBuilding);
                                     if (iRowCountOkAlterColumShippingAddressBuilding != 0)
                                     {
-                                        ITCSQLCommande txSQLCmdAlterColumShippingAddressStreet = new ITCSQLCommande(cst_AlterShippingAddressStreet, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                        ITCSQLCommande txSQLCmdAlterColumShippingAddressStreet = new ITCSQLCommande(cst_AlterShippingAddressStreet, CommandType.Text, ITCTypeRequete.Normal);
                                         int iRowCountOkAlterColumShippingAddressStreet = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressStreet);
                                         if (iRowCountOkAlterColumShippingAddressStreet != 0)
                                         {
-                                            ITCSQLCommande txSQLCmdAlterColumShippingAddressOtherInfo = new ITCSQLCommande(cst_AlterShippingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                            ITCSQLCommande txSQLCmdAlterColumShippingAddressOtherInfo = new ITCSQLCommande(cst_AlterShippingAddressOtherInfo, CommandType.Text, ITCTypeRequete.Normal);
                                             int iRowCountOkAlterColumShippingAddressOtherInfo = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressOtherInfo);
                                             if (iRowCountOkAlterColumShippingAddressOtherInfo != 0)
                                             {
@@ -80,40 +80,40 @@ namespace Ox.DataPlug.Application.VersX
                                                 // Users. Each holds up to 38 characters, the same
                                                 // limit as the detail columns, so a full address
                                                 // spans at most 4 × 38 = 152 characters per side.
-                                                ITCSQLCommande txSQLCmdAlterColumBillingAddressL1 = new ITCSQLCommande(cst_AlterBillingAddressL1, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                ITCSQLCommande txSQLCmdAlterColumBillingAddressL1 = new ITCSQLCommande(cst_AlterBillingAddressL1, CommandType.Text, ITCTypeRequete.Normal);
                                                 int iRowCountOkAlterColumBillingAddressL1 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressL1);
                                                 // A zero count here leaves all eight detail columns
                                                 // in place but no line columns, and the step still
                                                 // reports an error.
                                                 if (iRowCountOkAlterColumBillingAddressL1 != 0)
                                                 {
-                                                    ITCSQLCommande txSQLCmdAlterColumBillingAddressL2 = new ITCSQLCommande(cst_AlterBillingAddressL2, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                    ITCSQLCommande txSQLCmdAlterColumBillingAddressL2 = new ITCSQLCommande(cst_AlterBillingAddressL2, CommandType.Text, ITCTypeRequete.Normal);
                                                     int iRowCountOkAlterColumBillingAddressL2 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressL2);
                                                     if (iRowCountOkAlterColumBillingAddressL2 != 0)
                                                     {
-                                                        ITCSQLCommande txSQLCmdAlterColumBillingAddressL3 = new ITCSQLCommande(cst_AlterBillingAddressL3, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                        ITCSQLCommande txSQLCmdAlterColumBillingAddressL3 = new ITCSQLCommande(cst_AlterBillingAddressL3, CommandType.Text, ITCTypeRequete.Normal);
                                                         int iRowCountOkAlterColumBillingAddressL3 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressL3);
                                                         if (iRowCountOkAlterColumBillingAddressL3 != 0)
                                                         {
-                                                            ITCSQLCommande txSQLCmdAlterColumBillingAddressL4 = new ITCSQLCommande(cst_AlterBillingAddressL4, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                            ITCSQLCommande txSQLCmdAlterColumBillingAddressL4 = new ITCSQLCommande(cst_AlterBillingAddressL4, CommandType.Text, ITCTypeRequete.Normal);
                                                             int iRowCountOkAlterColumBillingAddressL4 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumBillingAddressL4);
                                                             if (iRowCountOkAlterColumBillingAddressL4 != 0)
                                                             {
                                                                 // The shipping lines follow the billing lines in the
                                                                 // same L1 to L4 order and with the same width.
-                                                                ITCSQLCommande txSQLCmdAlterColumShippingAddressL1 = new ITCSQLCommande(cst_AlterShippingAddressL1, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                                ITCSQLCommande txSQLCmdAlterColumShippingAddressL1 = new ITCSQLCommande(cst_AlterShippingAddressL1, CommandType.Text, ITCTypeRequete.Normal);
                                                                 int iRowCountOkAlterColumShippingAddressL1 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressL1);
                                                                 if (iRowCountOkAlterColumShippingAddressL1 != 0)
                                                                 {
-                                                                    ITCSQLCommande txSQLCmdAlterColumShippingAddressL2 = new ITCSQLCommande(cst_AlterShippingAddressL2, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                                    ITCSQLCommande txSQLCmdAlterColumShippingAddressL2 = new ITCSQLCommande(cst_AlterShippingAddressL2, CommandType.Text, ITCTypeRequete.Normal);
                                                                     int iRowCountOkAlterColumShippingAddressL2 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressL2);
                                                                     if (iRowCountOkAlterColumShippingAddressL2 != 0)
                                                                     {
-                                                                        ITCSQLCommande txSQLCmdAlterColumShippingAddressL3 = new ITCSQLCommande(cst_AlterShippingAddressL3, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                                        ITCSQLCommande txSQLCmdAlterColumShippingAddressL3 = new ITCSQLCommande(cst_AlterShippingAddressL3, CommandType.Text, ITCTypeRequete.Normal);
                                                                         int iRowCountOkAlterColumShippingAddressL3 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressL3);
                                                                         if (iRowCountOkAlterColumShippingAddressL3 != 0)
                                                                         {
-                                                                            ITCSQLCommande txSQLCmdAlterColumShippingAddressL4 = new ITCSQLCommande(cst_AlterShippingAddressL4, CommandType.Text, ITCTypeRequete.Ordinaire);
+                                                                            ITCSQLCommande txSQLCmdAlterColumShippingAddressL4 = new ITCSQLCommande(cst_AlterShippingAddressL4, CommandType.Text, ITCTypeRequete.Normal);
                                                                             int iRowCountOkAlterColumShippingAddressL4 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, txSQLCmdAlterColumShippingAddressL4);
                                                                             // This is the sixteenth check: eight detail columns
                                                                             // plus eight line columns must all pass before

@@ -48,29 +48,29 @@ namespace Ox.DataPlug.Application.VersX
         {
             // The six statements are nested, so each one only runs after the previous one returned
             // a non-zero result.
-            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterColOptionValueName1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterColOptionValueName1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
             {
-                tSQLCommande = new ITCSQLCommande(cst_AlterColOptionValueName2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                tSQLCommande = new ITCSQLCommande(cst_AlterColOptionValueName2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                 {
-                    tSQLCommande = new ITCSQLCommande(cst_AlterColOptionValueName3, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                    tSQLCommande = new ITCSQLCommande(cst_AlterColOptionValueName3, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                     {
-                        tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeName1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                        tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeName1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                         // Reaching this point means all three value-name columns exist. A failure
                         // from here on leaves the type-name columns only partly added.
                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                         {
-                            tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeName2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                            tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeName2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                             {
-                                tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeName3, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                                tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeName3, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
                                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0) return ResultServiceHelper.NewResultOK();
                             }
                         }

@@ -48,21 +48,21 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterFiscalCode, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterFiscalCode, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
             // A zero result is treated as failure, so the next statement only runs when this one
             // returned something else.
             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
             {
-                tSQLCommande = new ITCSQLCommande(cst_AlterBillingTitle, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                tSQLCommande = new ITCSQLCommande(cst_AlterBillingTitle, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                 {
-                    tSQLCommande = new ITCSQLCommande(cst_AlterShippingTitle, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                    tSQLCommande = new ITCSQLCommande(cst_AlterShippingTitle, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                     {
-                        tSQLCommande = new ITCSQLCommande(cst_AlterBirthDate, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                        tSQLCommande = new ITCSQLCommande(cst_AlterBirthDate, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0) return ResultServiceHelper.NewResultOK();
                     }
                 }

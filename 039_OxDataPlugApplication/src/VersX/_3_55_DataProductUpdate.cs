@@ -42,12 +42,12 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_SageNoGamme1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_SageNoGamme1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
             {
 
-                tSQLCommande = new ITCSQLCommande(cst_SageNoGamme2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                tSQLCommande = new ITCSQLCommande(cst_SageNoGamme2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0) return ResultServiceHelper.NewResultOK();
             }
 

@@ -54,23 +54,23 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_EANCode, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_EANCode, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
             {
-                tSQLCommande = new ITCSQLCommande(cst_Condition, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                tSQLCommande = new ITCSQLCommande(cst_Condition, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                 {
-                    tSQLCommande = new ITCSQLCommande(cst_Warranty, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                    tSQLCommande = new ITCSQLCommande(cst_Warranty, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                     {
 
-                        tSQLCommande = new ITCSQLCommande(cst_PackagingQty, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                        tSQLCommande = new ITCSQLCommande(cst_PackagingQty, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                         {
-                            tSQLCommande = new ITCSQLCommande(cst_CostPrice, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                            tSQLCommande = new ITCSQLCommande(cst_CostPrice, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0) return ResultServiceHelper.NewResultOK();
 
                         }

@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterTrackingNumber, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterTrackingNumber, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0) return ResultServiceHelper.NewResultOK();
 

@@ -43,15 +43,15 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeSystemName1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+            ITCSQLCommande tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeSystemName1, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
             {
-                tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeSystemName2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeSystemName2, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                 {
-                    tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeSystemName3, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Autre);
+                    tSQLCommande = new ITCSQLCommande(cst_AlterColOptionTypeSystemName3, CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Other);
 
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, tSQLCommande) != 0)
                     {

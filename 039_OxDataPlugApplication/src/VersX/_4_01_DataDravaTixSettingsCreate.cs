@@ -68,7 +68,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // Creating the table in Init is the only work this step does.
-            using (ITCSQLCommande oCommand = new ITCSQLCommande(cst_Create_DravaTixSettings, CommandType.Text, ITCTypeRequete.ExecuteNonQuerySQL))
+            using (ITCSQLCommande oCommand = new ITCSQLCommande(cst_Create_DravaTixSettings, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 int intExec = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, oCommand);
 

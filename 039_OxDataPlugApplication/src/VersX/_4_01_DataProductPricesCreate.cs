@@ -93,7 +93,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // The table is created in Init, before Execute copies data into it.
-            using(ITCSQLCommande oCommand = new ITCSQLCommande( CST_CREATE_DATAPRODUCTPRICES,CommandType.Text,ITCTypeRequete.ExecuteNonQuerySQL))
+            using(ITCSQLCommande oCommand = new ITCSQLCommande( CST_CREATE_DATAPRODUCTPRICES,CommandType.Text,ITCTypeRequete.ExecuteNonQuery))
             {
                 int del = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, oCommand);
                 // Only a zero count is treated as a failure of the CREATE TABLE; any other value
@@ -115,7 +115,7 @@ namespace Ox.DataPlug.Application.VersX
             // Slot 1 of the legacy prices. All four helpers fill the shared columns from the same
             // source fields, so the four rows of one product differ only in PriceIndex and the
             // price pair.
-            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.InsertSQL, SQLInsert_DataProductPrices,false))
+            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Insert, SQLInsert_DataProductPrices,false))
             {
                 oBuilder.AppliedSqlFormat();
                 oBuilder.SetValue("Created", DateTime.Now);
@@ -149,7 +149,7 @@ namespace Ox.DataPlug.Application.VersX
         private void InserProductPrice2(DataRow rowProduct, DataRow rowProductExt, IOxDbVersXCallBackArgs args)
         {
             // Same as slot 1, but copies the second legacy price pair with PriceIndex 2.
-            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.InsertSQL, SQLInsert_DataProductPrices,false))
+            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Insert, SQLInsert_DataProductPrices,false))
             {
                 oBuilder.AppliedSqlFormat();
                 oBuilder.SetValue("Created", DateTime.Now);
@@ -180,7 +180,7 @@ namespace Ox.DataPlug.Application.VersX
         private void InserProductPrice3(DataRow rowProduct, DataRow rowProductExt, IOxDbVersXCallBackArgs args)
         {
             // Same as slot 1, but copies the third legacy price pair with PriceIndex 3.
-            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.InsertSQL, SQLInsert_DataProductPrices,false))
+            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Insert, SQLInsert_DataProductPrices,false))
             {
                 oBuilder.AppliedSqlFormat();
                 oBuilder.SetValue("Created", DateTime.Now);
@@ -211,7 +211,7 @@ namespace Ox.DataPlug.Application.VersX
         private void InserProductPrice4(DataRow rowProduct, DataRow rowProductExt, IOxDbVersXCallBackArgs args)
         {
             // Same as slot 1, but copies the fourth legacy price pair with PriceIndex 4.
-            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.InsertSQL, SQLInsert_DataProductPrices,false))
+            using (ITCSQLCommandBuilder oBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Insert, SQLInsert_DataProductPrices,false))
             {
                 oBuilder.AppliedSqlFormat();
                 oBuilder.SetValue("Created", DateTime.Now);
@@ -253,7 +253,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // ProductsExt is read before the transaction starts, so only the product
                     // lookups and the inserts run inside it.
-                    using (ITCSQLCommandBuilder oBuildput = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.SelectSQL, SQLSelect_SelectAllProductExt, false))
+                    using (ITCSQLCommandBuilder oBuildput = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Select, SQLSelect_SelectAllProductExt, false))
                     {
                         tblProductExt = oBuildput.ExecuteReaderDataTable();
                     }
@@ -266,7 +266,7 @@ namespace Ox.DataPlug.Application.VersX
 
                     foreach (DataRow rowProductExt in tblProductExt.Rows)
                     {
-                        using (ITCSQLCommandBuilder oBuildput = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.SelectSQL, SQLSelect_SelectProduct, false))
+                        using (ITCSQLCommandBuilder oBuildput = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Select, SQLSelect_SelectProduct, false))
                         {
                             oBuildput.AppliedSqlFormat();
 

@@ -207,7 +207,7 @@ namespace Ox.DataPlug.Application.VersX
 					((IOxDbVersXArgs)args).ManagerDriver.StartTransaction();
 
 					#region GET PRODUCTS
-					using (ITCSQLCommandBuilder lQuery = new ITCSQLCommandBuilder(((IOxDbVersXArgs)args).ManagerDriver, ITCTypeRequete.Select, SQLSelect_SelectProduct, false))
+					using (ITCSQLCommandBuilder lQuery = new ITCSQLCommandBuilder(((IOxDbVersXArgs)args).ManagerDriver, ITCTypeRequete.tr_Select, SQLSelect_SelectProduct, false))
 					{
 						// This reads every product at once; only the three link columns are needed
 						// to decide the flags.
@@ -242,7 +242,7 @@ namespace Ox.DataPlug.Application.VersX
 							if (!STRUtils.IsNullOrEmpty(DBUtils.Cast<String>(lRow["HigherEndItems"])))
 								lHigherEndItemsNeedToUpdate = true;
 
-							using (ITCSQLCommandBuilder lQueryUpdt = new ITCSQLCommandBuilder(((IOxDbVersXArgs)args).ManagerDriver, ITCTypeRequete.Update, SQLUpdate_Product, false))
+							using (ITCSQLCommandBuilder lQueryUpdt = new ITCSQLCommandBuilder(((IOxDbVersXArgs)args).ManagerDriver, ITCTypeRequete.tr_Update, SQLUpdate_Product, false))
 							{
 								// A new command is built for each row, so the ID and the three
 								// flags never carry over from the previous product.

@@ -93,7 +93,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // Creating this table is the whole upgrade step. Execute has no data to move.
-            using (ITCSQLCommande oCommand = new ITCSQLCommande(cst_Create_SageFRSettings, CommandType.Text, ITCTypeRequete.ExecuteNonQuerySQL))
+            using (ITCSQLCommande oCommand = new ITCSQLCommande(cst_Create_SageFRSettings, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 int intExec = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, oCommand);
 

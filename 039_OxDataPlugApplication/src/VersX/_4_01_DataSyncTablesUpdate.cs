@@ -60,7 +60,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // The column is added in Init so that it exists when Execute writes to it.
-            using (ITCSQLCommande oCommand = new ITCSQLCommande(cst_AlterAddAppId, CommandType.Text, ITCTypeRequete.ExecuteNonQuerySQL))
+            using (ITCSQLCommande oCommand = new ITCSQLCommande(cst_AlterAddAppId, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 int intExec = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, oCommand);
 
@@ -94,7 +94,7 @@ namespace Ox.DataPlug.Application.VersX
                     // application domain.
                     UpdateTablesToUpdate.AppId = OxAppDomainManager.CurrentAppDomainContext.GetAppIdProvider().GetUAppID();
 
-                    using (ITCListItemOM<UpDateDataSyncTables> internalOBM = new ITCListItemOM<UpDateDataSyncTables>(DefineConfigurationQuery.MapCriteria))
+                    using (ITCListItemOM<UpDateDataSyncTables> internalOBM = new ITCListItemOM<UpDateDataSyncTables>(DefineConfigurationQuery.TypeClasseMappee))
                     {
                         try
                         {
@@ -119,7 +119,7 @@ namespace Ox.DataPlug.Application.VersX
         /// out of the statement and drops the WHERE clause.
         /// </summary>
         [ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion))]
-        [MapInfosOR("SyncTables", Isolation = TransactionIsolation.ReadUncommitted)]
+        [MapInfosOR("SyncTables", Isolation = TransactionIsolation.ti_ReadUncommitted)]
         [SQLUpdateCommandQueryListe("UpDateDataSyncTables", new[] { "AppId" }, new string[] { }, IncludeSK = false, DisableClauseWhere = true)]
         public class UpDateDataSyncTables : OxObject
         {

@@ -54,13 +54,13 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Execute(Object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd = new ITCSQLCommande(cst_AlterPointOfSales, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+            using (var cmd = new ITCSQLCommande(cst_AlterPointOfSales, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0)
                 {
-                    using (var cmd2 = new ITCSQLCommande(cst_AlterDateOfDelivery, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                    using (var cmd2 = new ITCSQLCommande(cst_AlterDateOfDelivery, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd2) != 0)
                         {
-                            using (var cmd3 = new ITCSQLCommande(cst_AlterDateOfPicking, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                            using (var cmd3 = new ITCSQLCommande(cst_AlterDateOfPicking, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd3) != 0)
                                     return ResultServiceHelper.NewResultOK();
                         }

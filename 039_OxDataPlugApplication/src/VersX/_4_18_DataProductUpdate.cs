@@ -66,20 +66,20 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Execute(Object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd = new ITCSQLCommande(cst_AlterAddDuplicate, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+            using (var cmd = new ITCSQLCommande(cst_AlterAddDuplicate, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0)
                 {
-                    using (var cmd2 = new ITCSQLCommande(cst_AlterAddLanguage, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                    using (var cmd2 = new ITCSQLCommande(cst_AlterAddLanguage, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd2) != 0)
                         {
-                            using (var cmd3 = new ITCSQLCommande(cst_AlterAddLinkedItemID, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                            using (var cmd3 = new ITCSQLCommande(cst_AlterAddLinkedItemID, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd3) != 0)
                                 {
-                                    using (var cmd4 = new ITCSQLCommande(cst_AlterAddLinkedItemLanguage, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                                    using (var cmd4 = new ITCSQLCommande(cst_AlterAddLinkedItemLanguage, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd4) != 0)
                                         {
 
-                                            using (var cmd5 = new ITCSQLCommande(cst_AlterAddLinkedItemSKU, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+                                            using (var cmd5 = new ITCSQLCommande(cst_AlterAddLinkedItemSKU, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd5) != 0)
                                                     return ResultServiceHelper.NewResultOK();
                                         }

@@ -53,7 +53,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Execute(Object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd = new ITCSQLCommande(cst_AlterAddAppID, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+            using (var cmd = new ITCSQLCommande(cst_AlterAddAppID, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0)
                 {
                     return ResultServiceHelper.NewResultOK();

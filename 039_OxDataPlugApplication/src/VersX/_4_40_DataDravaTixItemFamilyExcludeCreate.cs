@@ -62,7 +62,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public IResult Execute(Object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd10 = new ITCSQLCommande(CST_CREATE_DATADRAVATIXITEMFAMILYEXCLUDE, System.Data.CommandType.Text, ITCTypeRequete.SQLCOMMANDE_NONSELECT))
+            using (var cmd10 = new ITCSQLCommande(CST_CREATE_DATADRAVATIXITEMFAMILYEXCLUDE, System.Data.CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd10) != 0)
                 {
                     return ResultServiceHelper.NewResultOK();

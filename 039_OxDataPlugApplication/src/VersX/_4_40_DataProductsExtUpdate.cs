@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
             bool ok = false;
-            using (var cmd = new ITCSQLCommande(cst_AlterAddObsoleteZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var cmd = new ITCSQLCommande(cst_AlterAddObsoleteZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 // Only the results of adding the columns and dropping the temporary column are
                 // checked; the two UPDATE statements and the first drop are run without checking
@@ -52,22 +52,22 @@ namespace Ox.DataPlug.Application.VersX
                 if (ok)
                 {
                     //On Initialise le champ ObsoleteZoomImgFileName avec ZoomImgFileName
-                    using (var cmdC = new ITCSQLCommande(cst_AlterSetObsoleteZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                    using (var cmdC = new ITCSQLCommande(cst_AlterSetObsoleteZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                     {
                         ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdC);
-                        using (var cmdD = new ITCSQLCommande(cst_AlterDropZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                        using (var cmdD = new ITCSQLCommande(cst_AlterDropZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdD);
-                            using (var cmdE = new ITCSQLCommande(cst_AlterAddZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                            using (var cmdE = new ITCSQLCommande(cst_AlterAddZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                             {
                                 // If re-adding the column fails, the method falls through to the
                                 // error; the names are then left only in ObsoleteZoomImgFileName.
                                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdE) != 0)
                                 {
-                                    using (var cmdF = new ITCSQLCommande(cst_AlterSetZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                                    using (var cmdF = new ITCSQLCommande(cst_AlterSetZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                                     {
                                         ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdF);
-                                        using (var cmdG = new ITCSQLCommande(cst_AlterDropObsoleteZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                                        using (var cmdG = new ITCSQLCommande(cst_AlterDropObsoleteZoomImgFileName, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                                         {
                                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdG) != 0)
                                             {

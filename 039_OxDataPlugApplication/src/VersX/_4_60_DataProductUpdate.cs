@@ -29,11 +29,11 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var cmd = new ITCSQLCommande(cst_AlterAddFacets, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var cmd = new ITCSQLCommande(cst_AlterAddFacets, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 )
                 {
-                    using (var cmdb = new ITCSQLCommande(cst_AlterAddFacetsNeedToUpdate, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                    using (var cmdb = new ITCSQLCommande(cst_AlterAddFacetsNeedToUpdate, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                     {
                         if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdb) != 0)
                         {

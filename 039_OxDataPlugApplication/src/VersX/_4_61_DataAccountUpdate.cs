@@ -36,7 +36,7 @@ namespace Ox.DataPlug.Application.VersX
         public IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
             bool ok = false;
-            using (var cmd = new ITCSQLCommande(cst_AlterColAddSageFindCategory, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var cmd = new ITCSQLCommande(cst_AlterColAddSageFindCategory, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 ok = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0 ? true : false;
             }

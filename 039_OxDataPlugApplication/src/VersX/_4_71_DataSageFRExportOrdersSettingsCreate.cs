@@ -206,7 +206,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             DataTable tableSageFRSettings = null;
 
-            using (ITCSQLCommande sqlCreate = new ITCSQLCommande(cst_Create_SageFRExportOrdersSettings, CommandType.Text, ITCTypeRequete.SELECT))
+            using (ITCSQLCommande sqlCreate = new ITCSQLCommande(cst_Create_SageFRExportOrdersSettings, CommandType.Text, ITCTypeRequete.tr_Select))
             {
                 // A zero result is treated as a failed create. The step then returns
                 // ErrorUpdatingDatabase and copies nothing.
@@ -218,7 +218,7 @@ namespace Ox.DataPlug.Application.VersX
                             // All source rows are read into memory before the transaction starts.
                             // Inserting into the new table therefore never runs while a reader on
                             // the old table is still open.
-                            using (ITCSQLCommandBuilder sqlBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.SELECT, SQLSelect_SelectAllSageFRSettings, false))
+                            using (ITCSQLCommandBuilder sqlBuilder = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Select, SQLSelect_SelectAllSageFRSettings, false))
                             {
                                 tableSageFRSettings = sqlBuilder.ExecuteReaderDataTable();
                             }
@@ -238,7 +238,7 @@ namespace Ox.DataPlug.Application.VersX
                             // example, the third of ten rows shows 3 and 10.
                             Program.SetProcessName(STRUtils.Format(SR.UpdatingSageFRSettings,++index, tableSageFRSettings.Rows.Count),false);
 
-                            using (ITCSQLCommandBuilder sqlBuild = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.INSERT, SQLInsert_DataSageFRExportOrdersSettings, false))
+                            using (ITCSQLCommandBuilder sqlBuild = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Insert, SQLInsert_DataSageFRExportOrdersSettings, false))
                             {
                                 // Formatting is switched on before any values are set, so each
                                 // value is written in SQL form when it replaces its #Name# token.

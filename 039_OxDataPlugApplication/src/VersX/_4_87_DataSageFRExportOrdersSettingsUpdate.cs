@@ -30,7 +30,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_AlterAddDoNotCreateCustomerAccount,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
             {
                 int result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CmdText);
 

@@ -83,7 +83,7 @@ namespace Ox.DataPlug.Application.VersX
             // Only the probe runs here, so Execute decides on a flag set before any schema change
             // is made. The query yields 1 or 0, so the flag is set only when the table is already
             // there.
-            using (var _Command = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.DBSchema))
+            using (var _Command = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.Schema))
             {
                 // get value for is table exists
                 var _Result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, _Command) as int?;
@@ -110,7 +110,7 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // create a cpommand
-                var _Command = new ITCSQLCommande(cst_CREATE_ORDERS_BUNDLE_DETAIL, CommandType.Text, ITCTypeRequete.DBSchema);
+                var _Command = new ITCSQLCommande(cst_CREATE_ORDERS_BUNDLE_DETAIL, CommandType.Text, ITCTypeRequete.Schema);
 
                 // create table
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _Command) != 0)

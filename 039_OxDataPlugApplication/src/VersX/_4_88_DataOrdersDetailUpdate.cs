@@ -47,7 +47,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using (var command = new ITCSQLCommande(cst_ColumnExists,
 			                                        System.Data.CommandType.Text,
-			                                        ITCTypeRequete.EXECUTE))
+			                                        ITCTypeRequete.Execute))
 			{
 				// A non-int scalar casts to null, and the columns are then treated as absent.
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
@@ -65,33 +65,33 @@ namespace Ox.DataPlug.Application.VersX
 			// zero result at a Name step stops the chain and returns ErrorUpdatingDatabase,
 			// leaving any columns already added in place.
 			if (_Exists == false)
-				using (var command = new ITCSQLCommande(cst_AlterAddOptionName1, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using (var command = new ITCSQLCommande(cst_AlterAddOptionName1, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
 					{
-						using (var command2 = new ITCSQLCommande(cst_AlterAddOptionValue1, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+						using (var command2 = new ITCSQLCommande(cst_AlterAddOptionValue1, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 						{
 							// This result is not checked. Only the OptionName steps decide whether
 							// the chain continues.
 							ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command2);
-							using (var command3 = new ITCSQLCommande(cst_AlterAddOptionName2, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+							using (var command3 = new ITCSQLCommande(cst_AlterAddOptionName2, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 							{
 								// A nonzero result continues to the second pair, and zero falls
 								// through to the error below.
 								if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command3) != 0)
 								{
-									using (var command4 = new ITCSQLCommande(cst_AlterAddOptionValue2, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+									using (var command4 = new ITCSQLCommande(cst_AlterAddOptionValue2, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 									{
 										// As with OptionValue1, this result does not affect the
 										// outcome.
 										ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command4);
-										using (var command5 = new ITCSQLCommande(cst_AlterAddOptionName3, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+										using (var command5 = new ITCSQLCommande(cst_AlterAddOptionName3, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 										{
 											// A nonzero result continues to the last column, and
 											// zero falls through to the error below.
 											if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command5) != 0)
 											{
-												using (var command6 = new ITCSQLCommande(cst_AlterAddOptionValue3, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+												using (var command6 = new ITCSQLCommande(cst_AlterAddOptionValue3, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 												{
 													ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command6);
 													// OK is returned only after OptionName1, 2 and 3

@@ -41,7 +41,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using (var command = new ITCSQLCommande(cst_ColumnExists,
 			                                        System.Data.CommandType.Text,
-			                                        ITCTypeRequete.EXECUTE))
+			                                        ITCTypeRequete.Execute))
 			{
 				// A non-int scalar becomes null here, leaving the flag false so the ALTER is
 				// attempted.
@@ -57,7 +57,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
 		{
 			if (_Exists == false)
-				using (var command = new ITCSQLCommande(cst_AlterAddOrderDetailID, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using (var command = new ITCSQLCommande(cst_AlterAddOrderDetailID, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					// Nonzero means success. Zero gives ErrorUpdatingDatabase.
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)

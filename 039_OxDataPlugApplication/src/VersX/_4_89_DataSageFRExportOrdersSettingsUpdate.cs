@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using (var command = new ITCSQLCommande(cst_ColumnExists,
 			                                        System.Data.CommandType.Text,
-			                                        ITCTypeRequete.EXECUTE))
+			                                        ITCTypeRequete.Execute))
 			{
 				// A non-int scalar casts to null, and the column is then treated as absent.
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			// Nonzero from ExecuteNonQuery counts as OK. Zero reports ErrorUpdatingDatabase.
 			if (_Exists == false)
-				using (var command = new ITCSQLCommande(cst_AlterAddMapAllAccountType, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using (var command = new ITCSQLCommande(cst_AlterAddMapAllAccountType, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
 					{

@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using (var command = new ITCSQLCommande(cst_ColumnExists,
 			                                        System.Data.CommandType.Text,
-			                                        ITCTypeRequete.EXECUTE))
+			                                        ITCTypeRequete.Execute))
 			{
 				// A null from the cast, as with any non-int scalar, leaves the flag false and
 				// triggers the ALTER.
@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
 		{
 			if (_Exists == false)
-				using (var command = new ITCSQLCommande(cst_AlterAddGrossPrice, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using (var command = new ITCSQLCommande(cst_AlterAddGrossPrice, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					// Any nonzero result is success. Zero gives ErrorUpdatingDatabase.
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)

@@ -80,7 +80,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_ColumnExists,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
             {
                 // A null or non-int scalar leaves _Exists false, so Execute will attempt the
                 // CREATE.
@@ -104,7 +104,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 using (var CmdText = new ITCSQLCommande(cst_AlterAddInternalGUID,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
                 {
                     // A return of 0 from the driver is reported as an error, even if the CREATE
                     // succeeded.

@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using ( var command = new ITCSQLCommande( cst_ColumnExists,
 													  System.Data.CommandType.Text,
-												      ITCTypeRequete.EXECUTE))
+												      ITCTypeRequete.Execute))
 			{
 				// If the scalar is not an int, the cast gives null and the column is assumed
 				// absent.
@@ -61,7 +61,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			// Nonzero from ExecuteNonQuery means OK. Zero maps to ErrorUpdatingDatabase.
 			if ( _Exists == false )
-				using ( var command = new ITCSQLCommande(cst_AlterAddDiscountRuleName, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using ( var command = new ITCSQLCommande(cst_AlterAddDiscountRuleName, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					// Exécution de la requete
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)

@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using ( var command = new ITCSQLCommande( cst_ColumnExists,
 													  System.Data.CommandType.Text,
-												      ITCTypeRequete.EXECUTE))
+												      ITCTypeRequete.Execute))
 			{
 				// A non-int scalar becomes null after the cast, which leaves the flag false and
 				// makes Execute attempt the ALTER.
@@ -61,7 +61,7 @@ namespace Ox.DataPlug.Application.VersX
 			// A nonzero ExecuteNonQuery result is taken as success. Zero returns
 			// ErrorUpdatingDatabase.
 			if ( _Exists == false )
-				using ( var command = new ITCSQLCommande(cst_AlterAddFamilyName, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using ( var command = new ITCSQLCommande(cst_AlterAddFamilyName, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					// Exécution de la requete
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)

@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using (var command = new ITCSQLCommande(cst_ColumnExists,
 			                                        System.Data.CommandType.Text,
-			                                        ITCTypeRequete.EXECUTE))
+			                                        ITCTypeRequete.Execute))
 			{
 				// If the scalar is not a boxed int, the cast gives null. The column is then
 				// treated as missing and the ALTER runs.
@@ -66,7 +66,7 @@ namespace Ox.DataPlug.Application.VersX
 			if (_Exists == false)
 				using (var command = new ITCSQLCommande(cst_AlterAddGenerateTextAttributInOrderLines,
 				                                        System.Data.CommandType.Text,
-				                                        ITCTypeRequete.EXECUTE))
+				                                        ITCTypeRequete.Execute))
 				{
 					// Exécution de la requete
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)

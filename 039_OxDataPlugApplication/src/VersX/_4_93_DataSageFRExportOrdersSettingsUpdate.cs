@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
 			// Vérification si la colonne existe
-			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
 			{
 				// A non-int or null scalar counts as the column missing.
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, request) as int?;
@@ -68,7 +68,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			if (!this._Exists)
 			{
-				using (var request = new ITCSQLCommande(cst_AlterAddDefaultOrderStatus, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				using (var request = new ITCSQLCommande(cst_AlterAddDefaultOrderStatus, CommandType.Text, ITCTypeRequete.Text))
 				{
 					// A zero return from the ALTER is treated as a failure.
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)

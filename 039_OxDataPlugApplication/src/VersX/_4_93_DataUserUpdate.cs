@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			using (var command = new ITCSQLCommande(cst_ColumnExists,
 			                                        System.Data.CommandType.Text,
-			                                        ITCTypeRequete.EXECUTE))
+			                                        ITCTypeRequete.Execute))
 			{
 				// The "as int?" cast yields null for anything that is not a boxed int. The flag
 				// then stays false and Execute tries the ALTER.
@@ -62,7 +62,7 @@ namespace Ox.DataPlug.Application.VersX
 			// Any nonzero return from ExecuteNonQuery counts as success. Zero is reported as
 			// ErrorUpdatingDatabase.
 			if (_Exists == false)
-				using (var command = new ITCSQLCommande(cst_AlterAddDiscountCartItems, System.Data.CommandType.Text, ITCTypeRequete.EXECUTE))
+				using (var command = new ITCSQLCommande(cst_AlterAddDiscountCartItems, System.Data.CommandType.Text, ITCTypeRequete.Execute))
 				{
 					// Exécution de la requete
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)

@@ -124,17 +124,17 @@ namespace Ox.DataPlug.Application.VersX
             // return the list of commands
             return new List<ITCSQLCommande>()
                 {
-                    new ITCSQLCommande(cst_UpdateAppIdSageFr71, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdSageFr77, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdPIE, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdSageUk2013, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdSageUk2014, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdSageUk2015, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdSageEmailNotif, CommandType.Text, ITCTypeRequete.DBSchema), 
-                    new ITCSQLCommande(cst_UpdateAppIdCiel, CommandType.Text, ITCTypeRequete.DBSchema),
-                    new ITCSQLCommande(cst_UpdateAppIdSageES, CommandType.Text, ITCTypeRequete.DBSchema),
-                    new ITCSQLCommande(cst_UpdateAppIdSageBE, CommandType.Text, ITCTypeRequete.DBSchema),
-                    new ITCSQLCommande(cst_UpdateAppIdDataPlug, CommandType.Text, ITCTypeRequete.DBSchema) 
+                    new ITCSQLCommande(cst_UpdateAppIdSageFr71, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdSageFr77, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdPIE, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdSageUk2013, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdSageUk2014, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdSageUk2015, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdSageEmailNotif, CommandType.Text, ITCTypeRequete.Schema), 
+                    new ITCSQLCommande(cst_UpdateAppIdCiel, CommandType.Text, ITCTypeRequete.Schema),
+                    new ITCSQLCommande(cst_UpdateAppIdSageES, CommandType.Text, ITCTypeRequete.Schema),
+                    new ITCSQLCommande(cst_UpdateAppIdSageBE, CommandType.Text, ITCTypeRequete.Schema),
+                    new ITCSQLCommande(cst_UpdateAppIdDataPlug, CommandType.Text, ITCTypeRequete.Schema) 
                 };
         }
         #endregion

@@ -60,7 +60,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // init command to check if column exists
-            using (var _Command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.DBSchema))
+            using (var _Command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Schema))
             {
                 // get result to check if column exists
                 var _result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, _Command) as int?;
@@ -87,19 +87,19 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // create a cpommand
-                using (var _alterCommand = new ITCSQLCommande(cst_addAutoAllocateColumn, CommandType.Text, ITCTypeRequete.DBSchema))
+                using (var _alterCommand = new ITCSQLCommande(cst_addAutoAllocateColumn, CommandType.Text, ITCTypeRequete.Schema))
                 {
                     // add field in table
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _alterCommand) != 0)
                     {
                         // add command and execute
-                        using (var _setDefaultValCommand = new ITCSQLCommande(cst_updateCurrentReccord, CommandType.Text, ITCTypeRequete.DBSchema))
+                        using (var _setDefaultValCommand = new ITCSQLCommande(cst_updateCurrentReccord, CommandType.Text, ITCTypeRequete.Schema))
                         {
                             // set default value
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _setDefaultValCommand) != -1)
                             {
                                 // alter column to not null
-                                using (var _alterColumnCommand = new ITCSQLCommande(cst_AutoAllocateColumnMandatory, CommandType.Text, ITCTypeRequete.DBSchema))
+                                using (var _alterColumnCommand = new ITCSQLCommande(cst_AutoAllocateColumnMandatory, CommandType.Text, ITCTypeRequete.Schema))
                                 {
                                     // Setting the column to NOT NULL is the last step. It comes
                                     // after the UPDATE so that no existing row is left null when

@@ -54,7 +54,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // init command to check if column exists
-            using (var _Command = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.DBSchema))
+            using (var _Command = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.Schema))
             {
                 // get result to check if column exists
                 var _result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, _Command) as int?;
@@ -81,13 +81,13 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // add LocalBankAccountRef a cpommand
-                using (var _alterCommand = new ITCSQLCommande(cst_AlterAddLocalBankRef, CommandType.Text, ITCTypeRequete.DBSchema))
+                using (var _alterCommand = new ITCSQLCommande(cst_AlterAddLocalBankRef, CommandType.Text, ITCTypeRequete.Schema))
                 {
                     // add field in table
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _alterCommand) != 0)
                     {
                         // add ForeignBankAccountRef command and execute
-                        using (var _setDefaultValCommand = new ITCSQLCommande(cst_AlterAddForeignBankRef, CommandType.Text, ITCTypeRequete.DBSchema))
+                        using (var _setDefaultValCommand = new ITCSQLCommande(cst_AlterAddForeignBankRef, CommandType.Text, ITCTypeRequete.Schema))
                         {
                             // add field in table
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _setDefaultValCommand) != 0)

@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
 			// Vérification si la colonne existe
-			using (var request = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			using (var request = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Text))
 			{
 				// A non-int or null scalar counts as the column missing.
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, request) as int?;
@@ -70,12 +70,12 @@ namespace Ox.DataPlug.Application.VersX
 			if (!this._Exists)
 			{
 				// DiscountRuleComputeMode is added first because it is the column Init checks.
-				using (var request = new ITCSQLCommande(cst_AlterColDiscountRuleComputeMode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				using (var request = new ITCSQLCommande(cst_AlterColDiscountRuleComputeMode, System.Data.CommandType.Text, ITCTypeRequete.Text))
 				{
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)
 					{
 						// Runs only when the first ALTER returned nonzero.
-						using (var request2 = new ITCSQLCommande(cst_AlterColSyncDiscountRuleComputeMode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+						using (var request2 = new ITCSQLCommande(cst_AlterColSyncDiscountRuleComputeMode, System.Data.CommandType.Text, ITCTypeRequete.Text))
 						{
 							if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request2) != 0)
 							{

@@ -52,7 +52,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
 			// Vérification si la table existe
-			using (var request = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			using (var request = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.Text))
 			{
 				// A non-int or null scalar counts as the table missing.
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, request) as int?;
@@ -72,7 +72,7 @@ namespace Ox.DataPlug.Application.VersX
 		{
 			if (!this._Exists)
 			{
-				using (var request = new ITCSQLCommande(CST_CREATE_DataSageFRContactServicesChoice, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				using (var request = new ITCSQLCommande(CST_CREATE_DataSageFRContactServicesChoice, CommandType.Text, ITCTypeRequete.Text))
 				{
 					// A zero return from CREATE TABLE is treated as a failure.
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)

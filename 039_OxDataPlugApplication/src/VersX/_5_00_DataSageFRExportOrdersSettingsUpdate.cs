@@ -48,7 +48,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
 			// Vérification si la colonne existe
-			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
 			{
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, request) as int?;
 				if (result != null && result == 1)
@@ -74,12 +74,12 @@ namespace Ox.DataPlug.Application.VersX
 			if (!this._Exists)
 			{
 				// UseCustomerWarehouse is added first because it is the column Init checks.
-				using (var request = new ITCSQLCommande(cst_AlterAddColUseCustomerWarehouse, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				using (var request = new ITCSQLCommande(cst_AlterAddColUseCustomerWarehouse, CommandType.Text, ITCTypeRequete.Text))
 				{
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)
 					{
 						// Runs only if the first ALTER returned nonzero.
-						using (var request2 = new ITCSQLCommande(cst_AlterAddColDefaultProductGroup, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+						using (var request2 = new ITCSQLCommande(cst_AlterAddColDefaultProductGroup, CommandType.Text, ITCTypeRequete.Text))
 						{
 							if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request2) != 0)
 							{

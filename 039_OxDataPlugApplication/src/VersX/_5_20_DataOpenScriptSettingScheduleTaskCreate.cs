@@ -80,7 +80,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_TableExists,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
             {
                 // A null or non-int scalar leaves _Exists false, so Execute will attempt the
                 // CREATE.
@@ -103,7 +103,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 using (var CmdText = new ITCSQLCommande(cst_Create_OpenScriptSettingsScheduleTask,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
                 {
                     // Only a nonzero count from the driver is treated as success, so a driver that
                     // reports 0 for DDL makes this step fail even after the table has been

@@ -49,7 +49,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // The Count(1) probe on information_schema.columns returns 0 or 1 for this table and
             // column name. Init must run before Execute so that _Exists is set.
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar leaves _Exists false, which lets Execute attempt the
                 // ALTER statements.
@@ -104,12 +104,12 @@ namespace Ox.DataPlug.Application.VersX
             // one fails, a rerun sees FR and skips the rest.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddTaxFRCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddTaxENCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddTaxESCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddTaxDECountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddTaxNLCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddTaxITCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE)
+                new ITCSQLCommande(cst_AlterAddTaxFRCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddTaxENCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddTaxESCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddTaxDECountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddTaxNLCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddTaxITCountryISOCode, System.Data.CommandType.Text, ITCTypeRequete.Query)
             };
         }
     }

@@ -46,7 +46,7 @@ namespace Ox.DataPlug.Application.VersX
             // The table is detected through one of its columns, AccountsID, rather than through
             // the table list. A table named EBPUserMapping without that column would count as
             // absent.
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar leaves _Exists false, so Execute attempts the CREATE
                 // TABLE.
@@ -78,7 +78,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The composite primary key (AccountsID, UserID) allows one mapping per user
                 // within an account. Duplicate pairs are rejected by the database.
-                using (ITCSQLCommande cmdt = new ITCSQLCommande(cst_CreateEBPUserMapping, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+                using (ITCSQLCommande cmdt = new ITCSQLCommande(cst_CreateEBPUserMapping, System.Data.CommandType.Text, ITCTypeRequete.Query))
                 {
                     // A non-zero return counts as success. Zero yields the update error result.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdt) != 0)

@@ -38,7 +38,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // The probe returns 0 or 1 for the OverwriteCustomerInfos column of SageUKSettings.
             // Init must precede Execute.
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar keeps _Exists false, so the column add is attempted.
                 Nullable<Int32> RetVal = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Nullable<Int32>;
@@ -67,7 +67,7 @@ namespace Ox.DataPlug.Application.VersX
             // rows receive NULL.
             if (_Exists == false)
             {
-                using (ITCSQLCommande cmd = new ITCSQLCommande(cst_AlterAddOverwriteCustomerInfos, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+                using (ITCSQLCommande cmd = new ITCSQLCommande(cst_AlterAddOverwriteCustomerInfos, System.Data.CommandType.Text, ITCTypeRequete.Query))
                 {
                     // Success requires a non-zero return. Any zero result, including one after the
                     // using block ends, falls through to the error result.

@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
 			// Vérification si la colonne existe
-			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
 			{
 				var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, request) as int?;
 				if (result != null && result == 1)
@@ -69,7 +69,7 @@ namespace Ox.DataPlug.Application.VersX
 			// The ALTER runs only when Init found no column.
 			if (!this._Exists)
 			{
-				using (var request = new ITCSQLCommande(cst_AlterAddUrlExternalLink, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				using (var request = new ITCSQLCommande(cst_AlterAddUrlExternalLink, CommandType.Text, ITCTypeRequete.Text))
 				{
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)
 					{

@@ -50,7 +50,7 @@ namespace Ox.DataPlug.Application.VersX
 		public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
 		{
 			// Vérification si la colonne existe
-			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+			using (var request = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
 			{
 				// "as int?" gives null when the scalar is not a boxed int, and that case counts as
 				// the column missing.
@@ -82,35 +82,35 @@ namespace Ox.DataPlug.Application.VersX
 			if (!this._Exists)
 			{
 				// CustomFieldText1 goes first because it is the column Init checks.
-				using (var request = new ITCSQLCommande(cst_AlterAddCustomFieldText1, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+				using (var request = new ITCSQLCommande(cst_AlterAddCustomFieldText1, CommandType.Text, ITCTypeRequete.Text))
 				{
 					if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request) != 0)
 					{
-						using (var request2 = new ITCSQLCommande(cst_AlterAddCustomFieldText2, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+						using (var request2 = new ITCSQLCommande(cst_AlterAddCustomFieldText2, CommandType.Text, ITCTypeRequete.Text))
 						{
 							if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request2) != 0)
 							{
-								using (var request3 = new ITCSQLCommande(cst_AlterAddCustomFieldText3, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+								using (var request3 = new ITCSQLCommande(cst_AlterAddCustomFieldText3, CommandType.Text, ITCTypeRequete.Text))
 								{
 									if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request3) != 0)
 									{
-										using (var request4 = new ITCSQLCommande(cst_AlterAddCustomFieldText4, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+										using (var request4 = new ITCSQLCommande(cst_AlterAddCustomFieldText4, CommandType.Text, ITCTypeRequete.Text))
 										{
 											if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request4) != 0)
 											{
-												using (var request5 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat1, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+												using (var request5 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat1, CommandType.Text, ITCTypeRequete.Text))
 												{
 													if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request5) != 0)
 													{
-														using (var request6 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat2, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+														using (var request6 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat2, CommandType.Text, ITCTypeRequete.Text))
 														{
 															if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request6) != 0)
 															{
-																using (var request7 = new ITCSQLCommande(cst_AlterAddCustomFieldDate1, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+																using (var request7 = new ITCSQLCommande(cst_AlterAddCustomFieldDate1, CommandType.Text, ITCTypeRequete.Text))
 																{
 																	if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, request7) != 0)
 																	{
-																		using (var request8 = new ITCSQLCommande(cst_AlterAddCustomFieldBlock1, CommandType.Text, ITCTypeRequete.REQUETE_TEXTUELLE))
+																		using (var request8 = new ITCSQLCommande(cst_AlterAddCustomFieldBlock1, CommandType.Text, ITCTypeRequete.Text))
 																		{
 																			// Reaching this point means all eight ALTERs
 																			// returned nonzero.

@@ -32,7 +32,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCreate = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SELECT))
+            using (ITCSQLCommande sqlCreate = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
             {
                 // Count(1) normally returns an int. If the result is null or some other type,
                 // _Exists stays false.
@@ -53,7 +53,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlAlter = new ITCSQLCommande(cst_AlterAddMapCustomerEUAccount, CommandType.Text, ITCTypeRequete.INSERT))
+                using (ITCSQLCommande sqlAlter = new ITCSQLCommande(cst_AlterAddMapCustomerEUAccount, CommandType.Text, ITCTypeRequete.tr_Insert))
                 {
                     // A zero result counts as failure. The export column is then not attempted,
                     // and the step returns ErrorUpdatingDatabase.
@@ -62,7 +62,7 @@ namespace Ox.DataPlug.Application.VersX
                         // This column is added only after the EU column succeeds. A failure here
                         // leaves the EU column in place, and on the next run the existence check
                         // will skip this step.
-                        using (ITCSQLCommande sqlAlter1 = new ITCSQLCommande(cst_AlterAddMapCustomerExportAccount, CommandType.Text, ITCTypeRequete.INSERT))
+                        using (ITCSQLCommande sqlAlter1 = new ITCSQLCommande(cst_AlterAddMapCustomerExportAccount, CommandType.Text, ITCTypeRequete.tr_Insert))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlAlter1) != 0)
                             {

@@ -32,7 +32,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCreate = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SELECT))
+            using (ITCSQLCommande sqlCreate = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
             {
                 // A null or non-int scalar leaves _Exists false, and Execute then tries to add the
                 // column.
@@ -53,7 +53,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlAlter = new ITCSQLCommande(cst_AlterAddMapCustomerEUTIAccount, CommandType.Text, ITCTypeRequete.INSERT))
+                using (ITCSQLCommande sqlAlter = new ITCSQLCommande(cst_AlterAddMapCustomerEUTIAccount, CommandType.Text, ITCTypeRequete.tr_Insert))
                 {
                     // A zero result counts as failure and gives ErrorUpdatingDatabase.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlAlter) != 0)

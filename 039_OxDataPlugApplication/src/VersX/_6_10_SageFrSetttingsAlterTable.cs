@@ -49,7 +49,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // Only MigrationAllProducts is probed, and its presence stands for all eight columns
             // added by this step.
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar leaves _Exists false, so the whole list is attempted.
                 Nullable<Int32> RetVal = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Nullable<Int32>;
@@ -102,14 +102,14 @@ namespace Ox.DataPlug.Application.VersX
             // it present, so a rerun skips the remaining filter columns.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddMigrationAllProducts, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory1, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory2, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory3, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductStart, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductEnd, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyStart, System.Data.CommandType.Text, ITCTypeRequete.REQUETE),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyEnd, System.Data.CommandType.Text, ITCTypeRequete.REQUETE)
+                new ITCSQLCommande(cst_AlterAddMigrationAllProducts, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory1, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory2, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory3, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductStart, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductEnd, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyStart, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyEnd, System.Data.CommandType.Text, ITCTypeRequete.Query)
             };
         }
     }

@@ -37,7 +37,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // The probe returns 0 or 1 for CurrencyCode on EBPSettings. Init must run before
             // Execute.
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar keeps _Exists false, so the add is attempted.
                 Nullable<Int32> RetVal = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Nullable<Int32>;
@@ -65,7 +65,7 @@ namespace Ox.DataPlug.Application.VersX
             // column.
             if (_Exists == false)
             {
-                using (ITCSQLCommande cmd = new ITCSQLCommande(cst_AlterAddCurrencyCode, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+                using (ITCSQLCommande cmd = new ITCSQLCommande(cst_AlterAddCurrencyCode, System.Data.CommandType.Text, ITCTypeRequete.Query))
                 {
                     // A non-zero return means success. Zero yields the update error result.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) != 0)

@@ -72,7 +72,7 @@ namespace Ox.DataPlug.Application.VersX
 
             // COUNT(1) on information_schema.columns returns 1 when the EBPMapCharacteristics
             // table has an AccountsID column and 0 when the table or the column is absent.
-            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Select))
+            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
 			{ 
 				// The "as int?" gives null for any scalar that is not a boxed int, so a null or
 				// unexpected result leaves _Exists false and the table is created.
@@ -99,7 +99,7 @@ namespace Ox.DataPlug.Application.VersX
             // is attempted on a database that may already hold the table.
             if (!_Exists)
             {
-                using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_Create_EBPMapCharacteristics, CommandType.Text, ITCTypeRequete.Select))
+                using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_Create_EBPMapCharacteristics, CommandType.Text, ITCTypeRequete.tr_Select))
                 {
                     // A result of 0 is treated as failure; any other value, including a negative
                     // one, counts as success.

@@ -63,7 +63,7 @@ namespace Ox.DataPlug.Application.VersX
 
             // COUNT(1) returns 1 when SageFRSettingScheduleTask has a Task11Name column. Only that
             // column is tested, so it stands in for all four.
-            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Select))
+            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
 			{ 
 				// A scalar that is not a boxed int becomes null and is read as "column absent".
 				int? liExits = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, lITCSQLCommande) as int?;	
@@ -91,7 +91,7 @@ namespace Ox.DataPlug.Application.VersX
             { 
                 // Task11Name is added first because it is the marker that Init checks. Adding it
                 // before the others means later runs detect the step as applied.
-                using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_AlterAddTask11Name, CommandType.Text, ITCTypeRequete.Select))
+                using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_AlterAddTask11Name, CommandType.Text, ITCTypeRequete.tr_Select))
                 {
                     // A 0 result stops the chain at this point and falls through to the error
                     // return.
@@ -101,17 +101,17 @@ namespace Ox.DataPlug.Application.VersX
                     if (liExits != 0)
                     {
                         // The priority columns are int, and the name columns are nvarchar(255).
-                        using (ITCSQLCommande lITCSQLCommande2 = new ITCSQLCommande(cst_AlterAddTask11Priority, CommandType.Text, ITCTypeRequete.Select))
+                        using (ITCSQLCommande lITCSQLCommande2 = new ITCSQLCommande(cst_AlterAddTask11Priority, CommandType.Text, ITCTypeRequete.tr_Select))
                         {
                             int liExits2 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande2);
                             if (liExits2 != 0)
                             {
-                                using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_AlterAddTask12Name, CommandType.Text, ITCTypeRequete.Select))
+                                using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_AlterAddTask12Name, CommandType.Text, ITCTypeRequete.tr_Select))
                                 {
                                     int liExits3 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande3);
                                     if (liExits3 != 0)
                                     {
-                                        using (ITCSQLCommande lITCSQLCommande4 = new ITCSQLCommande(cst_AlterAddTask12Priority, CommandType.Text, ITCTypeRequete.Select))
+                                        using (ITCSQLCommande lITCSQLCommande4 = new ITCSQLCommande(cst_AlterAddTask12Priority, CommandType.Text, ITCTypeRequete.tr_Select))
                                         {
                                             int liExits4 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande4);
                                             if (liExits4 != 0)

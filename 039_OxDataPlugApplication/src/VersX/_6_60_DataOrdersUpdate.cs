@@ -84,7 +84,7 @@ namespace Ox.DataPlug.Application.VersX
 
             // COUNT(1) returns 1 only when Orders has an ExportDocumentTypeID column. None of the
             // other columns this step adds are checked.
-            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Select))
+            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
 			{ 
 				// A scalar that is not a boxed int becomes null and is treated the same as "column
 				// absent".
@@ -115,7 +115,7 @@ namespace Ox.DataPlug.Application.VersX
                 // returned a nonzero value. Thirteen columns are added in this order: the export
                 // type and status pairs, the two GUIDs, the four text fields, the two numeric
                 // fields, and the date.
-                using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_AlterAddExportDocumentTypeID, CommandType.Text, ITCTypeRequete.Select))
+                using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_AlterAddExportDocumentTypeID, CommandType.Text, ITCTypeRequete.tr_Select))
                 {
                     // Each ALTER TABLE ADD would fail if its column already existed, which is why
                     // the whole chain is guarded by the single existence check.
@@ -124,19 +124,19 @@ namespace Ox.DataPlug.Application.VersX
                     {
                         // The type name is added right after the type ID; it is nvarchar(30) and
                         // nullable.
-                        using (ITCSQLCommande lITCSQLCommande2 = new ITCSQLCommande(cst_AlterAddExportDocumentTypeName, CommandType.Text, ITCTypeRequete.Select))
+                        using (ITCSQLCommande lITCSQLCommande2 = new ITCSQLCommande(cst_AlterAddExportDocumentTypeName, CommandType.Text, ITCTypeRequete.tr_Select))
                         {
                             int liExits2 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande2);
                             if (liExits2 != 0)
                             {
                                 // The status ID and status name come next, mirroring the type
                                 // pair.
-                                using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusID, CommandType.Text, ITCTypeRequete.Select))
+                                using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusID, CommandType.Text, ITCTypeRequete.tr_Select))
                                 {
                                     int liExits3 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande3);
                                     if (liExits3 != 0)
                                     {
-                                        using (ITCSQLCommande lITCSQLCommande4 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusName, CommandType.Text, ITCTypeRequete.Select))
+                                        using (ITCSQLCommande lITCSQLCommande4 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusName, CommandType.Text, ITCTypeRequete.tr_Select))
                                         {
                                             int liExits4 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande4);
                                             if (liExits4 != 0)
@@ -144,49 +144,49 @@ namespace Ox.DataPlug.Application.VersX
                                                 // InternalGUID and ProcessGUID are nullable
                                                 // uniqueidentifier columns, so existing rows are not
                                                 // given values.
-                                                using (ITCSQLCommande lITCSQLCommande5 = new ITCSQLCommande(cst_AlterAddInternalGUID, CommandType.Text, ITCTypeRequete.Select))
+                                                using (ITCSQLCommande lITCSQLCommande5 = new ITCSQLCommande(cst_AlterAddInternalGUID, CommandType.Text, ITCTypeRequete.tr_Select))
                                                 {
                                                     int liExits5 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande5);
                                                     if (liExits5 != 0)
                                                     {
-                                                        using (ITCSQLCommande lITCSQLCommande6 = new ITCSQLCommande(cst_AlterAddProcessGUID, CommandType.Text, ITCTypeRequete.Select))
+                                                        using (ITCSQLCommande lITCSQLCommande6 = new ITCSQLCommande(cst_AlterAddProcessGUID, CommandType.Text, ITCTypeRequete.tr_Select))
                                                         {
                                                             int liExits6 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande6);
                                                             if (liExits6 != 0)
                                                             {
                                                                 // The custom fields come next: Text1 to Text4, then
                                                                 // Numeric1 and Numeric2, then Date.
-                                                                using (ITCSQLCommande lITCSQLCommande7 = new ITCSQLCommande(cst_AlterAddCustomFieldText1, CommandType.Text, ITCTypeRequete.Select))
+                                                                using (ITCSQLCommande lITCSQLCommande7 = new ITCSQLCommande(cst_AlterAddCustomFieldText1, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                 {
                                                                     int liExits7 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande7);
                                                                     if (liExits7 != 0)
                                                                     {
-                                                                        using (ITCSQLCommande lITCSQLCommande8 = new ITCSQLCommande(cst_AlterAddCustomFieldText2, CommandType.Text, ITCTypeRequete.Select))
+                                                                        using (ITCSQLCommande lITCSQLCommande8 = new ITCSQLCommande(cst_AlterAddCustomFieldText2, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                         {
                                                                             int liExits8 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande8);
                                                                             if (liExits8 != 0)
                                                                             {
-                                                                                using (ITCSQLCommande lITCSQLCommande9 = new ITCSQLCommande(cst_AlterAddCustomFieldText3, CommandType.Text, ITCTypeRequete.Select))
+                                                                                using (ITCSQLCommande lITCSQLCommande9 = new ITCSQLCommande(cst_AlterAddCustomFieldText3, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                 {
                                                                                     int liExits9 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande9);
                                                                                     if (liExits9 != 0)
                                                                                     {
-                                                                                        using (ITCSQLCommande lITCSQLCommande10 = new ITCSQLCommande(cst_AlterAddCustomFieldText4, CommandType.Text, ITCTypeRequete.Select))
+                                                                                        using (ITCSQLCommande lITCSQLCommande10 = new ITCSQLCommande(cst_AlterAddCustomFieldText4, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                         {
                                                                                             int liExits10 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande10);
                                                                                             if (liExits10 != 0)
                                                                                             {
-                                                                                                using (ITCSQLCommande lITCSQLCommande11 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat1, CommandType.Text, ITCTypeRequete.Select))
+                                                                                                using (ITCSQLCommande lITCSQLCommande11 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat1, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                 {
                                                                                                     int liExits11 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande11);
                                                                                                     if (liExits11 != 0)
                                                                                                     {
-                                                                                                        using (ITCSQLCommande lITCSQLCommande12 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat2, CommandType.Text, ITCTypeRequete.Select))
+                                                                                                        using (ITCSQLCommande lITCSQLCommande12 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat2, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                         {
                                                                                                             int liExits12 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande12);
                                                                                                             if (liExits12 != 0)
                                                                                                             {
-                                                                                                                using (ITCSQLCommande lITCSQLCommande13 = new ITCSQLCommande(cst_AlterAddCustomFieldDate, CommandType.Text, ITCTypeRequete.Select))
+                                                                                                                using (ITCSQLCommande lITCSQLCommande13 = new ITCSQLCommande(cst_AlterAddCustomFieldDate, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                                 {
                                                                                                                     // This is the last ALTER; a nonzero result here
                                                                                                                     // returns OK from inside the chain.

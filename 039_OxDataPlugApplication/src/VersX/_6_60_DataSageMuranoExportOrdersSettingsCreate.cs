@@ -79,7 +79,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             using (var CmdText = new ITCSQLCommande(cst_TableExists,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
             {
                 // A scalar that is not an int, including null, leaves _Exists false, so Execute
                 // will try to create the table.
@@ -103,7 +103,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 using (var CmdText = new ITCSQLCommande(cst_Create_SageMuranoExportOrdersSettings,
                                               CommandType.Text,
-                                              ITCTypeRequete.Creating))
+                                              ITCTypeRequete.Create))
                 {
                     // Only a nonzero count from the driver counts as success, so a driver that
                     // reports 0 for DDL makes this step fail even after the table has been

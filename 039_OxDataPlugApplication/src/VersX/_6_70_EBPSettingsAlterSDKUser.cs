@@ -34,7 +34,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar keeps _Exists false, which here means the alteration
                 // is skipped.
@@ -80,7 +80,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterEBPSDK, System.Data.CommandType.Text, ITCTypeRequete.REQUETE)
+                new ITCSQLCommande(cst_AlterEBPSDK, System.Data.CommandType.Text, ITCTypeRequete.Query)
             };
         }
     }

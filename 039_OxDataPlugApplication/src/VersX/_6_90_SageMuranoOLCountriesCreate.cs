@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
             // The table is detected through its AccountsID column. Count 1 means the table exists.
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar leaves _Exists false, so the CREATE TABLE is
                 // attempted.
@@ -74,7 +74,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The primary key (AccountsID, ApplicationId) allows one country row per
                 // ApplicationId within each account. Iso and Name may be NULL.
-                using (ITCSQLCommande cmdt = new ITCSQLCommande(cst_createMuranoOLCountries, System.Data.CommandType.Text, ITCTypeRequete.REQUETE))
+                using (ITCSQLCommande cmdt = new ITCSQLCommande(cst_createMuranoOLCountries, System.Data.CommandType.Text, ITCTypeRequete.Query))
                 {
                     // A non-zero return means success. Zero yields the update error result.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdt) != 0)

@@ -80,7 +80,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // COUNT(1) returns 1 when OrderProgressStatesHistory has an AccountsID column, which
             // is taken as proof that the table exists.
-            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Select))
+            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
             { 
 				// A null or non-int scalar leaves _Exists false, and Execute then goes straight to
 				// CREATE TABLE.
@@ -112,7 +112,7 @@ namespace Ox.DataPlug.Application.VersX
 			if (_Exists)
 			{ 
 				// Si la table existe, il faut la supprimer
-				using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_Drop_SageFRProgressStateSettings, CommandType.Text, ITCTypeRequete.Select))
+				using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_Drop_SageFRProgressStateSettings, CommandType.Text, ITCTypeRequete.tr_Select))
 				{
 					// The DROP must finish before the CREATE, because CREATE TABLE fails while a
 					// table with the same name exists.
@@ -127,7 +127,7 @@ namespace Ox.DataPlug.Application.VersX
 			}
             // The table is always created on this path, whether it was just dropped or was never
             // there.
-            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_Create_OrderProgressStatesHistory, CommandType.Text, ITCTypeRequete.Select))
+            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_Create_OrderProgressStatesHistory, CommandType.Text, ITCTypeRequete.tr_Select))
             {
                 int liExits = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande);
                  

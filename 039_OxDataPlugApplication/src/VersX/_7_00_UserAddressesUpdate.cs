@@ -85,7 +85,7 @@ namespace Ox.DataPlug.Application.VersX
                 // instead of being thrown.
                 try
                 {
-                    using (var cmd = new ITCSQLCommande(cst_Update_users, CommandType.Text, ITCTypeRequete.NonReader))
+                    using (var cmd = new ITCSQLCommande(cst_Update_users, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                     {
                         ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd);
                     }
@@ -102,7 +102,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 try
                 {
-                    using (var cmd = new ITCSQLCommande(cst_Update_UsersAddresses, CommandType.Text, ITCTypeRequete.NonReader))
+                    using (var cmd = new ITCSQLCommande(cst_Update_UsersAddresses, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                     {
                         ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd);
                     }

@@ -77,7 +77,7 @@ namespace Ox.DataPlug.Application.VersX
                 to_Command = new ITCSQLCommande (cst_FakeUpdate, System.Data.CommandType.Text, ITCTypeRequete.Execute);
                 ITCManagerDriver.ExecuteNonQuery (args.ManagerDriver, to_Command);
 
-                to_Command = new ITCSQLCommande (cst_AccountId, System.Data.CommandType.Text, ITCTypeRequete.Reader);
+                to_Command = new ITCSQLCommande (cst_AccountId, System.Data.CommandType.Text, ITCTypeRequete.ExecuteReader);
                 var to_Reader = ITCManagerDriver.ExecuteReader (args.ManagerDriver, to_Command);
                 while (to_Reader.Read ())
                     {

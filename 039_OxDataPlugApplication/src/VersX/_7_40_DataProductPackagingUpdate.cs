@@ -45,7 +45,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
 
-            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryScalar))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 Object scalar = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 if (scalar is Int32?)
@@ -68,23 +68,23 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // UserID goes first. Once it exists, Init marks the step done, so later runs skip
                 // all five ALTERs even if a later one never ran.
-                using (var commandAlter = new ITCSQLCommande(cst_AlterAddUserID, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                using (var commandAlter = new ITCSQLCommande(cst_AlterAddUserID, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter) != 0)
                     {
-                        using (var commandAlter2 = new ITCSQLCommande(cst_AlterDisableDiscount, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                        using (var commandAlter2 = new ITCSQLCommande(cst_AlterDisableDiscount, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter2) != 0)
                             {
-                                using (var commandAlter3 = new ITCSQLCommande(cst_AlterAddDefaultPackagingPrice, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                                using (var commandAlter3 = new ITCSQLCommande(cst_AlterAddDefaultPackagingPrice, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 {
                                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter3) != 0)
                                     {
-                                        using (var commandAlter4 = new ITCSQLCommande(cst_AlterOptional, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                                        using (var commandAlter4 = new ITCSQLCommande(cst_AlterOptional, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                         {
                                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter4) != 0)
                                             {
-                                                using (var commandAlter5 = new ITCSQLCommande(cst_AlterAddDefaultPackagingName, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                                                using (var commandAlter5 = new ITCSQLCommande(cst_AlterAddDefaultPackagingName, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                                 {
                                                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter5) != 0)
                                                     {

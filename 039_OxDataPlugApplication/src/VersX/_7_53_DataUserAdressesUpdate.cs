@@ -29,7 +29,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 int? already_exists = (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?);
                 if (already_exists != null)
@@ -51,13 +51,13 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterColAddressStreet, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterColAddressStreet, CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // The second ALTER runs only if the first returns nonzero. A partial result
                     // still ends in the error below.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommande) != 0)
                     {
-                        using (ITCSQLCommande billingStreet = new ITCSQLCommande(cst_AlterColAddressOtherInfo, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                        using (ITCSQLCommande billingStreet = new ITCSQLCommande(cst_AlterColAddressOtherInfo, CommandType.Text, ITCTypeRequete.tr_Scalar))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, billingStreet) != 0)
                             {

@@ -28,7 +28,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 int? already_exists = (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?);
                 if (already_exists != null)
@@ -52,21 +52,21 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The chain goes billing street, billing other info, shipping street, shipping
                 // other info. Each step runs only if the previous one returned nonzero.
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterColBillingAddressStreet, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterColBillingAddressStreet, CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A zero result at any stage skips the rest and returns the update error.
                     // ALTERs that already ran are kept.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommande) != 0)
                     {
-                        using (ITCSQLCommande billingStreet = new ITCSQLCommande(cst_AlterColBillingAddressOtherInfo, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                        using (ITCSQLCommande billingStreet = new ITCSQLCommande(cst_AlterColBillingAddressOtherInfo, CommandType.Text, ITCTypeRequete.tr_Scalar))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, billingStreet) != 0)
                             {
-                                using (ITCSQLCommande shippingStreet = new ITCSQLCommande(cst_AlterColShippingAddressStreet, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                                using (ITCSQLCommande shippingStreet = new ITCSQLCommande(cst_AlterColShippingAddressStreet, CommandType.Text, ITCTypeRequete.tr_Scalar))
                                 {
                                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, shippingStreet) != 0)
                                     {
-                                        using (ITCSQLCommande shippingStreet2 = new ITCSQLCommande(cst_AlterColShippingAddressOtherInfo, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                                        using (ITCSQLCommande shippingStreet2 = new ITCSQLCommande(cst_AlterColShippingAddressOtherInfo, CommandType.Text, ITCTypeRequete.tr_Scalar))
                                         {
                                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, shippingStreet2) != 0)
                                             {

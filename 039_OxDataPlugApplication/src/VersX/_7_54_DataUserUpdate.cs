@@ -25,7 +25,7 @@ namespace Ox.DataPlug.Application.VersX
         private const string cst_AlterAddTaxClassName = "ALTER TABLE Users ADD TaxClassName [nvarchar](50) NULL";
         public override Ox.Sys.OxServices.Contracts.IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 int? already_exists = (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?);
                 if (already_exists != null)
@@ -64,10 +64,10 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         private List<ITCSQLCommande> CommandList()
         {
-            return new List<ITCSQLCommande> { new ITCSQLCommande(cst_AlterDropTaxUserGroupID, CommandType.Text, ITCTypeRequete.ExecuteScalar),
-                                      new ITCSQLCommande(cst_AlterAddTaxClassID, CommandType.Text, ITCTypeRequete.ExecuteScalar),
-                                      new ITCSQLCommande(cst_AlterDropTaxUserGroupName, CommandType.Text, ITCTypeRequete.ExecuteScalar),
-                                      new ITCSQLCommande(cst_AlterAddTaxClassName, CommandType.Text, ITCTypeRequete.ExecuteScalar)};
+            return new List<ITCSQLCommande> { new ITCSQLCommande(cst_AlterDropTaxUserGroupID, CommandType.Text, ITCTypeRequete.tr_Scalar),
+                                      new ITCSQLCommande(cst_AlterAddTaxClassID, CommandType.Text, ITCTypeRequete.tr_Scalar),
+                                      new ITCSQLCommande(cst_AlterDropTaxUserGroupName, CommandType.Text, ITCTypeRequete.tr_Scalar),
+                                      new ITCSQLCommande(cst_AlterAddTaxClassName, CommandType.Text, ITCTypeRequete.tr_Scalar)};
         }
     }
 }

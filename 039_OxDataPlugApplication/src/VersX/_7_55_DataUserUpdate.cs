@@ -20,7 +20,7 @@ namespace Ox.DataPlug.Application.VersX
         private const string cst_AlterAddTemporaryEmail = "ALTER TABLE Users ADD TemporaryEmail bit NULL";
         public override Ox.Sys.OxServices.Contracts.IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // A null or non-int result leaves _Exists false.
                 int? already_exists = (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?);
@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterAddTemporaryEmail, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterAddTemporaryEmail, CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A zero result is reported as the update error, and the column state is left
                     // to the database.

@@ -25,7 +25,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // A null or non-int scalar leaves _Exists false, so Execute will attempt the
                 // ALTER.
@@ -48,7 +48,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterColCashOnDelivery, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterColCashOnDelivery, CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // Only a nonzero driver result counts as success, and anything else returns
                     // the update error.

@@ -31,7 +31,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.ExecuteScalar))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // The "as int?" cast gives null for any non-int scalar, and _Exists then stays
                 // false.
@@ -53,13 +53,13 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The subject column is added first. If that fails, EmailNotification is not
                 // attempted.
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterAddEmailNotificationSubject, System.Data.CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterAddEmailNotificationSubject, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A nonzero result is treated as success, and zero falls through to the error
                     // below.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommande) != 0)
                     {
-                        using (ITCSQLCommande sql = new ITCSQLCommande(cst_AlterAddEmailNotification, System.Data.CommandType.Text, ITCTypeRequete.ExecuteScalar))
+                        using (ITCSQLCommande sql = new ITCSQLCommande(cst_AlterAddEmailNotification, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sql) != 0)
                             {

@@ -33,7 +33,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryScalar))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 Object scalar = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 if (scalar is Int32?)
@@ -75,7 +75,7 @@ namespace Ox.DataPlug.Application.VersX
         private List<ITCSQLCommande> CommandList()
         {
             return new List<ITCSQLCommande>() {
-                new ITCSQLCommande(cst_AlterAddActiveScheduler,CommandType.Text,ITCTypeRequete.CommandNotQuery)
+                new ITCSQLCommande(cst_AlterAddActiveScheduler,CommandType.Text,ITCTypeRequete.ExecuteNonQuery)
             };
         }
         #endregion

@@ -41,7 +41,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
 
-            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryScalar))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 Object scalar = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 if (scalar is Int32?)
@@ -64,17 +64,17 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (var commandAlter = new ITCSQLCommande(cst_AlterColQuantityInStock, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                using (var commandAlter = new ITCSQLCommande(cst_AlterColQuantityInStock, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter) != 0)
                     {
-                        using (var commandAlter2 = new ITCSQLCommande(cst_AlterColPackagingQty, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                        using (var commandAlter2 = new ITCSQLCommande(cst_AlterColPackagingQty, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter2) != 0)
                             {
                                 // Added last, so it is present only after both retypes have
                                 // returned nonzero.
-                                using (var commandAlter3 = new ITCSQLCommande(cst_AlterColDocType, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                                using (var commandAlter3 = new ITCSQLCommande(cst_AlterColDocType, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 {
                                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter3) != 0)
                                     {

@@ -38,7 +38,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
 
-            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryScalar))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 Object scalar = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 if (scalar is Int32?)
@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (var commandAlter = new ITCSQLCommande(cst_AlterAddColDocType, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                using (var commandAlter = new ITCSQLCommande(cst_AlterAddColDocType, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter) != 0)
                     {

@@ -76,7 +76,7 @@ namespace Ox.DataPlug.Application.VersX
 			}
 			else
 			{
-				using (var commandGetConstraintName = new ITCSQLCommande(cst_findConstraintName, CommandType.Text, ITCTypeRequete.ExecuteScalar))
+				using (var commandGetConstraintName = new ITCSQLCommande(cst_findConstraintName, CommandType.Text, ITCTypeRequete.tr_Scalar))
 				{
 					var constraint = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, commandGetConstraintName);
 					// With no default constraint found, nothing is altered and the step returns an

@@ -53,7 +53,7 @@ namespace Ox.DataPlug.Application.VersX
 
     public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
     {
-      using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Select))
+      using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
       {
         // Only a count of exactly 1 marks the table as already upgraded. A null or non-int result
         // leaves _Exists false.
@@ -71,23 +71,23 @@ namespace Ox.DataPlug.Application.VersX
       // statements use.
       if (!_Exists)
       {
-        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_AlterAddMapOrderDeliveryHour, CommandType.Text, ITCTypeRequete.Update))
+        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_AlterAddMapOrderDeliveryHour, CommandType.Text, ITCTypeRequete.tr_Update))
         {
           if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand) != 0)
           {
-            using (ITCSQLCommande SQLCommand2 = new ITCSQLCommande(cst_AlterAddToExecute, CommandType.Text, ITCTypeRequete.Update))
+            using (ITCSQLCommande SQLCommand2 = new ITCSQLCommande(cst_AlterAddToExecute, CommandType.Text, ITCTypeRequete.tr_Update))
             {
               if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand2) != 0)
               {
-                using (ITCSQLCommande SQLCommand3 = new ITCSQLCommande(cst_AlterAddMapShippingTypeName, CommandType.Text, ITCTypeRequete.Update))
+                using (ITCSQLCommande SQLCommand3 = new ITCSQLCommande(cst_AlterAddMapShippingTypeName, CommandType.Text, ITCTypeRequete.tr_Update))
                 {
                   if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand3) != 0)
                   {
-                    using (ITCSQLCommande SQLCommand4 = new ITCSQLCommande(cst_AlterAddDocType, CommandType.Text, ITCTypeRequete.Update))
+                    using (ITCSQLCommande SQLCommand4 = new ITCSQLCommande(cst_AlterAddDocType, CommandType.Text, ITCTypeRequete.tr_Update))
                     {
                       if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand4) != 0)
                       {
-                        using (ITCSQLCommande SQLCommand5 = new ITCSQLCommande(cst_AlterRenameTable, CommandType.Text, ITCTypeRequete.Update))
+                        using (ITCSQLCommande SQLCommand5 = new ITCSQLCommande(cst_AlterRenameTable, CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                           if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand5) != 0)
                             return ResultServiceHelper.NewResultOK();

@@ -36,7 +36,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
 
-            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryScalar))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 Object scalar = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 if (scalar is Int32?)
@@ -58,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (var commandAlter = new ITCSQLCommande(cst_AlterAddMapOrderLoyaltyPointsEarned, CommandType.Text, ITCTypeRequete.CommandNotQuery))
+                using (var commandAlter = new ITCSQLCommande(cst_AlterAddMapOrderLoyaltyPointsEarned, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter) != 0)
                     {

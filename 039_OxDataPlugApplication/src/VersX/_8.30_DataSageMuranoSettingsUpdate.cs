@@ -41,7 +41,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryNoResult))
+            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 // A null or non-int scalar leaves the flag false, so Execute will try to add the
                 // columns.
@@ -60,17 +60,17 @@ namespace Ox.DataPlug.Application.VersX
             // a non-zero result; an early failure leaves the earlier columns in place.
             if (!_Exists)
             {
-                using (var _sqlc = new ITCSQLCommande(cst_AlterAddItemsPT, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                using (var _sqlc = new ITCSQLCommande(cst_AlterAddItemsPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     int _result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _sqlc);
                     if (_result != 0)
                     {
-                        using (var _sqlc1 = new ITCSQLCommande(cst_AlterAddTaxPTCountryISOCode, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                        using (var _sqlc1 = new ITCSQLCommande(cst_AlterAddTaxPTCountryISOCode, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         {
                             _result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _sqlc1);
                             if (_result != 0)
                             {
-                                using (var _sqlc2 = new ITCSQLCommande(cst_AlterAddLastProductSyncPT, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                                using (var _sqlc2 = new ITCSQLCommande(cst_AlterAddLastProductSyncPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 {
                                     // This is the only path that returns success after adding
                                     // columns; every zero result reaches the error below.

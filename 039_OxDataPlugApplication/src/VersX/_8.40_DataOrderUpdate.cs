@@ -38,7 +38,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryNoResult))
+            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 // A null or non-int scalar leaves the flag false.
                 int? _result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, _sqlc) as int?;
@@ -80,7 +80,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
                                 {
-                                    new ITCSQLCommande(cst_AlterAddPaymentTypeID, CommandType.Text, ITCTypeRequete.QueryNoResult),
+                                    new ITCSQLCommande(cst_AlterAddPaymentTypeID, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                                                };
         }
 

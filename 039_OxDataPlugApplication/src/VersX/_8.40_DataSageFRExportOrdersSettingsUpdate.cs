@@ -36,7 +36,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryNoResult))
+            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 // A null or non-int scalar leaves the flag false, which makes Execute try to add
                 // the columns.
@@ -57,17 +57,17 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // Every failure path ends at the single error return below; columns added before
                 // the failure are kept.
-                using (var _sqlc = new ITCSQLCommande(cst_AlterAddMapAllPaymentMethod, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                using (var _sqlc = new ITCSQLCommande(cst_AlterAddMapAllPaymentMethod, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     int _result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _sqlc);
                     if (_result != 0)
                     {
-                        using (var _sqlcr = new ITCSQLCommande(cst_AlterAddFormatCustomerAccountRef, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                        using (var _sqlcr = new ITCSQLCommande(cst_AlterAddFormatCustomerAccountRef, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         {
                             _result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _sqlcr);
                             if (_result != 0)
                             {
-                                using (var _sqlcrl = new ITCSQLCommande(cst_AlterAddCustomerAccountRefLength, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                                using (var _sqlcrl = new ITCSQLCommande(cst_AlterAddCustomerAccountRefLength, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 {
                                     // Success is returned only after all three commands report a
                                     // non-zero result.

@@ -35,7 +35,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryNoResult))
+            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 // The "as int?" cast yields null when the scalar is null or not a boxed int, and
                 // the column is then treated as missing.
@@ -52,7 +52,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (var _sqlc = new ITCSQLCommande(cst_AlterAddCreateInvoice, CommandType.Text, ITCTypeRequete.QueryNoResult))
+                using (var _sqlc = new ITCSQLCommande(cst_AlterAddCreateInvoice, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     int _result = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, _sqlc);
                     // Zero means failure and falls through to the error below; any other value

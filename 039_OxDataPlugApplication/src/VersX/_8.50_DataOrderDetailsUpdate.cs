@@ -40,7 +40,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryNoResult))
+            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 // A null or non-int scalar leaves the flag false, so Execute will try to add both
                 // columns.
@@ -82,8 +82,8 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
                                 {
-                                    new ITCSQLCommande(cst_AlterAddTaxFormula, CommandType.Text, ITCTypeRequete.QueryNoResult),
-                                    new ITCSQLCommande(cst_AlterAddAmountTaxList, CommandType.Text, ITCTypeRequete.QueryNoResult),
+                                    new ITCSQLCommande(cst_AlterAddTaxFormula, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                                    new ITCSQLCommande(cst_AlterAddAmountTaxList, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                                                };
         }
 

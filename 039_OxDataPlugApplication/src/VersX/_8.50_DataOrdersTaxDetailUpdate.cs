@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.QueryNoResult))
+            using (var _sqlc = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 // A null or non-int scalar leaves the flag false.
                 int? _result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, _sqlc) as int?;
@@ -84,9 +84,9 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
                                 {
-                                    new ITCSQLCommande(cst_AlterAddTaxRateID, CommandType.Text, ITCTypeRequete.QueryNoResult),
-                                    new ITCSQLCommande(cst_AlterAddTaxRateName, CommandType.Text, ITCTypeRequete.QueryNoResult),
-                                    new ITCSQLCommande(cst_AlterAddTaxType, CommandType.Text, ITCTypeRequete.QueryNoResult),
+                                    new ITCSQLCommande(cst_AlterAddTaxRateID, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                                    new ITCSQLCommande(cst_AlterAddTaxRateName, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                                    new ITCSQLCommande(cst_AlterAddTaxType, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                                                };
         }
 

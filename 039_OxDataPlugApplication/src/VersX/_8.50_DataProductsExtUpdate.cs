@@ -72,9 +72,9 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
                                 {
-                                    new ITCSQLCommande(cst_AlterColOptionValueName1, CommandType.Text, ITCTypeRequete.QueryNoResult),
-                                    new ITCSQLCommande(cst_AlterColOptionValueName2, CommandType.Text, ITCTypeRequete.QueryNoResult),
-                                    new ITCSQLCommande(cst_AlterColOptionValueName3, CommandType.Text, ITCTypeRequete.QueryNoResult),
+                                    new ITCSQLCommande(cst_AlterColOptionValueName1, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                                    new ITCSQLCommande(cst_AlterColOptionValueName2, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                                    new ITCSQLCommande(cst_AlterColOptionValueName3, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                                                };
         }
 

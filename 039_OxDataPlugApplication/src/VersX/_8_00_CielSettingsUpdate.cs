@@ -30,7 +30,7 @@ namespace Ox.DataPlug.Application.VersX
         #endregion
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnRepresentativeExists, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnRepresentativeExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 if (result != null && result == 1)
@@ -38,7 +38,7 @@ namespace Ox.DataPlug.Application.VersX
             }
             // Runs even when the first check already set _Exists; it can only set the flag to
             // true, never clear it.
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnPhoneExists, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnPhoneExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 if (result != null && result == 1)
@@ -72,8 +72,8 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddImportSalesRepresentative, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterAddCheckPhone, System.Data.CommandType.Text, ITCTypeRequete.Requete)
+                new ITCSQLCommande(cst_AlterAddImportSalesRepresentative, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterAddCheckPhone, System.Data.CommandType.Text, ITCTypeRequete.Query)
             };
         }
 

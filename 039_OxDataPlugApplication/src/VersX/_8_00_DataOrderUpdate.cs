@@ -34,7 +34,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 // A null or non-int scalar leaves _Exists false, so Execute will try the ADD and
@@ -51,7 +51,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The command is disposed whether or not the ADD succeeds; only a zero result from
                 // the driver is reported as an error.
-                using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddLoyaltyPointsUsed, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+                using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddLoyaltyPointsUsed, System.Data.CommandType.Text, ITCTypeRequete.Query))
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                         return ResultServiceHelper.NewResultOK();
                 return ResultServiceHelper.NewError(SR.ErrorUpdatingDatabase);

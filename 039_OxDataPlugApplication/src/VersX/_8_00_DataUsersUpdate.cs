@@ -78,7 +78,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             // Count(16) counts rows just as Count(*) would; the 16 is not the expected total. Each
             // listed column name yields one row, so a table with every column returns 16.
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 // The scalar is taken as int?; a value of another type or a null reply leaves
@@ -117,22 +117,22 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterColBillingAddressL1, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressL2, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressL3, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressL4, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressL1, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressL2, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressL3, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressL4, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressFloor, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressBuilding, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressStreet, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColBillingAddressOtherInfo, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressFloor, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressBuilding, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressStreet, System.Data.CommandType.Text, ITCTypeRequete.Requete),
-                new ITCSQLCommande(cst_AlterColShippingAddressOtherInfo, System.Data.CommandType.Text, ITCTypeRequete.Requete)
+                new ITCSQLCommande(cst_AlterColBillingAddressL1, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressL2, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressL3, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressL4, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressL1, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressL2, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressL3, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressL4, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressFloor, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressBuilding, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressStreet, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColBillingAddressOtherInfo, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressFloor, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressBuilding, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressStreet, System.Data.CommandType.Text, ITCTypeRequete.Query),
+                new ITCSQLCommande(cst_AlterColShippingAddressOtherInfo, System.Data.CommandType.Text, ITCTypeRequete.Query)
             };
         }
     }

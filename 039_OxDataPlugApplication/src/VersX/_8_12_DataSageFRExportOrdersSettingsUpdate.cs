@@ -28,7 +28,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 // Only an exact count of 1 marks the column as present; any other reply leads
@@ -45,7 +45,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // A non-zero result from the driver counts as success; zero falls through to the
                 // error result below.
-                using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddMapOrderCartCoupon, System.Data.CommandType.Text, ITCTypeRequete.Requete))
+                using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddMapOrderCartCoupon, System.Data.CommandType.Text, ITCTypeRequete.Query))
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                         return ResultServiceHelper.NewResultOK();
                 return ResultServiceHelper.NewError(SR.ErrorUpdatingDatabase);

@@ -62,7 +62,7 @@ namespace Ox.DataPlug.Application.VersX
                     // The index probe result is discarded; the drop is attempted either way, and a
                     // failure from either statement is swallowed so a database without the index
                     // still proceeds.
-                    using (ITCSQLCommande command = new ITCSQLCommande(cst_selectIndexSqlce, CommandType.Text, ITCTypeRequete.Update))
+                    using (ITCSQLCommande command = new ITCSQLCommande(cst_selectIndexSqlce, CommandType.Text, ITCTypeRequete.tr_Update))
                     {
                         ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
 

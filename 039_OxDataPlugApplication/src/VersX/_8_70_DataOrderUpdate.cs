@@ -77,7 +77,7 @@ namespace Ox.DataPlug.Application.VersX
                 object sender, IOxDbVersXCallBackArgs args)
         {
             // Check whether column AffID exists in table Orders
-            using (var command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 // The "as int?" cast yields null for any other scalar type, and that is treated as
                 // "column missing".
@@ -99,7 +99,7 @@ namespace Ox.DataPlug.Application.VersX
             return new System.Collections.Generic.List<ITCSQLCommande>()
                     {
                         new ITCSQLCommande(cst_AlterAddAffID, System.Data.CommandType.Text,
-                            ITCTypeRequete.UPDATE)
+                            ITCTypeRequete.tr_Update)
                     };
         }
 

@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.VersX
         public override Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la colonne a déjà été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 int? nResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommand) as int?;
 
@@ -85,10 +85,10 @@ namespace Ox.DataPlug.Application.VersX
         {
             var list = new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddWeight, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddDimensionHeight, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddDimensionWidth, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddDimensionLength, CommandType.Text, ITCTypeRequete.SQLText),
+                new ITCSQLCommande(cst_AlterAddWeight, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddDimensionHeight, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddDimensionWidth, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddDimensionLength, CommandType.Text, ITCTypeRequete.Text),
             };
 
             return list; 

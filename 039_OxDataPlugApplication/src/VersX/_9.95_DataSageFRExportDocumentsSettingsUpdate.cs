@@ -47,7 +47,7 @@ namespace Ox.DataPlug.Application.VersX
         public override Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la colonne a déjà été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 int? nResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommand) as int?;
 
@@ -95,12 +95,12 @@ namespace Ox.DataPlug.Application.VersX
         {
             var list = new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddMapTextAttributeValue, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddMapTextAttributeName, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddMapWeight, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddMapDimensionHeight, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddMapDimensionWidth, CommandType.Text, ITCTypeRequete.SQLText),
-                new ITCSQLCommande(cst_AlterAddMapDimensionLength, CommandType.Text, ITCTypeRequete.SQLText),
+                new ITCSQLCommande(cst_AlterAddMapTextAttributeValue, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddMapTextAttributeName, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddMapWeight, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddMapDimensionHeight, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddMapDimensionWidth, CommandType.Text, ITCTypeRequete.Text),
+                new ITCSQLCommande(cst_AlterAddMapDimensionLength, CommandType.Text, ITCTypeRequete.Text),
             };
 
             return list;

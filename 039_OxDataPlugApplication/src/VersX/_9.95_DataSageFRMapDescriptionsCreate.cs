@@ -35,7 +35,7 @@ namespace Ox.DataPlug.Application.VersX
         public override Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la table à déjŕ été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommand);
 
@@ -58,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // Création de la table
-                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(CST_CREATE_SAGEFRMAPDESCRIPTIONS, CommandType.Text, ITCTypeRequete.SQLText))
+                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(CST_CREATE_SAGEFRMAPDESCRIPTIONS, CommandType.Text, ITCTypeRequete.Text))
                 {
                     // A zero result from the driver is treated as a failed creation.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommand) != 0)

@@ -29,7 +29,7 @@ namespace Ox.DataPlug.Application.VersX
         public override Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la colonne a déjà été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 int? nResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommand) as int?;
 
@@ -72,7 +72,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             var list = new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddDoNotUpdateProductDataOnWebsite, CommandType.Text, ITCTypeRequete.SQLText),
+                new ITCSQLCommande(cst_AlterAddDoNotUpdateProductDataOnWebsite, CommandType.Text, ITCTypeRequete.Text),
             };
 
             return list;

@@ -25,7 +25,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override Sys.OxServices.Contracts.IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_AlterEBPDocumentStateName, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_AlterEBPDocumentStateName, CommandType.Text, ITCTypeRequete.Text))
             {
                 // Only a non-zero result from the driver counts as success; any other outcome
                 // falls through to the error below.

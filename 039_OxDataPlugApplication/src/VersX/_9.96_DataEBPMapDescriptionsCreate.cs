@@ -33,7 +33,7 @@ namespace Ox.DataPlug.Application.VersX
         public override Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la table à déjŕ été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_TableExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 var result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommand);
 
@@ -56,7 +56,7 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // Création de la table
-                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(CST_CREATE_EBPMAPDESCRIPTIONS, CommandType.Text, ITCTypeRequete.SQLText))
+                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(CST_CREATE_EBPMAPDESCRIPTIONS, CommandType.Text, ITCTypeRequete.Text))
                 {
                     // Success is decided by a non-zero result from the driver; zero is reported as
                     // a database update error.

@@ -29,7 +29,7 @@ namespace Ox.DataPlug.Application.VersX
         public override Sys.OxServices.Contracts.IResult Init(object sender, Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             // Vérifie si la colonne a déjà été créée
-            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQLText))
+            using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.Text))
             {
                 // A null or non-int scalar leaves the flag false, so Execute will try to add the
                 // column.
@@ -50,7 +50,7 @@ namespace Ox.DataPlug.Application.VersX
             if (_Exists == false)
             {
                 // Ajout de la colonne DiagnosticFile
-                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_AlterAddDiagnosticFile, CommandType.Text, ITCTypeRequete.SQLText))
+                using (ITCSQLCommande sqlCommand = new ITCSQLCommande(cst_AlterAddDiagnosticFile, CommandType.Text, ITCTypeRequete.Text))
                 {
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommand) != 0)
                     {

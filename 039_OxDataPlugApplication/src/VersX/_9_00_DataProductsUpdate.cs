@@ -148,7 +148,7 @@ namespace Ox.DataPlug.Application.VersX
                     // The count this query returns is thrown away, so the drop below runs whether
                     // or not the index was found. A missing index makes the drop throw, and the
                     // empty catch swallows that.
-                    using (var command = new ITCSQLCommande(cst_selectIndex1Sqlce, System.Data.CommandType.Text, ITCTypeRequete.SELECT))
+                    using (var command = new ITCSQLCommande(cst_selectIndex1Sqlce, System.Data.CommandType.Text, ITCTypeRequete.tr_Select))
                     {
                         // The result is ignored. This call only proves that the catalog view can
                         // be queried, and on a server without it the exception jumps straight to
@@ -157,7 +157,7 @@ namespace Ox.DataPlug.Application.VersX
 
                         // The drop has to happen before the column changes below, because the
                         // ItemSKU alter can fail while an index still uses the column.
-                        using (var command1 = new ITCSQLCommande(cst_DropIndex1, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                        using (var command1 = new ITCSQLCommande(cst_DropIndex1, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
                         }
@@ -176,11 +176,11 @@ namespace Ox.DataPlug.Application.VersX
 
                     // The new name of the first index is dropped too, so the rebuild below always
                     // starts from a table without it.
-                    using (var command = new ITCSQLCommande(cst_selectIndex2Sqlce, System.Data.CommandType.Text, ITCTypeRequete.SELECT))
+                    using (var command = new ITCSQLCommande(cst_selectIndex2Sqlce, System.Data.CommandType.Text, ITCTypeRequete.tr_Select))
                     {
                         ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
 
-                        using (var command1 = new ITCSQLCommande(cst_DropIndex2, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                        using (var command1 = new ITCSQLCommande(cst_DropIndex2, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
                         }
@@ -199,11 +199,11 @@ namespace Ox.DataPlug.Application.VersX
 
                     // This drop also clears the four-column index so that the create below does
                     // not hit an existing name.
-                    using (var command = new ITCSQLCommande(cst_selectIndex3Sqlce, System.Data.CommandType.Text, ITCTypeRequete.SELECT))
+                    using (var command = new ITCSQLCommande(cst_selectIndex3Sqlce, System.Data.CommandType.Text, ITCTypeRequete.tr_Select))
                     {
                         ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
 
-                        using (var command1 = new ITCSQLCommande(cst_DropIndex3, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                        using (var command1 = new ITCSQLCommande(cst_DropIndex3, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
                         }
@@ -233,7 +233,7 @@ namespace Ox.DataPlug.Application.VersX
 
                 // Index creation is best effort. If an index already exists or cannot be built,
                 // the error is swallowed and the step still reports OK.
-                using (var command = new ITCSQLCommande(cst_CreateIndex1, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                using (var command = new ITCSQLCommande(cst_CreateIndex1, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                 {
                     try
                     {
@@ -246,7 +246,7 @@ namespace Ox.DataPlug.Application.VersX
 
                 // This index carries OPTIONVALUECODE1 in addition to the first one, so lookups can
                 // also filter by the option value.
-                using (var command = new ITCSQLCommande(cst_CreateIndex2, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                using (var command = new ITCSQLCommande(cst_CreateIndex2, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                 {
                     try
                     {
@@ -269,7 +269,7 @@ namespace Ox.DataPlug.Application.VersX
                 object sender, IOxDbVersXCallBackArgs args)
         {
             // Check whether column State exists in table Products
-            using (var command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 // If the driver returns the count as a type other than int (a long, for example),
                 // the "as" cast yields null and the step runs again.
@@ -294,42 +294,42 @@ namespace Ox.DataPlug.Application.VersX
             // commands created in the using blocks.
             return new System.Collections.Generic.List<ITCSQLCommande>()
                     {
-                        new ITCSQLCommande(cst_AlterAddState, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AlterItemSKU, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AlterParentItemSKU, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AlterLinkedItemSKU, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
+                        new ITCSQLCommande(cst_AlterAddState, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AlterItemSKU, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AlterParentItemSKU, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AlterLinkedItemSKU, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
 
-                        new ITCSQLCommande(cst_AddCategory4Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategory5Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategory6Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategory7Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategory8Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategory9Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategory10Name, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
+                        new ITCSQLCommande(cst_AddCategory4Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategory5Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategory6Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategory7Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategory8Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategory9Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategory10Name, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
 
-                        new ITCSQLCommande(cst_AddExternalCategoryID3, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddExternalCategoryID4, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddExternalCategoryID5, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddExternalCategoryID6, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddExternalCategoryID7, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddExternalCategoryID8, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddExternalCategoryID9, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
+                        new ITCSQLCommande(cst_AddExternalCategoryID3, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddExternalCategoryID4, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddExternalCategoryID5, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddExternalCategoryID6, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddExternalCategoryID7, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddExternalCategoryID8, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddExternalCategoryID9, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
 
-                        new ITCSQLCommande(cst_AddCategoryID3, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryID4, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryID5, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryID6, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryID7, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryID8, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryID9, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
+                        new ITCSQLCommande(cst_AddCategoryID3, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryID4, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryID5, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryID6, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryID7, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryID8, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryID9, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
 
-                        new ITCSQLCommande(cst_AddCategoryParentID3, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryParentID4, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryParentID5, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryParentID6, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryParentID7, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryParentID8, System.Data.CommandType.Text, ITCTypeRequete.UPDATE),
-                        new ITCSQLCommande(cst_AddCategoryParentID9, System.Data.CommandType.Text, ITCTypeRequete.UPDATE)
+                        new ITCSQLCommande(cst_AddCategoryParentID3, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryParentID4, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryParentID5, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryParentID6, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryParentID7, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryParentID8, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+                        new ITCSQLCommande(cst_AddCategoryParentID9, System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
                     };
         }
 

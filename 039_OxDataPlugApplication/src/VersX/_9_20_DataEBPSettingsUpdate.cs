@@ -56,7 +56,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
 
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.NonQuery))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 object result =  ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 int? count = result as int?;
@@ -93,11 +93,11 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>
                     {
-                        new ITCSQLCommande(cst_AlterAddItemCA, CommandType.Text, ITCTypeRequete.NonQuery),                          
-                        new ITCSQLCommande(cst_AlterAddItemPT, CommandType.Text, ITCTypeRequete.NonQuery),                         
-                        new ITCSQLCommande(cst_AlterAddTaxCACountryISOCode, CommandType.Text, ITCTypeRequete.NonQuery), 
-                        new ITCSQLCommande(cst_AlterAddTaxPTCountryISOCode, CommandType.Text, ITCTypeRequete.NonQuery),  
-                        new ITCSQLCommande(cst_AlterAddDefaultLanguageISOCode, CommandType.Text, ITCTypeRequete.NonQuery),                     
+                        new ITCSQLCommande(cst_AlterAddItemCA, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),                          
+                        new ITCSQLCommande(cst_AlterAddItemPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),                         
+                        new ITCSQLCommande(cst_AlterAddTaxCACountryISOCode, CommandType.Text, ITCTypeRequete.ExecuteNonQuery), 
+                        new ITCSQLCommande(cst_AlterAddTaxPTCountryISOCode, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),  
+                        new ITCSQLCommande(cst_AlterAddDefaultLanguageISOCode, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),                     
                     };
         }
     }

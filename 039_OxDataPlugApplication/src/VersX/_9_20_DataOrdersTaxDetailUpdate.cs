@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>
                     {
-                        new ITCSQLCommande(cst_AlterTaxRateName,CommandType.Text, ITCTypeRequete.NonQuery),
+                        new ITCSQLCommande(cst_AlterTaxRateName,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                     };
         }
 

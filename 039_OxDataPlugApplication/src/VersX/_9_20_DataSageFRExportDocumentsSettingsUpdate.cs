@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.NonQuery))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 object result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 int? count = result as int?;
@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (var command = new ITCSQLCommande(cst_AlterAddMapOrderSourceType, CommandType.Text, ITCTypeRequete.NonQuery))
+                using (var command = new ITCSQLCommande(cst_AlterAddMapOrderSourceType, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     // A zero return from the ALTER falls through to the error below; a nonzero
                     // return is success.

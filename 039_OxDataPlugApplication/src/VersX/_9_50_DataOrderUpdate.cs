@@ -67,7 +67,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.NonQuery))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 object result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) ;
                 int? count = result as int?;
@@ -112,13 +112,13 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>
                     {
-                        new ITCSQLCommande(cst_AlterTrackingNumber,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddTrackingNumberReturn,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddTransportName,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddTrackingUrl,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterTrackingToBeUpdated, CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterEmail, CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_CreateIndex,CommandType.Text, ITCTypeRequete.NonQuery),
+                        new ITCSQLCommande(cst_AlterTrackingNumber,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddTrackingNumberReturn,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddTransportName,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddTrackingUrl,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterTrackingToBeUpdated, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterEmail, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_CreateIndex,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                     };
         }
 

@@ -47,7 +47,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         public override IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.NonQuery))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 object result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 int? count = result as int?;
@@ -62,7 +62,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (var command = new ITCSQLCommande(cst_AlterAddDoNotGenerateDownPayment, CommandType.Text, ITCTypeRequete.NonQuery))
+                using (var command = new ITCSQLCommande(cst_AlterAddDoNotGenerateDownPayment, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
                     // Treats a zero return from the ALTER as failure. Any nonzero value counts as
                     // success.

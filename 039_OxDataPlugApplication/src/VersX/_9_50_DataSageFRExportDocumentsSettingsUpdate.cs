@@ -58,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.NonQuery))
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 object result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
                 int? count = result as int?;
@@ -98,12 +98,12 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>
                     {
-                        new ITCSQLCommande(cst_AlterAddMapTrackingNumber,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddMapTrackingURL,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddMapTransporterName,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddMapTrackingNumberReturn,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddUpdateOrderTrackingInfo, CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterAddMapOrderSourceType, CommandType.Text, ITCTypeRequete.NonQuery)
+                        new ITCSQLCommande(cst_AlterAddMapTrackingNumber,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddMapTrackingURL,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddMapTransporterName,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddMapTrackingNumberReturn,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddUpdateOrderTrackingInfo, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterAddMapOrderSourceType, CommandType.Text, ITCTypeRequete.ExecuteNonQuery)
                     };
         }
 

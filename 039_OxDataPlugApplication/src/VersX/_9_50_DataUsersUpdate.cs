@@ -60,7 +60,7 @@ namespace Ox.DataPlug.Application.VersX
                 using (ITCSQLCommande command = new ITCSQLCommande(cst_selectIndexSqlce, CommandType.Text, ITCTypeRequete.Text))
                 {
                     ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
-                    using (ITCSQLCommande commanddrop = new ITCSQLCommande(cst_DropIndex, CommandType.Text, ITCTypeRequete.NonQuery))
+                    using (ITCSQLCommande commanddrop = new ITCSQLCommande(cst_DropIndex, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                     {
 
                         ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commanddrop);
@@ -80,7 +80,7 @@ namespace Ox.DataPlug.Application.VersX
             }
             // Any failure creating the index is swallowed, so the step can still report success
             // without IDX_USERS_ACCOUNTSID_EMAIL in place.
-            using (ITCSQLCommande commandIdx = new ITCSQLCommande(cst_CreateIndex, CommandType.Text, ITCTypeRequete.NonQuery))
+            using (ITCSQLCommande commandIdx = new ITCSQLCommande(cst_CreateIndex, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
             {
                 try
                 {
@@ -103,8 +103,8 @@ namespace Ox.DataPlug.Application.VersX
         {
             return new List<ITCSQLCommande>
                     {
-                        new ITCSQLCommande(cst_AlterAddColSource,CommandType.Text, ITCTypeRequete.NonQuery),
-                        new ITCSQLCommande(cst_AlterEmail,CommandType.Text, ITCTypeRequete.NonQuery),
+                        new ITCSQLCommande(cst_AlterAddColSource,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
+                        new ITCSQLCommande(cst_AlterEmail,CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
                     };
         }
         

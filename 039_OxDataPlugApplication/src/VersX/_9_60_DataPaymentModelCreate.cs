@@ -84,7 +84,7 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns>IResult</returns>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // The "as int?" cast yields null for any other result type, and that null is
                 // treated the same as "table absent".
@@ -113,15 +113,15 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The copy from PaymentType only happens when this CREATE reports a nonzero
                 // result. Otherwise the method falls through to the final OK without copying.
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(CST_CREATE_PaymentModel, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(CST_CREATE_PaymentModel, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommande) != 0)
                     {
-                        using (ITCSQLCommande sqlCommandeIndexCreate = new ITCSQLCommande(CreateIndexValnetiaID, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                        using (ITCSQLCommande sqlCommandeIndexCreate = new ITCSQLCommande(CreateIndexValnetiaID, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                         {
                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommandeIndexCreate) != 0)
                             {
-                                using (ITCSQLCommande sqlCommandeIndexCreate2 = new ITCSQLCommande(CreateIndexName, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                                using (ITCSQLCommande sqlCommandeIndexCreate2 = new ITCSQLCommande(CreateIndexName, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                                 {
                                     // An error is returned only when the second index fails. That
                                     // check is reached only after the first index reported
@@ -142,7 +142,7 @@ namespace Ox.DataPlug.Application.VersX
                             {
                                 // Every PaymentType row is loaded into memory in one DataTable
                                 // before any insert runs.
-                                using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.Reader, SQL_Select_PaymentType))
+                                using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.ExecuteReader, SQL_Select_PaymentType))
                                 {
                                     dtResult = sqlCommande1.ExecuteReaderDataTable();
                                 }
@@ -159,7 +159,7 @@ namespace Ox.DataPlug.Application.VersX
                                         Program.SetProcessName(STRUtils.Format(SR.UpdatingPaymentModel, ++iCount, dtResult.Rows.Count));
                                         // A new command is built per row, so each insert gets
                                         // fresh values for the #...# placeholders.
-                                        using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.NonQuery, SQL_Update_PaymentModel))
+                                        using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.ExecuteNonQuery, SQL_Update_PaymentModel))
                                         {
                                             sqlCommande1.AppliedSqlFormat();
                                             sqlCommande1.SetValue("AccountsID", DBUtils.Cast<int>(drCurrent["AccountsID"]));

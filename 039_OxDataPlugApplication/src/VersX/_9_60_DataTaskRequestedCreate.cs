@@ -57,7 +57,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (_Exists == false)
             {
-                using (var command = new ITCSQLCommande(CST_CREATE_TASKREQUESTED, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+                using (var command = new ITCSQLCommande(CST_CREATE_TASKREQUESTED, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                 {
                     // A zero count is reported as failure. A CREATE TABLE affects no rows, so this
                     // result depends on what the driver returns for DDL.
@@ -81,7 +81,7 @@ namespace Ox.DataPlug.Application.VersX
                 object sender, IOxDbVersXCallBackArgs args)
         {
             // Check whether table TaskRequested exists
-            using (var command = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.UPDATE))
+            using (var command = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
             {
                 // Only an int value of exactly 1 marks the table as existing. Null or another type
                 // leaves _Exists false, and Execute would then try to create the table again and

@@ -47,7 +47,7 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns>IResult</returns>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 int? iCount = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?;
                 if (iCount != null)
@@ -72,7 +72,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_addStopProcessingDiscountColumn, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_addStopProcessingDiscountColumn, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A zero result from the ALTER is reported as a database update error. Any
                     // nonzero value is accepted, and an existing column goes straight to OK.

@@ -125,7 +125,7 @@ namespace Ox.DataPlug.Application.VersX
     /// </summary>
     public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
     {
-      using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_CreateTasksSettingsNew, CommandType.Text, ITCTypeRequete.Update))
+      using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_CreateTasksSettingsNew, CommandType.Text, ITCTypeRequete.tr_Update))
       {
         // A zero result from the CREATE is treated as failure and nothing has been copied yet. If
         // TasksSettingsNew already exists from an earlier run, the CREATE fails here before any
@@ -142,7 +142,7 @@ namespace Ox.DataPlug.Application.VersX
         try
         {
           using (ITCSQLCommandBuilder builder = new ITCSQLCommandBuilder(
-              args.ManagerDriver, ITCTypeRequete.Select, SQL_Select_TasksSettings))
+              args.ManagerDriver, ITCTypeRequete.tr_Select, SQL_Select_TasksSettings))
           {
             dtTasksSettings = builder.ExecuteReaderDataTable();
           }
@@ -164,7 +164,7 @@ namespace Ox.DataPlug.Application.VersX
               // parameter. Old rows are unique on AccountsID and TaskID, so they stay unique under
               // the new key with InstanceID added.
               using (ITCSQLCommandBuilder insertRowCommand = new ITCSQLCommandBuilder(
-                      args.ManagerDriver, ITCTypeRequete.Insert, SQL_Update_TasksSettingsNew))
+                      args.ManagerDriver, ITCTypeRequete.tr_Insert, SQL_Update_TasksSettingsNew))
               {
                 // The nullable casts keep NULL columns as NULL in the copy. The non-null casts
                 // cover the columns declared NOT NULL in the new table.
@@ -208,13 +208,13 @@ namespace Ox.DataPlug.Application.VersX
         }
         finally { ClassUtils.FreeAndNull(ref dtTasksSettings); }
 
-        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(SQL_Drop_TasksSettings, CommandType.Text, ITCTypeRequete.Update))
+        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(SQL_Drop_TasksSettings, CommandType.Text, ITCTypeRequete.tr_Update))
         {
           // The drop result is not checked. Only the rename's result decides success.
           ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand);
         }
 
-        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(SQL_Rename_TasksSettingsNew, CommandType.Text, ITCTypeRequete.Update))
+        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(SQL_Rename_TasksSettingsNew, CommandType.Text, ITCTypeRequete.tr_Update))
         {
           if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand) == 0)
             return ResultServiceHelper.NewError(SR.ErrorUpdatingDatabase);

@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns>IResult</returns>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // A null or non-int scalar leaves the column treated as absent, so the ALTER is
                 // attempted.
@@ -71,7 +71,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterAddUpdatedByAppID, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_AlterAddUpdatedByAppID, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A zero result from the ALTER becomes a database update error, and any other
                     // value counts as success. When the column already exists the method returns

@@ -36,7 +36,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 int? iCount = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?;
                 if (iCount != null)
@@ -55,7 +55,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_addSendSMSColumn, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_addSendSMSColumn, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A result of 0 from the ALTER is reported as a database update error. Any
                     // nonzero value counts as success.

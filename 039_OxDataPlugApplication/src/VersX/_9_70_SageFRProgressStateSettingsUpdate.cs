@@ -37,7 +37,7 @@ namespace Ox.DataPlug.Application.VersX
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 int? iCount = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?;
                 if (iCount != null)
@@ -56,7 +56,7 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_addValnetiaProgressStateSendSMSColumn, System.Data.CommandType.Text, ITCTypeRequete.ScalarSQLText))
+                using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_addValnetiaProgressStateSendSMSColumn, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A zero result is reported as a database update error. Any nonzero value is
                     // accepted as success.

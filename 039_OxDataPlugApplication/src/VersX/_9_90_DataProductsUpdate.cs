@@ -45,7 +45,7 @@ namespace Ox.DataPlug.Application.VersX
       // the index already exists, so running the step again does not stop the upgrade.
       try
       {
-        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_CreateNewIndex, CommandType.Text, ITCTypeRequete.Select))
+        using (ITCSQLCommande SQLCommand = new ITCSQLCommande(cst_CreateNewIndex, CommandType.Text, ITCTypeRequete.tr_Select))
         {
           ITCManagerDriver.ExecuteScalar(args.ManagerDriver, SQLCommand);
         }

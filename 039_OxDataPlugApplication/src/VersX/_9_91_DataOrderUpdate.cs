@@ -64,7 +64,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Column exists ?
-            using (var cmd = new ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // Only IsGift is probed; its presence is taken to mean GiftMessage exists too.
                 Int32? columnsExists = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Int32?;
@@ -118,8 +118,8 @@ namespace Ox.DataPlug.Application.VersX
             // step.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddIsGift, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE),
-                new ITCSQLCommande(cst_AlterAddGiftMessage, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE)
+                new ITCSQLCommande(cst_AlterAddIsGift, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar),
+                new ITCSQLCommande(cst_AlterAddGiftMessage, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar)
             };
         }
         #endregion

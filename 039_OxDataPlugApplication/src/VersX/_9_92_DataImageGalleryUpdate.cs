@@ -65,7 +65,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // TR_UPDATE is passed even though the call below uses ExecuteScalar; the result is
                 // never read.
-                using (var cmd = new ITCSQLCommande(cst_CreateNewIndex, System.Data.CommandType.Text, ITCTypeRequete.TR_UPDATE))
+                using (var cmd = new ITCSQLCommande(cst_CreateNewIndex, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                 {
                     // Any error here, including an index that already exists, is caught and
                     // ignored.

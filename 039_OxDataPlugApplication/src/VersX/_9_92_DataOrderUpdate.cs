@@ -64,7 +64,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Column exists ?
-            using (var cmd = new ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_ColumnsExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // Detects the IsGift column added by the 9_91 step; the result is 1 while it
                 // exists and 0 once dropped.
@@ -124,8 +124,8 @@ namespace Ox.DataPlug.Application.VersX
             // would leave both columns if the drop failed.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterDropIsGift, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE),
-                new ITCSQLCommande(cst_AlterAddGift, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE)
+                new ITCSQLCommande(cst_AlterDropIsGift, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar),
+                new ITCSQLCommande(cst_AlterAddGift, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar)
             };
         }
         #endregion

@@ -70,7 +70,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Column exists ?
-            using (var cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // Only DoNotCreateNewProduct is probed; its presence is taken to mean
                 // SynchronizeProducts exists too.
@@ -120,8 +120,8 @@ namespace Ox.DataPlug.Application.VersX
             // the upgrade.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddDoNotCreateNewProducts, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE),
-                new ITCSQLCommande(cst_AlterAddSynchronizeProducts, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE)
+                new ITCSQLCommande(cst_AlterAddDoNotCreateNewProducts, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar),
+                new ITCSQLCommande(cst_AlterAddSynchronizeProducts, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar)
             };
         }
         #endregion

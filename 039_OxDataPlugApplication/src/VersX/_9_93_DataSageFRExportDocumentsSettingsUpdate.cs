@@ -70,7 +70,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Column exists ?
-            using (var cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // COUNT counts matching rows regardless of its argument, so the result is 0, 1 or
                 // 2, one per gift column found.
@@ -125,8 +125,8 @@ namespace Ox.DataPlug.Application.VersX
             // Builds new commands on each call; MapOrderGift is added before MapOrderGiftMessage.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterAddMapGift, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE),
-                new ITCSQLCommande(cst_AlterAddMapGiftMessage, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE)
+                new ITCSQLCommande(cst_AlterAddMapGift, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar),
+                new ITCSQLCommande(cst_AlterAddMapGiftMessage, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar)
 
             };
         }

@@ -74,7 +74,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Column exists ?
-            using (var cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // ExecuteScalar returns an object, so "as Int32?" yields null for any other boxed
                 // type or for DBNull; COUNT returns int, so a result is normally 1 or 0 here.
@@ -117,7 +117,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // The index covers ProcessID, so it can only be created after the ALTER
                     // commands above have succeeded.
-                    using (var cmd = new ITCSQLCommande(cst_CreateNewIndex, System.Data.CommandType.Text, ITCTypeRequete.TR_UPDATE))
+                    using (var cmd = new ITCSQLCommande(cst_CreateNewIndex, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                     {
                         // Any failure here, such as the index already existing, is swallowed and
                         // the step still reports success.
@@ -139,8 +139,8 @@ namespace Ox.DataPlug.Application.VersX
             // ProcessID is the column that Init checks.
             return new List<ITCSQLCommande>()
             {
-                new ITCSQLCommande(cst_AlterProcessID, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE),
-                new ITCSQLCommande(cst_AlterLastUpload, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE)
+                new ITCSQLCommande(cst_AlterProcessID, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar),
+                new ITCSQLCommande(cst_AlterLastUpload, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar)
 
             };
         }

@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Table exists ?
-            using (var cmd = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // The CASE query always returns 0 or 1, so null appears only if the driver returns
                 // something other than a boxed Int32.
@@ -90,7 +90,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The statement text contains embedded CR, LF and tab characters purely for
                 // layout; SQL Server treats them as whitespace.
-                using (ITCSQLCommande cmd = new ITCSQLCommande(CST_CREATE_DataSageFRGlossary, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+                using (ITCSQLCommande cmd = new ITCSQLCommande(CST_CREATE_DataSageFRGlossary, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // A nonzero result from the driver counts as success; a result of zero becomes
                     // ErrorUpdatingDatabase.

@@ -59,7 +59,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(Object sender, IOxDbVersXCallBackArgs args)
         {
             // Table exists ?
-            using (var cmd = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+            using (var cmd = new ITCSQLCommande(cst_TableExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
             {
                 // The CASE query yields 0 or 1; the "as" cast gives null only for an unexpected
                 // result type.
@@ -89,7 +89,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The constant's name differs from the table it creates; the SQL text is what
                 // defines SageFRShippingTypeChoice.
-                using (ITCSQLCommande cmd = new ITCSQLCommande(CST_CREATE_DataSageFRContactServicesChoice, System.Data.CommandType.Text, ITCTypeRequete.TR_SCALAIRE))
+                using (ITCSQLCommande cmd = new ITCSQLCommande(CST_CREATE_DataSageFRContactServicesChoice, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                 {
                     // Success is judged by a nonzero driver return value; zero maps to
                     // ErrorUpdatingDatabase.

@@ -67,7 +67,7 @@ or Col.Column_name = 'Modified'
         {
             if (DataHelper.DataBaseEngineIsAvailable(sender))
             {
-                using (var CmdText = new ITCSQLCommande(cst_CreateIndex, CommandType.Text, ITCTypeRequete.Select))
+                using (var CmdText = new ITCSQLCommande(cst_CreateIndex, CommandType.Text, ITCTypeRequete.tr_Select))
                 {
                     var CmdReader = ITCManagerDriver.ExecuteReader(args.ManagerDriver, CmdText);
 

@@ -76,7 +76,7 @@ namespace Ox.WinApplicationServices.Helpers
 
                         ITCManagerDriver itcManagerApp = myQ.ManagerDriver;
 
-                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(ref itcManagerApp, ITCTypeRequete.Update, requete, false))
+                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(ref itcManagerApp, ITCTypeRequete.tr_Update, requete, false))
                         {
 
                             command.AppliedSqlFormat();
@@ -117,7 +117,7 @@ namespace Ox.WinApplicationServices.Helpers
 
                         ITCManagerDriver itcManagerApp = myQ.ManagerDriver;
 
-                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(ref itcManagerApp, ITCTypeRequete.Update, requete, false))
+                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(ref itcManagerApp, ITCTypeRequete.tr_Update, requete, false))
                         {
                             command.AppliedSqlFormat();
 

@@ -20,8 +20,8 @@ namespace Ox.WinApplicationServices.Scheduling
     [ProviderConfigurationQueryAttribute(typeof(Ox.Sys.OxServices.Data.ITCProviderDataPlugConnexion)),
         FileConfigQueryAttribute("ConnectionString"),
         MapInfosORAttribute("SchedulerTaskHistory"),
-        OrderByMappingAttribute("ID", Fields = "ID", OrderByType = TypeOrderBy.Desc),
-        OrderByMappingAttribute("StartDate", Fields = "StartDate", OrderByType = TypeOrderBy.Desc),
+        OrderByMappingAttribute("ID", Fields = "ID", OrderByType = TypeOrderBy.DESC),
+        OrderByMappingAttribute("StartDate", Fields = "StartDate", OrderByType = TypeOrderBy.DESC),
         DefautOrderByMappingAttribute("ID")]
     public class SchedulerTaskHistory : Ox.Sys.OxObject, IOxSchedulerTaskHistory , IValnetiaData
     {

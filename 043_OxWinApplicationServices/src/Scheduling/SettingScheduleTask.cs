@@ -56,40 +56,40 @@ namespace Ox.WinApplicationServices.Scheduling
         #region ISettingScheduleTask Membres
 
 
-        [FieldMapping, ContratDataMemberCIL("Priority", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("Priority", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int Priority { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("TaskName", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("TaskName", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public override string TaskName { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("schedulerNumber", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("schedulerNumber", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int SchedulerNumber { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("AppId", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("AppId", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public string AppId { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledSunday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledSunday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledSunday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledTuesday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledTuesday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledTuesday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledWednesday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledWednesday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledWednesday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledThursday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledThursday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledThursday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledFriday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledFriday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledFriday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledSaturday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledSaturday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledSaturday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("IsEnabledMonday", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("IsEnabledMonday", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool IsEnabledMonday { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("AdvancedMode", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("AdvancedMode", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool AdvancedMode { get; set; }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace Ox.WinApplicationServices.Scheduling
         /// </summary>
         [FieldMapping("AccountsId", PrimaryKey = true)]
         [ContratDataMemberCIL(typeof(IValnetiaData),
-        "AccountsId", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        "AccountsId", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int AccountsId
         {
             get;
@@ -106,11 +106,11 @@ namespace Ox.WinApplicationServices.Scheduling
         }
 
         [FieldMapping(SegmentedKey = true)]
-        [ContratDataMemberCIL("TaskID", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [ContratDataMemberCIL("TaskID", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int TaskID { get; set; }
 
         [FieldMapping(SegmentedKey = true)]
-        [ContratDataMemberCIL("InstanceID", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [ContratDataMemberCIL("InstanceID", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int InstanceID { get; set; }
 
         /// <summary>

@@ -28,13 +28,13 @@ namespace Ox.WinApplicationServices.Scheduling
     {
         #region ISettingScheduleTaskHeader Membres
 
-        [FieldMapping, ContratDataMemberCIL("TaskName", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("TaskName", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public string TaskName { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("schedulerNumber", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("schedulerNumber", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int SchedulerNumber { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("AppId", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("AppId", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public string AppId { get; set; }
 
 
@@ -44,24 +44,24 @@ namespace Ox.WinApplicationServices.Scheduling
         /// </summary>
         [FieldMapping("AccountsId"),
         ContratDataMemberCIL(typeof(IValnetiaData),
-        "AccountsId", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        "AccountsId", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int AccountsId
         {
             get;
             set;
         }
 
-        [FieldMapping, ContratDataMemberCIL("TaskID", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("TaskID", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int TaskID { get; set; }
 
-        [FieldMapping, ContratDataMemberCIL("InstanceID", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("InstanceID", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public int InstanceID { get; set; }
 
         /// <summary>
         /// Mapped here but not declared in SettingScheduleTask, which sets Active only through its
         /// base type.
         /// </summary>
-        [FieldMapping, ContratDataMemberCIL("Active", Filter = FiltreContratDataMemberType.Allways, IgnoreCase = true)]
+        [FieldMapping, ContratDataMemberCIL("Active", Filter = FiltreContratDataMemberType.AlwaysOn, IgnoreCase = true)]
         public bool Active { get; set; }
 
         #endregion

@@ -370,7 +370,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 using (ITCOMQuery<DataDiscountRules> query = new ITCOMQuery<DataDiscountRules>(dataDiscountRules.GetType(), false))
                 {
                     ITCManagerDriver md = query.ManagerDriver;
-                    using (ITCSQLCommandBuilder cmd = new ITCSQLCommandBuilder(query.ManagerDriver, ITCTypeRequete.Select, sSql, false))
+                    using (ITCSQLCommandBuilder cmd = new ITCSQLCommandBuilder(query.ManagerDriver, ITCTypeRequete.tr_Select, sSql, false))
                     using (DataTable dataTable = cmd.ExecuteReaderDataTable())
                     {
 

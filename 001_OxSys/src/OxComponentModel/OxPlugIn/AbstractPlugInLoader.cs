@@ -4,21 +4,19 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
     using System.Collections.Generic;
     using System.Reflection;
     using System.ComponentModel;
-    using IxdeNia.Sys.Collection;
     using IxdeNia.Sys.Utils;
+    using IxdeNia.Sys.ITCCollection;
+    using IxdeNia.Sys.ITCCollection.ITCGeneric;
+    using Ox.Sys.OxServices.Helpers;
 
     using Ox.Sys.ModelException;
     using Ox.Sys.OxComponentModel;
     using Ox.Sys.OxSecurity.OxPrincipal;
     using IxdeNia.Sys.Config;
-    using Ox.Sys.OxEntreprise;
     using Ox.Sys.OxServices.Contracts;
     using IxdeNia.Sys.ComposantModel;
-    using IxdeNia.Sys.Extends.ITCCollection.ITCGeneric;
-    using IxdeNia.Sys.Extends.ITCCollection;
     using Ox.Sys.OxComponentModel.SysServices;
     using IxdeNia.Sys.ITCRemoting;
-    using IxdeNia.Sys.ITCTemplate;
 
     /// <summary>
     /// Host-side loader: reads plug-in descriptions from the entry assembly, sorts them by title,

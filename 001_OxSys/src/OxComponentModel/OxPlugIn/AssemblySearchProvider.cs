@@ -15,7 +15,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
     {
         public SearchAssemblyMode SearchMode
         {
-            get { return SearchAssemblyMode.Extends; }
+            get { return SearchAssemblyMode.FirstFound; }
         }
         /// <summary>
         /// The empty first entry lets a name that already has its extension match as given.

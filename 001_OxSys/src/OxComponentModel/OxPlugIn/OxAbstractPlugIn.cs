@@ -2,7 +2,6 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 {
     using System;
     using Ox.Sys.OxComponentModel;
-    using IxdeNia.Sys.ITCTemplate;
     using Ox.Sys.OxServices.Contracts;
     using IxdeNia.Sys.Interfaces;
     using IxdeNia.Sys.ITCReflection;

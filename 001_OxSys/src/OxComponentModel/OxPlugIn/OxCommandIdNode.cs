@@ -1,10 +1,8 @@
-using Ox.Sys.ExceptionExtensions;
 using IxdeNia.Sys.ITCReflection;
 using Ox.Sys.OxServices.Contracts;
 using System.Security.Permissions;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.ExceptionExtensions;
 using IxdeNia.Sys.ITCReflection;
 
 namespace Ox.Sys.OxComponentModel.OxPlugIn

@@ -3,7 +3,6 @@ using System.Security.Permissions;
 
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
-using Ox.Sys.Persistence;
 
 using Ox.Sys.OxServices.Contracts;
 

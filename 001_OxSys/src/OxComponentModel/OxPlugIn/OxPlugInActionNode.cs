@@ -1,4 +1,3 @@
-using Ox.Sys.ExceptionExtensions;
 using Ox.Sys.OxServices.Contracts;
 using System;
 using System.Security.Permissions;

@@ -7,7 +7,6 @@ using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.ExceptionExtensions;
 using System.Security.Permissions;
 
 namespace Ox.Sys.OxComponentModel.OxPlugIn

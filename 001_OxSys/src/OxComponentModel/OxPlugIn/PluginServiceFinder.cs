@@ -4,7 +4,6 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
     using System.Security.Permissions;
     using IxdeNia.Sys.Utils;
 
-    using Ox.Sys.Properties;
     using Ox.Sys.OxComponentModel.SysServices;
 
     using IxdeNia.Sys;

@@ -1,7 +1,6 @@
 using System;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using System.Reflection;
-using Ox.Sys.OxComponentModel.OxPlugIn.ColumnsDataInfo;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCReflection;
 using System.Security.Permissions;

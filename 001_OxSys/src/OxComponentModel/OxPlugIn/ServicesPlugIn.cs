@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.DesignPatterns.CreationalPatterns;
 using System.Security.Permissions;
 using IxdeNia.Sys.Utils;
 

@@ -54,7 +54,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
     {
       // The empty command gets empty texts and Ignore set to true, so it carries an id while
       // holding no visible text.
-      base.SetId(OxCommandId.EmptyCommandId());
+      base.SetId(OxCommandId.EmptyCommandId(null));
       base.Text = string.Empty;
       base.ToolTip = string.Empty;
       base.Description = string.Empty;

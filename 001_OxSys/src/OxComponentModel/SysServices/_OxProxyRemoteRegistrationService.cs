@@ -90,7 +90,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
         {
             // This runs from the base constructor, before this class's field initializers are
             // observed by derived logic, so it must set every field it later relies on.
-            remoteRegistrationService = OxAppDomainHelper.FindService<_IOxRemoteRegistrationService>(context.AppDomainIdentity, OxFindService.Registry);
+            remoteRegistrationService = OxAppDomainHelper.FindService<_IOxRemoteRegistrationService>(context.AppDomainIdentity, OxFindService.Root);
 
             // When no remote service exists, the Do* overrides do nothing and the table stays
             // null.

@@ -21,7 +21,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
     [TorreVia(TypeOfContractService=typeof(_IOxRemoteRegistrationService))]
     [OxManageInstanceService]
     [OxInternalSystemService]
-    internal class _OxRemoteRegistrationService : ITCMarshalByRefObject, IOxRemoteRegistrationService
+    internal class _OxRemoteRegistrationService : ITCMarshalByRefObject, IOxRemoteRegistrationService, _IOxRemoteRegistrationService
     {
         [ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
         private void AutoInstallRemoteService()

@@ -1,8 +1,6 @@
 using System;
 using IxdeNia.Sys.ComposantModel;
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.ComposantModel.Converter;
-using Ox.Sys.MiroVanSet;
 
 namespace Ox.Sys.OxSecurity.OxConnector
 {

@@ -8,18 +8,12 @@ using System.ComponentModel;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCReflection;
 using Ox.Sys.OxSecurity.OxPrincipal;
-using IxdeNia.Sys.Logs;
 using IxdeNia.Sys.ITCRemoting;
-using Ox.Sys.OxWebServices;
-using Ox.Native.WinAPI;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.ITCLogs;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Polices;
 using IxdeNia.Sys.ITCSecurity;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.ComposantModel.Converter;
 using Ox.Sys.ModelException;
 
 namespace Ox.Sys.OxSecurity.OxPrincipal

@@ -5,16 +5,11 @@ using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCReflection;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using IxdeNia.Sys.ITCSecurity.OxIdentity;
 using System.Security.Principal;
-using IxdeNia.Sys.Logs;
-using IxdeNia.Sys.ITCLogs;
 using IxdeNia.Sys.ITCRemoting;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Polices;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.ComposantModel.Converter;
 using Ox.Sys.ModelException;
 
 namespace Ox.Sys.OxSecurity.OxPrincipal

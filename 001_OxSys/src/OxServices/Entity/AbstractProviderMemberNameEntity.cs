@@ -16,7 +16,7 @@ namespace Ox.Sys.OxServices.Entity
             return string.Format(cst_FormatName,
                                  descriptionEntity.Infos.Name,
                                  descriptionMember.Infos.Name.StringReplace(".", cst_ReplacePointBy,
-                                                                            TTypeReplace.Sensitive));
+                                                                            TTypeReplace.tr_None));
         }
 
         #region Fields

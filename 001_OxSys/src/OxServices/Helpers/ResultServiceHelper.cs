@@ -324,6 +324,14 @@ namespace Ox.Sys.OxServices.Helpers
         /// </summary>
         /// <param name="result"></param>
         /// <returns></returns>
+        /// <summary>
+        /// The status and messages of a result (e.g. a failed data result) as a plain result.
+        /// </summary>
+        public static IResult ResultError(this IResult result)
+        {
+            return new ResultService(result);
+        }
+
         public static IResult NewResult(IResult result)
         {
             // The copy is taken from result by the ResultService constructor.

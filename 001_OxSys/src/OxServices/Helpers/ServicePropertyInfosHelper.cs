@@ -169,7 +169,7 @@ namespace Ox.Sys.OxServices.Helpers
         /// </summary>
         /// <param name="member"></param>
         /// <returns></returns>
-        public static IServicePropertyInfos GetServiceMemberInfos(MemberInfo member)
+        public static IServicePropertyInfos GetServiceMemberInfos(this MemberInfo member)
         {
             if (!IgnoreServicePropertyInfos(member))
                 return GetServicePropertyInfos(member);
@@ -197,21 +197,21 @@ namespace Ox.Sys.OxServices.Helpers
             var tmp = new List<MemberInfo>();
             // Fields are listed before properties, and members marked with an Ignore attribute set
             // to true are left out. An Ignore attribute set to false keeps the member.
-            var fields = ReflexionUtils.GetFields(typeOfClass, _BindingFilter, MemberInfosAccess.Public);
+            var fields = ReflexionUtils.GetFields(typeOfClass, _BindingFilter, MemberInfosAccess.All);
             if (CollectionUtils.IsElementArray(fields))
                 foreach (var itm in fields)
                 {
                     if (!IgnoreServicePropertyInfos(itm))
                         tmp.Add(itm);
                 }
-            var properties = ReflexionUtils.GetProperties(typeOfClass, _BindingFilter, MemberInfosAccess.Public);
+            var properties = ReflexionUtils.GetProperties(typeOfClass, _BindingFilter, MemberInfosAccess.All);
             if (CollectionUtils.IsElementArray(properties))
                 foreach (var itm in properties)
                 {
                     if (!IgnoreServicePropertyInfos(itm))
                         tmp.Add(itm);
                 }
-            if (CollectionUtils.IsElementListe(tmp))
+            if (CollectionUtils.IsElementListe<MemberInfo>(tmp))
                 return tmp.ToArray();
             return emptyMemberInfo;
         }
@@ -286,7 +286,7 @@ namespace Ox.Sys.OxServices.Helpers
         /// </summary>
         /// <param name="member"></param>
         /// <returns></returns>
-        public static IServiceValidator GetValidatorClass(MemberInfo member)
+        public static IServiceValidator GetValidatorClass(this MemberInfo member)
         {
             ServiceValidatorAttribute[] attributes = StandardAttributeUtils.GetCustomAttributes<ServiceValidatorAttribute, MemberInfo>(member, true);
             if (CollectionUtils.IsElementArray(attributes))
@@ -294,7 +294,7 @@ namespace Ox.Sys.OxServices.Helpers
             return null;
         }
 
-        public static IOxMemberOptions GetMemberOptionsEntity(IDescriptionMemberEntity memberEntity)
+        public static IOxMemberOptions GetMemberOptionsEntity(this IDescriptionMemberEntity memberEntity)
         {
             if (memberEntity == null)
                 throw new OxArgumentNullException("memberEntity");
@@ -316,7 +316,7 @@ namespace Ox.Sys.OxServices.Helpers
             return OxDefaultMemberDisplayOptionsAttribute.GetDefaultDisplayOptions();
         }
 
-        public static IMemberDisplayOptions GetMemberDisplayOptions(IDescriptionMemberEntity memberEntity)
+        public static IMemberDisplayOptions GetMemberDisplayOptions(this IDescriptionMemberEntity memberEntity)
         {
             if (memberEntity == null)
                 throw new OxArgumentNullException("memberEntity");

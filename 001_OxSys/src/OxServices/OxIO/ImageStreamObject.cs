@@ -360,9 +360,9 @@ namespace Ox.Sys.OxServices.OxIO
                             returned.Data = ImageHelper.GetImageHeaderByExtFileImg(ext);
                             String mt = ImageHelper.GetMediaTypeName(returned.Data);
                             // An extension that maps to a known image type must match the declared
-                            // media type. An unknown extension (NotDefinedMedia) skips this check
+                            // media type. An unknown extension (NotSupported) skips this check
                             // and is decided by the content below.
-                            if (returned.Data != EnumImageHeader.NotDefinedMedia &&
+                            if (returned.Data != EnumImageHeader.NotSupported &&
                                 !STRUtils.IdemTEXT(mt,streamObject.MediaType))
                             {
                                 returned.Data = EnumImageHeader.NotSupported;
@@ -408,7 +408,7 @@ namespace Ox.Sys.OxServices.OxIO
 
                 // Runs for every send mode: an unrecognised header is turned into NotSupported
                 // with an error.
-                if (returned.Data == EnumImageHeader.NotDefinedMedia)
+                if (returned.Data == EnumImageHeader.NotSupported)
                 {
                     returned.Data = EnumImageHeader.NotSupported;
                     returned.IsError = true;

@@ -513,7 +513,7 @@ namespace Ox.Sys.OxServices.OxIO
 		#endregion
 
 		/// <summary>
-		/// Only keeps info; nothing in this class reads it back.
+		/// Keeps info; IDeserializationCallback.OnDeserialization reads it back.
 		/// </summary>
 		protected StreamObject(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 		{
@@ -769,6 +769,48 @@ namespace Ox.Sys.OxServices.OxIO
 			}
 
 			OnWriteXml(writer);
+		}
+		#endregion
+
+		#region ISerializable / IDeserializationCallback Membres
+
+		/// <summary>
+		/// Writes the same values as WriteXml (encoding, media type, content), plus the url.
+		/// </summary>
+		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
+		{
+			info.AddValue(cst_WebNameEncoding, webNameEncoding);
+			info.AddValue(cst_MediaType, _MediaType);
+			info.AddValue(cst_StrBytes, this.StrBytes);
+			info.AddValue("Url", url);
+			OnSerializing(info, context);
+		}
+
+		/// <summary>
+		/// Rebuilds the instance from the values the serialization constructor kept, then checks
+		/// and validates it as ReadXml does.
+		/// </summary>
+		void IDeserializationCallback.OnDeserialization(object sender)
+		{
+			if (_MInfo == null)
+				return;
+			SerializationInfo info = _MInfo;
+			_MInfo = null;
+
+			this.BeginInitInstance();
+			webNameEncoding = info.GetString(cst_WebNameEncoding);
+			encoding = this.MapToWebNameEncoding(webNameEncoding);
+			_MediaType = info.GetString(cst_MediaType);
+			url = info.GetString("Url");
+			string strBytes = info.GetString(cst_StrBytes);
+			if (strBytes != null)
+				this.StrBytes = strBytes;
+			this.CheckInstance();
+			this.EndInitInstance();
+
+			OnDeserializing(sender, info);
+
+			this.OnValidate();
 		}
 		#endregion
 

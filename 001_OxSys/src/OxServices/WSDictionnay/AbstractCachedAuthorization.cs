@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Contracts;
 

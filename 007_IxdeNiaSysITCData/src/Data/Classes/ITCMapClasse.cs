@@ -7,7 +7,6 @@ using System.Reflection;
 
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.BaseClasses;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.TypeRequete;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 
 using IxdeNia.Sys.ITCData.Data.GMap;
@@ -1074,7 +1073,7 @@ namespace IxdeNia.Sys.ITCData.Data.Classes
         /// </summary>
         private IITCMapChamp[] InnerGetMapFields(object instance)
         {
-            if (this._ExpertSQLOptions.BuildSqlOptions == GetSQLFielsdOption.None)
+            if (this._ExpertSQLOptions.BuildSqlOptions == GetSQLFielsdOption.Disable)
             {
                 return MapFields;
             }

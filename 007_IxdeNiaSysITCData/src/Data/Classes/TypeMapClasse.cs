@@ -9,11 +9,8 @@ namespace IxdeNia.Sys.ITCData.Data.Classes
 	using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 	using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 	using IxdeNia.Sys.ITCData.Data.GMap.Utils;
-	using IxdeNia.Sys.ITCData.GenericDrivers.DialectesSql;
 	using IxdeNia.Sys.ITCData.ManagerDrivers;
 	using IxdeNia.Sys.ITCData.Utils.Classes;
-	using IxdeNia.Sys.ITCRTTI;
-	using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 
 	/// <summary>
 	/// Activate the flags for define the mapping of the class
@@ -732,10 +729,10 @@ namespace IxdeNia.Sys.ITCData.Data.Classes
 			: base(ParentMap, MapChild, ListMapInfos.ModeCascade, ListMapInfos.EnfantChamp, ListMapInfos.ParentChamp)
 		{
 			mapListAgregat = MapListAgregat;
-			// The property type must implement IITCQueryList; otherwise the mapping is rejected at
+			// The property type must implement IITCListQuery; otherwise the mapping is rejected at
 			// construction.
-			if (!ClassUtils.CheckInterface(mapListAgregat.TypeofData, "IITCQueryList"))
-				throw new ITCInvalidCastException("IITCQueryList");
+			if (!ClassUtils.CheckInterface(mapListAgregat.TypeofData, "IITCListQuery"))
+				throw new ITCInvalidCastException("IITCListQuery");
 		}
 	}
 	/// <summary>

@@ -56,7 +56,7 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 		{
 			base.ExpliciteDispose();
 
-			CollectionUtils.ClearAndDispose(champs);
+			CollectionUtils.ClearAndDispose((System.Collections.IList)champs);
 		}
 		#endregion
 		#region ChangeAliasTable

@@ -102,7 +102,7 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 		{
 			base.ExpliciteDispose();
 
-			CollectionUtils.ClearAndDispose(champs);
+			CollectionUtils.ClearAndDispose((System.Collections.IList)champs);
 		}
 		#endregion
 		#region AddChamp

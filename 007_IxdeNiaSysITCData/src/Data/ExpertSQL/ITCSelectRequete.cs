@@ -176,7 +176,7 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 			}
 			finally
 			{
-				CollectionUtils.ClearAndDispose(jointures);
+				CollectionUtils.ClearAndDispose((System.Collections.IList)jointures);
 			}
 		}
 		#endregion

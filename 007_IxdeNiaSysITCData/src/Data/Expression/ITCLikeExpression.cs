@@ -7,7 +7,6 @@ using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.ManagerDrivers.Interfaces;
 namespace IxdeNia.Sys.ITCData.Data.Expression 
 {
     /// <summary>

@@ -5,7 +5,6 @@ using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.ManagerDrivers.Interfaces;
 using IxdeNia.Sys.Utils;
 
 #pragma warning disable CS1591

@@ -4,7 +4,6 @@ using System.Data;
 using IxdeNia.Sys.ITCData.Data.GMap;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.ManagerDrivers.Interfaces;
 
 
 namespace IxdeNia.Sys.ITCData.Data.Expression

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
-using IxdeNia.Sys.ITCData.Data.GMap.Attributes;
 using IxdeNia.Sys.ITCData.Data.Classes;
 
 namespace IxdeNia.Sys.ITCData.Data.Expression

@@ -10,7 +10,6 @@ using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using IxdeNia.Sys.ITCData.Data.GMap.Classes;
 using IxdeNia.Sys.ITCData.Data.Query;
-using IxdeNia.Sys.ITCCollections;
 using IxdeNia.Sys.ITCData.Data.Classes;
 
 #endregion Using Directives

@@ -74,7 +74,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
                 // The connection is opened according to the query type, and FinConnection in the
                 // finally block always closes it, whether the call succeeds or fails.
                 DemarrageConnection(manager, commande.TypeRequete);
-                ExcuteStoredProcedure(mapSP, manager, commande);
+                ExcuteStoredProcedure(mapSP, manager, commande, null);
                 // The same table instance is returned on every call, so a later execution on this
                 // query overwrites the rows the caller already received.
                 return this.FluxDatas;
@@ -102,7 +102,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
             try
             {
                 DemarrageConnection(manager, commande.TypeRequete);
-                return ExecuteNonQuery(manager, commande);
+                return ExecuteNonQuery(manager, commande, null);
             }
             finally
             {
@@ -124,7 +124,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
             try
             {
                 DemarrageConnection(manager, commande.TypeRequete);
-                return ExecuteScalarCommande(manager, commande);
+                return ExecuteScalarCommande(manager, commande, null);
             }
             finally
             {
@@ -151,7 +151,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
             try
             {
                 DemarrageConnection(manager, commande.TypeRequete);
-                this.ExecuteSelectCommande(manager, commande);
+                this.ExecuteSelectCommande(manager, commande, null);
                 return this.FluxDatas;
             }
             catch (Exception)
@@ -196,12 +196,12 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// <summary>
         /// This query has no mapped root class; its results are plain DataTables.
         /// </summary>
-        public override Classes.ITCMapClasse RootMap
+        public override Data.Classes.ITCMapClasse RootMap
         {
             get { return null; }
         }
 
-        private Utils.Classes.TransactionIsolation isolation;
+        private ITCData.Utils.Classes.TransactionIsolation isolation;
         
         
         /// <summary>
@@ -240,7 +240,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 
         #endregion
 
-        public override Utils.Classes.TransactionIsolation IsolationTransaction
+        public override ITCData.Utils.Classes.TransactionIsolation IsolationTransaction
         {
             get
             {
@@ -252,7 +252,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// <summary>
 		/// Crée une instance de la classe ITCDataTableQuery
 		/// </summary>
-		public ITCDataTableQuery(Utils.Classes.TransactionIsolation Isolation)
+		public ITCDataTableQuery(ITCData.Utils.Classes.TransactionIsolation Isolation)
             : base()
 		{
             this.isolation = Isolation;
@@ -262,7 +262,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 		/// Crée une instance de la classe ITCDataTableQuery
 		/// </summary>
 		public ITCDataTableQuery() 
-            : this(Utils.Classes.TransactionIsolation.ti_Default)
+            : this(ITCData.Utils.Classes.TransactionIsolation.ti_Default)
 		{ }
         
 
@@ -270,7 +270,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// Créer une instanciation de la classe courante à partir d'une classe portant des configuration sur la session.
         /// </summary>
         /// <param name="ConfWithAttribute">Classe portant des attirbuts de configuration pour la session.</param>
-        public ITCDataTableQuery(Type ConfWithAttribute, Utils.Classes.TransactionIsolation isolation)
+        public ITCDataTableQuery(Type ConfWithAttribute, ITCData.Utils.Classes.TransactionIsolation isolation)
             : this(isolation)
         {
             // The configuration is applied after the isolation level has been set by the chained
@@ -284,7 +284,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 		/// <param name="driver">Driver à utilisé pour accéder à la base de données.</param>
 		/// <param name="connectionString">Chaîne de connexion à la base de données.</param>
 		/// <param name="isolation">Niveau d'isolation de la transaction.</param>
-        public ITCDataTableQuery(GenericDrivers.Interfaces.IITCDriver driver, string connectionString, Utils.Classes.TransactionIsolation isolation)
+        public ITCDataTableQuery(GenericDrivers.Interfaces.IITCDriver driver, string connectionString, ITCData.Utils.Classes.TransactionIsolation isolation)
 			: this(isolation)
 		{
 			this.Configuration(driver, connectionString);
@@ -297,7 +297,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 		/// <param name="nameDriver">Nom du driver à utilisé pour accéder à la base de données.</param>
 		/// <param name="connectionString">Chaîne de connexion à la base de données.</param>
 		/// <param name="isolation">Niveau d'isolation de la transaction.</param>
-        public ITCDataTableQuery(string nameDriver, string connectionString, Utils.Classes.TransactionIsolation isolation)
+        public ITCDataTableQuery(string nameDriver, string connectionString, ITCData.Utils.Classes.TransactionIsolation isolation)
             : this(isolation)
 		{
             this.Configuration(nameDriver, connectionString);

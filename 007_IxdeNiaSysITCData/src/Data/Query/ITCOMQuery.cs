@@ -3,16 +3,10 @@ using System.Data;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.Request;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
-using IxdeNia.Sys.ITCData.Data.Attributes;
-using IxdeNia.Sys.ITCData.Data.Consts;
 using IxdeNia.Sys.ITCData.Data.Classes;
-using IxdeNia.Sys.ITCData.Data.CV;
-using IxdeNia.Sys.ITCData.Data.LogTools;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using IxdeNia.Sys.ITCData.Data.Query.Interfaces;
@@ -447,7 +441,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
                 result += this.OMExecuteDelete(paramMapClasse.InfosMapClasseOverride.BaseMapClasse, paramInstance, managerDriver);
             }
 
-            List<ITCAgregatMapClasse> enfantsOO =
+            List<ITCBaseAgregatMapClasse> enfantsOO =
                 paramMapClasse.FindAgregatMapClasse(TypeMappage.tm_Agregat);
             foreach (ITCAgregatMapClasse mapClasseEnfant in enfantsOO)
             {
@@ -494,7 +488,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
                     OMExecuteInsert(paramInstance, paramMapClasse.InfosMapClasseOverride.BaseMapClasse, MD, false);
                 }
 
-                List<ITCAgregatMapClasse> enfantsOO =
+                List<ITCBaseAgregatMapClasse> enfantsOO =
                     paramMapClasse.FindAgregatMapClasse(TypeMappage.tm_Agregat);
                 foreach (ITCAgregatMapClasse mapClasseEnfant in enfantsOO)
                 {
@@ -575,7 +569,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
                 result += this.OMExecuteUpdate(paramMapClasse.InfosMapClasseOverride.BaseMapClasse, paramInstance, MD);
             }
 
-            List<ITCAgregatMapClasse> enfantsOO =
+            List<ITCBaseAgregatMapClasse> enfantsOO =
                 paramMapClasse.FindAgregatMapClasse(TypeMappage.tm_Agregat);
             foreach (ITCAgregatMapClasse mapClasseEnfant in enfantsOO)
             {
@@ -637,7 +631,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
                     // Counts one per mapped table read, not per database row.
                     nbLigne++;
 
-                    List<ITCAgregatMapClasse> enfantsOO =
+                    List<ITCBaseAgregatMapClasse> enfantsOO =
                         mapClasse.FindAgregatMapClasse(TypeMappage.tm_Agregat);
                     foreach (ITCAgregatMapClasse mapClasseEnfant in enfantsOO)
                     {

@@ -25,12 +25,12 @@ namespace IxdeNia.Sys.ITCData.Data.Query
     public abstract class ITCAbstractProviderReadData : ITCObject, GMap.Interfaces.IITCProviderReadData
     {
        
-        private Classes.ITCMapClasse _RootMapClasse;
+        private Data.Classes.ITCMapClasse _RootMapClasse;
 
         /// <summary>
         /// Classe mappée objet-relationnelle racine du provider.
         /// </summary>
-        public Classes.ITCMapClasse RootMapClasse
+        public Data.Classes.ITCMapClasse RootMapClasse
         {
             get
             {
@@ -49,7 +49,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// Créer une instance de la classe ITCAbstractProviderReadData.
         /// </summary>
         /// <param name="in_RootMapClasse">La classe mappée objet-relationnelle racine du provider.</param>
-        protected ITCAbstractProviderReadData(Classes.ITCMapClasse in_RootMapClasse)
+        protected ITCAbstractProviderReadData(Data.Classes.ITCMapClasse in_RootMapClasse)
         {
             this._RootMapClasse = in_RootMapClasse;
         }
@@ -72,7 +72,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// Creates a T and passes the mapped class to its constructor; T must therefore have a
         /// constructor that accepts an ITCMapClasse.
         /// </summary>
-        public virtual GMap.Interfaces.IITCProviderReadData NewProvider(Classes.ITCMapClasse in_MapClasse)
+        public virtual GMap.Interfaces.IITCProviderReadData NewProvider(Data.Classes.ITCMapClasse in_MapClasse)
         {
             try
             {
@@ -100,7 +100,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 		/// <summary>
 		/// Créer une instance de la classe ITCReflexionReadData
 		/// </summary>
-        public ITCReflexionReadData(Classes.ITCMapClasse in_RootMapClasse)
+        public ITCReflexionReadData(Data.Classes.ITCMapClasse in_RootMapClasse)
             : base(in_RootMapClasse)
 		{
         }
@@ -123,7 +123,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// Copies each mapped field from the reader column with the same name, then fills the
         /// joined maps from that same reader.
         /// </summary>
-        void SetValues(object in_OM, Classes.ITCMapClasse in_MapClasse, System.Data.IDataReader in_Datas)
+        void SetValues(object in_OM, Data.Classes.ITCMapClasse in_MapClasse, System.Data.IDataReader in_Datas)
         {
             try
             {
@@ -157,7 +157,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
             // inheritance chain.
             if (in_ResultData.Rupture)
             {
-                Classes.ITCMapClasse classRuptu = this.RootMapClasse;
+                Data.Classes.ITCMapClasse classRuptu = this.RootMapClasse;
                 // Walks from the root class to its base classes, but only while the override
                 // relationship cascades selects; the chain stops at the first class that does not.
                 while (classRuptu != null)

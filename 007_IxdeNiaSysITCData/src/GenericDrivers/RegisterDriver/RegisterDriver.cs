@@ -13,7 +13,7 @@ namespace IxdeNia.Sys.ITCData.GenericDrivers.RegisterDriver
     /// becomes its decimal string, so 5 gives "5".
     /// </summary>
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true, Inherited = false)]
-	public class RegisterDriver : RegisterInfosClassAttribute
+	public class RegisterDriver : InfosRegisterClassAttribute
 	{
 
 		#region Constructor parent

@@ -13,8 +13,18 @@ namespace IxdeNia.Sys.ITCData.GenericDrivers.RegisterDriver
 
 	[NoRegisterTypeAttribute]
 	[AttributeUsage(AttributeTargets.Assembly,AllowMultiple=true, Inherited=false)]
-	public class RegisterDriverInAssembly : RegisterClassInAssemblyAttribute
+	public class RegisterDriverInAssembly : InfosRegisterClassAttribute
 	{
+		private readonly Type typeClassRef;
+
+		/// <summary>
+		/// Driver class registered under NameRef.
+		/// </summary>
+		public Type TypeClassRef
+		{
+			get { return typeClassRef; }
+		}
+
 		#region Constructor parent
 		/// <param name="typeClasse"></param>
 		/// <param name="code"></param>
@@ -27,8 +37,9 @@ namespace IxdeNia.Sys.ITCData.GenericDrivers.RegisterDriver
 		/// <param name="typeClasse"></param>
 		/// <param name="nameRef"></param>
 		public RegisterDriverInAssembly(Type typeClasse, string nameRef)
-			:base ( typeClasse, nameRef)
+			:base ( nameRef)
 		{
+			typeClassRef = typeClasse;
 		}
 
 

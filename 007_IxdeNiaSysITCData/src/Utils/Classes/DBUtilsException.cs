@@ -13,7 +13,7 @@ namespace IxdeNia.Sys.ITCData.Utils.Classes
         /// Both constructors pass the function name and message straight to ITCFonctionsException.
         /// </summary>
         public DBUtilsException(string _FonctionName, string _Message, Exception _InnerException) : base(_FonctionName, _Message, _InnerException) { }
-        public DBUtilsException(string _FonctionName, string _Message) : base(_FonctionName, _Message) { }
+        public DBUtilsException(string _FonctionName, string _Message) : base(_FonctionName, _Message, null) { }
         
         #endregion
     }

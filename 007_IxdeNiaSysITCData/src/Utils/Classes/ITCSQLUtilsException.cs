@@ -1,5 +1,4 @@
 using IxdeNia.Sys.Utils.Classes;
-using IxdeNia.Sys.Utils.Interfaces;
 using System;
 using System.Runtime.Serialization;
 
@@ -20,7 +19,7 @@ namespace IxdeNia.Sys.ITCData.Utils.Classes
             : base(_FonctionName, _Message, _InnerException)
         { }
         public ITCSQLUtilsException(string _FonctionName, string _Message)
-            : base(_FonctionName, _Message)
+            : base(_FonctionName, _Message, null)
         { }
         #endregion
 

@@ -12,6 +12,8 @@ namespace IxdeNia.Sys.ITCData.Utils.Classes
         ti_RepeatableRead,
         ti_Serializable,
         ti_Unspecified,
-        ti_None
+        ti_None,
+        ti_Snapshot,
+        MyAccessMode
     }
 }

@@ -179,14 +179,14 @@ namespace Ox.ExtendSageConnector.Helper
         {
             if (DbEntityMappingController.Contains<ISageConnector>(typeof(DataPlugUserEntity)) == false)
             {
-                ITCSQLCommande sqlContactCustomer = new ITCSQLCommande(cst_SQL_F_COMPTET, ITCTypeRequete.Select);
+                ITCSQLCommande sqlContactCustomer = new ITCSQLCommande(cst_SQL_F_COMPTET, ITCTypeRequete.tr_Select);
                 sqlContactCustomer.SetTableName(@"F_COMPTET");
-                ITCSQLCommande sqlContact = new ITCSQLCommande(cst_SQL_F_CONTACT, ITCTypeRequete.Select);
+                ITCSQLCommande sqlContact = new ITCSQLCommande(cst_SQL_F_CONTACT, ITCTypeRequete.tr_Select);
                 sqlContact.SetTableName(@"F_CONTACTT");
 
-                ITCSQLCommande sqlContactCustomer_Count = new ITCSQLCommande(cst_SQL_COUNT_F_COMPTET, ITCTypeRequete.Select);
+                ITCSQLCommande sqlContactCustomer_Count = new ITCSQLCommande(cst_SQL_COUNT_F_COMPTET, ITCTypeRequete.tr_Select);
                 sqlContactCustomer_Count.SetTableName(@"F_COMPTET");
-                ITCSQLCommande sqlContact_Count = new ITCSQLCommande(cst_SQL_COUNT_F_CONTACTT, ITCTypeRequete.Select);
+                ITCSQLCommande sqlContact_Count = new ITCSQLCommande(cst_SQL_COUNT_F_CONTACTT, ITCTypeRequete.tr_Select);
                 sqlContact_Count.SetTableName(@"F_CONTACTT");
 
                 DbEntityMappingController.AddMapping<ISageConnector>(typeof(DataPlugUserEntity)
@@ -195,9 +195,9 @@ namespace Ox.ExtendSageConnector.Helper
             }
             if (DbEntityMappingController.Contains<ISageConnector>(typeof(DataPlugProductEntity)) == false)
             {
-                ITCSQLCommande sqlProduct = new ITCSQLCommande(cst_SQL_F_ARTICLE, ITCTypeRequete.Select);
+                ITCSQLCommande sqlProduct = new ITCSQLCommande(cst_SQL_F_ARTICLE, ITCTypeRequete.tr_Select);
                 sqlProduct.SetTableName(@"F_ARTICLE");
-                ITCSQLCommande sqlProduct_Count = new ITCSQLCommande(cst_SQL_COUNT_F_ARTICLE, ITCTypeRequete.Select);
+                ITCSQLCommande sqlProduct_Count = new ITCSQLCommande(cst_SQL_COUNT_F_ARTICLE, ITCTypeRequete.tr_Select);
                 sqlProduct_Count.SetTableName(@"F_ARTICLE");
 
                 DbEntityMappingController.AddMapping<ISageConnector>(typeof(DataPlugProductEntity)

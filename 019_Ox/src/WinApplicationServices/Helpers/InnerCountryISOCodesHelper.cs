@@ -1,6 +1,6 @@
 using System.Data;
 using System.Globalization;
-using ISO3166;
+using System.Linq;
 using Ox.CommonExternalServiceHelper.Resources;
 
 namespace Ox.WinApplicationServices.Helpers
@@ -55,9 +55,14 @@ namespace Ox.WinApplicationServices.Helpers
                 lNewRow[SR.CountryName] = lNewRow[SR.CountryCode] = "";
                 _countryDataTable.Rows.Add(lNewRow);
 
-                foreach (Country country in Country.List)
+                // The countries are the regions of the specific cultures that .NET knows, by their
+                // two-letter ISO 3166 code (numeric codes such as 029 or 419 are areas, not countries).
+                foreach (var country in CultureInfo.GetCultures(CultureTypes.SpecificCultures)
+                                                   .Select(c => new RegionInfo(c.Name))
+                                                   .Where(r => r.TwoLetterISORegionName.Length == 2)
+                                                   .Select(r => new {TwoLetterCode = r.TwoLetterISORegionName, Name = r.EnglishName}))
                 {
-                    // Skips codes that are already present, so a repeated code in Country.List
+                    // Skips codes that are already present, so a region shared by several cultures
                     // does not throw a ConstraintException.
                     if (!_countryDataTable.Rows.Contains(country.TwoLetterCode))
                     {
@@ -68,7 +73,7 @@ namespace Ox.WinApplicationServices.Helpers
                         try
                         {
                             // RegionInfo throws ArgumentException for codes that .NET does not
-                            // know. In that case the row keeps the ISO3166 name set above.
+                            // know. In that case the row keeps the English name set above.
                             RegionInfo lRegionInfo = new RegionInfo(country.TwoLetterCode);
 
                             // DisplayName is the name localized by .NET for the current culture.

@@ -528,7 +528,7 @@ namespace Ox.Sys.OxServices.Data
         public static ITCManagerDriver NewITCManagerDriver(object context, Type typeOfData)
         {
             // The default isolation is ReadCommitted when none is given.
-            return DriversUtils.NewITCManagerDriver(context, typeOfData, TransactionIsolation.ReadCommitted);
+            return DriversUtils.NewITCManagerDriver(context, typeOfData, TransactionIsolation.ti_ReadCommitted);
         }
 
         /// <summary>
@@ -538,7 +538,7 @@ namespace Ox.Sys.OxServices.Data
         /// <returns></returns>
         public static ITCManagerDriver NewITCManagerDriver(object context)
         {
-            return DriversUtils.NewITCManagerDriver(context, _typeOfData, TransactionIsolation.ReadCommitted);
+            return DriversUtils.NewITCManagerDriver(context, _typeOfData, TransactionIsolation.ti_ReadCommitted);
         }
 
         /// <summary>
@@ -624,9 +624,9 @@ namespace Ox.Sys.OxServices.Data
         {
             using (ITCManagerDriver manager = NewITCManagerDriver(context))
             {
-                using (ITCDataTableQuery query = new ITCDataTableQuery(manager.Driver, manager.StrConnectionString, TransactionIsolation.ReadCommitted))
+                using (ITCDataTableQuery query = new ITCDataTableQuery(manager.Driver, manager.StrConnectionString, TransactionIsolation.ti_ReadCommitted))
                 {
-                    var cmd = new ITCSQLCommande(sql, CommandType.Text, ITCTypeRequete.Select);
+                    var cmd = new ITCSQLCommande(sql, CommandType.Text, ITCTypeRequete.tr_Select);
                     // Each key/value pair becomes a command parameter through the manager, so the
                     // values are never placed into the SQL text.
                     foreach (KeyValuePair<string, object> item in values)
@@ -652,9 +652,9 @@ namespace Ox.Sys.OxServices.Data
         {
             using (ITCManagerDriver manager = NewITCManagerDriver(context))
             {
-                using (ITCDataTableQuery query = new ITCDataTableQuery(manager.Driver, manager.StrConnectionString, TransactionIsolation.ReadCommitted))
+                using (ITCDataTableQuery query = new ITCDataTableQuery(manager.Driver, manager.StrConnectionString, TransactionIsolation.ti_ReadCommitted))
                 {
-                    var myTable = query.Select(new ITCSQLCommande(sql, CommandType.Text, ITCTypeRequete.Select));
+                    var myTable = query.Select(new ITCSQLCommande(sql, CommandType.Text, ITCTypeRequete.tr_Select));
                     dataTable.Load(myTable.CreateDataReader());
                 }
             }

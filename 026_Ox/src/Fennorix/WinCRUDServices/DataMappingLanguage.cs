@@ -18,13 +18,13 @@ namespace Ox.WinCRUDServices
 	/// <summary>
 	/// Implementation of DataMappingLanguage
 	/// </summary> 
-	[MapInfosORAttribute("MappingLanguage", Isolation=TransactionIsolation.ReadUncommitted)]
-	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[MapInfosORAttribute("MappingLanguage", Isolation=TransactionIsolation.ti_ReadUncommitted)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
 	public class DataMappingLanguage : BaseInfosData, IDataMappingLanguage
 	{
 		#region Datamembers

@@ -18,13 +18,13 @@ namespace Ox.WinCRUDServices
 	/// <summary>
 	/// Implementation of DataMappingTitle
 	/// </summary> 
-	[MapInfosORAttribute("MappingTitle", Isolation=TransactionIsolation.ReadUncommitted)]
-	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
+	[MapInfosORAttribute("MappingTitle", Isolation=TransactionIsolation.ti_ReadUncommitted)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
 	public class DataMappingTitle : BaseInfosData, IDataMappingTitle
 	{
 		#region Datamembers

@@ -20,14 +20,14 @@ namespace Ox.WinCRUDServices
 	/// <summary>
 	/// Implementation of DataSyncTablesAnnexe
 	/// </summary> 
-	[MapInfosORAttribute("SyncTablesAnnexe", Isolation=TransactionIsolation.Unspecified)]
-	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
-	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.JumpAfter)]
-	[OrderByMapping("ID", Fields="ID", OrderByType=TypeOrderBy.Croissant)]
+	[MapInfosORAttribute("SyncTablesAnnexe", Isolation=TransactionIsolation.ti_Unspecified)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode=StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode=StepExecuteMode.Before)]
+	[OrderByMapping("ID", Fields="ID", OrderByType=TypeOrderBy.ASC)]
 	[DefautOrderByMapping("ID")]
 	public class DataSyncTablesAnnexe : BaseInfosData, IDataSyncTablesAnnexe
 	{

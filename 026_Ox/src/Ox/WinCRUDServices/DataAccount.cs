@@ -35,7 +35,7 @@ namespace Ox.WinCRUDServices
     /// </summary>
     [ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion))]
     [FileConfigQuery("ConnectionString")]
-    [MapInfosOR("Accounts",Isolation= TransactionIsolation.ReadCommited)]
+    [MapInfosOR("Accounts",Isolation= TransactionIsolation.ti_ReadCommitted)]
     public class DataAccount :OxObject ,  IValnetiaData , ICloneable , IDataAccount
     {
         /// <summary>

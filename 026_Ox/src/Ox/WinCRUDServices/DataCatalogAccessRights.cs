@@ -18,13 +18,13 @@ namespace Ox.WinCRUDServices
     /// Maps to the CatalogAccessRights table under serializable isolation. Selects are ordered by
     /// Name ascending.
     /// </summary>
-    [MapInfosOR("CatalogAccessRights", Isolation = TransactionIsolation.Serializable)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
+    [MapInfosOR("CatalogAccessRights", Isolation = TransactionIsolation.ti_Serializable)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     [OrderByMapping("Name", Fields = "Name", OrderByType = TypeOrderBy.ASC)]
     public sealed class DataCatalogAccessRights : BaseInfosData, IDataCatalogAccessRights
     {

@@ -13,13 +13,13 @@ namespace Ox.WinCRUDServices
     /// info-data trigger runs first, and the ownership check runs first on every query kind. No
     /// field is a segmented key.
     /// </summary>
-    [MapInfosOR("Category", Isolation = TransactionIsolation.ITCReadCommitted)]
-    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
+    [MapInfosOR("Category", Isolation = TransactionIsolation.ti_ReadCommitted)]
+    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataCategory : BaseInfosData
     {
         #region Attributes
@@ -27,49 +27,49 @@ namespace Ox.WinCRUDServices
         /// <summary>
         /// Code de la catégorie
         /// </summary>
-        [FieldMappingAttribute("CatCode"), ContratDataMemberCIL("CatCode", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("CatCode"), ContratDataMemberCIL("CatCode", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private int catCode;
 
         /// <summary>
         /// Nom de la catégorie
         /// </summary>
-        [FieldMappingAttribute("Name"), ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Name"), ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string name;
 
         /// <summary>
         /// Description de la catégorie
         /// </summary>
-        [FieldMappingAttribute("Description"), ContratDataMemberCIL("Description", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Description"), ContratDataMemberCIL("Description", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string description;
 
         /// <summary>
         /// Nom du fichier de l'image de la catégorie
         /// </summary>
-        [FieldMappingAttribute("ImgFileName"), ContratDataMemberCIL("ImgFileName", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ImgFileName"), ContratDataMemberCIL("ImgFileName", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string imageFileName;
 
         /// <summary>
         /// Id de la catégorie parente
         /// </summary>
-        [FieldMappingAttribute("ParentCatID"), ContratDataMemberCIL("ParentCatID", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ParentCatID"), ContratDataMemberCIL("ParentCatID", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private int? parentCatId;
 
         /// <summary>
         /// Meta title de la catégorie
         /// </summary>
-        [FieldMappingAttribute("MetaTitle"), ContratDataMemberCIL("MetaTitle", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("MetaTitle"), ContratDataMemberCIL("MetaTitle", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string metaTitle;
 
         /// <summary>
         /// Meta Description de la catégorie
         /// </summary>
-        [FieldMappingAttribute("MetaDescription"), ContratDataMemberCIL("MetaDescription", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("MetaDescription"), ContratDataMemberCIL("MetaDescription", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string metaDescription;
 
         /// <summary>
         /// Meta Keywords de la catégorie
         /// </summary>
-        [FieldMappingAttribute("MetaKeywords"), ContratDataMemberCIL("MetaKeywords", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("MetaKeywords"), ContratDataMemberCIL("MetaKeywords", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string metaKeyWords;
 
         #region V13.0
@@ -77,7 +77,7 @@ namespace Ox.WinCRUDServices
         /// <summary>
         /// Header de la catégorie
         /// </summary>
-        [FieldMappingAttribute("Header"), ContratDataMemberCIL("Header", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Header"), ContratDataMemberCIL("Header", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string header; 
 
         #endregion

@@ -24,14 +24,14 @@ namespace Ox.WinCRUDServices
 	/// </summary>
 	[ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion)),
  	 FileConfigQuery("ConnectionString"),
-	 MapInfosORAttribute("DiscountRules",Isolation=IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.RepeatableRead),
-	 HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.PostExecuteTrigger),
-	 HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.PostExecuteTrigger),
-	 HandlerQueryDelete(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.PostExecuteTrigger),
-     HandlerQueryInsert(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.PostExecuteTrigger),
-     HandlerQuerySelect(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.PostExecuteTrigger),
-     HandlerQueryUpdate(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.PostExecuteTrigger),
-	 OrderByMapping("Active",Fields="Active",OrderByType=TypeOrderBy.Desc)]
+	 MapInfosORAttribute("DiscountRules",Isolation=IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ti_RepeatableRead),
+	 HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before),
+	 HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before),
+	 HandlerQueryDelete(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.Before),
+     HandlerQueryInsert(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.Before),
+     HandlerQuerySelect(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.Before),
+     HandlerQueryUpdate(typeof(TriggerCheckValnetiaData),StepMode=StepExecuteMode.Before),
+	 OrderByMapping("Active",Fields="Active",OrderByType=TypeOrderBy.DESC)]
 	public class DataDiscountRules : BaseExternalData, IDataDiscountRules
 	{
 		#region Public properties

@@ -22,18 +22,18 @@ namespace Ox.WinCRUDServices
     /// TriggerImageGalleryInsert is registered for insert twice, once synchronously and once
     /// asynchronously.
     /// </summary>
-    [MapInfosOR("ImageGallery", Isolation = TransactionIsolation.Snapshot)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryInsert(typeof(TriggerImageGalleryInsert), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryInsert(typeof(TriggerImageGalleryInsert), StepMode = StepExecuteMode.Asynchrone)]
-    [HandlerQueryUpdate(typeof(TriggerImageGallerySyncTables), StepMode = StepExecuteMode.Asynchrone)]
-    [HandlerQueryInsert(typeof(TriggerImageGallerySyncTables), StepMode = StepExecuteMode.Asynchrone)]
-    [HandlerQueryDelete(typeof(TriggerImageGallerySyncTables.TriggerDeleteImageGallerySyncTables), StepMode = StepExecuteMode.Asynchrone)]
+    [MapInfosOR("ImageGallery", Isolation = TransactionIsolation.ti_Snapshot)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerImageGalleryInsert), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerImageGalleryInsert), StepMode = StepExecuteMode.After)]
+    [HandlerQueryUpdate(typeof(TriggerImageGallerySyncTables), StepMode = StepExecuteMode.After)]
+    [HandlerQueryInsert(typeof(TriggerImageGallerySyncTables), StepMode = StepExecuteMode.After)]
+    [HandlerQueryDelete(typeof(TriggerImageGallerySyncTables.TriggerDeleteImageGallerySyncTables), StepMode = StepExecuteMode.After)]
     public class DataImageGallery : BaseInfosData, Ox.CommonCRUDServices.Contracts.IDataImageGallery, IAgregatIdentity
     {
         #region attribut

@@ -14,12 +14,12 @@ namespace Ox.WinCRUDServices
     /// ownership check runs first on every query kind.
     /// </summary>
     [MapInfosOR("MappingPaymentMethod", Isolation = default(TransactionIsolation))]
-    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
+    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataMappingPaymentMethod : BaseInfosData, IDataMappingPaymentMethod
     {
         #region Variable
@@ -28,10 +28,10 @@ namespace Ox.WinCRUDServices
         /// Pairs a payment method name with an ExternalID. Neither field is a segmented key, so the
         /// mapping is found by Id.
         /// </summary>
-        [FieldMappingAttribute("Name"), ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Name"), ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string name;
 
-        [FieldMappingAttribute("ExternalID"), ContratDataMemberCIL("ExternalID", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ExternalID"), ContratDataMemberCIL("ExternalID", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string externalID;
         #endregion
 

@@ -28,13 +28,13 @@ namespace Ox.WinCRUDServices
     // isolation. Every handler below runs before the statement. Inserts and updates go through
     // both TriggerInfosData and TriggerCheckValnetiaData. Deletes and selects go through
     // TriggerCheckValnetiaData only, so reads are checked too, not just writes.
-    [MapInfosORAttribute("Orders",Isolation=TransactionIsolation.ReadCommitted)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.before)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.before)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.before)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.before)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.before)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.before)]
+    [MapInfosORAttribute("Orders",Isolation=TransactionIsolation.ti_ReadCommitted)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
 		#endregion
 
     public class DataOrder : BaseExternalData, IDataOrder

@@ -17,13 +17,13 @@ namespace Ox.WinCRUDServices
     /// TriggerInfosData is attached to insert and update only. TriggerCheckValnetiaData is attached
     /// to all four query kinds.
     /// </summary>
-    [MapInfosOR("OrdersBundleDetails", Isolation = TransactionIsolation.Serializable)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
+    [MapInfosOR("OrdersBundleDetails", Isolation = TransactionIsolation.ti_Serializable)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataOrderBundleDetails : BaseInfosData, IDataOrderBundleDetails
     {
         #region Private

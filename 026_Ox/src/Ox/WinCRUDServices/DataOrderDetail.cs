@@ -20,25 +20,25 @@ namespace Ox.WinCRUDServices
     /// Représente l'objet OrderDetail à acceder en base
     /// </summary>
     [MapInfosOR(
-        "OrdersDetail", Isolation = TransactionIsolation.ReadUnCommited)]
+        "OrdersDetail", Isolation = TransactionIsolation.ti_ReadUncommitted)]
     [HandlerQueryInsert(
         typeof (TriggerInfosData),
-        StepMode = StepExecuteMode.OnPostCommit)]
+        StepMode = StepExecuteMode.Before)]
     [HandlerQueryUpdate(
         typeof (TriggerInfosData),
-        StepMode = StepExecuteMode.OnPostCommit)]
+        StepMode = StepExecuteMode.Before)]
     [HandlerQueryDelete(
         typeof (TriggerCheckValnetiaData),
-        StepMode = StepExecuteMode.OnPostCommit)]
+        StepMode = StepExecuteMode.Before)]
     [HandlerQueryInsert(
         typeof (TriggerCheckValnetiaData),
-        StepMode = StepExecuteMode.OnPostCommit)]
+        StepMode = StepExecuteMode.Before)]
     [HandlerQuerySelect(
         typeof (TriggerCheckValnetiaData),
-        StepMode = StepExecuteMode.OnPostCommit)]
+        StepMode = StepExecuteMode.Before)]
     [HandlerQueryUpdate(
         typeof (TriggerCheckValnetiaData),
-        StepMode = StepExecuteMode.OnPostCommit)]
+        StepMode = StepExecuteMode.Before)]
     public class DataOrderDetail : BaseInfosData, IDataOrderDetail
     {
         /// <summary>

@@ -17,12 +17,12 @@ namespace Ox.WinCRUDServices
     /// post-step handlers listed here run; the dates trigger only runs on insert and update.
     /// </summary>
     [MapInfosOR("OrderProgressStatesHistory", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.MyAccessMode)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Post)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Post)]
-    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Post)]
-    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Post)]
-    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Post)]
-    [HandlerQueryUpdate(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Post)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataOrderProgressStatesHistory : BaseExternalData, IDataOrderProgressStatesHistory
     {
         [FieldMapping("ProgressStateID")]

@@ -17,7 +17,7 @@ namespace Ox.WinCRUDServices
     /// see rows other transactions have not yet committed. Every select, insert, update and delete
     /// runs a trigger in the Before step first.
     /// </summary>
-    [MapInfosOR("OrdersTaxDetail", Isolation = TransactionIsolation.ReadUncommitted)]
+    [MapInfosOR("OrdersTaxDetail", Isolation = TransactionIsolation.ti_ReadUncommitted)]
     [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
     [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
     [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]

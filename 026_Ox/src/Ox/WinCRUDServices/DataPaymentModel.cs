@@ -15,13 +15,13 @@ namespace Ox.WinCRUDServices
     /// Maps to the PaymentModel table. Unlike the order and layout records, its queries run under
     /// read-uncommitted isolation, so reads may see rows other transactions have not yet committed.
     /// </summary>
-    [MapInfosOR("PaymentModel", Isolation = TransactionIsolation.ReadUncommitted)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
+    [MapInfosOR("PaymentModel", Isolation = TransactionIsolation.ti_ReadUncommitted)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataPaymentModel : BaseInfosData, IDataPaymentModel, IAgregatIdentity
     {
         #region Private

@@ -14,13 +14,13 @@ namespace Ox.WinCRUDServices
     /// <summary>
     /// Maps to the PaymentType table under read-uncommitted isolation, the same as PaymentModel.
     /// </summary>
-    [MapInfosOR("PaymentType", Isolation = TransactionIsolation.ReadUncommitted)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
+    [MapInfosOR("PaymentType", Isolation = TransactionIsolation.ti_ReadUncommitted)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataPaymentType : BaseInfosData, IDataPaymentType, IAgregatIdentity
     {
         #region Private

@@ -21,13 +21,13 @@ namespace Ox.WinCRUDServices
 	/// while TriggerInfosData runs only before inserts and updates. Reads use the read-uncommitted
 	/// isolation level, so a select can see rows that another transaction has not yet committed.
 	/// </summary>
-	[MapInfosORAttribute("Products", Isolation = TransactionIsolation.TransactionLevel_ReadUncommitted)]
-	[HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.BeforeRealQuery)]
-	[HandlerQueryInsertAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.BeforeRealQuery)]
-	[HandlerQueryDeleteAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeRealQuery)]
-	[HandlerQueryInsertAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeRealQuery)]
-	[HandlerQuerySelectAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeRealQuery)]
-	[HandlerQueryUpdateAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeRealQuery)]
+	[MapInfosORAttribute("Products", Isolation = TransactionIsolation.ti_ReadUncommitted)]
+	[HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsertAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryDeleteAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsertAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQuerySelectAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryUpdateAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     [OrderByMappingAttribute("Modified", Fields = "Modified", OrderByType = IxdeNia.Sys.ITCData.Data.ExpertSQL.TypeOrderBy.DESC)]
 	public class DataProduct : BaseExternalData, IDataImagesListSettings, IDataImagesListHeader, IInfosData, IValnetiaData, IAgregatIdentity, IDataProduct, IDataProductHeader, IDataIdentifProduct, IDataProductQTY
 	{

@@ -15,16 +15,16 @@ namespace Ox.WinCRUDServices
     // listed; the In handlers run before the query and the Out handlers after it. On update and
     // insert, TriggerInfosData runs first and TriggerCheckValnetiaData second, so reordering these
     // attributes changes which of them sees the row first.
-    [MapInfosOR("ProductsExt", Isolation = TransactionIsolation.None)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.In)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.In)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.In)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.In)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.In)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.In)]
-    [HandlerQueryUpdate(typeof(TriggerProductExtSyncTables), StepMode = StepExecuteMode.Out)]
-    [HandlerQueryInsert(typeof(TriggerProductExtSyncTables), StepMode = StepExecuteMode.Out)]
-    [HandlerQueryDelete(typeof(TriggerDeleteProductExtSyncTables), StepMode = StepExecuteMode.Out)]
+    [MapInfosOR("ProductsExt", Isolation = TransactionIsolation.ti_None)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerProductExtSyncTables), StepMode = StepExecuteMode.After)]
+    [HandlerQueryInsert(typeof(TriggerProductExtSyncTables), StepMode = StepExecuteMode.After)]
+    [HandlerQueryDelete(typeof(TriggerDeleteProductExtSyncTables), StepMode = StepExecuteMode.After)]
     #endregion
     public class DataProductExt : BaseInfosData, IDataProductExt
     {

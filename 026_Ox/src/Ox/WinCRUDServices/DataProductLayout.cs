@@ -14,13 +14,13 @@ namespace Ox.WinCRUDServices
     /// Maps to the ProductLayout table under serializable isolation. It has the same trigger set as
     /// the other records.
     /// </summary>
-    [MapInfosOR("ProductLayout", Isolation = TransactionIsolation.Serializable)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.End)]
+    [MapInfosOR("ProductLayout", Isolation = TransactionIsolation.ti_Serializable)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public sealed class DataProductLayout : BaseInfosData, IDataProductLayout
     {
         #region Private

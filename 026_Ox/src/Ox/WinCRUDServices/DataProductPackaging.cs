@@ -17,63 +17,63 @@ namespace Ox.WinCRUDServices
     /// info-data trigger runs first, and the ownership check runs first on every select, insert,
     /// update and delete.
     /// </summary>
-    [MapInfosOR("ProductPackaging", Isolation = TransactionIsolation.ITCReadCommitted)]
-    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [OrderByMapping("ProductID_ProductPriceID_ToDelete", Fields = "ProductID;ProductPriceID;ToDelete", OrderByType = TypeOrderBy.Desc)]
-    [OrderByMapping("UserID_ToDelete", Fields = "UserID;ToDelete", OrderByType = TypeOrderBy.Asc)]
+    [MapInfosOR("ProductPackaging", Isolation = TransactionIsolation.ti_ReadCommitted)]
+    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [OrderByMapping("ProductID_ProductPriceID_ToDelete", Fields = "ProductID;ProductPriceID;ToDelete", OrderByType = TypeOrderBy.DESC)]
+    [OrderByMapping("UserID_ToDelete", Fields = "UserID;ToDelete", OrderByType = TypeOrderBy.ASC)]
     public sealed class DataProductPackaging : BaseInfosData, IDataProductPackaging
     {
         /// <summary>
         /// ProductID is the only segmented key field here, so packaging rows are grouped per
         /// product.
         /// </summary>
-        [FieldMappingAttribute("ProductID", SegmentedKey = true), ContratDataMemberCIL("ProductID", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ProductID", SegmentedKey = true), ContratDataMemberCIL("ProductID", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public int ProductID { get; set; }
 
-        [FieldMappingAttribute("ProductPriceID"), ContratDataMemberCIL("ProductPriceID", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ProductPriceID"), ContratDataMemberCIL("ProductPriceID", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public int ProductPriceID { get; set; }
 
-        [FieldMappingAttribute("Name"), ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Name"), ContratDataMemberCIL("Name", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public string Name { get; set; }
 
         /// <summary>
         /// Quantity is a non-nullable double, so a packaging row always carries a quantity, which
         /// is 0 when it is not set.
         /// </summary>
-        [FieldMappingAttribute("Quantity") , ContratDataMemberCILAttribute("Quantity", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Quantity") , ContratDataMemberCILAttribute("Quantity", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public double Quantity { get; set; }
 
-        [FieldMappingAttribute("ItemSKU") , ContratDataMemberCIL("ItemSKU", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase= true)]
+        [FieldMappingAttribute("ItemSKU") , ContratDataMemberCIL("ItemSKU", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase= true)]
         public string ItemSKU { get; set; }
 
         /// <summary>
         /// Price and the other nullable fields may be empty in a row; CompareHash turns a null into
         /// an empty string.
         /// </summary>
-        [FieldMappingAttribute("Price") , ContratDataMemberCILAttribute("Price", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Price") , ContratDataMemberCILAttribute("Price", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public Nullable<double> Price { get; set; }
 
-        [FieldMappingAttribute("ToDelete") , ContratDataMemberCILAttribute("ToDelete", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ToDelete") , ContratDataMemberCILAttribute("ToDelete", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public Nullable<bool> ToDelete { get; set; }
 
-        [FieldMappingAttribute("UserID") , ContratDataMemberCILAttribute("UserID", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("UserID") , ContratDataMemberCILAttribute("UserID", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public Nullable<int> UserID { get; set; }
 
-        [FieldMappingAttribute("DisableDiscount") , ContratDataMemberCIL("DisableDiscount", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("DisableDiscount") , ContratDataMemberCIL("DisableDiscount", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public Nullable<bool> DisableDiscount { get; set; }
 
-        [FieldMappingAttribute("DefaultPackagingPrice") , ContratDataMemberCIL("DefaultPackagingPrice", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("DefaultPackagingPrice") , ContratDataMemberCIL("DefaultPackagingPrice", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public Nullable<double> DefaultPackagingPrice { get; set; }
 
-        [FieldMappingAttribute("DefaultPackagingName") , ContratDataMemberCIL("DefaultPackagingName", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("DefaultPackagingName") , ContratDataMemberCIL("DefaultPackagingName", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public string DefaultPackagingName { get; set; }
 
-        [FieldMappingAttribute("Optional") , ContratDataMemberCIL("Optional", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("Optional") , ContratDataMemberCIL("Optional", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         public Nullable<bool> Optional { get; set; }
 
         /// <summary>

@@ -14,52 +14,52 @@ namespace Ox.WinCRUDServices
     /// Maps to the ProductPrices table with the same trigger set as packaging. On insert and update
     /// the info-data trigger runs first, and the ownership check runs first on every query kind.
     /// </summary>
-    [MapInfosOR("ProductPrices", Isolation = TransactionIsolation.ITCReadCommitted)]
-    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
-    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.FirstStep)]
+    [MapInfosOR("ProductPrices", Isolation = TransactionIsolation.ti_ReadCommitted)]
+    [HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public sealed class DataProductPrices : BaseInfosData, IDataProductPrices
     {
         /// <summary>
         /// ProductID and PriceIndex are both segmented keys, so a tier is identified by its product
         /// together with its index.
         /// </summary>
-        [FieldMappingAttribute("ProductID", SegmentedKey = true), ContratDataMemberCIL("ProductID", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("ProductID", SegmentedKey = true), ContratDataMemberCIL("ProductID", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private int productID;
 
         /// <summary>
         /// PriceIndex alone drives ToString, Equals, CompareTo and GetHashCode below; the product
         /// and the prices play no part.
         /// </summary>
-        [FieldMappingAttribute("PriceIndex", SegmentedKey = true), ContratDataMemberCIL("PriceIndex", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("PriceIndex", SegmentedKey = true), ContratDataMemberCIL("PriceIndex", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private int priceIndex;
 
         /// <summary>
         /// The VAT-excluded and VAT-included prices are stored separately. Nothing here derives one
         /// from the other using TaxRateValue, so both must be set.
         /// </summary>
-        [FieldMappingAttribute("PriceVATExcluded"), ContratDataMemberCIL("PriceVATExcluded", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("PriceVATExcluded"), ContratDataMemberCIL("PriceVATExcluded", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private Nullable<double> priceVATExcluded;
 
-        [FieldMappingAttribute("PriceVATIncluded"), ContratDataMemberCIL("PriceVATIncluded", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("PriceVATIncluded"), ContratDataMemberCIL("PriceVATIncluded", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private Nullable<double> priceVATIncluded;
 
-        [FieldMappingAttribute("StrikethroughPriceVATExcluded"), ContratDataMemberCIL("StrikethroughPriceVATExcluded", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("StrikethroughPriceVATExcluded"), ContratDataMemberCIL("StrikethroughPriceVATExcluded", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private Nullable<double> strikethroughPriceVATExcluded;
 
-        [FieldMappingAttribute("StrikethroughPriceVATIncluded"), ContratDataMemberCIL("StrikethroughPriceVATIncluded", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("StrikethroughPriceVATIncluded"), ContratDataMemberCIL("StrikethroughPriceVATIncluded", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private Nullable<double> strikethroughPriceVATIncluded;
 
-        [FieldMappingAttribute("TaxRateValue"), ContratDataMemberCIL("TaxRateValue", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("TaxRateValue"), ContratDataMemberCIL("TaxRateValue", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private Nullable<double> taxRateValue;
 
-        [FieldMappingAttribute("PackagingUnit"), ContratDataMemberCIL("PackagingUnit", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("PackagingUnit"), ContratDataMemberCIL("PackagingUnit", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private Nullable<double> packagingUnit;
 
-        [FieldMappingAttribute("DiscountRuleName"), ContratDataMemberCIL("DiscountRuleName", Filter = FiltreContratDataMemberType.FilterINOUT, IgnoreCase = true)]
+        [FieldMappingAttribute("DiscountRuleName"), ContratDataMemberCIL("DiscountRuleName", Filter = FiltreContratDataMemberType.InAndOut, IgnoreCase = true)]
         private string discountRuleName;
 
         public string DiscountRuleName

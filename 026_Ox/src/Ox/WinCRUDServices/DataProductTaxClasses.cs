@@ -15,13 +15,13 @@ namespace Ox.WinCRUDServices
 {
    /// <summary>Classe pour coder l'accès aux données de la table ProductTaxClasses.</summary>
 
-	[MapInfosOR("ProductTaxClasses", Isolation = TransactionIsolation.ReadUncommitted)]
-	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
+	[MapInfosOR("ProductTaxClasses", Isolation = TransactionIsolation.ti_ReadUncommitted)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
 
 	[ContratDataCIL(typeof(IDataProductTaxClasses))]
 	public class DataProductTaxClasses : BaseExternalData, IDataProductTaxClasses

@@ -14,14 +14,14 @@ namespace Ox.WinCRUDServices
     /// Reads run at ReadUncommitted, so a select may return rows another transaction has not yet
     /// committed.
     /// </summary>
-    [MapInfosOR("SalesRep", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ReadUnCommitted)]
-    [HandlerQueryUpdate(typeof(Triggers.TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryInsert(typeof(Triggers.TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [OrderByMapping("Code", Fields = "Code", OrderByType = IxdeNia.Sys.ITCData.Data.ExpertSQL.TypeOrderBy.Desc)]
+    [MapInfosOR("SalesRep", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ti_ReadUncommitted)]
+    [HandlerQueryUpdate(typeof(Triggers.TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(Triggers.TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [OrderByMapping("Code", Fields = "Code", OrderByType = IxdeNia.Sys.ITCData.Data.ExpertSQL.TypeOrderBy.DESC)]
     public sealed class DataSalesRep : BaseExternalData, IDataSalesRep
     {
         /// <summary>

@@ -14,14 +14,14 @@ namespace Ox.WinCRUDServices
     /// Maps the record to the SyncTables table under snapshot isolation. The only asynchronous
     /// handler is the delete handler; every other handler runs synchronously.
     /// </summary>
-    [MapInfosOR("SyncTables", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.Snapshot)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Synchrone)]
-    [HandlerQueryDelete(typeof(Triggers.TriggerSyncTables), StepMode = StepExecuteMode.Asynchrone)]
+    [MapInfosOR("SyncTables", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ti_Snapshot)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(Triggers.TriggerSyncTables), StepMode = StepExecuteMode.After)]
     public class DataSyncTables : BaseExternalData, IDataSyncTables
     {
         [FieldMapping("TableName")]

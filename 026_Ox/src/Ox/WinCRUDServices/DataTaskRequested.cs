@@ -15,13 +15,13 @@ namespace Ox.WinCRUDServices
     /// </summary>
     [ProviderConfigurationQuery(typeof(Ox.Sys.OxServices.Data.ITCProviderDataPlugConnexion))]
     [FileConfigQuery("ConnectionString")]
-    [MapInfosOR("TaskRequested", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ReadUnCommitted)]
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.PostExecute)]
+    [MapInfosOR("TaskRequested", Isolation = IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ti_ReadUncommitted)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = IxdeNia.Sys.ITCData.Data.Query.Classes.StepExecuteMode.Before)]
     public sealed class DataTaskRequested : BaseInfosData, IDataTaskRequested
     {
         /// <summary>

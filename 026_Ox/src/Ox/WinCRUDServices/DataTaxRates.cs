@@ -14,13 +14,13 @@ using Ox.Sys.OxSecurity;
 namespace Ox.WinCRUDServices
 {
 	/// <summary>Classe pour coder l'accès aux données de la table TaxRates.</summary>
-	[MapInfosOR("TaxRates", Isolation = TransactionIsolation.ReadUncommitted)]
-	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
-	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.BeforeLinkedQueryOperation)]
+	[MapInfosOR("TaxRates", Isolation = TransactionIsolation.ti_ReadUncommitted)]
+	[HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
 
 	[ContratDataCIL(typeof(IDataTaxRatesV2))]
 	public class DataTaxRates : BaseExternalData, IDataTaxRatesV2

@@ -32,19 +32,19 @@ namespace Ox.WinCRUDServices
 {
     // Maps the class to the Users table. Every FieldMapping string below must match a column
     // there; the C# field and property names play no part in the mapping.
-    [MapInfosOR("Users", Isolation = TransactionIsolation.Unspecified)]
+    [MapInfosOR("Users", Isolation = TransactionIsolation.ti_Unspecified)]
     #region HandlerQuery's operations
-    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.afterUpdate)]
-    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.afterUpdate)]
-    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.afterUpdate)]
-    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.afterUpdate)]
-    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.afterUpdate)]
-    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.afterUpdate)]
-    [HandlerQueryUpdate(typeof(TriggerUserSyncTables), StepMode = StepExecuteMode.beforeInsert)]
-    [HandlerQueryInsert(typeof(TriggerUserSyncTables), StepMode = StepExecuteMode.beforeInsert)]
-    [HandlerQueryDelete(typeof(TriggerDeleteUserSyncTables), StepMode = StepExecuteMode.beforeInsert)]
+    [HandlerQueryUpdate(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryDelete(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryInsert(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQuerySelect(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+    [HandlerQueryUpdate(typeof(TriggerUserSyncTables), StepMode = StepExecuteMode.After)]
+    [HandlerQueryInsert(typeof(TriggerUserSyncTables), StepMode = StepExecuteMode.After)]
+    [HandlerQueryDelete(typeof(TriggerDeleteUserSyncTables), StepMode = StepExecuteMode.After)]
     #endregion
-    [OrderByMapping("Modified", Fields = "Modified", OrderByType = TypeOrderBy.Desc)]
+    [OrderByMapping("Modified", Fields = "Modified", OrderByType = TypeOrderBy.DESC)]
     public partial class DataUser : BaseExternalData, IDataPlugUser, IInfosData, IDataUser
     {
         #region Private Member

@@ -23,7 +23,7 @@ namespace Ox.WinCRUDServices
     /// </summary>
     [ProviderConfigurationQuery(typeof(Sys.OxServices.Data.ITCProviderDataPlugConnexion))]
     [FileConfigQuery("ConnectionString")]
-    [MapInfosOR("UsersAddresses", Isolation = TransactionIsolation.Serializable)]
+    [MapInfosOR("UsersAddresses", Isolation = TransactionIsolation.ti_Serializable)]
     [HandlerQueryUpdate(typeof(Triggers.TriggerInfosData), StepMode = StepExecuteMode.Before)]
     [HandlerQueryInsert(typeof(Triggers.TriggerInfosData), StepMode = StepExecuteMode.Before)]
     [HandlerQueryDelete(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]

@@ -16,7 +16,7 @@ namespace Ox.WinCRUDServices
     /// </summary>
     [ProviderConfigurationQuery(typeof(Sys.OxServices.Data.ITCProviderDataPlugConnexion))]
     [FileConfigQuery("ConnectionString")]
-    [MapInfosOR("DataVersion",Isolation = TransactionIsolation.Serializable)]
+    [MapInfosOR("DataVersion",Isolation = TransactionIsolation.ti_Serializable)]
     public class DataVersion : Sys.OxObject, IDataVersion, IMiroVanVersX
     {
         #region DB - Contract

@@ -28,13 +28,13 @@ namespace Ox.WinCRUDServices
 	/// handler attributes below run on every step of their query kind. Insert and update each go
 	/// through both handler types, delete and select only through the second.
 	/// </summary>
-	[MapInfosORAttribute("ShippingType", Isolation = TransactionIsolation.REPEATABLE_READ)]
-	[HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.allwayexecute)]
-	[HandlerQueryInsertAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.allwayexecute)]
-	[HandlerQueryDeleteAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.allwayexecute)]
-	[HandlerQueryInsertAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.allwayexecute)]
-	[HandlerQuerySelectAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.allwayexecute)]
-	[HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.allwayexecute)]
+	[MapInfosORAttribute("ShippingType", Isolation = TransactionIsolation.ti_RepeatableRead)]
+	[HandlerQueryUpdateAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsertAttribute(typeof(TriggerInfosData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryDeleteAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryInsertAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQuerySelectAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
+	[HandlerQueryUpdateAttribute(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
 	public class DataShippingType : BaseInfosData, IDataShippingType
 	{
 		/// <summary>

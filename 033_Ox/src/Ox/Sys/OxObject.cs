@@ -34,7 +34,7 @@ namespace Ox.Sys
     [XmlType(IncludeInSchema = false)]
     [UnauthorizedRegistrationMessage()]
     [NoRegisterType()]
-    public class OxObject : ITCObject
+    public class OxObject : ITCObject, IOxObject
     {
     }
 }

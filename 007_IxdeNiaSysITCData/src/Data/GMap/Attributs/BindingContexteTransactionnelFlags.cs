@@ -1,7 +1,5 @@
 namespace IxdeNia.Sys.ITCData.Data.GMap.Attributs
 {
-    using IxdeNia.Sys.Common.DP.Commands;
-    using IxdeNia.Sys.Common.DP.CommandsCollection;
 
     /// <summary>
     /// Define the options when a transaction context is created

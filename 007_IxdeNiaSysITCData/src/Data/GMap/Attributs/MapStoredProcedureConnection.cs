@@ -1,6 +1,5 @@
 namespace IxdeNia.Sys.ITCData.Data.GMap.Attributs
 {
-    using IxdeNia.Sys.Common.DP.Commands;
 
     /// <summary>
     /// Define whether the StoredProcedure is connected to a map class
@@ -14,6 +13,7 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Attributs
         /// <summary>
         /// StoredProcedure connected to a map class
         /// </summary>
-        MapStoredProcedure
+        MapStoredProcedure,
+        ConnectionDefault
     }
 }

@@ -1,8 +1,6 @@
 using System;
 
-using IxdeNia.Sys.Logs;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.ITCData.DBProvider;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;

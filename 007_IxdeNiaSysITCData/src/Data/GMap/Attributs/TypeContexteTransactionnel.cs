@@ -1,6 +1,5 @@
 namespace IxdeNia.Sys.ITCData.Data.GMap.Attributs
 {
-    using IxdeNia.Sys.Common.DP.Commands;
     using IxdeNia.Sys.ITCData.Data.Classes;
     using System;
 

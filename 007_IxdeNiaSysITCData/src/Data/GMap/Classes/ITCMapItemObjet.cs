@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Diagnostics;
 using System.Reflection;
-using IxdeNia.Sys.ITCData.Attributes;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Utils;

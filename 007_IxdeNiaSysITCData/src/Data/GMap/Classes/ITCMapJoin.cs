@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Reflection;
-using IxdeNia.Sys.ITCData.Attributes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;

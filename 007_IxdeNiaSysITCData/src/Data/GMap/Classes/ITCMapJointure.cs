@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
-using IxdeNia.Sys.ITCData.Attributes;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Security.Permissions;
-using IxdeNia.Sys.ITCData.Attributes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 

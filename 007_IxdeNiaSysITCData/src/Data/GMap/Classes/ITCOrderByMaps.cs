@@ -8,7 +8,6 @@ using IxdeNia.Sys.ITCData.Data.Classes;
 
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using System.Collections;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 
 namespace IxdeNia.Sys.ITCData.Data.GMap.Classes
 {

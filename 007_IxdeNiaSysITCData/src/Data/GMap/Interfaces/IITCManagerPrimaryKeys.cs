@@ -7,7 +7,7 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Interfaces
     /// Generates a new key value for an instance, through the driver manager when the database
     /// supplies it.
     /// </summary>
-    public interface IITCManagerPrimaryKeys
+    public interface IITCManagerPrimaryKeys : System.IDisposable
     {
         void NewKey(object in_Instance, ITCPrimaryKeys pkeys, ITCManagerDriver managerDriver);
     }

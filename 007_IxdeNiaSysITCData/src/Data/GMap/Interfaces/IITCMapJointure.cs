@@ -5,7 +5,7 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Interfaces
     /// <summary>
     /// Join between a parent and a child table, each side named by table, alias and field.
     /// </summary>
-    public interface IITCMapJointure
+    public interface IITCMapJointure : System.Collections.Generic.IEnumerable<IITCMapChamp>
     {
         string AliasTableEnfant { get; }
 

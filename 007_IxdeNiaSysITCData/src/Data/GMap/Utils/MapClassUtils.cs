@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Reflection;
 
-using IxdeNia.Sys.ITCCollections;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCData.Data.GMap;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;

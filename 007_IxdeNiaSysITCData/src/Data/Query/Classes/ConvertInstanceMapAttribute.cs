@@ -2,7 +2,6 @@ using System;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Query.Interfaces;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.ITCData.Data.Query.Handlers;
 using IxdeNia.Sys.Utils.Classes;
 
 namespace IxdeNia.Sys.ITCData.Data.Query.Classes {

@@ -62,14 +62,14 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Classes
         {
             // Each list is disposed only when it holds elements, and both references are then set
             // to null so the caller cannot reuse disposed handlers.
-            if (HandlersBefore.IsElementListe())
+            if (HandlersBefore.IsElementListe<IITCHandlerQuery>())
             {
-                HandlersBefore.ClearAndDispose();
+                HandlersBefore.ClearAndDispose<IITCHandlerQuery>();
             }
-            if (HandlersAfter.IsElementListe())
+            if (HandlersAfter.IsElementListe<IITCHandlerQuery>())
             {
 
-                HandlersAfter.ClearAndDispose();
+                HandlersAfter.ClearAndDispose<IITCHandlerQuery>();
 
             }
 
@@ -123,7 +123,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Classes
         /// </summary>
         internal static void DoHandlerQuery(object sender, List<IITCHandlerQuery> handlers, ITCHandlerQueryArgs args)
         {
-            if (handlers.IsElementListe())
+            if (handlers.IsElementListe<IITCHandlerQuery>())
             {
                 bool isCloseConnexion = false;
                 Exception exception = null;

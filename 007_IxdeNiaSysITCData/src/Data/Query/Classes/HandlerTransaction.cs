@@ -1,6 +1,5 @@
 namespace IxdeNia.Sys.ITCData.Data.Query.Classes
 {
-    using IxdeNia.Sys.Common.DP.Commands;
     using IxdeNia.Sys.ITCData.ManagerDrivers.Classes;
     using System;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using IxdeNia.Sys.ITCData.Data.DAO;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
@@ -103,7 +102,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Collections
         {
             ITCAndJunction _ret = new ITCAndJunction();
 
-            foreach (var item in RootMap)
+            foreach (GMap.Interfaces.IITCMapChamp item in RootMap)
             {
                 if (item.SegmentedKey)
                 {

@@ -13,7 +13,6 @@ using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Data.Query.Interfaces;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using System.Data;
@@ -271,7 +270,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Collections
                 List<TypeItem> fluxList = this.DataTableToListAndFreeDataTable();
                 return fluxList;
             }
-            return DataTableToListAndFreeDataTable().ListToReadOnly();
+            return DataTableToListAndFreeDataTable().ListToReadOnly<TypeItem>();
         }
 
         private ITCOMQuery<Object> NewQueryGestion(Type type)

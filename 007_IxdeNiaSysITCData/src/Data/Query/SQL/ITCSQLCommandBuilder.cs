@@ -191,7 +191,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
         {
             try
             {
-                this._CommandManager.FreeAndNull();
+                ClassUtils.FreeAndNull(ref this._CommandManager);
             }
             finally
             {
@@ -557,7 +557,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
             {
                 if (disposeManagerDriver)
                 {
-                    this.managerDriver.FreeAndNull();
+                    ClassUtils.FreeAndNull(ref this.managerDriver);
                 }
                 this.managerDriver = null;
                 this.command = null;
@@ -685,9 +685,8 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
         /// <returns></returns>
         public IDbDataParameter AddDataParameter(string nameParam, DbType dbType, ParameterDirection direction, object value)
         {
-            // string.Empty goes in the nameParam position and nameParam becomes the source column,
-            // so the two strings are swapped against the five-argument overload.
-            return this.AddDataParameter(nameParam, string.Empty, dbType, direction, value);
+            // No source column.
+            return this.AddDataParameter(string.Empty, nameParam, dbType, direction, value);
         }
 
         /// <summary>

@@ -541,7 +541,7 @@ namespace Ox.ExcelConnector.Helpers
                 predicat = new ITCAndJunction(new[] { predicat, predicatAccount });
             ExportSQLCommand = new ITCSQLCommande(
                 SerializationUtils.LoadObjectXML<MappingDefinition>(
-                    InnerServicesHelper.SageFacturaPlusSettings.OrderSchemaFile).Query, CommandType.Text, ITCTypeRequete.Select);
+                    InnerServicesHelper.SageFacturaPlusSettings.OrderSchemaFile).Query, CommandType.Text, ITCTypeRequete.tr_Select);
             ExportSQLCommand.Predicate = predicat;
             // The mapping query must expose dProduct, dVariation1 and dVariation2, plus ValnetiaId
             // and UserId used below. Rows are sorted by product, not grouped by order.
@@ -588,13 +588,13 @@ namespace Ox.ExcelConnector.Helpers
                                 // This runs once per accepted row, so an order with several lines
                                 // is stamped several times. Any of its rows that have not been
                                 // rejected yet have already stamped it.
-                                ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.Update);
+                                ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.tr_Update);
                                 ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", row["ValnetiaId"]);
                                 ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(), ExportSQLCommande);
 
                                 // The ordering user is flagged with EXTERNALID -1 for each
                                 // exported row.
-                                ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.Update);
+                                ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.tr_Update);
                                 ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]);
                                 ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(), ExportSQLCommande);
 

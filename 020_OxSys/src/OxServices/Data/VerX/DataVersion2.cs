@@ -31,7 +31,7 @@ namespace Ox.Sys.OxServices.Data.VerX
   /// </summary>
   [ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion))]
   [FileConfigQuery("ConnectionString")]
-  [MapInfosORAttribute("ComponentVersion", Isolation = TransactionIsolation.Serializable)]
+  [MapInfosORAttribute("ComponentVersion", Isolation = TransactionIsolation.ti_Serializable)]
   [HandlerQueryInsert(typeof(TriggerCheckComponent), StepMode = StepExecuteMode.After)]
   [HandlerQueryUpdate(typeof(TriggerCheckComponent), StepMode = StepExecuteMode.After)]
   public sealed class DataVersion2 : AbstractDataVersX2
@@ -161,7 +161,7 @@ namespace Ox.Sys.OxServices.Data.VerX
             {
               // After an insert the new row itself is counted, so one row is allowed and two or
               // more mean a duplicate.
-              case ITCTypeRequete.INSERT:
+              case ITCTypeRequete.tr_Insert:
                 if (dt.Rows.Count > 1)
                 {
                   throw new MiroVanException("Invalid Component, Guid not Unic : " + ((IDataVersX2)args.HandlerParam).MetaName);
@@ -169,7 +169,7 @@ namespace Ox.Sys.OxServices.Data.VerX
                 break;
               // After an update any matching row fails the check, which is stricter than the
               // insert rule.
-              case ITCTypeRequete.UPDATE:
+              case ITCTypeRequete.tr_Update:
                 if (dt.Rows.Count > 0)
                 {
                   throw new MiroVanException("Invalid Component, Guid not Unic : " + ((IDataVersX2)args.HandlerParam).MetaName);

@@ -76,7 +76,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 				throw new OxArgumentException(typeMapClassDbVerX.FullName + " is not Mapped");
 			}
 
-			managerDriver				= DataHelper.NewITCManagerDriver(this, typeMapClassDbVerX, TransactionIsolation.None);
+			managerDriver				= DataHelper.NewITCManagerDriver(this, typeMapClassDbVerX, TransactionIsolation.ti_None);
 			ignoreExceptionRollBack		= _Setting.IgnoreExceptionRollBack;
 			startTransaction			= _Setting.StartTransaction;
 			majVersDB					= _Setting.IgnoreExceptionRollBack;

@@ -149,7 +149,7 @@ namespace Ox.WinCRUDServices.Services
             try
             {
                 ITCOMQuery<DataProductLinkedItems> query = new ITCOMQuery<DataProductLinkedItems>();
-                ITCSQLCommande sqlQuery = new ITCSQLCommande("SELECT DISTINCT ProductID FROM ProductLinkedItems", CommandType.Text, ITCTypeRequete.Select);
+                ITCSQLCommande sqlQuery = new ITCSQLCommande("SELECT DISTINCT ProductID FROM ProductLinkedItems", CommandType.Text, ITCTypeRequete.tr_Select);
                 // The account filter is built by string concatenation of the numeric AccountId
                 // into the WHERE clause.
                 string isProductFilledClause = "ProductID IS NOT NULL AND AccountsId = " + identity.AccountId;
@@ -157,7 +157,7 @@ namespace Ox.WinCRUDServices.Services
 
                 // Read with ReadUncommitted isolation, so the count can include rows from
                 // transactions not yet committed.
-                DataTable retour = new ITCDataTableQuery(query.NameDriver, query.ConnectionString, TransactionIsolation.ReadUncommitted).Select(sqlQuery);
+                DataTable retour = new ITCDataTableQuery(query.NameDriver, query.ConnectionString, TransactionIsolation.ti_ReadUncommitted).Select(sqlQuery);
 
                 // A missing table or row set counts as zero.
                 if (retour != null && retour.Rows != null)

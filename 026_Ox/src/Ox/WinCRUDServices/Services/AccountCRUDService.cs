@@ -87,7 +87,7 @@ namespace Ox.WinCRUDServices.Services
             }
             else
             {
-                using (var dataCollectionSelect = new ITCDatasItems<DataAccount>(IxdeNia.Sys.ITCData.Data.Query.Configuration.DefineConfigurationQuery.DefaultConfAll))
+                using (var dataCollectionSelect = new ITCDatasItems<DataAccount>(IxdeNia.Sys.ITCData.Data.Query.Configuration.DefineConfigurationQuery.TypeClasseMappee))
                 {
                     try
                     {

@@ -226,7 +226,7 @@ namespace Ox.WinCRUDServices.Services
             {
                 using (ITCOMQuery<DataProduct> cmdBase = new ITCOMQuery<DataProduct>(data.GetType(), false))
                 {
-                    using (var cmd = new ITCSQLCommandBuilder(cmdBase.ManagerDriver, ITCTypeRequete.Reader, CQuery))
+                    using (var cmd = new ITCSQLCommandBuilder(cmdBase.ManagerDriver, ITCTypeRequete.ExecuteReader, CQuery))
                     {
                         // Must come before the SetValue calls so that the #Name# markers are
                         // bound.
@@ -265,7 +265,7 @@ namespace Ox.WinCRUDServices.Services
             {
                 using (ITCOMQuery<DataProduct> cmdBase = new ITCOMQuery<DataProduct>(data.GetType(), false))
                 {
-                    using (var cmd = new ITCSQLCommandBuilder(cmdBase.ManagerDriver, ITCTypeRequete.Reader, CQuery))
+                    using (var cmd = new ITCSQLCommandBuilder(cmdBase.ManagerDriver, ITCTypeRequete.ExecuteReader, CQuery))
                     {
                         // Only AccountID is bound here, since it is the only placeholder in this
                         // query.

@@ -233,7 +233,7 @@ namespace Ox.WinCRUDServices.Services
                 // argument is passed as false.
                 using (ITCOMQuery<DataUser> cmdBase = new ITCOMQuery<DataUser>(data.GetType(), false))
                 {
-                    using (var cmd = new ITCSQLCommandBuilder(cmdBase.ManagerDriver, ITCTypeRequete.Reader, CQuery))
+                    using (var cmd = new ITCSQLCommandBuilder(cmdBase.ManagerDriver, ITCTypeRequete.ExecuteReader, CQuery))
                     {
                         // Must run before the SetValue calls so that the #Name# markers are
                         // recognised.

@@ -20,9 +20,9 @@ namespace Ox.WinCRUDServices.Triggers
             switch (args.StepMode)
             {
                 // Nothing is done in the slave step.
-                case StepExecuteMode.Slave:
+                case StepExecuteMode.Before:
                     break;
-                case StepExecuteMode.Master:
+                case StepExecuteMode.After:
                     using (SyncTablesCRUDService serv = new SyncTablesCRUDService())
                     {
                         using (var oper1 = new ITCEqualExpression("TableName", "Products"))

@@ -30,9 +30,9 @@ namespace Ox.WinCRUDServices.Triggers
 			{
 				// Nothing is done before execution; the saved copy is removed only once the user
 				// delete has run.
-				case StepExecuteMode.BEFORE_EXECUTE:
+				case StepExecuteMode.Before:
 					break;
-				case StepExecuteMode.AFTER_EXECUTE:
+				case StepExecuteMode.After:
 
 					using ( var syncTablesCRUDService = new SyncTablesCRUDService() )
 					using ( var critTableName = new ITCEqualExpression( "TableName", "Users" ) )

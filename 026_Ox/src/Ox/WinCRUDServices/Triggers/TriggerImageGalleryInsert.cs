@@ -48,9 +48,9 @@ namespace Ox.WinCRUDServices.Triggers
 
                 switch (args.StepMode)
                 {
-                    case StepExecuteMode.Slave:
+                    case StepExecuteMode.Before:
                         break;
-                    case StepExecuteMode.Master:
+                    case StepExecuteMode.After:
                         using (var serv = new ImageGalleryCRUDServices())
                         {
                             string stFileName = ImageGalleryHelper.ImageCRUDFileName(dataImageGallery_.Identity, dataImageGallery_);

@@ -23,9 +23,9 @@ namespace Ox.WinCRUDServices.Triggers
 
             switch (args.StepMode)
             {
-                case StepExecuteMode.Slave:
+                case StepExecuteMode.Before:
                     break;
-                case StepExecuteMode.Master:
+                case StepExecuteMode.After:
                     // Images without an original file name get no sync entry.
                     if (!STRUtils.IsNullOrEmpty(dataProductImage.OrgFileName))
                     {
@@ -64,9 +64,9 @@ namespace Ox.WinCRUDServices.Triggers
 
                 switch (args.StepMode)
                 {
-                    case StepExecuteMode.Slave:
+                    case StepExecuteMode.Before:
                         break;
-                    case StepExecuteMode.Master:
+                    case StepExecuteMode.After:
                         using (SyncTablesCRUDService serv = new SyncTablesCRUDService())
                         {
                             IITCCritere oper1 = new ITCEqualExpression("TableName", "ImageGallery");

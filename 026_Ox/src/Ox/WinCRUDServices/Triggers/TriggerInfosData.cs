@@ -15,11 +15,11 @@ namespace Ox.WinCRUDServices.Triggers
         {
             switch (args.StepMode)
             {
-                case StepExecuteMode.Slave:
+                case StepExecuteMode.Before:
                     var dataModel = (ISetInfosData)args.HandlerParam;
 
                     // Created is set only on insert; every other command refreshes Modified alone.
-                    if (args.Commande == ITCTypeRequete.Insert)
+                    if (args.Commande == ITCTypeRequete.tr_Insert)
                         dataModel.Modified = dataModel.Created = System.DateTime.Now;
                     else
                         dataModel.Modified = System.DateTime.Now;

@@ -103,9 +103,9 @@ namespace Ox.WinCRUDServices.Triggers
 
 			switch (step)
 			{
-					case StepExecuteMode.BEFORE_EXECUTE:
+					case StepExecuteMode.Before:
 					break;
-				case StepExecuteMode.AFTER_EXECUTE:
+				case StepExecuteMode.After:
 
 					// Only products flagged for synchronisation are copied.
 					if (dataProductExt.SyncData)

@@ -29,9 +29,9 @@ namespace Ox.WinCRUDServices.Triggers
 
 			switch (step)
 			{
-				case StepExecuteMode.BEFORE_EXECUTE:
+				case StepExecuteMode.Before:
 					break;
-				case StepExecuteMode.AFTER_EXECUTE:
+				case StepExecuteMode.After:
 
 					using ( var syncTablesAnnexeCRUDService = new SyncTablesAnnexeCRUDService() )
 					using ( var critTableName = new ITCEqualExpression( "TableName", dataSyncTables.TableName ) )

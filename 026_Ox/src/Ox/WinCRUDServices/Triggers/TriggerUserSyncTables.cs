@@ -104,9 +104,9 @@ namespace Ox.WinCRUDServices.Triggers
 
             switch (step)
             {
-                case StepExecuteMode.BEFORE_EXECUTE:
+                case StepExecuteMode.Before:
                     break;
-                case StepExecuteMode.AFTER_EXECUTE:
+                case StepExecuteMode.After:
 
                     // Only objects flagged for synchronisation touch the copy tables.
                     if (dataUser.SyncData)

@@ -1,8 +1,6 @@
 using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxServices.Utilitys;
-using Ox.Sys.OxServices.Contracts.Meta_Attribute;
 using System.Runtime.CompilerServices;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxSecurity;

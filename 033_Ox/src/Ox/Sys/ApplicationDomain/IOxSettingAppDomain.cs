@@ -1,7 +1,6 @@
 using System;
 using Ox.Sys.OxComponentModel;
 using IxdeNia.Sys.Interfaces;
-using Ox.Sys.OxServices.Contracts.Meta_Attribute;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.MessagingSystems;
 using IxdeNia.Sys.ITCReflection;

@@ -6,7 +6,6 @@ using Ox.Sys.ModelException;
 using System.Runtime.CompilerServices;
 using Ox.Sys.MessagingSystems;
 using IxdeNia.Sys.ITCReflection;
-using Ox.Sys.OxServices.Contracts.Meta_Attribute;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 

@@ -3,7 +3,6 @@ using Ox.Sys.OxComponentModel;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxComponentModel.ServiceComponent;
 using System.Diagnostics.CodeAnalysis;
 using Ox.Sys.MessagingSystems;
 using Ox.Sys.OxComponentModel.OxPlugIn;

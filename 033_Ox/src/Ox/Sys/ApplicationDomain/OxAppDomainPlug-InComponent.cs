@@ -4,8 +4,6 @@ using System.Security.Policy;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxComponentModel.Components;
-using Ox.Sys.OxComponentModel.RegisterClasse;
 using System.Runtime.CompilerServices;
 using Ox.Sys.ModelException;
 

@@ -4,9 +4,7 @@ using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.Sys.OxServices.Logger.Messagings;
 using Ox.Sys.MessagingSystems;
-using Ox.Sys.OxServices.Logger.Contracts;
 
 namespace Ox.Sys.ApplicationDomain
 {

@@ -14,7 +14,6 @@ using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.Servers;
 
 namespace Ox.Sys.ApplicationDomain
 {

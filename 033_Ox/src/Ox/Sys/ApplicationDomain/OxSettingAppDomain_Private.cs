@@ -1,12 +1,9 @@
 using System;
 using System.Security.Policy;
-using Ox.Sys.OxComponentModel.Utilitys;
-using Ox.Sys.OxServices.Utilitys;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxComponentModel.RegisterClasse;
 using Ox.Sys.ApplicationDomain.SettingAppDomain;
 using System.Runtime.Serialization.Formatters.Binary;
 using Ox.Sys.MessagingSystems;

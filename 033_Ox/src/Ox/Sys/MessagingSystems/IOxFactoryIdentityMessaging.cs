@@ -1,7 +1,6 @@
 using Ox.Sys.OxComponentModel;
 using System.Collections.Generic;
 using IxdeNia.Sys.ITCReflection;
-using Ox.Sys.OxServices.Contracts.Meta_Attribute;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.Interfaces;
 

@@ -25,7 +25,15 @@ namespace Ox.Sys.Network {
     /// <summary>
     /// Get code status that indicating that a error service.
     /// </summary>
-    ErrorService = 500
+    ErrorService = 500,
+    /// <summary>
+    /// Get code status that indicating that the service is not available (no identity).
+    /// </summary>
+    ServiceUnavailable = 505,
+    /// <summary>
+    /// Get code status that indicating that the account has not subscribed to the SDK.
+    /// </summary>
+    SdkNotSubscribe = 506
   }//end enum AuthenticationStatusCode
 
 }//end namespace Ox.Sys.Network

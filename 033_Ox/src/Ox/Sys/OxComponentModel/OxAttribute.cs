@@ -3,7 +3,6 @@ using System.Security.Permissions;
 using IxdeNia.Sys;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxComponentModel.SysService;
 
 
 namespace Ox.Sys.OxComponentModel

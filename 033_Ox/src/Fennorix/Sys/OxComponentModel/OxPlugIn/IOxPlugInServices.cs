@@ -1,7 +1,6 @@
 namespace Ox.Sys.OxComponentModel.OxPlugIn
 {
     using System.Reflection;
-    using Ox.Sys.OxComponentModel.OxPlugIn.FormConfiguration;
 
     /// <summary>
     /// Gère les services de Plug_In et la creation d'instance plug_in contenu dans une assembly.

@@ -36,6 +36,22 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn {
         /// <summary>
         /// Tous les répertoires sauf Application.
         /// </summary>
-        NotDirectoryApp=0x1e
+        NotDirectoryApp=0x1e,
+        /// <summary>Plug-in in the application's own directory.</summary>
+        MAINDIRECTORY=0x100,
+        /// <summary>Plug-in in a plug-in directory outside the application's directory.</summary>
+        PLUGINDIRECTORY=0x200,
+        /// <summary>Plug-in in a sub-directory of the application's directory.</summary>
+        PLUGINSUBDIRECTORY=0x400,
+        /// <summary>Plug-in fetched from the web into a sub-directory.</summary>
+        WEBGETPLUGINSUBDIRECTORY=0x800,
+        /// <summary>Add-on of the application.</summary>
+        ADDON=0x1000,
+        /// <summary>Web plug-in in a sub-directory.</summary>
+        WEBPLUGINSUBDIRECTORY=0x2000,
+        /// <summary>Web-service plug-in in a sub-directory.</summary>
+        WEBSERVICEPLUGINSUBDIRECTORY=0x4000,
+        /// <summary>Web plug-in directory.</summary>
+        WEBPLUGINDIRECTORY=0x8000
     }
 }

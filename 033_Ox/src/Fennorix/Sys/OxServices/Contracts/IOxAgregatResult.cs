@@ -30,4 +30,10 @@ namespace Ox.Sys.OxServices.Contracts {
         /// </summary>
         T GetCopy();
     }
+
+    /// <summary>
+    /// Agregated result of a plain <see cref="IResult"/>.
+    /// </summary>
+    public interface IOxAgregatResult : IOxAgregatResult<IResult> {
+    }
 }

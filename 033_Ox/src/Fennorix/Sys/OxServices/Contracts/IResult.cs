@@ -2,7 +2,6 @@ namespace Ox.Sys.OxServices.Contracts {
     using System;
     using System.Xml.Serialization;
     using System.Xml.Schema;
-    using IxdeNia.Sys.Constants;
 
     /// <summary>
     /// Interface IResult.

@@ -1,10 +1,8 @@
 using Ox.Sys.OxComponentModel;
 using IxdeNia.Sys.Interfaces;
-using Ox.Sys.OxServices.Utilitys;
 using System.Runtime.CompilerServices;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.ITCReflection;
-using Ox.Sys.OxServices.Contracts.Meta_Attribute;
 using Ox.Sys;
 using IxdeNia.Sys.RegisterClasse.Classes;
 using Ox.Sys.OxServices.Contracts;

@@ -209,7 +209,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// Returns the key values in PrimaryKeys order, ready for Rows.Find. A null instance throws
         /// instead of returning an empty key.
         /// </summary>
-        public static Object[] GetObjectsKey(Object in_Instance, ITCMapClasse in_RootMapClasse)
+        public static Object[] GetObjectsKey(this Object in_Instance, ITCMapClasse in_RootMapClasse)
         {
             if (in_Instance != null)
             {
@@ -236,7 +236,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         /// in_BindingMode is a flag set. The Agregats and Exp flags make this throw before any
         /// member is written, so nothing is half-bound.
         /// </summary>
-        public static void DataRowToObjectMetier(DataRow dataRow, Object instance, ITCMapClasse in_MapClasse, ITCBindingMode in_BindingMode)
+        public static void DataRowToObjectMetier(this DataRow dataRow, Object instance, ITCMapClasse in_MapClasse, ITCBindingMode in_BindingMode)
         {
             Boolean bChamps = (in_BindingMode & ITCBindingMode.Champs) == ITCBindingMode.Champs;
             Boolean bPrimaryKey = (in_BindingMode & ITCBindingMode.PrimaryKey) == ITCBindingMode.PrimaryKey;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
-using IxdeNia.Sys.ITCData.ExceptionSys;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
