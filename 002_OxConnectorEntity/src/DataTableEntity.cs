@@ -2,6 +2,7 @@ namespace OxConnectorEntity
 {
     #region using
     using System;
+    using Ox.Sys;
     using Ox.Sys.OxComponentModel;
     using Ox.Sys.OxServices;
     using Ox.Sys.OxServices.Helpers;
@@ -13,7 +14,6 @@ namespace OxConnectorEntity
     using Ox.Sys.ModelException;
     using IxdeNia.Sys.Interfaces;
     using IxdeNia.Sys.ITCData.Data.Query;
-    using IxdeNia.Sys.Collections;
     using IxdeNia.Sys;
     using OxConnectorEntity.CallBack;
     using IxdeNia.Sys.Utils.Classes;
@@ -22,14 +22,10 @@ namespace OxConnectorEntity
     using System.Security.Permissions;
     using System.ComponentModel;
     using OxConnectorEntity.Contracts;
-    using IxdeNia.Sys.Collections.Generic;
-    using IxdeNia.Sys.Collections.Generic.Interfaces;
-    using OxInterfaces.OxConnectorEntity;
     using OxConnectorEntity.Helpers;
     using System.Collections.Generic;
     using System.Text;
     using System.Security.Cryptography;
-    using IxdeNia.Sys.Utils.ObjectGraph;
     using System.Xml.Serialization;
     using System.ComponentModel.Design.Serialization;
     using System.Globalization;
@@ -251,7 +247,7 @@ namespace OxConnectorEntity
                         object value = ReflexionUtils.GetValue(instance, memberEntity.MemberInfos);
                         if (value == null)
                             value = DBNull.Value;
-                        else if (TypeUtils.CompareType(ITCTypeDotNet.tBoolean, value.GetType()))
+                        else if (TypeUtils.CompareType(ITCTypeDotNet.tdn_Bool, value.GetType()))
                         {
                             // Booleans are written as the resource True/False strings, which
                             // ConvertValue accepts when the table is read back.
@@ -309,7 +305,7 @@ namespace OxConnectorEntity
 		{
 			IDescriptionEntity descritionEntity = schemaEntity.DescriptionEntity;
 			DataTable schema = new DataTable(descritionEntity.Infos.Name);
-			IDescriptionMemberEntity[] membersEntity = schemaEntity.GetFilterAllMembersEntity(descritionEntity);
+			IDescriptionMemberEntity[] membersEntity = SchemaEntityHelper.GetFilterAllMembersEntity(schemaEntity, descritionEntity);
 			
 			BuildSchemaDataTable(schema, membersEntity);
 			return schema;
@@ -381,7 +377,7 @@ namespace OxConnectorEntity
 				Type typeOf = mapMemberEntity.DefaultValue.GetType ();
 				// A string default is run through ConvertValue exactly like a cell value, so it
 				// must be written in the same format the import accepts.
-				if (TypeUtils.CompareType (ITCTypeDotNet.tString, typeOf))
+				if (TypeUtils.CompareType (ITCTypeDotNet.tdn_String, typeOf))
 				{
 					dataResult = ConvertValue (sender, row, idxRow, mapMemberEntity, (string)value);
 					if (dataResult.IsError)
@@ -415,7 +411,7 @@ namespace OxConnectorEntity
                 {
                     if (!STRUtils.IsNullOrEmpty(value))
                     {
-                        if (TypeUtils.CompareType(ITCTypeDotNet.tBoolean, mapMemberEntity.MemberEntity.DescriptionType.UnderlyingType))
+                        if (TypeUtils.CompareType(ITCTypeDotNet.tdn_Bool, mapMemberEntity.MemberEntity.DescriptionType.UnderlyingType))
                         {
                             bool result = false;
                             // Booleans accept either the true/false pair or the yes/no pair from
@@ -432,7 +428,7 @@ namespace OxConnectorEntity
                                 return new DataResultService<object>(null, 500, STRUtils.Format(SR.MapColConvertException_ConverterStringToNotMapped, value));
                             }
                         }
-                        else if (!TypeUtils.CompareType(ITCTypeDotNet.tString, mapMemberEntity.MemberEntity.Infos.TypeOfValue))
+                        else if (!TypeUtils.CompareType(ITCTypeDotNet.tdn_String, mapMemberEntity.MemberEntity.Infos.TypeOfValue))
                         {
                             // Non-string targets are parsed with the invariant culture together
                             // with the schema's number format; string targets keep the raw text.
@@ -459,7 +455,7 @@ namespace OxConnectorEntity
                     // A conversion failure is downgraded to status 300 only when the member is not
                     // required, is mapped to a column that has IgnoreIdleError set, and is not a
                     // key; every other failure is 500.
-                    if (mapMemberEntity.MemberEntity.Infos.Options != ServicePropertyOptions.Required
+                    if (mapMemberEntity.MemberEntity.Infos.Options != ServicePropertyOptions.IsRequired
                         && mapMemberEntity.IsMap && mapMemberEntity.MapColumn.IgnoreIdleError && !mapMemberEntity.IsKey)
                         statusCode = 300;
                     else
@@ -680,13 +676,13 @@ namespace OxConnectorEntity
 
 			// Only mapped string values are cleaned and converted here; values already typed by a
 			// converter skip this step.
-			if (value != null && TypeUtils.CompareType (ITCTypeDotNet.tString, value.GetType ()) && mapMemberEntity.IsMap) 
+			if (value != null && TypeUtils.CompareType (ITCTypeDotNet.tdn_String, value.GetType ()) && mapMemberEntity.IsMap) 
 			{
 				string svalue = sender.CleanString ? (STRUtils.CleanString (value.ToString ())) : (value.ToString ());
 				// A required member whose text is empty after cleaning fails here with a cell
 				// error, before conversion and before any default is applied.
 				if (STRUtils.IsNullOrEmpty (svalue) && 
-					mapMemberEntity.MemberEntity.Infos.Options == ServicePropertyOptions.Required) {
+					mapMemberEntity.MemberEntity.Infos.Options == ServicePropertyOptions.IsRequired) {
 					string sss = RowNumber (idxRow, row) + STRUtils.Format (SR.DataTableEntity_ValueIsRequired, mapMemberEntity.MemberEntity.Infos.Name, mapMemberEntity.MapColumn.ColumnNameSource);
 
 					if (mapMemberEntity.IsMap)
@@ -1197,6 +1193,6 @@ namespace OxConnectorEntity
         }
         #endregion
 
-        private static IDefinitionType defTypeString = TypeUtils.Get_DefinitionType(ITCTypeDotNet.tString);
+        private static IDefinitionType defTypeString = TypeUtils.Get_DefinitionType(ITCTypeDotNet.tdn_String);
     }
 }

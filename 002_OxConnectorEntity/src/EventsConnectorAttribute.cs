@@ -1,6 +1,5 @@
 using System;
 using Ox.Sys.OxServices.Entity;
-using IxdeNia.Debugger;
 
 namespace OxConnectorEntity
 {

@@ -13,9 +13,9 @@ namespace OxConnectorEntity
     {
         IConnectorDataConverter GetDataConverter(string nameColumn);
         IConnectorDataConverter GetDataConverter(IDescriptionMemberEntity descriptionMemberEntity);
-        void SetDataConverter(string nameColumn, IMapColumnDataConverter converter);
-        void SetDataConverter(IDescriptionMemberEntity descriptionMemberEntity, IMapColumnDataConverter converter);
-        void SetDataConverter(IMapColumn mapColumn, IMapColumnDataConverter converter);
+        void SetDataConverter(string nameColumn, IConnectorDataConverter converter);
+        void SetDataConverter(IDescriptionMemberEntity descriptionMemberEntity, IConnectorDataConverter converter);
+        void SetDataConverter(IMapColumn mapColumn, IConnectorDataConverter converter);
         void RemoveDataConverter(IDescriptionMemberEntity descriptionMemberEntity);
         void RemoveDataConverter(string nameColumn);
         void RemoveDataConverter(IMapColumn mapColumn);

@@ -39,7 +39,7 @@ namespace OxConnectorEntity
         /// <summary>
         /// Convertisseur
         /// </summary>
-        private IMapColumnDataConverter _Converter;
+        private IConnectorDataConverter _Converter;
         /// <summary>
         /// Represente la sérialization de la chaine <see cref="ColumnNameSource"/>.
         /// </summary>
@@ -99,7 +99,7 @@ namespace OxConnectorEntity
         /// <see cref="IDataTableJonction.Execute(Ox.Sys.OxServices.Contracts.IDescriptionJonctionTable)"/>
         /// donness.
         /// </value>
-        public IMapColumnDataConverter Converter
+        public IConnectorDataConverter Converter
         {
             get { return _Converter; }
             set
@@ -315,7 +315,7 @@ namespace OxConnectorEntity
                 if (info.GetBoolean(cst_CanConvert))
                 {
                     Type s_Type = (Type)info.GetValue(cst_TypeOfConverter, typeof(Type));
-                    this._Converter = (IMapColumnDataConverter)info.GetValue(cst_Converter, s_Type);
+                    this._Converter = (IConnectorDataConverter)info.GetValue(cst_Converter, s_Type);
                 }
             }
             finally

@@ -27,7 +27,7 @@ namespace OxConnectorEntity
         event MapColumnIgnoreIdleErrorChangedHandler IgnoreIdleErrorChanged;
         IResult Result { get; }
         bool CanConvert { get; }
-        IMapColumnDataConverter Converter { get; }
+        IConnectorDataConverter Converter { get; }
         bool IgnoreIdleError { get; set; }
         string ColumnNameSource { get; }
     }

@@ -1,22 +1,9 @@
 using System;
 using System.Reflection;
 using IxdeNia.Sys;
-using IxdeNia.Sys.Attributes;
-using IxdeNia.Sys.Interfaces.Events;
-using IxdeNia.Sys.Data.Services;
-using IxdeNia.Sys.Data.DaoModel;
-using IxdeNia.Sys.Data.Utils;
-using IxdeNia.Sys.Data.DaoModel.Interfaces;
-using IxdeNia.Sys.Resources;
-using IxdeNia.Sys.Security;
-using IxdeNia.Sys.Security.Interfaces;
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.Exceptions;
 using IxdeNia.Sys.Utils;
-using OxConnectorEntity.Resources;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Data.TechnicalAttributes;
-using OxServices.Entities.Misc;
 
 namespace OxConnectorEntity
 {

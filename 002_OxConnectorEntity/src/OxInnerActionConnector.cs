@@ -1,14 +1,11 @@
 using System;
 using Ox.Sys;
 using Ox.Sys.ModelException;
-using IxdeNia.Debugger;
 using IxdeNia.Sys;
 using Ox.Sys.OxServices.Entity;
 
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Factory.ToolFactory;
 using IxdeNia.Sys.ComposantModel;
-using Ox.Sys.OxServices.Extension;
 using IxdeNia.Sys.Interfaces;
 
 namespace OxConnectorEntity

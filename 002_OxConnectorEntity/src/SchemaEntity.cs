@@ -286,7 +286,7 @@ namespace OxConnectorEntity
 				((ISupportInitialize)mapCol).BeginInit();
 				if (member != null)
 				{
-					mapCol.IgnoreIdleError &= !(member.Infos.Options == ServicePropertyOptions.Mandatory);
+					mapCol.IgnoreIdleError &= !(member.Infos.Options == ServicePropertyOptions.IsRequired);
 				}
 			}
 			finally
@@ -300,7 +300,7 @@ namespace OxConnectorEntity
 			if (mapMember.MapColumn == null)
 			{
 				ResultService result = new ResultService();
-				if (mapMember.MemberEntity.Infos.Options == ServicePropertyOptions.Mandatory)
+				if (mapMember.MemberEntity.Infos.Options == ServicePropertyOptions.IsRequired)
 				{
 					result.IsError = true;
 					result.AppendLine(STRUtils.Format(SR.SchemaEntity_RequiredField + SR.SchemaEntity_NotFoundCol, mapMember.MemberEntity.Infos.Name));
@@ -675,7 +675,7 @@ namespace OxConnectorEntity
 			return mapCol.Converter;
 		}
 
-		public void SetDataConverter(string nameColumn, IMapColumnDataConverter converter)
+		public void SetDataConverter(string nameColumn, IConnectorDataConverter converter)
 		{
 			IMapColumn mapCol = GetMapColumn(nameColumn);
 			if (mapCol == null)
@@ -685,7 +685,7 @@ namespace OxConnectorEntity
 			((MapColumn)mapCol).Converter = converter;
 		}
 
-		public void SetDataConverter(IDescriptionMemberEntity descriptionMemberEntity, IMapColumnDataConverter converter)
+		public void SetDataConverter(IDescriptionMemberEntity descriptionMemberEntity, IConnectorDataConverter converter)
 		{
 			IMapColumn mapCol = GetMapColumn(descriptionMemberEntity);
 			((MapColumn)mapCol).Converter = converter;
@@ -696,7 +696,7 @@ namespace OxConnectorEntity
 		/// </summary>
 		/// <param name="mapColumn">The mapColumn to set the converter.</param>
 		/// <param name="converter">The converter.</param>
-		public void SetDataConverter(IMapColumn mapColumn, IMapColumnDataConverter converter)
+		public void SetDataConverter(IMapColumn mapColumn, IConnectorDataConverter converter)
 		{
 			if (mapColumn == null)
 			{
@@ -1365,7 +1365,7 @@ namespace OxConnectorEntity
 			List<IDescriptionMemberEntity> members = new List<IDescriptionMemberEntity>(mapMembersEntity.Count);
 			foreach (var m in mapMembersEntity)
 			{
-				if (!m.Value.IsMap && m.Value.MemberEntity.Infos.Options == ServicePropertyOptions.Mandatory)
+				if (!m.Value.IsMap && m.Value.MemberEntity.Infos.Options == ServicePropertyOptions.IsRequired)
 				{
 					members.Add(m.Key);
 				}
@@ -1480,7 +1480,7 @@ namespace OxConnectorEntity
 			{
 				MapMemberEntity curr = mapMembersEntity[descriptionMemberEntity];
 				curr.MapColumn = definitionMap;
-				if (descriptionMemberEntity.Infos.Options != ServicePropertyOptions.Mandatory)
+				if (descriptionMemberEntity.Infos.Options != ServicePropertyOptions.IsRequired)
 				{
 					curr.MapColumn.IgnoreIdleError = true;
 				}
@@ -1807,11 +1807,11 @@ namespace OxConnectorEntity
 					string message = null;
 					switch (resultStream.ErrorType)
 					{
-						case ErrorFileMode.ArgumentNull:
+						case ErrorFileMode.PathFileNull:
 							throw new Ox.Sys.ModelException.OxArgumentNullException("fileName", resultStream.Error);
-						case ErrorFileMode.ArgumentException:
+						case ErrorFileMode.PathFileEmpty:
 							throw new Ox.Sys.ModelException.OxArgumentException("fileName", resultStream.Error);
-						case ErrorFileMode.PathNotSupported:
+						case ErrorFileMode.PathFileNotSupported:
 							message = SR.PathFileNotSupported;
 							break;
 						case ErrorFileMode.FileNotFound:
@@ -1834,9 +1834,7 @@ namespace OxConnectorEntity
 							break;
 
 						case ErrorFileMode.None:
-						case ErrorFileMode.EmptyPath:
-						case ErrorFileMode.Exception:
-						case ErrorFileMode.NotSupportedException:
+						case ErrorFileMode.Unknow:
 						default:
 							throw new Ox.Sys.ModelException.OxTechnicalException(resultStream.ErrorType.ToString());
 					}

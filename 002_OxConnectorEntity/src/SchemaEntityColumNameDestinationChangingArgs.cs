@@ -1,7 +1,5 @@
 using System.Resources;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.ITCDesign.Attributes;
-using IxdeNia.Sys.ITCDesign.AttributesInitialize;
 using Ox.Sys.OxServices.Entity;
 
 namespace OxConnectorEntity

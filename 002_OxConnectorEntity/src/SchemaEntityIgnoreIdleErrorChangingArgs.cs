@@ -1,4 +1,3 @@
-using Ox.Sys.OxConnector.UpdateRecord;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using OxConnectorEntity;

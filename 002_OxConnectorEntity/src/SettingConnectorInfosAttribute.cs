@@ -1,8 +1,6 @@
 using System;
 using System.Resources;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.ITCDesign.Attributes;
-using IxdeNia.Sys.ITCDesign.AttributesInitialize;
 using Ox.Sys.ModelException;
 using Ox.Sys;
 
@@ -66,7 +64,7 @@ namespace OxConnectorEntity
 			// Inherited attributes are searched, so a derived connector takes its base's setting
 			// type. AllowMultiple is false, so element 0 is the only one. The method returns null
 			// when no attribute is found.
-			SettingConnectorInfosAttribute[] attributes = typeOfConnector.GetCustomAttributes<SettingConnectorInfosAttribute, Type>(true);
+			SettingConnectorInfosAttribute[] attributes = StandardAttributeUtils.GetCustomAttributes<SettingConnectorInfosAttribute, Type>(typeOfConnector, true);
 			if (CollectionUtils.IsElementArray(attributes))
 			{ return attributes[0].typeOfSettingConnector; }
 			return null;

@@ -1,3 +1,4 @@
+using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CRUDServices.Contracts;
 using Ox.InternalConstants.Enum;

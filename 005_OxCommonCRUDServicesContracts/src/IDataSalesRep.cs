@@ -9,13 +9,17 @@ namespace Ox.CommonCRUDServices.Contracts
     /// <summary>
     /// Sales representative identified by a code, with an email address and a name.
     /// </summary>
-    public interface IDataSalesRep : IValnetiaData
+    public interface IDataSalesRep : IInfosData, IValnetiaData, IAgregatIdentity
     {
         #region Members
         string Code { get; set; }
         string Email { get; set; }
         string FirstName { get; set; }
         string LastName { get; set; }
+        /// <summary>
+        /// Set to flag the rep for deletion.
+        /// </summary>
+        bool ToDelete { get; set; }
         #endregion Members
     }
     #endregion

@@ -1,4 +1,5 @@
 using System;
+using Ox.InternalConstants.WebServiceCRUD;
 using Ox.Sys.OxServices.Data;
 using Ox.CommonCRUDServices.Contracts;
 #region Namespace Directives
@@ -14,7 +15,7 @@ namespace Ox.CommonCRUDServices.Contracts
     public interface IDataTemplateCategory : IDisposable
     {
         #region Members
-        DataCategoryType CategoryType { get; set; }
+        CategoryType CategoryType { get; set; }
         int? LangId { get; set; }
         /// <summary>
         /// Read-only; the language it covers comes with LangId.

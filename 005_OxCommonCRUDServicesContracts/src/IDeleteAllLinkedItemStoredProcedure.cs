@@ -1,6 +1,5 @@
 #region Namespace Directives
 
-using Ox.Sys.DBEngine;
 
 
 #endregion

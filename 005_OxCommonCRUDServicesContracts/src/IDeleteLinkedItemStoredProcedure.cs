@@ -1,5 +1,4 @@
 #region Namespace Directives
-using Ox.Sys.DBEngine;
 #endregion
 
 namespace Ox.CommonCRUDServices.Contracts

@@ -1,8 +1,6 @@
 using System;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.DataClasses;
 using Ox.InternalConstants.Enum;
-using Ox.Sys.ModuleAttributtes;
 using Ox.Sys.OxSecurity;
 
 namespace Ox.CommonCRUDServices.Contracts

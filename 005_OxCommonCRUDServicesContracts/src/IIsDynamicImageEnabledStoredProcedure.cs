@@ -1,8 +1,4 @@
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.DataClasses;
-using IxdeNia.Sys.ITCData.Data.Translator;
-using IxdeNia.Sys.ITCData.Data.Translator.Interfaces;
-using Ox.Sys.StoredProcedures;
 
 namespace Ox.CommonCRUDServices.Contracts
 {

@@ -1,10 +1,6 @@
 using System;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.DataClasses;
-using IxdeNia.Sys.ITCData.Data.Translator;
-using IxdeNia.Sys.ITCData.Data.Translator.Interfaces;
 using Ox.InternalConstants.Enum;
-using Ox.Sys.StoredProcedures;
 
 namespace Ox.CommonCRUDServices.Contracts
 {

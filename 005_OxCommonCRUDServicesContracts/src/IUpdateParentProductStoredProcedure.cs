@@ -1,9 +1,5 @@
 using System;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.DataClasses;
-using IxdeNia.Sys.ITCData.Data.Translator;
-using IxdeNia.Sys.ITCData.Data.Translator.Interfaces;
-using Ox.Sys.StoredProcedures;
 
 namespace Ox.CommonCRUDServices.Contracts
 {

@@ -25,11 +25,11 @@ namespace Ox.Sys.ApplicationDomain.Loader
       {
         switch (pluginLoader.Information.IsolationMode)
         {
-          case OxIsolationMode.FullIsolation:
+          case OxIsolationMode.Full:
             this.assemblyProvider = new LoadingFullIsolationAssembly(pluginLoader);
             break;
 
-          case OxIsolationMode.LightIsolation:
+          case OxIsolationMode.Sharing:
             throw new OxNotImplementedException(pluginLoader.Information.IsolationMode.ToString());
 
           case OxIsolationMode.NoIsolation:
@@ -43,7 +43,7 @@ namespace Ox.Sys.ApplicationDomain.Loader
       {
         // Without sharing, any mode but full isolation is refused, so both branches end up with
         // the same full isolation strategy.
-        if (pluginLoader.Information.IsolationMode != OxIsolationMode.FullIsolation)
+        if (pluginLoader.Information.IsolationMode != OxIsolationMode.Full)
         {
           throw new SharingAssemblyNotAuthorizedException(pluginLoader.SetupInformation.ApplicationName);
         }

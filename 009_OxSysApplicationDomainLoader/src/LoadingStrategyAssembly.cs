@@ -26,9 +26,10 @@ namespace Ox.Sys.ApplicationDomain.Loader
     public LoadingStrategyAssembly(IOxPlugInLoader pluginLoader) { this.pluginLoader = pluginLoader; }
 
     /// <summary>
-    /// The empty extension comes first, so a bare file name is tried before .EXE and .DLL.
+    /// The empty extension comes first, so a bare file name is tried before .exe and .dll
+    /// (lower case, as the build writes them).
     /// </summary>
-    private static String[] _ExtAssembly = new String[] { "", ".EXE", ".DLL" };
+    private static String[] _ExtAssembly = new String[] { "", ".exe", ".dll" };
 
     private String[] BuildNameFile(String assemblyName)
     {

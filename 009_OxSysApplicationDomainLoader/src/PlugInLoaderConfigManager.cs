@@ -6,7 +6,6 @@ using IxdeNia.Sys.Config;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.Sys.Utils;
 
 namespace Ox.Sys.ApplicationDomain.Loader
 {
@@ -85,11 +84,11 @@ namespace Ox.Sys.ApplicationDomain.Loader
                 // order but throws on any overlap instead of choosing.
                 switch (plugInLoader.Information.ConfFileMode)
                 {
-                    case OxPlugInConfFileMode.WithPriorityDestination:
-                    case OxPlugInConfFileMode.Duplicate:
+                    case OxPlugInConfFileMode.PriorityPlugIn:
+                    case OxPlugInConfFileMode.IntegritySection:
                         wrapperConfigManger = new _WrapMultiConfigManager(plugInLoader, src1, src2);
                         break;
-                    case OxPlugInConfFileMode.WithPriorityGlobalAppRoot:
+                    case OxPlugInConfFileMode.PriorityRootApp:
                         wrapperConfigManger = new _WrapMultiConfigManager(plugInLoader, src2, src1);
                         break;
                     default:
@@ -478,7 +477,7 @@ namespace Ox.Sys.ApplicationDomain.Loader
                 foreach(String key in src2.AllKeys)
                     if (src1.Get(key) != null)
                     {
-                        if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.Duplicate)
+                        if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.IntegritySection)
                             throw new IntegrityConfigSectionLoaderException("Duplicate Value (AppSettings) : " + key);
                     }
                     else
@@ -514,7 +513,7 @@ namespace Ox.Sys.ApplicationDomain.Loader
                 foreach (ConnectionStringSettings connectionStringSetting in src2)                
                     if(dest.IndexOf(connectionStringSetting) == -1)
                         dest.Add(connectionStringSetting);
-                    else if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.Duplicate)
+                    else if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.IntegritySection)
                         throw new IntegrityConfigSectionLoaderException("Duplicate Value : " + connectionStringSetting.Name);
 
                 return dest;
@@ -618,7 +617,7 @@ namespace Ox.Sys.ApplicationDomain.Loader
                 if (obj != null)
                 {
                     // if wrapperConfigManager2 => null-> the better config is wrapperConfigManager1
-                    if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.Duplicate
+                    if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.IntegritySection
                         && wrapperConfigManager2.GetApplicationSection(section) != null)
                         throw new IntegrityConfigSectionLoaderException("Duplicate section : " + section);
 

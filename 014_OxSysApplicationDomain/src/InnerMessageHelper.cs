@@ -4,7 +4,6 @@ using System;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Parameter;
 
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;

@@ -158,7 +158,7 @@ namespace Ox.Sys.ApplicationDomain
             }
         }
 
-        internal OxAppDomain() : base(OxAppDomainManager.CurrentIdentity)
+        internal OxAppDomain() : base((_IOxIdentityAppDomain)OxAppDomainManager.CurrentIdentity)
         {
             appDomainChilds = new Dictionary<string, _IOxAppDomainChild>(OxIdentityAppDomain.StringComparer);
             events = new _OxAppDomainEvents(this);
@@ -198,8 +198,8 @@ namespace Ox.Sys.ApplicationDomain
 
         protected override void DoEndInit()
         {
-            // NewListener returns null here, so ServerStarted is true only if a listener was set
-            // through some other path.
+            // The messaging server built by NewListener is started here; children connect to it
+            // as clients.
             if (ServerStarted)
             {
                 Listener.Start();
@@ -225,7 +225,7 @@ namespace Ox.Sys.ApplicationDomain
 
         protected override _OxMessageListener NewListener()
         {
-            return null;
+            return new _OxServerListener(_Identity, MessagingSystems.OxMessagingRunTime.Servers.NewServer(new _SettingServer(_Identity)));
         }
 
         public override bool ServerStarted
@@ -455,9 +455,11 @@ namespace Ox.Sys.ApplicationDomain
                 }
                 catch (Exception e)
                 {
-                    // If InnerNewAppDomainChild itself throws, Result is still null and this line
-                    // throws NullReferenceException.
-                    Result.SetResult(ResultServiceHelper.NewError(new string[] { e.Message }));
+                    // InnerNewAppDomainChild itself may throw, before any result exists.
+                    if (Result == null)
+                        Result = ResultServiceHelper.GetDataResultError<IOxAppDomainChild>(e.Message, e);
+                    else
+                        Result.SetResult(ResultServiceHelper.NewError(new string[] { e.Message }));
                 }
 
                 return Result;

@@ -12,13 +12,11 @@ using Ox.Sys.OxComponentModel;
 using System.Runtime.CompilerServices;
 using System.Reflection;
 using Ox.Sys.MessagingSystems;
-using Ox.Sys.OxComponentModel.Security;
 using System.Runtime.Remoting;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.ModelException;
 using System.ComponentModel;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.Appdomain.InnerService;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.ComposantModel;
@@ -152,7 +150,7 @@ namespace Ox.Sys.ApplicationDomain
         {
             InnerMessageHelper.SetIdentityOwnerAppDomain(this);
             _ManagerRemoteAppDomain = (_IManagerRemoteAppDomain)
-                _Identity.GetAppDomain().CreateInstanceFromAndUnwrap(_Identity.GetAppDomain().BaseDirectory + "Valnetia.Framework.System.ApplicationDomain.dll", "Ox.Sys.ApplicationDomain._ManagerRemoteAppDomain");
+                _Identity.GetAppDomain().CreateInstanceFromAndUnwrap(System.IO.Path.Combine(_Identity.GetAppDomain().BaseDirectory, "Valnetia.Framework.System.ApplicationDomain.dll"), "Ox.Sys.ApplicationDomain._ManagerRemoteAppDomain");
             _ManagerRemoteAppDomain.Initialization(Identity.Owner);
 
             base.Id.SetAssemblyID(_ManagerRemoteAppDomain.ReadAssemblyID());

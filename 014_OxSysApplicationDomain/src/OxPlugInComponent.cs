@@ -8,6 +8,7 @@ using Ox.Sys.ApplicationDomain.Component_Class;
 using Ox.Sys.OxServices.Contracts;
 using System.Security.Policy;
 using Ox.Sys.OxServices.Helpers;
+using Ox.Sys.ModelException;
 using IxdeNia.Sys.ComposantModel;
 
 namespace Ox.Sys.ApplicationDomain

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Security.Permissions;
 
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Autofac;
 using IxdeNia.Sys; 
 
 using Ox.Sys.OxComponentModel;

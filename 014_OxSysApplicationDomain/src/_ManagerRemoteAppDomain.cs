@@ -435,7 +435,7 @@ namespace Ox.Sys.ApplicationDomain
                 IOxAppDomain appDomain = this._AppDomain ?? OxRuntimeAppDomain.CurrentDomain;
                 return appDomain.PlugInLoader != null
                     ? appDomain.PlugInLoader.SetupInformation.DataPlugMode
-                    : DataPlugModeEnum.None;
+                    : DataPlugModeEnum.AdvancedMode;
             }
         }
 

@@ -61,7 +61,7 @@ namespace Ox.Sys.ApplicationDomain
         private void Events_OnLoadPlugIn(object sender, IOxLoadPlugInArgs args)
         {
             var res = OxAppDomainManager.ControlerAssembliesDependent.ValidateDependencyAssemblies(args.Identity, args.FilePlugIn, args.Setup);
-            if (res.IsError())
+            if (ResultServiceHelper.IsError(res))
             {
                 args.SetError(res);
             }

@@ -12,10 +12,8 @@ using IxdeNia.Sys;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Parameter;
 
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.Sys.Collections.Generic;
 
 namespace Ox.Sys.ApplicationDomain
 {

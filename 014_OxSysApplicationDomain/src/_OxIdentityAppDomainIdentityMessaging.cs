@@ -153,7 +153,7 @@ namespace Ox.Sys.ApplicationDomain
         /// </summary>
         public ReferenceInstanceClassType ReferenceType
         {
-            get { return this.owner != null ? ReferenceInstanceClassType.ByObject : ReferenceInstanceClassType.ByClasse; }
+            get { return this.owner != null ? ReferenceInstanceClassType.Owner : ReferenceInstanceClassType.Reference; }
         }
 
         public bool IsReusable

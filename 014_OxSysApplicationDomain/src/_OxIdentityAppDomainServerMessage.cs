@@ -2,7 +2,6 @@ using System;
 
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Parameter;
 
 using Ox.Sys.MessagingSystems;
 using Ox.Sys.MessagingSystems.Utils; 

@@ -123,7 +123,7 @@ namespace Ox.Sys.ApplicationDomain
 
         public object ReturnValue
         {
-            get { return this.Extract();  }
+            get { return this.GetCopy();  }
         }
 
         #endregion

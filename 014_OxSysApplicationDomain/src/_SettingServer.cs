@@ -37,7 +37,7 @@ namespace Ox.Sys.ApplicationDomain
 
         public override OxAddWaitingClient Mode
         {
-            get { return OxAddWaitingClient.SynchroOnly; }
+            get { return OxAddWaitingClient.Manual; }
         }
 
 
@@ -49,7 +49,7 @@ namespace Ox.Sys.ApplicationDomain
 
         public override ReferenceInstanceClassType ReferenceType
         {
-            get { return ReferenceInstanceClassType.Unique; }
+            get { return ReferenceInstanceClassType.None; }
         }
 
 

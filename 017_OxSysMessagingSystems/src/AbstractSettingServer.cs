@@ -15,7 +15,7 @@ namespace Ox.Sys.MessagingSystems
     /// </summary>
     /// <threadsafety static="true" instance="false"/>
     [Serializable]
-    public abstract class AbstractSettingServer : AbstractIdentifInstance<IOxIdentityMessaging, IOxSettingServer>, IOxSettingServer
+    public abstract class AbstractSettingServer : AbstractIdentifInstance<IOxIdentityMessaging, IOxSettingServer>, IOxSettingServer, IITCClassInstance
     {
         /// <summary>
         /// Gets the identity that is exposed following in meta inf manifest.

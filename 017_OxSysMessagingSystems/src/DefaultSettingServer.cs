@@ -26,8 +26,8 @@ namespace Ox.Sys.MessagingSystems
 		public override OxAddWaitingClient Mode
 		{
 			// The default settings always wait for clients asynchronously. They have no owner, use
-			// a Static reference type and are not reusable.
-			get { return OxAddWaitingClient.Asynchronously; }
+			// a None (free) reference type and are not reusable.
+			get { return OxAddWaitingClient.Automatic; }
 		}
 
 		/// <summary>
@@ -43,7 +43,7 @@ namespace Ox.Sys.MessagingSystems
 		/// </summary>
 		public override ReferenceInstanceClassType ReferenceType
 		{
-			get { return ReferenceInstanceClassType.Static; }
+			get { return ReferenceInstanceClassType.None; }
 		}
 
 		/// <summary>

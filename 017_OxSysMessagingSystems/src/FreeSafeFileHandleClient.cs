@@ -26,26 +26,31 @@ namespace Ox.Sys.MessagingSystems
         [ReflectionPermission(SecurityAction.Assert, MemberAccess = true)]
         internal void SetHandle(SafeFileHandle handle, bool disconnect)
         {
-            // A handle that is already held is released before the new one is stored, so
-            // SetHandle(null, ...) serves as the release path.
-            if (_SafeFileHandle != null)
+            // The connect thread releases the handle when its wait fails, and the thread that
+            // stops the server releases it too: one at a time.
+            lock (this)
             {
-                // Disconnecting is attempted only on an open, valid handle. Any failure is
-                // swallowed so that the close below still runs.
-                if (disconnect && !_SafeFileHandle.IsInvalid && !_SafeFileHandle.IsClosed)
+                // A handle that is already held is released before the new one is stored, so
+                // SetHandle(null, ...) serves as the release path.
+                if (_SafeFileHandle != null)
                 {
-                    try
+                    // Disconnecting is attempted only on an open, valid handle. Any failure is
+                    // swallowed so that the close below still runs.
+                    if (disconnect && !_SafeFileHandle.IsInvalid && !_SafeFileHandle.IsClosed)
                     {
-                        WK32NamedPipeHelper.DisconnectNamedPipe(_SafeFileHandle, false);
+                        try
+                        {
+                            WK32NamedPipeHelper.DisconnectNamedPipe(_SafeFileHandle, false);
+                        }
+                        catch { }
                     }
-                    catch { }
+                    // Close and Dispose both run on the old handle before it is replaced, including
+                    // when disconnect is false.
+                    _SafeFileHandle.Close();
+                    _SafeFileHandle.Dispose();
                 }
-                // Close and Dispose both run on the old handle before it is replaced, including
-                // when disconnect is false.
-                _SafeFileHandle.Close();
-                _SafeFileHandle.Dispose();
+                _SafeFileHandle = handle;
             }
-            _SafeFileHandle = handle;
         }
 
         /// <summary>

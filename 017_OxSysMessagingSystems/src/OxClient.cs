@@ -28,7 +28,7 @@ namespace Ox.Sys.MessagingSystems
         {
             get
             {
-                return _OxPipeType.Client;
+                return _OxPipeType.ClientServer;
             }
         }
 
@@ -55,6 +55,7 @@ namespace Ox.Sys.MessagingSystems
 
         protected internal override IResult DoDisconnect(SafeFileHandle fHandle)
         {
+            WK32NamedPipeHelper.DisconnectNamedPipe(fHandle, false);
             fHandle.Close();
             return null;
         }

@@ -19,7 +19,7 @@ namespace Ox.Sys.MessagingSystems
         /// <summary>
         /// StreamReader
         /// </summary>
-        private FileStream stream = null;
+        private Stream stream = null;
 
         /// <summary>
         /// Handler file
@@ -123,13 +123,13 @@ namespace Ox.Sys.MessagingSystems
                 this.stream.Dispose();
                 this.stream = null;
             }
-            this.state = OxStateListener.Disconnected;
+            this.state = OxStateListener.Disconnect;
         }
 
         private IResult InternalDisconnect(bool forceDisconnect)
         {
             IResult result = null;
-            if (this.state != OxStateListener.Disconnected)
+            if (this.state != OxStateListener.Disconnect)
             {
 
                 result = this.callback.DoDisconnect(
@@ -145,7 +145,7 @@ namespace Ox.Sys.MessagingSystems
                             this.readThread.Join();
                         }
                         break;
-                    case OxStateListener.Connecting:
+                    case OxStateListener.WaitConnection:
                         if (this.PipeConnectThread.IsAlive)
                         {
                             if (forceDisconnect)
@@ -182,7 +182,7 @@ namespace Ox.Sys.MessagingSystems
             }
             finally
             {
-                args.FreeAndNull();
+                ClassUtils.FreeAndNull(ref args);
             }
         }
 
@@ -218,7 +218,7 @@ namespace Ox.Sys.MessagingSystems
                     }
                     finally
                     {
-                        args.FreeAndNull();
+                        ClassUtils.FreeAndNull(ref args);
                     }
                 }
             }
@@ -232,7 +232,7 @@ namespace Ox.Sys.MessagingSystems
         {
             try
             {
-                state = OxStateListener.Connecting;
+                state = OxStateListener.WaitConnection;
 
                 IDataResult<SafeFileHandle> niceResult = this.callback.DoConect();
 
@@ -242,13 +242,16 @@ namespace Ox.Sys.MessagingSystems
 
                     if (this.handle != null && !this.handle.IsInvalid)
                     {
+                        // The stream exists before the state says Connected, so SendMessage can
+                        // write as soon as the listener is connected.
+                        stream = Ox.WK32.WK32FileHelper.NewStream(this.handle, bufferSize);
                         state = OxStateListener.Connected;
                     }
                     else
-                        state = OxStateListener.Disconnected;
+                        state = OxStateListener.Disconnect;
                 }
                 else
-                    state = OxStateListener.Disconnected;
+                    state = OxStateListener.Disconnect;
 
                 this.Result = niceResult;
 
@@ -266,7 +269,7 @@ namespace Ox.Sys.MessagingSystems
                     this.DoEvent(
                             true,
                             this.OnStartedListener,
-                            MessageListenerAction.StartedListener,
+                            MessageListenerAction.Started,
                             null,
                             null);
                 }
@@ -274,7 +277,7 @@ namespace Ox.Sys.MessagingSystems
             catch (ThreadAbortException ex)
             {
                 this.Result = OxErrorHelper.GetResultError(callback.Messaging.Identity.ServerName + "(" + callback.Messaging.Identity.Name + ") aborded", ex);
-                state = OxStateListener.Disconnected;
+                state = OxStateListener.Disconnect;
                 this.DoEvent(
                         true,
                         this.OnConnect,
@@ -289,9 +292,6 @@ namespace Ox.Sys.MessagingSystems
         {
             try
             {
-                stream = new FileStream(this.handle, FileAccess.ReadWrite, bufferSize, true);
-
-
                 var buffer = new byte[this.bufferSize];
 
                 while (true)
@@ -305,12 +305,10 @@ namespace Ox.Sys.MessagingSystems
                     {
                         switch (this.callback.PipeType)
                         {
-                            case _OxPipeType.UndefinedPipe:
-                                break;
-                            case _OxPipeType.Client:
+                            case _OxPipeType.ClientServer:
                                 this.Result = OxErrorHelper.GetResultError("Server is diconnect : " + callback.Messaging.Identity.ServerName, ex);
                                 break;
-                            case _OxPipeType.Server:
+                            case _OxPipeType.ServerClient:
                                 this.Result = OxErrorHelper.GetResultError("Client is diconnect, ServerName : " + callback.Messaging.Identity.ServerName, ex);
                                 break;
                             default:
@@ -327,7 +325,7 @@ namespace Ox.Sys.MessagingSystems
                     }
                     if (this.OnMessageListener != null)
                     {
-                        this.DoEvent(true, this.OnMessageListener, MessageListenerAction.NewMessageRead, SerializationUtils.LoadObjectBinnary(buffer), null);
+                        this.DoEvent(true, this.OnMessageListener, MessageListenerAction.ReceivedMessage, SerializationUtils.LoadObjectBinnary(buffer), null);
                     }
 
                 }
@@ -350,7 +348,7 @@ namespace Ox.Sys.MessagingSystems
             this.DoEvent(
                     true,
                     this.OnStoppedListener,
-                    MessageListenerAction.StoppedListener,
+                    MessageListenerAction.Stopped,
                     null,
                     this.IsOk == false ? ResultServiceHelper.NewResult(this.Result) : null);
 
@@ -365,7 +363,7 @@ namespace Ox.Sys.MessagingSystems
             this.readThread = new Thread(this.AsynchronRead);
             this.PipeConnectThread = new Thread(this.AsynchroneConnectPipe);
             this.callback = callback;
-            this.state = OxStateListener.Disconnected;
+            this.state = OxStateListener.Disconnect;
         }
 
         public void SendMessage(
@@ -386,7 +384,7 @@ namespace Ox.Sys.MessagingSystems
                 this.DoEvent(
                     false,
                     this.OnMessageListener,
-                    MessageListenerAction.NewMessageWrite,
+                    MessageListenerAction.SentMessage,
                     message,
                     null);
             }
@@ -444,7 +442,11 @@ namespace Ox.Sys.MessagingSystems
                 try
                 {
                     if (doEvent)
-                        this.Result.FreeAndNull();
+                    {
+                        IResult result = this.Result;
+                        ClassUtils.FreeAndNull(ref result);
+                        this.Result = null;
+                    }
                 }
                 finally
                 {

@@ -60,7 +60,7 @@ namespace Ox.Sys.MessagingSystems
         /// <summary>
         /// Reference type.
         /// </summary>
-        private ReferenceInstanceClassType _ReferenceType = ReferenceInstanceClassType.Static;
+        private ReferenceInstanceClassType _ReferenceType = ReferenceInstanceClassType.Reference;
        
         /// <summary>
         /// Constructeur.
@@ -85,15 +85,16 @@ namespace Ox.Sys.MessagingSystems
         internal void SetOwner(object owner)
         {
             _Owner = owner;
-            // The reference type follows the owner. It is Dynamic when an owner is set and goes
-            // back to Static when null is passed, so SetOwner can be called again to change it.
+            // The reference type follows the owner. It is Owner when an owner is set and goes
+            // back to Reference (shared, never freed by its users) when null is passed, so
+            // SetOwner can be called again to change it.
             if (_Owner != null)
             {
-                _ReferenceType = ReferenceInstanceClassType.Dynamic;
+                _ReferenceType = ReferenceInstanceClassType.Owner;
             }
             else
             {
-                _ReferenceType = ReferenceInstanceClassType.Static;
+                _ReferenceType = ReferenceInstanceClassType.Reference;
             }
         }
 

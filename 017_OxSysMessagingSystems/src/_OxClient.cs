@@ -18,6 +18,7 @@ namespace Ox.Sys.MessagingSystems
 
         OxMessageListener listener;
         private IOxIdentityMessaging serverIdentity;
+        private volatile bool requesting;
 
         #endregion
 
@@ -102,7 +103,33 @@ namespace Ox.Sys.MessagingSystems
 
         public void SendMessage(object message)
         {
-            listener.SendMessage(message);
+            requesting = true;
+            try
+            {
+                listener.SendMessage(message);
+            }
+            finally
+            {
+                requesting = false;
+            }
+        }
+
+        /// <summary>
+        /// Envoie au serveur <paramref name="server"/>, qui doit être celui du client.
+        /// </summary>
+        public void SendMessage(IOxIdentityMessaging server, object message)
+        {
+            if (server != null && !server.Equals(serverIdentity))
+                throw new ServerNotFoundException(server.ServerName);
+            SendMessage(message);
+        }
+
+        /// <summary>
+        /// True pendant l'envoi d'un message.
+        /// </summary>
+        public bool IsRequesting
+        {
+            get { return requesting; }
         }
 
         public OxStateListener State
@@ -157,6 +184,10 @@ namespace Ox.Sys.MessagingSystems
 
         void listener_OnError(object sender, IMessageListenerArgs args)
         {
+            // The error of a disconnect reaches its handler after the disconnect event, which
+            // may have disposed this client already.
+            if (listener == null)
+                return;
             SetResult(ResultServiceHelper.NewResult(args.Result));
         }
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Security.Permissions;
 
-using ox.framework;
-using ox.framework.corlib;
 
 using Ox.Sys.MessagingSystems.Utils;
 using Ox.Sys.OxServices;
@@ -89,8 +87,8 @@ namespace Ox.Sys.MessagingSystems
             // and any action not listed throws.
             switch(args.Action)
             {
-                case MessageListenerAction.MessageReceive:
-                case MessageListenerAction.MessageSend:
+                case MessageListenerAction.ReceivedMessage:
+                case MessageListenerAction.SentMessage:
                     if (this.OnMessageListener != null)
                         this.OnMessageListener(sender, args);
                     break;
@@ -103,8 +101,8 @@ namespace Ox.Sys.MessagingSystems
                     if (this.OnConnect != null)
                         this.OnConnect(sender, args);
                     break;
-                case MessageListenerAction.BeforeConnected:
-                case MessageListenerAction.BeforeDisconnected:
+                case MessageListenerAction.Started:
+                case MessageListenerAction.Stopped:
                     break;
                 default:
                     throw new OxTechnicalException(args.Action.ToString());
@@ -439,7 +437,7 @@ namespace Ox.Sys.MessagingSystems
             {
                 // Decides once, when the predicate is built, whether to match on the server id
                 // string. A null value throws here.
-                isString = (TypeUtils.TypeToEnumType(value.GetType())==ITCTypeDotNet.tString);
+                isString = (TypeUtils.TypeToEnumType(value.GetType())==ITCTypeDotNet.tdn_String);
             }
 
             #region ITCAbstractPredicate<OxClient,Object> Member(s)

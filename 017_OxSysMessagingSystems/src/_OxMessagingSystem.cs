@@ -1,11 +1,9 @@
 using System;
 
-using ox.framework;
 
 using Ox.Sys.MessagingSystems.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Services;
 
 using IxdeNia.Sys;
 using IxdeNia.Sys.Interfaces;
@@ -83,19 +81,19 @@ namespace Ox.Sys.MessagingSystems
 
             this.SetId(identity);
 
-            // Singleton and free identities always subscribe to the disposal guard. A scoped
-            // identity subscribes only when this instance is its owner. Any other reference type
-            // throws.
+            // Shared (Reference) and free (None) identities always subscribe to the disposal guard.
+            // An owned identity subscribes only when this instance is its owner. Any other
+            // reference type throws.
             switch (identity.ReferenceType)
             {
-                case ReferenceInstanceClassType.rSingleton:
+                case ReferenceInstanceClassType.Reference:
                     identity.ExpliciteDisposed += new EventHandler(this.Identity_ExpliciteDisposed);
                     break;
-                case ReferenceInstanceClassType.rScop:
+                case ReferenceInstanceClassType.Owner:
                     if (this == identity.Owner)
                         identity.ExpliciteDisposed += new EventHandler(this.Identity_ExpliciteDisposed);
                     break;
-                case ReferenceInstanceClassType.rFree:
+                case ReferenceInstanceClassType.None:
                     identity.ExpliciteDisposed += new EventHandler(this.Identity_ExpliciteDisposed);
                     break;
                 default:

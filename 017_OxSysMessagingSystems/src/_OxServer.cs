@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections;
 using IxdeNia.Sys.Utils;
 using Ox.WK32;
+using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxServices.Helpers;
@@ -111,53 +112,53 @@ namespace Ox.Sys.MessagingSystems
             OxClientConnected client = sender as OxClientConnected;
             switch (args.Action)
             {
-                case MessageListenerAction.DoMessageData:
-                case MessageListenerAction.DoMessageError:
+                case MessageListenerAction.ReceivedMessage:
+                case MessageListenerAction.SentMessage:
                     if (OnMessageListener != null)
                     {
                         OnMessageListener(client, args);
                     }
                     break;
-                case MessageListenerAction.DoEventStartedListener:
-                case MessageListenerAction.DoEventStoppedListener:
+                case MessageListenerAction.Started:
+                case MessageListenerAction.Stopped:
                     break;
-                case MessageListenerAction.DoEventDisconnect:
+                case MessageListenerAction.Disconnect:
                     {
                         if (OnDisconnect != null)
                         {
                             OnDisconnect(client, args);
                         }
                         clients.Remove(client.Id);
-                        DoEventServer(OnClientDelete, client.Identity, args, OxMessagingSystemAction.OnClientDelete);
+                        DoEventServer(OnClientDelete, client.Identity, args, OxMessagingSystemAction.ClientRemove);
                         DisposeClient(client);
                     }
                     break;
-                case MessageListenerAction.DoEventConnect:
+                case MessageListenerAction.Connect:
                     {
                         // The client joins the list only on a successful connect, but OnConnect is
                         // raised either way so failures are visible.
                         if (args.IsOk)
                         {
                             clients.Add(client.Id, client);
-                            DoEventServer(OnClientAdd, client.Identity, args, OxMessagingSystemAction.OnClientAdd);
+                            DoEventServer(OnClientAdd, client.Identity, args, OxMessagingSystemAction.ClientAdd);
                         }
                         if (OnConnect != null)
                         {
                             OnConnect(client, args);
                         }
 
-                        // In WaitingClientAuto mode, a fresh pipe instance starts waiting right
+                        // In Automatic mode, a fresh pipe instance starts waiting right
                         // after each connect, so new peers keep being accepted. In
-                        // WaitWaitingClient mode, AddWaitingClient must be called again for each
+                        // Manual mode, AddWaitingClient must be called again for each
                         // new peer. Any other mode throws.
                         switch (setting.Mode)
                         {
-                            case OxAddWaitingClient.WaitingClientAuto:
+                            case OxAddWaitingClient.Automatic:
 
                                 _WaitingClient = NewWaitingClientConnected(true);
 
                                 break;
-                            case OxAddWaitingClient.WaitWaitingClient:
+                            case OxAddWaitingClient.Manual:
                                 _WaitingClient = null;
                                 break;
                             default:
@@ -182,7 +183,7 @@ namespace Ox.Sys.MessagingSystems
             // assignment of IdentityClient.
             if (OnBuildIdentityClient != null)
             {
-                using (MessagingSystemArgs mArgs = NewMessagingSystemArgs(this,  null, null, OxMessagingSystemAction.OnCreateClient))
+                using (MessagingSystemArgs mArgs = NewMessagingSystemArgs(this,  null, null, OxMessagingSystemAction.BuildIdentityClient))
                 {
                     OnBuildIdentityClient(this, mArgs);
                     identClient = mArgs.IdentityClient;
@@ -199,7 +200,7 @@ namespace Ox.Sys.MessagingSystems
 
             OxClientConnected _client = new OxClientConnected(identClient, this.Identity);
             SetEventsClient(_client, true);
-            DoEventServer(OnNewClient, _client.Identity, null, OxMessagingSystemAction.OnNewClient);
+            DoEventServer(OnNewClient, _client.Identity, null, OxMessagingSystemAction.NewClient);
             if (waitConnection)
             {
                 _client.Connect();
@@ -215,6 +216,9 @@ namespace Ox.Sys.MessagingSystems
         /// </summary>
         private void DisposeClient(OxClientConnected client)
         {
+            // A client's disconnect event can arrive after the stopping server has disposed it.
+            if (client.ITCDisposing)
+                return;
             SetEventsClient(client, false);
             client.Disconnect();
             client.Dispose();
@@ -239,7 +243,7 @@ namespace Ox.Sys.MessagingSystems
             DisposeAllAndDisconnect(clients);
             if (doEvent)
             {
-                DoEventServer(OnStop, null, null, OxMessagingSystemAction.OnStop);
+                DoEventServer(OnStop, null, null, OxMessagingSystemAction.Stop);
             }
         }
 
@@ -270,7 +274,7 @@ namespace Ox.Sys.MessagingSystems
         {
             try
             {
-                ClassUtils.FreeClassInstance(this, setting);
+                ClassUtils.FreeClassInstance(this, (IITCClassInstance)setting);
                 setting = null;
                 InnerStop(false);
             }
@@ -343,7 +347,7 @@ namespace Ox.Sys.MessagingSystems
                     _SafeFileHandleClient.SetHandle(null, true);
                     // When the failure happens while the state is Stopping, it is reported as a
                     // cancel warning rather than an error.
-                    if (this.State == OxStateListener.Stopping)
+                    if (this.State == OxStateListener.Disconnect)
                         return ResultServiceHelper.NewDataResultEmptyWarning<Microsoft.Win32.SafeHandles.SafeFileHandle>("Cancel Connect Pipe : " + this.Identity.ServerName);
                     return OxErrorHelper.GetDataResultError<Microsoft.Win32.SafeHandles.SafeFileHandle>("Connect Pipe : " + this.Identity.ServerName, exp);
                 }
@@ -368,12 +372,12 @@ namespace Ox.Sys.MessagingSystems
 
             internal override _OxPipeType PipeType
             {
-                get { return _OxPipeType.Server; }
+                get { return _OxPipeType.ServerClient; }
             }
 
             public override OxPeerType PeerType
             {
-                get { return OxPeerType.PeerClientConnect; }
+                get { return OxPeerType.PipeServer; }
             }
 
 
@@ -484,7 +488,7 @@ namespace Ox.Sys.MessagingSystems
         {
             lock (this.SyncRoot)
             {
-                if (setting.Mode == OxAddWaitingClient.WaitingClientAuto)
+                if (setting.Mode == OxAddWaitingClient.Automatic)
                     throw new MessagingSystemsException("Mode " + setting.Mode);
 
                 if(_WaitingClient == null)
@@ -503,7 +507,7 @@ namespace Ox.Sys.MessagingSystems
         {
             lock (this.SyncRoot)
             {
-                if (setting.Mode == OxAddWaitingClient.WaitingClientAuto)
+                if (setting.Mode == OxAddWaitingClient.Automatic)
                     throw new MessagingSystemsException("Mode " + setting.Mode);
 
                 if (_WaitingClient != null)
@@ -523,11 +527,11 @@ namespace Ox.Sys.MessagingSystems
                 if (!this.running)
                 {
                     this.running = true;
-                    if (setting.Mode == OxAddWaitingClient.WaitingClientAuto)
+                    if (setting.Mode == OxAddWaitingClient.Automatic)
                     {
                         _WaitingClient = NewWaitingClientConnected(true);
                     }
-                    DoEventServer(OnStart, null, null, OxMessagingSystemAction.OnStart);
+                    DoEventServer(OnStart, null, null, OxMessagingSystemAction.Start);
                 }
             }
         }
@@ -556,7 +560,7 @@ namespace Ox.Sys.MessagingSystems
 
         public override OxPeerType PeerType
         {
-            get { return OxPeerType.PeerServerListen; }
+            get { return OxPeerType.Server; }
         }
 
 
@@ -616,14 +620,14 @@ namespace Ox.Sys.MessagingSystems
                 get { return _IdentityClient; }
                 set
                 {
-                    if (_IdentityClient == null && _Action == OxMessagingSystemAction.OnCreateClient)
+                    if (_IdentityClient == null && _Action == OxMessagingSystemAction.BuildIdentityClient)
                     {
                         _IdentityClient = value;
                     }
                     else
                     {
-                        if (_Action != OxMessagingSystemAction.OnCreateClient)
-                            throw new MessagingSystemsException("IdentityClient read only : Action not equal " + OxMessagingSystemAction.OnCreateClient);
+                        if (_Action != OxMessagingSystemAction.BuildIdentityClient)
+                            throw new MessagingSystemsException("IdentityClient read only : Action not equal " + OxMessagingSystemAction.BuildIdentityClient);
                         else
                             throw new MessagingSystemsException("IdentityClient read only : IdentityClient not null");
                     }

@@ -5,7 +5,6 @@ using IxdeNia.Sys;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.Properties;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 
@@ -19,7 +18,7 @@ namespace Ox.Sys.MessagingSystems
         {
             try
             {
-                this.list.FreeAndNull();
+                ClassUtils.FreeAndNull(ref this.list);
             }
             finally
             {
@@ -210,15 +209,15 @@ namespace Ox.Sys.MessagingSystems
                         this.OnClientAdd(sender, args);
                     break;
 
-                case OxMessagingSystemAction.ClientDelete:
+                case OxMessagingSystemAction.ClientRemove:
                     if (this.OnClientDelete != null)
                         this.OnClientDelete(sender, args);
                     break;
-                case OxMessagingSystemAction.ServerStart:
+                case OxMessagingSystemAction.Start:
                     if (this.OnStart != null)
                         this.OnStart(sender, args);
                     break;
-                case OxMessagingSystemAction.ServerStop:
+                case OxMessagingSystemAction.Stop:
                     if (this.OnStop != null)
                         this.OnStop(sender, args);
                     break;
@@ -238,13 +237,13 @@ namespace Ox.Sys.MessagingSystems
         {
             switch (args.Action)
             {
-                case MessageListenerAction.NewMessageRead:
-                case MessageListenerAction.NewMessageWrite:
+                case MessageListenerAction.ReceivedMessage:
+                case MessageListenerAction.SentMessage:
                     if (this.OnMessageListener != null)
                         this.OnMessageListener(sender, args);
                     break;
-                case MessageListenerAction.StartedListener:
-                case MessageListenerAction.StoppedListener:
+                case MessageListenerAction.Started:
+                case MessageListenerAction.Stopped:
                     break;
                 case MessageListenerAction.Disconnect:
                     if (this.OnDisconnect != null)
@@ -606,7 +605,7 @@ namespace Ox.Sys.MessagingSystems
             public FindServerByIdentity(object value, IEnumerable<_OxServer> values)
                 : base(value, values)
             {
-                this.isString = TypeUtils.TypeToEnumType(value.GetType()) == IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.String;
+                this.isString = TypeUtils.TypeToEnumType(value.GetType()) == IxdeNia.Sys.Utils.Classes.ITCTypeDotNet.tdn_String;
             }
 
             protected override bool FctPredicate(_OxServer val)

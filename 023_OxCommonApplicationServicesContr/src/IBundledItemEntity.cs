@@ -8,7 +8,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// V1 bundled item, with a whole-number quantity.
     /// </summary>
     [XmlRootAttribute("BundledItem")]
-    public interface IBundledItemEntity : IBundledItemBaseEntity
+    public interface IBundledItemEntity : IBundledItemBaseEntity, System.IDisposable
     {
         #region Properties
 

@@ -8,7 +8,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// V2 bundled item. It shares the "BundledItem" XML root with V1.
     /// </summary>
     [XmlRootAttribute("BundledItem")]
-    public interface IBundledItemV2Entity : IBundledItemBaseEntity
+    public interface IBundledItemV2Entity : IBundledItemBaseEntity, System.IDisposable
     {
         #region Properties
 

@@ -6,7 +6,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// <summary>
     /// Campaign entity whose only field of its own is Name.
     /// </summary>
-    public interface ICampaignTrackingEntity : IValnetiaEntity
+    public interface ICampaignTrackingEntity : IValnetiaEntity, System.IDisposable
     {
         #region Properties
 

@@ -9,7 +9,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// format.
     /// </summary>
     [XmlRoot("Characteristic")]
-    public interface ICharacteristicEntity : IEntity
+    public interface ICharacteristicEntity : IEntity, System.IDisposable
     {
         /// <summary>
         /// Display name of the characteristic.

@@ -7,7 +7,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// Numeric identity of a characteristic, given as an option type and an option value.
     /// </summary>
     [XmlRoot("CharacteristicId")]
-    public interface ICharacteristicIdEntity : IEntity
+    public interface ICharacteristicIdEntity : IEntity, System.IDisposable
     {
 
         /// <summary>

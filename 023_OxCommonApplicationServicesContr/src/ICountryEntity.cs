@@ -5,7 +5,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// <summary>
     /// Country identified only by its code.
     /// </summary>
-    public  interface ICountryEntity :IEntity 
+    public  interface ICountryEntity :IEntity, System.IDisposable
     {
         /// <summary>
         /// Country Code

@@ -3,8 +3,6 @@ using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Contracts;
-using Doc = Ox.Sys.OxServices.Entity.SearchObjects.ValnetiaSortObject.DocumentSortObject;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
@@ -13,8 +11,8 @@ namespace Ox.CommonApplicationServices.Contracts
     /// service with family custom prices.
     /// </summary>
     [OxWSInfos(23, Name = "DiscountRuleService")]
-    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "DiscountRuleService")]
-	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "DiscountRuleService")]
+    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "DiscountRuleService")]
+	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "DiscountRuleService")]
     public interface IDiscountRuleApplicationService : IDiscountRulesApplicationService
     {
         /// <summary>

@@ -9,7 +9,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// represents DiscountRuleCustomPrice
     /// </summary>
     [XmlRoot("DiscountRuleCustomPrice")]
-    public partial interface IDiscountRuleCustomPriceEntity : IValnetiaEntity
+    public partial interface IDiscountRuleCustomPriceEntity : IValnetiaEntity, System.IDisposable
     {
         /// <summary>
         /// the DiscountRuleEntity

@@ -2,7 +2,6 @@ using System;
 using Ox.Sys.OxServices.Entity;
 using Ox.InternalConstants.Enum;
 using System.Xml.Serialization;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 
 namespace Ox.CommonApplicationServices.Contracts
 {

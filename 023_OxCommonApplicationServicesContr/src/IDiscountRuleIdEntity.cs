@@ -6,7 +6,7 @@ namespace Ox.CommonApplicationServices.Contracts{
     /// Identifies a discount rule
     /// </summary>
     [XmlRoot("DiscountRuleID")]
-    public  partial interface IDiscountRuleIdEntity : IValnetiaEntity
+    public  partial interface IDiscountRuleIdEntity : IValnetiaEntity, System.IDisposable
     {
         /// <summary>
         /// Rule name, used together with the inherited identifier.

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [XmlRoot("DiscountRuleLinkToProductPrice")]
-    public partial interface IDiscountRuleLinkToProductPriceEntity : IProductPriceIndexEntity
+    public partial interface IDiscountRuleLinkToProductPriceEntity : IProductPriceIndexEntity, System.IDisposable
     {
         /// <summary>
         /// Return or set the DiscountRuleEntity

@@ -1,7 +1,5 @@
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.SearchObjects;
-using Ox.Sys.OxServices.SearchObjects.Rules;
 using Ox.Sys.OxServices.Contracts;
 using System.Xml.Serialization;
 

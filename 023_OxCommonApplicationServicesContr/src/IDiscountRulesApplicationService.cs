@@ -3,9 +3,6 @@ using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Contracts;
-using Doc = Ox.Sys.OxServices.Entity.SearchObjects.ValnetiaSortObject.DocumentSortObject;
-using Ox.Sys.OxServices.Entity.LiveExchange;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
@@ -13,8 +10,8 @@ namespace Ox.CommonApplicationServices.Contracts
     ///DiscountRules Services
     /// </summary>
     [OxWSInfos(23, Name = "DiscountRuleServices")]
-    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "DiscountRuleServices")]
-	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "DiscountRuleServices")]
+    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "DiscountRuleServices")]
+	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "DiscountRuleServices")]
     public interface IDiscountRulesApplicationService : IApplicationService
     {
 		

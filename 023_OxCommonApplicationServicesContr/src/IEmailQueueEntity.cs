@@ -1,14 +1,13 @@
 using System;
 using Ox.Sys.OxServices.Entity;
 using Ox.InternalConstants.Enum;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
     /// <summary>
     /// One queued e-mail; SendDate stays null until it is sent.
     /// </summary>
-    public interface IEmailQueueEntity : IEntity
+    public interface IEmailQueueEntity : IEntity, System.IDisposable
     {
         string Body { get; set; }
 

@@ -4,7 +4,6 @@ using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Contracts;
-using Doc = Ox.Sys.OxServices.Entity.SearchObjects.ValnetiaSortObject.DocumentSortObject;
 using Ox.Sys.OxServices.OxIO;
 
 
@@ -16,8 +15,8 @@ namespace Ox.CommonApplicationServices.Contracts
     /// </summary>
     [OxWSInfos(12, Name = "ImageGalleryServices")]
     [OxWSVirtualMethod(20021, "ImageImport")]
-    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "ImageGalleryServices")]
-	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "ImageGalleryServices")]
+    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ImageGalleryServices")]
+	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ImageGalleryServices")]
     public interface IImageGalleryApplicationService : IApplicationService
     {
         /// <summary>

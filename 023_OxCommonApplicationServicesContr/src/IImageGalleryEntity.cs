@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Xml.Serialization;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.OxIO;
 using System.IO;

@@ -1,3 +1,4 @@
+using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.OxIO;
 using System.Xml.Serialization;

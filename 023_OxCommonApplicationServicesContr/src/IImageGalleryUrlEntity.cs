@@ -1,4 +1,3 @@
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices.Contracts

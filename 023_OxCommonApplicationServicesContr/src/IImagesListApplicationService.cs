@@ -3,9 +3,6 @@ using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Contracts;
-using Doc = Ox.Sys.OxServices.Entity.SearchObjects.ValnetiaSortObject.DocumentSortObject;
-using Ox.Sys.OxServices.Entity.LiveExchange;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 
 
 

@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.ValidateExtendedProperties;
 using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices.Contracts

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
-    public partial interface ILinkedProductV2Entity : ILinkedProductBaseEntity
+    public partial interface ILinkedProductV2Entity : ILinkedProductBaseEntity, System.IDisposable
     {
         /// <summary>
         /// Fractional quantity, such as 0.5 unit.

@@ -9,8 +9,8 @@ namespace Ox.CommonApplicationServices.Contracts
     /// Mobile properties services
     /// </summary>
     [OxWSInfos(0, Name = "MobilePropertiesServices", AllAccess = true, Public = true)]
-    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "MobilePropertiesServices")]
-	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), ConstKey: "MobilePropertiesServices")]
+    [WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "MobilePropertiesServices")]
+	[WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "MobilePropertiesServices")]
     public interface IMobilePropertiesApplicationService : IApplicationService
     {
         /// <summary>

@@ -2,7 +2,6 @@ using This = Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxServices.Entity.Services.Rules;
 using Ox.Sys.OxServices.Entity.Services;
 
 namespace Ox.CommonApplicationServices.Contracts

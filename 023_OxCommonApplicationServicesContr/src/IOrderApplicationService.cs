@@ -3,7 +3,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Entity.Services;
-using Ox.Sys.OxServices.Entity.Services.Rules;
 
 namespace Ox.CommonApplicationServices.Contracts
 {

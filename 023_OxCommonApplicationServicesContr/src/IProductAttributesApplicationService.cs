@@ -11,7 +11,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// The service and its SOAP and REST endpoints are all registered under
 	/// "ProductAttributesService", so renaming one without the others splits the routes.
 	/// </summary>
-	[OxWSInfos((uint)OxApplicationID.ProductAttributesService, Name = "ProductAttributesService")]
+	[OxWSInfos((int)OxApplicationID.ProductAttributesService, Name = "ProductAttributesService")]
 	[WSSOAPURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductAttributesService")]
 	[WSRESTURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductAttributesService")]
 	public interface IProductAttributesApplicationService : IApplicationService, IOxService, IITCService
@@ -20,9 +20,9 @@ namespace Ox.CommonApplicationServices.Contracts
 		/// Rejected when the service is busy or not ready, and only callers with the
 		/// ManageCatalogProducts right may call it.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductAttributesService |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductAttributesService |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductAttributesUpdate")]
-		IDataResult<int> ProductAttributesUpdate(OxSecurity.IWSIdentity identity, IProductAttributesEntity product);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductAttributesService |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductAttributesService |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductAttributesUpdate")]
+		IDataResult<int> ProductAttributesUpdate(Ox.Sys.OxSecurity.IWSIdentity identity, IProductAttributesEntity product);
 	}
 }

@@ -10,7 +10,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// <summary>
 	/// The service and both endpoints share the name "ProductBundleServices".
 	/// </summary>
-	[OxWSInfos((uint)OxApplicationID.ProductBundleServices, Name = "ProductBundleServices")]
+	[OxWSInfos((int)OxApplicationID.ProductBundleServices, Name = "ProductBundleServices")]
 	[WSSOAPURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductBundleServices")]
 	[WSRESTURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductBundleServices")]
 	public interface IProductBundleApplicationService : IApplicationService, IOxService, IITCService
@@ -19,18 +19,18 @@ namespace Ox.CommonApplicationServices.Contracts
 		/// Read operation: only ViewCatalogProduct is needed, and the call is still refused while
 		/// the service is busy or not ready.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductBundleServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductBundleServices |
-							(uint)OxAccessIdentityApplicationFlags.ViewCatalogProduct, 0, Name = "ProductGetBundledItems")]
-		IDataResult<IProductBundleEntity> ProductGetBundledItems(OxSecurity.IWSIdentity identity, IProductKeyEntity productKey);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductBundleServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductBundleServices |
+							(int)OxAccessIdentityApplicationFlags.ViewCatalogProduct, 0, Name = "ProductGetBundledItems")]
+		IDataResult<IProductBundleEntity> ProductGetBundledItems(Ox.Sys.OxSecurity.IWSIdentity identity, IProductKeyEntity productKey);
 
 		/// <summary>
 		/// Write operation: it needs ManageCatalogProducts and carries level 1, where the read
 		/// above carries 0.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductBundleServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductBundleServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductUpdateBundledItems")]
-		IDataResult<int> ProductUpdateBundledItems(OxSecurity.IWSIdentity identity, IBundleEntity bundleItems);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductBundleServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductBundleServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductUpdateBundledItems")]
+		IDataResult<int> ProductUpdateBundledItems(Ox.Sys.OxSecurity.IWSIdentity identity, IBundleEntity bundleItems);
 	}
 }

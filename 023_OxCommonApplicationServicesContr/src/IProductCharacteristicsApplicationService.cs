@@ -10,7 +10,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// <summary>
 	/// The only service here marked Public = true.
 	/// </summary>
-	[OxWSInfos((uint)OxApplicationID.ProductCharacteristicServices, Name = "ProductCharacteristicServices", Public = true)]
+	[OxWSInfos((int)OxApplicationID.ProductCharacteristicServices, Name = "ProductCharacteristicServices", Public = true)]
 	[WSSOAPURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductCharacteristicServices")]
 	[WSRESTURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductCharacteristicServices")]
 	public interface IProductCharacteristicsApplicationService : IApplicationService, IOxService, IITCService
@@ -19,33 +19,33 @@ namespace Ox.CommonApplicationServices.Contracts
 		/// Update and batch update carry level 2 and deletion carries 3; all three need
 		/// ManageCatalogProducts.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 2, Name = "ProductCharacteristicsUpdate")]
-		IDataResult<int> ProductCharacteristicsUpdate(OxSecurity.IWSIdentity identity, ICharacteristicsEntity characteristics);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 2, Name = "ProductCharacteristicsUpdate")]
+		IDataResult<int> ProductCharacteristicsUpdate(Ox.Sys.OxSecurity.IWSIdentity identity, ICharacteristicsEntity characteristics);
 
 		/// <summary>
 		/// Read access needs only ViewCatalogProduct, at level 0.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxAccessIdentityApplicationFlags.ViewCatalogProduct, 0, Name = "ProductCharacteristicsGet")]
-		IDataResult<ICharacteristicsIdEntity> ProductCharacteristicsGet(OxSecurity.IWSIdentity identity, IProductIdEntity product);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
+							(int)OxAccessIdentityApplicationFlags.ViewCatalogProduct, 0, Name = "ProductCharacteristicsGet")]
+		IDataResult<ICharacteristicsIdEntity> ProductCharacteristicsGet(Ox.Sys.OxSecurity.IWSIdentity identity, IProductIdEntity product);
 
 		/// <summary>
 		/// Takes a batch and returns a product id list instead of an int count.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 2, Name = "ProductCharacteristicsBatchUpdate")]
-		IDataResult<IProductIdListEntity> ProductCharacteristicsBatchUpdate(OxSecurity.IWSIdentity identity, ICharacteristicsBatchEntity characteristicsBatch);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 2, Name = "ProductCharacteristicsBatchUpdate")]
+		IDataResult<IProductIdListEntity> ProductCharacteristicsBatchUpdate(Ox.Sys.OxSecurity.IWSIdentity identity, ICharacteristicsBatchEntity characteristicsBatch);
 
 		/// <summary>
 		/// Deletes every characteristic of the product, with the highest level in this service.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 3, Name = "ProductDeleteAllCharacteristics")]
-		IDataResult<int> ProductDeleteAllCharacteristics(OxSecurity.IWSIdentity identity, IProductIdEntity productIdEntity);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductCharacteristicServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductCharacteristicServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 3, Name = "ProductDeleteAllCharacteristics")]
+		IDataResult<int> ProductDeleteAllCharacteristics(Ox.Sys.OxSecurity.IWSIdentity identity, IProductIdEntity productIdEntity);
 	}
 }

@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Exception;
 using Ox.InternalConstants.Resources;
 
 namespace Ox.CommonApplicationServices.Contracts

@@ -8,7 +8,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// The key a product is found by: SKU, language and up to three option type and value pairs.
     /// </summary>
     [XmlRoot("ProductId")]
-    public interface IProductIdEntity : IProductIdentifEntity
+    public interface IProductIdEntity : IProductIdentifEntity, System.IDisposable
     {
 		#region accessor
 

@@ -10,7 +10,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// <summary>
 	/// The service and both endpoints share the name "ProductOptionLayoutService".
 	/// </summary>
-	[OxWSInfos((uint)OxApplicationID.ProductOptionLayoutService, Name = "ProductOptionLayoutService")]
+	[OxWSInfos((int)OxApplicationID.ProductOptionLayoutService, Name = "ProductOptionLayoutService")]
 	[WSSOAPURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductOptionLayoutService")]
 	[WSRESTURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductOptionLayoutService")]
 	public interface IProductOptionLayoutApplicationService : IApplicationService, IOxService, IITCService
@@ -18,9 +18,9 @@ namespace Ox.CommonApplicationServices.Contracts
 		/// <summary>
 		/// Needs ManageCatalogProducts and is refused while the service is busy or not ready.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductOptionLayoutService |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductOptionLayoutService |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductOptionLayoutUpdate")]
-		IDataResult<int> ProductOptionLayoutUpdate(OxSecurity.IWSIdentity identity, IProductOptionLayoutEntity productOptionLayout);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductOptionLayoutService |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductOptionLayoutService |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductOptionLayoutUpdate")]
+		IDataResult<int> ProductOptionLayoutUpdate(Ox.Sys.OxSecurity.IWSIdentity identity, IProductOptionLayoutEntity productOptionLayout);
 	}
 }

@@ -10,7 +10,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// <summary>
 	/// The service and both endpoints share the name "ProductPackagingServices".
 	/// </summary>
-	[OxWSInfos((uint)OxApplicationID.ProductPackagingServices, Name = "ProductPackagingServices")]
+	[OxWSInfos((int)OxApplicationID.ProductPackagingServices, Name = "ProductPackagingServices")]
 	[WSSOAPURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductPackagingServices")]
 	[WSRESTURL(typeof(_OxStaticProxySRProvider),nameof(_OxStaticProxySRProvider.CommonApplicationServicesWS),"ProductPackagingServices")]
 	public interface IProductPackagingApplicationService : IApplicationService, IOxService, IITCService
@@ -18,42 +18,42 @@ namespace Ox.CommonApplicationServices.Contracts
 		/// <summary>
 		/// Catalog packaging changes need ManageCatalogProducts.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductUpdatePackaging")]
-		IDataResult<int> ProductUpdatePackaging(OxSecurity.IWSIdentity identity, IProductPackagingEntity ProductPackagingItems);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductUpdatePackaging")]
+		IDataResult<int> ProductUpdatePackaging(Ox.Sys.OxSecurity.IWSIdentity identity, IProductPackagingEntity ProductPackagingItems);
 
 		/// <summary>
 		/// Per-user prices need ManageUser, not a catalog right, so catalog managers alone cannot
 		/// call it.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageUser, 1, Name = "ProductUpdateUserPricePerPackaging")]
-		IDataResult<int> ProductUpdateUserPricePerPackaging(OxSecurity.IWSIdentity identity, IProductUserPricePerPackagingEntity productUserPackagingPriceEntity);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
+							(int)OxAccessIdentityApplicationFlags.ManageUser, 1, Name = "ProductUpdateUserPricePerPackaging")]
+		IDataResult<int> ProductUpdateUserPricePerPackaging(Ox.Sys.OxSecurity.IWSIdentity identity, IProductUserPricePerPackagingEntity productUserPackagingPriceEntity);
 
 		/// <summary>
 		/// Deletes carry level 3 where updates carry 1.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 3, Name = "ProductDeletePackaging")]
-		IDataResult<int> ProductDeletePackaging(OxSecurity.IWSIdentity identity, IProductPackagingPerPriceEntity productPackagingPerPriceEntity);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 3, Name = "ProductDeletePackaging")]
+		IDataResult<int> ProductDeletePackaging(Ox.Sys.OxSecurity.IWSIdentity identity, IProductPackagingPerPriceEntity productPackagingPerPriceEntity);
 
 		/// <summary>
 		/// Removes a user's packaging prices and needs ManageUser.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageUser, 3, Name = "ProductDeleteUserPackagingPrices")]
-		IDataResult<int> ProductDeleteUserPackagingPrices(OxSecurity.IWSIdentity identity, IProductUserIdEntity productUserIdEntity);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
+							(int)OxAccessIdentityApplicationFlags.ManageUser, 3, Name = "ProductDeleteUserPackagingPrices")]
+		IDataResult<int> ProductDeleteUserPackagingPrices(Ox.Sys.OxSecurity.IWSIdentity identity, IProductUserIdEntity productUserIdEntity);
 
 		/// <summary>
 		/// Changes packaging options and needs ManageCatalogProducts.
 		/// </summary>
-		[OxWSMethodInfos((uint)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
-							(uint)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
-							(uint)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductUpdatePackagingOptions")]
-		IDataResult<int> ProductUpdatePackagingOptions(OxSecurity.IWSIdentity identity, IProductPackagingOptionsEntity productPackagingOptionsEntity);
+		[OxWSMethodInfos((int)OxRestrictionBusyApplicationFlags.ProductPackagingServices |
+							(int)OxRestrictionIsReadyApplicationFlags.ProductPackagingServices |
+							(int)OxAccessIdentityApplicationFlags.ManageCatalogProducts, 1, Name = "ProductUpdatePackagingOptions")]
+		IDataResult<int> ProductUpdatePackagingOptions(Ox.Sys.OxSecurity.IWSIdentity identity, IProductPackagingOptionsEntity productPackagingOptionsEntity);
 	}
 }

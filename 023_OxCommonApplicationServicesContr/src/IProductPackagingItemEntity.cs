@@ -4,7 +4,7 @@ using IxdeNia.Sys.ITCCollection.ITCGeneric;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
-    public interface IProductPackagingItemEntity : IProductPackagingItemBaseEntity
+    public interface IProductPackagingItemEntity : IProductPackagingItemBaseEntity, System.IDisposable
     {
         int Quantity { get; set; }
     }

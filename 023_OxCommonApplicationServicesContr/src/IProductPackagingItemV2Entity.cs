@@ -4,7 +4,7 @@ using IxdeNia.Sys.ITCCollection.ITCGeneric;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
-    public interface IProductPackagingItemV2Entity : IProductPackagingItemBaseEntity
+    public interface IProductPackagingItemV2Entity : IProductPackagingItemBaseEntity, System.IDisposable
     {
         double Quantity { get; set; }
     }

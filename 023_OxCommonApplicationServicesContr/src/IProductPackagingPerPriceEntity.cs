@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
-    public interface IProductPackagingPerPriceEntity : IValnetiaEntity
+    public interface IProductPackagingPerPriceEntity : IValnetiaEntity, System.IDisposable
     {
         short PriceIndex { get; set; }
     }

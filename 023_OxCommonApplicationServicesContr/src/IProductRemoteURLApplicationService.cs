@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Interfaces.CollectionInterface;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Entity.Services;

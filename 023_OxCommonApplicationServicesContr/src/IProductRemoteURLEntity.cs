@@ -5,7 +5,7 @@ namespace Ox.CommonApplicationServices.Contracts
 {
     [XmlRoot("ProductRemoteURL")]
 
-    public interface IProductRemoteURLEntity : IValnetiaEntity
+    public interface IProductRemoteURLEntity : IValnetiaEntity, System.IDisposable
     {
         string Url { get; set; }
 

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [XmlRoot("ProductUserId")]
-    public interface IProductUserIdEntity : IValnetiaEntity
+    public interface IProductUserIdEntity : IValnetiaEntity, System.IDisposable
     {
         IUserIdEntity UserId { get; set; }
     }

@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Interfaces.CollectionInterface;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Entity.Services;
@@ -24,7 +23,7 @@ namespace Ox.CommonApplicationServices.Contracts
         [OxWSMethodInfos(30471, WSMethodsSectionVersion.AssureComptability, Name = "Product_Update")]
         IDataResult<int> Product_Update(IWSIdentity identity, IProductV2Entity product);
 
-        [OxWSMethodInfos(30390, default(WSMethodsSectionVersion), Name = "Product_Get")]
+        [OxWSMethodInfos(30390, 0, Name = "Product_Get")]
         IDataResult<IProductV2Entity> Product_Get(IWSIdentity identity, IProductIdEntity product);
 
         /****Linked Items ****/

@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [XmlRoot("Product")]
-    public interface IProductV2Entity : IProductBaseEntity
+    public interface IProductV2Entity : IProductBaseEntity, System.IDisposable
     {
         IQuantityV2Entity QuantityInStock { get; set; }
         IQuantityV2Entity QuantityReorder { get; set; }

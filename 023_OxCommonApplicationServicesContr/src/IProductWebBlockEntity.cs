@@ -5,7 +5,7 @@ namespace Ox.CommonApplicationServices.Contracts
 {
     [XmlRoot("ProductWebBlock")]
 
-    public interface IProductWebBlockEntity : IValnetiaEntity
+    public interface IProductWebBlockEntity : IValnetiaEntity, System.IDisposable
     {
         string DescriptionWebBlock { get; set; }
         string LongDescriptionWebBlock { get; set; }

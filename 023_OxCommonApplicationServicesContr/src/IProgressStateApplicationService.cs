@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Interfaces.CollectionInterface;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Entity.Services;
@@ -9,10 +8,10 @@ namespace Ox.CommonApplicationServices.Contracts
     [OxWSInfos(27, Name = "ProgressStateServices")]
     public interface IProgressStateApplicationService : IApplicationService
     {
-        [OxWSMethodInfos(55010, default(WSMethodsSectionVersion), Name = "ProgressStateGet")]
+        [OxWSMethodInfos(55010, 0, Name = "ProgressStateGet")]
         IDataResult<IProgressStateEntity> ProgressStateGet(IWSIdentity identity, IProgressStateIdEntity progressStateIdEntity);
 
-        [OxWSMethodInfos(55020, default(WSMethodsSectionVersion), Name = "ProgressStateGetList")]
+        [OxWSMethodInfos(55020, 0, Name = "ProgressStateGetList")]
         IDataResult<IProgressStateListEntity> ProgressStateGetList(IWSIdentity identity);
     }
 }

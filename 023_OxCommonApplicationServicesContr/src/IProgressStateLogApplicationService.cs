@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Interfaces.CollectionInterface;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Entity.Services;
@@ -11,10 +10,10 @@ namespace Ox.CommonApplicationServices.Contracts
   WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProgressStateLogServices")]
     public interface IProgressStateLogApplicationService : IApplicationService
     {
-        [OxWSMethodInfos(62310, default(WSMethodsSectionVersion), Name = "GetOrderProgressStateLogs")]
+        [OxWSMethodInfos(62310, 0, Name = "GetOrderProgressStateLogs")]
         IDataResult<IOrderProgressStateLogsEntity> GetOrderProgressStateLogs(IWSIdentity identity, IOrderIdEntity orderIdEntity);
 
-        [OxWSMethodInfos(62320, default(WSMethodsSectionVersion), Name = "GetUpdatedOrderList")]
+        [OxWSMethodInfos(62320, 0, Name = "GetUpdatedOrderList")]
         IDataResult<IProgressStatePeriodEntity> GetUpdatedOrderList(IWSIdentity identity, IProgressStatePeriodEntity progressStatePeriodEntity);
     }
 }

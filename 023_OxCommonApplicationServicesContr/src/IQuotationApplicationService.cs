@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Interfaces.CollectionInterface;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Entity.Services;
@@ -13,26 +12,26 @@ namespace Ox.CommonApplicationServices.Contracts
     {
 
 
-        [OxWSMethodInfos(61050, default(WSMethodsSectionVersion), Name = "QuotationCount")]
+        [OxWSMethodInfos(61050, 0, Name = "QuotationCount")]
         IDataResult<int> QuotationCount(IWSIdentity identity, IQuotationListEntity quotationListEntity);
 
         [OxWSMethodInfos(61002, WSMethodsSectionVersion.ParameterModifiedSinceOxEu, Name = "QuotationDelete")]
         IDataResult<int> QuotationDelete(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
 
-        [OxWSMethodInfos(61010, default(WSMethodsSectionVersion), Name = "QuotationGet")]
+        [OxWSMethodInfos(61010, 0, Name = "QuotationGet")]
         IDataResult<IQuotationEntity> QuotationGet(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
 
-        [OxWSMethodInfos(61020, default(WSMethodsSectionVersion), Name = "QuotationGetDetails")]
+        [OxWSMethodInfos(61020, 0, Name = "QuotationGetDetails")]
         IDataResult<IQuotationEntity> QuotationGetDetails(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
 
-        [OxWSMethodInfos(61040, default(WSMethodsSectionVersion), Name = "QuotationGetList")]
+        [OxWSMethodInfos(61040, 0, Name = "QuotationGetList")]
         IDataResult<IQuotationListEntity> QuotationGetList(IWSIdentity identity, IQuotationListEntity quotationListHeaderEntity);
 
 
-        [OxWSMethodInfos(61030, default(WSMethodsSectionVersion), Name = "QuotationGetMoreDetails")]
+        [OxWSMethodInfos(61030, 0, Name = "QuotationGetMoreDetails")]
         IDataResult<IQuotationEntity> QuotationGetMoreDetails(IWSIdentity identity, IQuotationIdEntity QuotationEntity);
 
-        [OxWSMethodInfos(61060, default(WSMethodsSectionVersion), Name = "QuotationGetSummaryList")]
+        [OxWSMethodInfos(61060, 0, Name = "QuotationGetSummaryList")]
         IDataResult<IQuotationSummaryListEntity> QuotationGetSummaryList(IWSIdentity identity, IQuotationSummaryListEntity QuotationListSummaryEntity);
     }
 }

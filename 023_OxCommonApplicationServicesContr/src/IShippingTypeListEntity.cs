@@ -1,4 +1,3 @@
-using Ox.Sys.OxServices.Constant;
 using Ox.Sys.OxServices.Entity;
 
 namespace Ox.CommonApplicationServices.Contracts

@@ -1,6 +1,5 @@
 using Ox.InternalConstants.Resources;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxServices.Constant;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Contracts.Rules;
 using Ox.Sys.OxServices.Entity;

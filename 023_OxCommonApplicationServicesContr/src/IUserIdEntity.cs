@@ -3,7 +3,7 @@ using Ox.Sys.OxServices.Entity;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
-    public interface IUserIdEntity : IValnetiaEntity
+    public interface IUserIdEntity : IValnetiaEntity, System.IDisposable
     {
         #region Attribute
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using IxdeNia.Sys.ITCData.Data.DataLayerAccess;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.CRUDServices.Contracts;

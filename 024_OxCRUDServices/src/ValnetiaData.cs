@@ -1,4 +1,3 @@
-using IxdeNia.Sys.Data;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.Utils;

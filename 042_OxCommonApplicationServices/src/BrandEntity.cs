@@ -5,7 +5,6 @@ using Ox.Sys.OxServices;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Resources;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.Entity.Serialization;
 using Ox.CommonApplicationServices.Contracts;
 
 namespace Ox.CommonApplicationServices

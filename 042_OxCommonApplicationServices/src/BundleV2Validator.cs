@@ -6,7 +6,6 @@ using Ox.CommonApplicationServices.Resources;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Entity.EntityValidatorBase;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices;
 

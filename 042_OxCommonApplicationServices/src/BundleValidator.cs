@@ -2,7 +2,6 @@ using System;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.ValidatorClasses;
 using Ox.CommonApplicationServices.Resources;
-using IxdeNia.Sys.I18n;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Helpers;

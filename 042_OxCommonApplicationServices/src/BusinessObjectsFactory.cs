@@ -1,5 +1,4 @@
 #region using
-using IxdeNia.Sys.Specification;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 #endregion

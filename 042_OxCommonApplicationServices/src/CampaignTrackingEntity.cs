@@ -30,6 +30,8 @@ namespace Ox.CommonApplicationServices
 		/// </summary>
 		internal CampaignTrackingEntity()
 		{
+			// OxId starts at 0, the value this entity uses for one that has not been stored yet.
+			OxId = 0;
 		}
 		#endregion
 

@@ -3,8 +3,6 @@ namespace Ox.CommonApplicationServices {
 	using System.ComponentModel;
         using System.Xml.Serialization;
 	using System.Xml;
-	using Valnetia.Framework.SEO;
-	using IxdeNia.Sys.Services.Package;
 	using IxdeNia.Sys;
         using IxdeNia.Sys.Utils;
 	using Ox.Sys.OxServices;

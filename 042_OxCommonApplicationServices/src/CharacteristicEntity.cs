@@ -4,7 +4,6 @@ using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
-using IxdeNia.Sys.Assertion;
 using Ox.CommonApplicationServices.Resources;
 
 namespace Ox.CommonApplicationServices

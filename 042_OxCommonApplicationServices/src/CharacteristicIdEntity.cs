@@ -1,8 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Ox.CommonApplicationServices.Contracts;
-using IxdeNia.Sys.Assertion;
-using IxdeNia.Sys.I18n;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using Ox.CommonApplicationServices.Resources;

@@ -3,7 +3,6 @@ namespace Ox.CommonApplicationServices
 	using Contracts;
 	using Ox.Sys.OxServices;
 	using Ox.Sys.OxServices.OxIO;
-	using Ox.Sys.OxServices.Validators;
 
 	/// <summary>
 	/// CharacteristicsBatchValidator Validator.

@@ -6,11 +6,8 @@ using IxdeNia.Sys.ITCCollection.ITCGeneric;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.ModelException;
 using Ox.CommonApplicationServices.Resources;
-using Ox.Sys.Specification;
-using IxdeNia.Sys.I18n;
 using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices.ValidatorClasses;
-using IxdeNia.Sys.Assertion;
 
 namespace Ox.CommonApplicationServices
 {

@@ -6,10 +6,8 @@ namespace Ox.CommonApplicationServices
 	using Ox.Sys.OxServices;
 	using Ox.Sys.OxServices.Helpers;
 	using Ox.Sys.OxServices.Entity.Helpers;
-	using Ox.Sys.OxServices.Validators.Helpers;
 	using Resources;
 	using Ox.Sys.OxSecurity;
-	using Ox.Sys.OxWebPublic;
 	using Ox.Sys.OxServices.OxIO;
 
 	/// <summary>

@@ -1,9 +1,6 @@
 namespace Ox.CommonApplicationServices
 {
 	using Ox.CommonApplicationServices.Contracts;
-	using Ox.CommonApplicationServices.DataAccess;
-	using Ox.CommonApplicationServices.DataAccess.CrossingModule;
-	using IxdeNia.Sys.EnterpriseLibrary;
 	using IxdeNia.Sys.Utils;
 	using Ox.Sys.OxServices;
 	using Ox.Sys.OxServices.Entity;

@@ -76,7 +76,7 @@ namespace Ox.CommonApplicationServices
         internal EmailQueueEntity()
         {
             this.Priority = EmailPriority.Normal;
-            this.Importance = EmailImportance.Normal;
+            this.Importance = EmailImportance.Medium;
             this.MessageFormat = EmailMessageFormat.Html;
         }
         #endregion

@@ -1,9 +1,6 @@
 using System;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.Sys.OxServices.Entity.Behaviors;
 using Ox.Sys.OxServices;
-using OxServices.ManagementConstants.Entity.Constants;
-using Ox.InternalConstants.Entity.Emails;
 using IxdeNia.Sys.Utils;
 
 namespace Ox.CommonApplicationServices

@@ -1,5 +1,4 @@
 using IxdeNia.Sys.Utils;
-using IxdeNia.SQLGenerator;
 
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;

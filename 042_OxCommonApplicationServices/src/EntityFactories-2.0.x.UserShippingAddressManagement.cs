@@ -1,7 +1,6 @@
 using System.Reflection.Emit;
 
 using IxdeNia.Sys.Utils;
-using IxdeNia.SQLGenerator;
 
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
@@ -9,7 +8,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.CommonApplicationServices.Contracts;
 
 
-using IxdeNia.ServiceModel.Contracts;
 
 namespace Ox.CommonApplicationServices
 {

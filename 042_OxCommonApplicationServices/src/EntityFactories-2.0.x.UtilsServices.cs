@@ -2,7 +2,6 @@ using System;
 using System.IO;
 
 using IxdeNia.Sys.Utils;
-using IxdeNia.SQLGenerator;
 
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
@@ -10,7 +9,6 @@ using Ox.Sys.OxServices.OxIO;
 using Ox.Sys.OxServices.Contracts;
 using Ox.CommonApplicationServices.Contracts;
 
-using OxDebug = IxdeNia.Sys.Utils.DebugUtils;
 
 namespace Ox.CommonApplicationServices
 {

@@ -4,7 +4,6 @@ using System.Text.RegularExpressions;
 using System.IO.Compression;
 
 using IxdeNia.Sys.Utils;
-using IxdeNia.SQLGenerator;
 
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Helpers;
@@ -14,7 +13,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Resources;
 
-using OxDebug = IxdeNia.Sys.Utils.DebugUtils;
 
 namespace Ox.CommonApplicationServices
 {

@@ -6,10 +6,7 @@ namespace Ox.CommonApplicationServices
 	using Ox.Sys.OxServices;
 	using Ox.Sys.OxServices.Entity.Helpers;
 	using Ox.Sys.OxServices.OxIO;
-	using Ox.Sys.OxServices.Validators;
-	using Ox.Sys.OxServices.Validators.Helpers;
 	using Ox.Sys.OxSecurity;
-	using Ox.Sys.OxWebPublic;
 	using Resources;
 
 	/// <summary>
@@ -108,7 +105,7 @@ namespace Ox.CommonApplicationServices
 					// The base name is passed through TransformToFileName while the extension is
 					// kept as given; if either step throws, the name is cleared and then reported
 					// as invalid below.
-					fileBytes.FileName = FilesUtils.ExtractFileNameSansExt(fileBytes.FileName).TransformToFileName() + FilesUtils.ExtractExtFileName(fileBytes.FileName);
+					fileBytes.FileName = FilesUtils.ExtractFileNameSansExt(fileBytes.FileName).TransformToFileName(true, string.Empty) + FilesUtils.ExtractExtFileName(fileBytes.FileName);
 				}
 				catch
 				{

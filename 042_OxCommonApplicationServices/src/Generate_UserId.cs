@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using Ox;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
-using Ox.Contracts.Serialization;
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices.Resources;

@@ -5,8 +5,6 @@ using System.IO;
 using System.Drawing;
 using System.Drawing.Imaging;
 
-using IxdeNia.Sys.Launcher;
-using IxdeNia.Sys.Entity;
 
 using Ox.Sys;
 
@@ -125,7 +123,7 @@ namespace Ox.CommonApplicationServices
             {
                 // Through the interface, content sent in local mode is rejected; other modes are
                 // kept, and a value that is not a FileObject is stored as null.
-                if ( value != null && value.SendMode == SendModeStream.LOCAL )
+                if ( value != null && value.SendMode == SendModeStream.Stream )
                 {
                     throw new OxArgumentException( "Image Url" );
                 }

@@ -8,13 +8,11 @@ namespace Ox.CommonApplicationServices
 	using System.Xml.Serialization;
 	#endregion using
 
-	using Ox.Model.Helper;
 
 	using Ox.Sys.ModelException;
 	using Ox.Sys.OxServices;
 	using Ox.Sys.OxServices.Contracts;
 	using Ox.Sys.OxServices.Entity;
-	using Ox.Sys.OxServices.Entity.Serialization;
     using Ox.Sys.OxServices.OxIO;
 
 	using IxdeNia.Sys.Utils;
@@ -178,7 +176,7 @@ namespace Ox.CommonApplicationServices
                     lpathFileName = lpathFileName.TrimSpe("/");
                     lpathFileName = lpathFileName.TrimSpe(@"\");
                 }
-                else if (FileImageObject != null && FileImageObject.SendMode == SendModeStream.BuildFromUrl)
+                else if (FileImageObject != null && FileImageObject.SendMode == SendModeStream.Url)
                 {
                     // An image built from a URL stores the full URL as its file name.
                     lpathFileName = FileImageObject.Url; // the winner !!!
@@ -229,7 +227,7 @@ namespace Ox.CommonApplicationServices
 
 
                 // The file name is taken from the URL only when the URL ends in an extension.
-                if (fileImageObject != null && fileImageObject.SendMode == SendModeStream.BuildFromUrl && !fileImageObject.Url.ExtractExtFileName().IsNullOrEmpty())
+                if (fileImageObject != null && fileImageObject.SendMode == SendModeStream.Url && !fileImageObject.Url.ExtractExtFileName().IsNullOrEmpty())
                 {
                     base.FileName = GetPathFileName(fileImageObject.Url);
 
@@ -305,7 +303,7 @@ namespace Ox.CommonApplicationServices
 
             // An unrecognised header is still given the media type "image/gif" so the FileObject
             // can be built.
-            string mediaType = imgFormat == EnumImageHeader.IMAGE_Unknown 
+            string mediaType = imgFormat == EnumImageHeader.NotSupported 
                 ? "image/gif"
                 : ImageHelper.GetMediaTypeName(imgFormat); // MediastreamHelper.Unknown
 

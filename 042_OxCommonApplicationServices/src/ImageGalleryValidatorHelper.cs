@@ -159,14 +159,14 @@ namespace Ox.CommonApplicationServices
         {
             // A null category is allowed and skips the check.
             if (imageGalleryEntity.Category != null)
-                InnerProductValidator.ValidateCategory(imageGalleryEntity.Name, imageGalleryEntity.Category.Name, CategoryType.ImageGallery, result, false);
+                InnerProductValidator.ValidateCategory(imageGalleryEntity.Name, imageGalleryEntity.Category.Name, CategoryType.Image, result, false);
         }
 
         internal static void CheckMediaType(IImageGalleryHeaderEntity imageGalleryEntity, ResultService result)
         {
             // 1 - le media type de fichier correspond il a l'extension du fichier
             EnumImageHeader mediaType = ImageHelper.GetEnumImageHeaderByMediaTypeName(imageGalleryEntity.FileObject.MediaType);
-            if (mediaType == EnumImageHeader.Undefined)
+            if (mediaType == EnumImageHeader.NotSupported)
             {
                 result.IsError = true;
                 result.AppendLine(STRUtils.Format(SR.ImageGalleryMediaTypeNotSupported, imageGalleryEntity.FileName, imageGalleryEntity.FileObject.MediaType));
@@ -186,7 +186,7 @@ namespace Ox.CommonApplicationServices
                     return;
                 }
             }
-            else if (mediaType == EnumImageHeader.Undefined)
+            else if (mediaType == EnumImageHeader.NotSupported)
             {
                 result.IsError = true;
                 result.AppendLine(STRUtils.Format(SR.ImageGalleryEntity_ExtensionDisjointed, imageGalleryEntity.FileObject.MediaType, imageGalleryEntity.FileName));

@@ -3,9 +3,6 @@ namespace Ox.CommonApplicationServices
 	using System;
 	using System.Linq;
 	using Ox.CommonApplicationServices.Contracts;
-	using Ox.CommonApplicationServices.DataAccess;
-	using Ox.CommonApplicationServices.DataAccess.CrossingModule;
-	using IxdeNia.Sys.EnterpriseLibrary;
 	using IxdeNia.Sys.Utils;
 	using Ox.InternalConstants.Enum;
 	using Ox.Sys.OxServices;
@@ -134,7 +131,7 @@ namespace Ox.CommonApplicationServices
 					}
 				}
 
-				if (discountRule.DiscountType == ProductDiscountType.Value)
+				if (discountRule.DiscountType == ProductDiscountType.NewPrice)
 				{
 					if (discountRule.DiscountValue > 999999 || discountRule.DiscountValue < 0)
 					{
@@ -247,7 +244,7 @@ namespace Ox.CommonApplicationServices
 			{
 				switch (gridDiscountType)
 				{
-					case GridDiscountType.Value:
+					case GridDiscountType.NewPrice:
 						if (gridLowerStepResult < 0)
 						{
 							result.AppendLine(STRUtils.Format(SR.DiscountNewPriceNotNegativeValue, gridLowerStepResult, 0));
@@ -255,9 +252,8 @@ namespace Ox.CommonApplicationServices
 						}
 						break;
 
-					// Ratio and Percentage share the 0 to 100 range. Any grid type not listed here
+					// Percentage takes the 0 to 100 range. Any grid type not listed here
 					// checks nothing.
-					case GridDiscountType.Ratio:
 					case GridDiscountType.Percentage:
 						if (gridLowerStepResult > 100 || gridLowerStepResult < 0)
 						{

@@ -1,10 +1,8 @@
 using System;
 using System.ComponentModel;
 using IxdeNia.Sys.ITCCollection;
-using IxdeNia.Sys.Remoting.Serialization;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Entity;
-using Ox.OxSystem.Serialization;
 using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices

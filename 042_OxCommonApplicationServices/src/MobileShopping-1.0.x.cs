@@ -1,12 +1,10 @@
 using IxdeNia.Sys.Utils;
-using IxdeNia.SQLGenerator;
 
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.CommonApplicationServices.Contracts;
 
-using OxDebug = IxdeNia.Sys.Utils.DebugUtils;
 
 namespace Ox.CommonApplicationServices
 {

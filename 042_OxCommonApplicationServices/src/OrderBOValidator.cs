@@ -10,7 +10,6 @@ using System.Xml.XPath;
 
 
 
-using Valnetia.Framework.Sys;
 
 using Ox.Sys.OxServices;
 

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Contracts;
-using IxdeNia.Sys.Log;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Entity.OxCollections.OxGeneric;

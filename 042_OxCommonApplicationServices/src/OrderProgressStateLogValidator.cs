@@ -65,18 +65,18 @@ namespace Ox.CommonApplicationServices
 
             // Runs before ValidateOrderProgressAttachmentFileName, so it reads the file names
             // untrimmed on the entity and trims only local copies.
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(CheckFluxProgressState));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValnetiaEntityValidator.ValidateValnetiaId));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(CheckFluxProgressState));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValnetiaEntityValidator.ValidateValnetiaId));
             // ValidateOrderInvoicetFileName is not registered here, so invoice file names never
             // get the extension or size check of the attachment.
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateCreateInvoice));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateComment));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateOrderId));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateOrderProgressStateId));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateOrderInvoiceID));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateOrderProgressAttachmentFileName));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateTrackingNumber));
-            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity>(ValidateInvoiceDate));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateCreateInvoice));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateComment));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateOrderId));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateOrderProgressStateId));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateOrderInvoiceID));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateOrderProgressAttachmentFileName));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateTrackingNumber));
+            _handlers.Add(new ValidateHandler<IOrderProgressStateLogEntity, ResultService>(ValidateInvoiceDate));
 
             return _handlers;
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
+using Ox.Sys;
 using Ox.Sys.OxServices;
 
 namespace Ox.CommonApplicationServices

@@ -1,7 +1,6 @@
 namespace Ox.CommonApplicationServices
 {
 	using Ox.CommonApplicationServices.Contracts;
-	using Ox.CommonApplicationServices.DataAccess;
 	using IxdeNia.Sys.Utils;
 	using Ox.InternalConstants.Enum;
 	using Ox.Sys.OxServices;

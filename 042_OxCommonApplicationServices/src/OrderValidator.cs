@@ -59,15 +59,15 @@ namespace Ox.CommonApplicationServices
 			// identifier; every handler runs regardless of earlier failures.
 			EntityValidateHandlers<IOrderEntity>	_handlers = new EntityValidateHandlers<IOrderEntity>();
 
-			_handlers.Add(new ValidateHandler<IOrderEntity>(ValidatePaymentStatus));
+			_handlers.Add(new ValidateHandler<IOrderEntity, ResultService>(ValidatePaymentStatus));
 
 			#region OrderBase
-			_handlers.Add(new ValidateHandler<IOrderEntity>(ValidateTransportName));
-			_handlers.Add(new ValidateHandler<IOrderEntity>(ValidateTrackingNumber));
-			_handlers.Add(new ValidateHandler<IOrderEntity>(ValidateTrackingUrl));
+			_handlers.Add(new ValidateHandler<IOrderEntity, ResultService>(ValidateTransportName));
+			_handlers.Add(new ValidateHandler<IOrderEntity, ResultService>(ValidateTrackingNumber));
+			_handlers.Add(new ValidateHandler<IOrderEntity, ResultService>(ValidateTrackingUrl));
 			#endregion
 
-			_handlers.Add(new ValidateHandler<IOrderEntity>(ValnetiaEntityValidator.ValidateValnetiaId));
+			_handlers.Add(new ValidateHandler<IOrderEntity, ResultService>(ValnetiaEntityValidator.ValidateValnetiaId));
 
 			return	_handlers;
 		}

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Contractv = Ox.CommonApplicationServices.Contracts;
-using Ox.Sys.PersistentEntity;
 using Ox.Sys.OxServices;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.Objects;
 
 namespace Ox.CommonApplicationServices
 {

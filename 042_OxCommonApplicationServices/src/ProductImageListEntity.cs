@@ -6,8 +6,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using IxdeNia.Sys.Utils;
 using System.Xml.Serialization;
-using Ox.System.OxServices.ErrorCodes;
-using Ox.System.OxServices.WarningCodes;
 
 namespace Ox.CommonApplicationServices
 {

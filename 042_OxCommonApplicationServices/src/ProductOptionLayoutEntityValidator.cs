@@ -1,7 +1,6 @@
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Resources;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.MiroVanManager;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity.Helpers;
 

@@ -450,11 +450,11 @@ namespace Ox.CommonApplicationServices
                     STRUtils.Contains(categoryName, "MetaTitle[=]"))
                 {
                     // Level limits depend on the category type: 10 for Product, 5 for Family, 1
-                    // for ProductDigitalContent. A path over the limit adds no message in this
+                    // for User. A path over the limit adds no message in this
                     // branch.
                     if ((strArray.Length <= 10 && categoryType == CategoryType.Product) ||
-                        ((strArray.Length <= 5 && categoryType == CategoryType.Family)) ||
-                        ((strArray.Length <= 1 && categoryType == CategoryType.ProductDigitalContent)))
+                        ((strArray.Length <= 5 && categoryType == CategoryType.ProductFamily)) ||
+                        ((strArray.Length <= 1 && categoryType == CategoryType.User)))
                     {
                         // Records whether any level had keyed parts, which decides whether the
                         // whole-string length check below applies.
@@ -534,8 +534,8 @@ namespace Ox.CommonApplicationServices
                     {
                         // Same per-type level limits as the "[/]" format above.
                         if ((strArray.Length <= 10 && categoryType == CategoryType.Product) ||
-                            ((strArray.Length <= 5 && categoryType == CategoryType.Family)) ||
-                            ((strArray.Length <= 1 && categoryType == CategoryType.ProductDigitalContent)))
+                            ((strArray.Length <= 5 && categoryType == CategoryType.ProductFamily)) ||
+                            ((strArray.Length <= 1 && categoryType == CategoryType.User)))
                         {
                             foreach (string item in strArray)
                             {
@@ -553,7 +553,7 @@ namespace Ox.CommonApplicationServices
                             // The maximum shown in the message is chosen from the category type to
                             // match the limits in the condition: 5 for Family, 10 for Product,
                             // otherwise 1.
-                            result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategorySubLevelMax, categoryType == CategoryType.Family ? 5 : (categoryType == CategoryType.Product ? 10 : 1), categoryName));
+                            result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategorySubLevelMax, categoryType == CategoryType.ProductFamily ? 5 : (categoryType == CategoryType.Product ? 10 : 1), categoryName));
                             result.StatusCode = 500;
                         }
                     }

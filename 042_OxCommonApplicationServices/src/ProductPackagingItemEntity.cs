@@ -6,7 +6,6 @@ using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 using System.Xml.Serialization;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.Entity.OperationTree;
 
 #endregion
 

@@ -7,7 +7,6 @@ namespace Ox.CommonApplicationServices
 	using IxdeNia.Sys.Utils;
 	using Ox.Sys.OxServices;
 	using Ox.CommonApplicationServices.Contracts;
-	using IxdeNia.Sys.LocalizableUtils;
 	using Ox.CommonApplicationServices.ValidatorClasses;
     using Ox.CommonApplicationServices.Resources;
     #endregion

@@ -1,14 +1,12 @@
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.ValidatorClasses;
 
-using IxdeNia.Corlib.Interfaces;
 using IxdeNia.Sys.Utils;
 
 using Ox.Sys.OxServices.Entity.Helpers;
 using Ox.Sys.OxServices;
 
 using Ox.CommonApplicationServices.Resources;
-using Ox.Sys.OxServices.Validate;
 
 namespace Ox.CommonApplicationServices
 {

@@ -7,7 +7,6 @@ using Ox.Sys.OxServices.Entity;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.OxServices.Entity.OperationTree;
 using System.Xml.Serialization;
 
 #endregion

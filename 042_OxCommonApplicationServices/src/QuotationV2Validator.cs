@@ -1,5 +1,4 @@
 using Ox.CommonApplicationServices.Contracts;
-using Ox.Sys.MiroVanManager;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity.Helpers;
 

@@ -1,15 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using IxdeNia.Contract.DataEntityError;
-using IxdeNia.Sys.DataObjects;
-using IxdeNia.Sys.Extensions;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Entity.Helpers;
-using Ox.Sys.OxServices.Entity.Interface;
 
 namespace Ox.CommonApplicationServices
 {

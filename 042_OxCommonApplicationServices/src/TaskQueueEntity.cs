@@ -1,5 +1,3 @@
-using Ox.System.OxServices.ApplicationCodes;
-using Ox.System.OxServices.ErrorCodes;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;

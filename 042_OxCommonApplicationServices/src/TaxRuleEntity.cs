@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using Ox.CommonApplicationServices.ErrorCodes;
 using System.Linq;
 using IxdeNia.Sys.Utils;
 using System.ComponentModel;

@@ -1,4 +1,3 @@
-using IxdeNia.Sys.Extensions;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Resources;

@@ -4,10 +4,10 @@ using System.Resources;
 using System.Xml.Serialization;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
+using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Entity.OxCollections.OxGeneric;
-using Ox.Sys.OxServices.Exceptions;
 
 namespace Ox.CommonApplicationServices
 {

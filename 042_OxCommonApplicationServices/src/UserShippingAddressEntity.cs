@@ -8,7 +8,6 @@ namespace Ox.CommonApplicationServices
 
 	using Ox.Sys.OxServices;
 	using Ox.Sys.OxServices.Entity;
-	using Ox.Sys.OxServices.Entity.Serialization;
 	using Ox.CommonApplicationServices.Contracts;
 
 	/// <summary>

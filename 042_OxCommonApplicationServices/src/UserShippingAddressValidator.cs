@@ -2,7 +2,6 @@ using System.Text;
 using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.Entity.Behaviors;
 using Ox.Sys.OxServices.Entity.Helpers;
 
 namespace Ox.CommonApplicationServices

@@ -319,7 +319,7 @@ namespace Ox.CommonApplicationServices
                                 // already capped by cst_CustomField.
                                 switch (fieldType)
                                 {
-                                    case (byte)CustomFieldType.Texte:
+                                    case (byte)CustomFieldType.Text:
                                         if (Val.Length > 100)
                                         {
                                             result.AppendLine(UserIdentity(user)
@@ -346,7 +346,7 @@ namespace Ox.CommonApplicationServices
                                             return;
                                         }
                                         break;
-                                    case (byte)CustomFieldType.Lien:
+                                    case (byte)CustomFieldType.File:
                                         if (!_RegexHTTP.IsMatch(Val) || Val.Length > 100)
                                         {
                                             result.AppendLine(UserIdentity(user)
@@ -355,7 +355,7 @@ namespace Ox.CommonApplicationServices
                                             return;
                                         }
                                         break;
-                                    case (byte)CustomFieldType.ListeCochable:
+                                    case (byte)CustomFieldType.Table:
                                         // The whole list is limited to 218 characters, in addition
                                         // to the limits of at most 7 items and 30 characters per
                                         // item checked below. For example, "Red|Green|Blue" has 3

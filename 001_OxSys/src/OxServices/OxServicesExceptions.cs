@@ -60,6 +60,44 @@ namespace Ox.Sys.OxServices.Helpers
                 return OxErrorHelper.GetDataResultError<System.IO.FileStream>(OxErrorHelper.GetMessageException(ex), ex, false);
             }
         }
+
+        /// <summary>
+        /// The opened file as a stream, or an error result when it cannot be opened.
+        /// </summary>
+        public static Contracts.IDataResult<System.IO.Stream> GetStream(string pathFileName, System.IO.FileMode mode, System.IO.FileAccess access)
+        {
+            try
+            {
+                return new DataResultService<System.IO.Stream>(new System.IO.FileStream(pathFileName, mode, access));
+            }
+            catch (Exception ex)
+            {
+                return OxErrorHelper.GetDataResultError<System.IO.Stream>(OxErrorHelper.GetMessageException(ex), ex, false);
+            }
+        }
+
+        /// <summary>
+        /// A new empty temporary file opened for reading and writing.
+        /// </summary>
+        public static Contracts.IDataResult<System.IO.Stream> GetTempStream()
+        {
+            try
+            {
+                return GetStream(GetTempFileName(), System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+            }
+            catch (Exception ex)
+            {
+                return OxErrorHelper.GetDataResultError<System.IO.Stream>(OxErrorHelper.GetMessageException(ex), ex, false);
+            }
+        }
+
+        /// <summary>
+        /// The name of a new empty temporary file.
+        /// </summary>
+        public static string GetTempFileName()
+        {
+            return System.IO.Path.GetTempFileName();
+        }
     }
 
     /// <summary>

@@ -10,3 +10,5 @@ using System.Runtime.CompilerServices;
 // for them with [assembly: OxInstallSysService(true)].
 [assembly: Ox.Sys.OxComponentModel.SysServices.OxProxyLogErrorInstaller]
 [assembly: Ox.Sys.OxComponentModel.SysServices.OxRemoteRegistrationServiceInstaller]
+[assembly: InternalsVisibleTo("Ox.Sys.OxServices.Data")]
+[assembly: InternalsVisibleTo("Ox.Sys.OxServices.Scheduling")]

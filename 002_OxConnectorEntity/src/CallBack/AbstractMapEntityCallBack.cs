@@ -3,7 +3,6 @@ using IxdeNia.Sys;
 using IxdeNia.Sys.ITCData.Utils;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.SysServices;
-using Ox.Sys.OxEntity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 using IxdeNia.Sys.Utils;
@@ -79,10 +78,10 @@ namespace OxConnectorEntity.CallBack
             }
             finally
             {
-                ILogErrorAppDomainService logService = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.CurrentContext);
+                ILogErrorAppDomainService logService = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Current);
                 if (logService != null)
                 {
-                    logService.Save(OxAppDomainManager.CurrentIdentity, this.Name + ", " + this.Caption + " : " + innerEx.Message + "\r\n" + ErreursUtils.ExceptionToString(innerEx, true));
+                    logService.Save(OxAppDomainManager.CurrentAppDomainContext.IdentityAppDomain, this.Name + ", " + this.Caption + " : " + innerEx.Message + "\r\n" + ErreursUtils.ExceptionToString(innerEx, true));
                 }
             }
         }
@@ -103,10 +102,10 @@ namespace OxConnectorEntity.CallBack
         /// </summary>
         protected virtual void DoOnErrorCallBack(object sender, IMapEntityCallBackArgs args)
         {
-            ILogErrorAppDomainService logService = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.CurrentContext);
+            ILogErrorAppDomainService logService = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Current);
             if (logService != null)
             {
-                logService.Save(OxAppDomainManager.CurrentIdentity, this.Name + ", " + this.Caption + " : " + args.Result.ErrorDetails+"\r\n"+args.Result.DetailsException);
+                logService.Save(OxAppDomainManager.CurrentAppDomainContext.IdentityAppDomain, this.Name + ", " + this.Caption + " : " + args.Result.ErrorDetails+"\r\n"+args.Result.DetailsException);
             }
         }
 

@@ -10,7 +10,7 @@ namespace OxConnectorEntity.ExportConnector
     /// Format type built from an ExportFormatTypeAttribute. Identity, hashing and ordering all use
     /// Name upper-cased, so "csv" and "CSV" are the same format.
     /// </summary>
-    internal sealed class ExportFormatType : OxObject, IExportFormatType
+    internal sealed class ExportFormatType : OxObject, IExportFormatType, IComparable, IComparable<IExportFormatType>
     {
         private static System.Type contractExportFormatType = typeof(IExportFormatType);
 

@@ -1,7 +1,6 @@
 using System;
 
 using Ox.Sys;
-using Ox.Sys.Design;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using OxConnectorEntity.Helpers;

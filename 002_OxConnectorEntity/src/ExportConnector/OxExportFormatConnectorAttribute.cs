@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.ITCData.Connectors;
 using Ox.Sys;
 using Ox.Sys.ModelException;
 using OxConnectorEntity.Connector_Class;

@@ -3,7 +3,6 @@ using Ox.Sys;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.Utils;
 using OxConnectorEntity.Helpers;
-using Ox.Sys.OxServices.Reflection;
 
 
 

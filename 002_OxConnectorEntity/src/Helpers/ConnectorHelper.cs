@@ -10,7 +10,6 @@ using IxdeNia.Sys.Utils;
 using OxConnectorEntity.Rules;
 using OxConnectorEntity.ExportConnector;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Entity.ResourceDescription;
 using OxConnectorEntity;
 namespace OxConnectorEntity.Helpers
 {

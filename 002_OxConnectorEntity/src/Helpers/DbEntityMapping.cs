@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using Ox.Sys;
 using Ox.Sys.ModelException;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.Entity.ResourceDescription;
 using IxdeNia.Sys.Utils;
 
 namespace OxConnectorEntity.Helpers

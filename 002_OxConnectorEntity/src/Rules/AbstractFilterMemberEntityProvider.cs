@@ -1,7 +1,6 @@
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using IxdeNia.Sys.Utils;
 using OxTypes = Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;

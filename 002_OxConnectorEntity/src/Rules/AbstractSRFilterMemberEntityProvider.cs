@@ -2,7 +2,6 @@ using System;
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using IxdeNia.Sys.Utils;
 using OxTypes = Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;

@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;

@@ -1,7 +1,6 @@
 using System;
 using Ox.Sys;
 using IxdeNia.Sys.AOP;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 

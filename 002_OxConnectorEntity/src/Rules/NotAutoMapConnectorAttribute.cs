@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using Ox.Sys;

@@ -1,6 +1,5 @@
 using System;
 using Ox.Sys;
-using IxdeNia.Sys.ITCDesign.Attributes;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.AOP;

@@ -1,4 +1,3 @@
-using Valnetia.Framework.Data;
 
 namespace Ox.CommonCRUDServices.Contracts.Const
 

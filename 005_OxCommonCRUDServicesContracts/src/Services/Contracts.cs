@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Ox.CommonBusinessEntity;
 using Ox.InternalConstants.Enum;
 using Ox.Sys.OxServices.OxIO;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxSecurity.Contracts;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using Ox.Sys.OxServices.Data;
 

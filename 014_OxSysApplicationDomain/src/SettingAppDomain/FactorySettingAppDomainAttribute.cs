@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Parameter;
 
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.ModelException;

@@ -7,13 +7,17 @@ using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Parameter;
-using IxdeNia.Sys.Collections.ObjectModel;
-using IxdeNia.Sys.Collections;
 using IxdeNia.Sys;
 
 namespace Ox.Sys.ApplicationDomain.SettingAppDomain
 {
+    /// <summary>
+    /// Setting of the root AppDomain.
+    /// </summary>
+    public interface IOxRootSettingAppDomain : IOxSettingAppDomain
+    {
+    }
+
     #region OxRootSettingAppDomain ----------------------------------------------------------------------------------
 
     /// <summary>
@@ -43,7 +47,7 @@ namespace Ox.Sys.ApplicationDomain.SettingAppDomain
             return new OxRootSettingAppDomain()
                 {
                     MaxAppDomain = 5,
-                    Mode = OxCommunicationMode.Full,
+                    Mode = OxCommunicationMode.Owner | OxCommunicationMode.Hierarchy,
                     Servers = null,
                     SettingPrincipalServer = OxSettingServer.DefaultSetting(),
                     DepthMax = 1,

@@ -6,8 +6,6 @@ using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxComponentModel;
 
 using IxdeNia.Sys.ITCReflection;
-using IxdeNia.Sys.Parameter;
-using IxdeNia.Sys.Collections;
 using IxdeNia.Sys.Interfaces;
 
 namespace Ox.Sys.ApplicationDomain.SettingAppDomain
@@ -69,7 +67,7 @@ namespace Ox.Sys.ApplicationDomain.SettingAppDomain
 
         protected override int DoCompareTo(IOxIdentityAppDomain other)
         {
-            return base.Id.CompareTo(other);
+            return ((IComparable)base.Id).CompareTo(other);
         }
 
         #endregion ----------------------------------------------------------------------------------------

@@ -1,7 +1,6 @@
 using System;
 using System.Security.Permissions;
 
-using IxdeNia.Sys.Parameter;
 using IxdeNia.Sys;
 using Ox.Sys.MessagingSystems;
 
@@ -26,8 +25,8 @@ namespace Ox.Sys.ApplicationDomain.SettingAppDomain
             return new OxSettingServer()
             {
                 Enabled = false,
-                MessageType = OxAllowMessageType.Default,
-                AutoDispatchMessageType = OxAutoDispatchMessageType.Default,
+                MessageType = OxAllowMessageType.None,
+                AutoDispatchMessageType = OxAutoDispatchMessageType.None,
             };
         }
 

@@ -1,7 +1,6 @@
 using System;
 using Ox.Sys;
 using Ox.Sys.ApplicationDomain;
-using Ox.Sys.OxCoreObject;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.ModelException;
 using System.Security.Permissions;

@@ -5,7 +5,6 @@ using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCDiagnostics.Helper;
 using IxdeNia.Sys.Network.EMail;
-using IxdeNia.Sys.Log;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Network;
 using Ox.CRUDServices.Contracts;

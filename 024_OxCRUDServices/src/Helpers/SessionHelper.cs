@@ -24,6 +24,14 @@ namespace Ox.CRUDServices.Helpers
 				HighTrustStopSession();
 			}
 
+			protected override void DoInitialize(object sender)
+			{
+				if (sender is IOxAppDomainContext)
+				{
+					((IOxAppDomainContext)sender).OnError += HighTrustStopSessionAppDomainHandler_OnError;
+				}
+			}
+
 			protected override void DoFinalize(object sender)
 			{
 				HighTrustStopSession();
@@ -54,7 +62,7 @@ namespace Ox.CRUDServices.Helpers
 				}
 			}
 
-			public SessionContext() : base(OxPrincipal.OxSecurityPrincipal.Principal.Identity)
+			public SessionContext() : base(Ox.Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity)
 			{
 			}
 

@@ -1,7 +1,5 @@
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.Data.Providers;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCData.Data.DataLayerAccess;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Data;

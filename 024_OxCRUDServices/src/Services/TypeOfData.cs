@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Ox.Sys;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxSecurity;
 using IxdeNia.Sys.ITCData.Data.CIL;

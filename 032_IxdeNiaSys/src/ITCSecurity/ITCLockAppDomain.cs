@@ -131,6 +131,9 @@ namespace IxdeNia.Sys.ITCSecurity {
           // message.
           throw new UnlockedAppDomainException(resum.Id);
         }
+        // Released before its handle is closed: under Mono a closed but still owned named mutex
+        // stays, and the next Lock in the process finds it taken.
+        mutex.ReleaseMutex();
         InnerRealseMutex();//Libére le mutex
         LockError = null;
         isLock = false;//Positionne manuellement l'état

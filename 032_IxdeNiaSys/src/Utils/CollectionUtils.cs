@@ -366,6 +366,14 @@ namespace IxdeNia.Sys.Utils
 			list.Clear();
 		}
 
+		/// <summary>
+		/// A List&lt;T&gt; is both an IList&lt;T&gt; and an IList: this overload takes it so the call is not ambiguous.
+		/// </summary>
+		public static void ClearAndDispose<T>(this List<T> list) where T : IDisposable
+		{
+			ClearAndDispose((IList<T>)list);
+		}
+
 		public static void ClearAndDispose(this IList liste)
 		{
 			try

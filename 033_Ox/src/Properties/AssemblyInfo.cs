@@ -5,3 +5,5 @@ using System.Runtime.CompilerServices;
 [assembly: InternalsVisibleTo("Valnetia.Framework.System.ApplicationDomain")]
 [assembly: InternalsVisibleTo("Ox.Sys.MessagingSystems")]
 [assembly: InternalsVisibleTo("Ox.CRUDServices")]
+[assembly: InternalsVisibleTo("Ox.Sys.OxServices.Data")]
+[assembly: InternalsVisibleTo("Ox.Sys.OxServices.Scheduling")]

@@ -53,6 +53,10 @@ namespace Ox.InternalConstants.Enum
         Quantity = 1,
         Amount = 2,
         NewPrice = 3,
+        /// <summary>
+        /// The step results are percentages, from 0 to 100.
+        /// </summary>
+        Percentage = 4,
     }
 
     [System.Serializable]

@@ -114,5 +114,14 @@ namespace Ox.InternalConstants.Enum
         PaymentInProgress = 20,
         PaymentRefused = 30,
         PaymentConfirmed = 40,
+
+        /// <summary>
+        /// Statuses of an order sent from the back office (checked by the order validators).
+        /// </summary>
+        Entered = 50,
+        Saved = 60,
+        Validated = 70,
+        Waiting = 80,
+        Pending = 90,
     }
 }

@@ -5,7 +5,7 @@ namespace Ox.CommonApplicationServices.Classes
 {
 	/// <summary>
 	/// Supplies display text for enumeration values. Enums without a Flags attribute are looked up
-	/// in the SR resources; flag enums fall back to their description text.
+	/// in the SR resources; flag enums are written in the flags format.
 	/// </summary>
 	internal class SRProvider : IITCProviderEnum
 	{
@@ -23,7 +23,7 @@ namespace Ox.CommonApplicationServices.Classes
 				return RessourceUtils.GetString(Ox.CommonApplicationServices.Resources.SR.ResourceManager, in_TypeEnum.Name + "_" + enumerationValue, Ox.CommonApplicationServices.Resources.SR.Culture);
 			}
 			else
-				return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.Description, true);
+				return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.F, true);
 		}
 
 		public virtual bool IsValide(Type in_EnumType, object in_Value)

@@ -6,10 +6,8 @@ using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
 using Microsoft.Win32;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Grids;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Grids.Delegates;
 using Ox.CommonApplicationServices.Resources;
 using System.Runtime.CompilerServices;
 

@@ -1,4 +1,3 @@
-using Ox.Sys.Framework.BusinessSvses;
 using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;

@@ -1,5 +1,4 @@
 using Ox.CommonApplicationServices.Contracts;
-using Ox.Sys.Framework.BusinessSvses;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;

@@ -3,10 +3,9 @@ using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Resources;
-using Ox.CommonApplicationServices.Validators;
-using IxdeNia.Sys.Logging;
 using Ox.InternalConstants;
 using Ox.InternalConstants.Enum;
+using WebServiceCRUD = Ox.InternalConstants.WebServiceCRUD;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
@@ -87,7 +86,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 
         /// <summary>
         /// Besides limiting option value codes, this value (10) is also the maximum number of
-        /// levels for a UserCategory path in ValidateCategory. Changing it changes both rules.
+        /// levels for a Product path in ValidateCategory. Changing it changes both rules.
         /// </summary>
         const int cst_OptionValuesCodeLength = 10;
         const int cst_OptionValuesNameLength = 70;
@@ -898,12 +897,12 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                     STRUtils.Contains(categoryName, "MobileHeader[=]") && CountOccurences("MobileHeader[=]", categoryName) == 1
                     )
                 {
-                    // Maximum number of levels per category type: UserCategory 10, PbEntityIcon 5,
-                    // PbPageFamily 1. A structured string over its limit, or of any other type,
+                    // Maximum number of levels per category type: Product 10, Image 5,
+                    // User 1. A structured string over its limit, or of any other type,
                     // gets no checks and no message.
-                    if (extendedCategory.Length <= cst_OptionValuesCodeLength && categoryType == WebServiceCRUD.CategoryType.UserCategory ||
-                        extendedCategory.Length <= 5 && categoryType == WebServiceCRUD.CategoryType.PbEntityIcon ||
-                        extendedCategory.Length <= 1 && categoryType == WebServiceCRUD.CategoryType.PbPageFamily)
+                    if (extendedCategory.Length <= cst_OptionValuesCodeLength && categoryType == WebServiceCRUD.CategoryType.Product ||
+                        extendedCategory.Length <= 5 && categoryType == WebServiceCRUD.CategoryType.Image ||
+                        extendedCategory.Length <= 1 && categoryType == WebServiceCRUD.CategoryType.User)
                     {
                         bool assocFound = false;
                         foreach (string category in extendedCategory)
@@ -1003,7 +1002,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                             // For each type, going over the level limit adds one sub-level message
                             // that contains the full string. The individual level lengths are then
                             // not checked.
-                            case WebServiceCRUD.CategoryType.UserCategory:
+                            case WebServiceCRUD.CategoryType.Product:
                                 if (extendedCategory.Length <= cst_OptionValuesCodeLength)
                                 {
                                     foreach (string category in extendedCategory)
@@ -1021,7 +1020,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                     result.StatusCode = 500;
                                 }
                                 break;
-                            case WebServiceCRUD.CategoryType.PbEntityIcon:
+                            case WebServiceCRUD.CategoryType.Image:
                                 if (extendedCategory.Length <= 5)
                                 {
                                     foreach (string category in extendedCategory)
@@ -1039,7 +1038,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                     result.StatusCode = 500;
                                 }
                                 break;
-                            // Types other than UserCategory and PbEntityIcon allow one level. This
+                            // Types other than Product and Image allow one level. This
                             // branch only runs with more than one level.
                             default:
                                 if (extendedCategory.Length <= 1)
@@ -1096,7 +1095,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
         /// </summary>
         public static IDataResult<string> ExtractCategoryName(string categoryName, string imageName)
         {
-            // Runs ValidateCategory as a PbEntityIcon in extraction mode, with imageName as the
+            // Runs ValidateCategory as a Image in extraction mode, with imageName as the
             // message prefix. Any too-long name turns the whole call into an error result. When no
             // name can be extracted, the original categoryName is returned unchanged, and that
             // includes null, empty or whitespace input.
@@ -1104,7 +1103,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(categoryName))
             {
                 ResultService result = new ResultService();
-                extracted_categoryName = ValidateCategory(imageName, categoryName, WebServiceCRUD.CategoryType.PbEntityIcon, result, true);
+                extracted_categoryName = ValidateCategory(imageName, categoryName, WebServiceCRUD.CategoryType.Image, result, true);
                 if (result.IsError)
                 {
                     return ResultServiceHelper.NewDataResultEmptyError_InvalidData<string>(result.ErrorDetails);
@@ -1114,32 +1113,32 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
         }
 
         /// <summary>
-        /// Each non-null category slot is checked as a UserCategory, then the family name. Every
+        /// Each non-null category slot is checked as a Product, then the family name. Every
         /// failing slot adds its own messages.
         /// </summary>
         public static void ValidateCategoriesName(IProductBaseEntity product, ResultService result)
         {
             if (product.Category1 != null)
-                ValidateCategory(ProductIdentity(product), product.Category1.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category1.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category2 != null)
-                ValidateCategory(ProductIdentity(product), product.Category2.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category2.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category3 != null)
-                ValidateCategory(ProductIdentity(product), product.Category3.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category3.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category4 != null)
-                ValidateCategory(ProductIdentity(product), product.Category4.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category4.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category5 != null)
-                ValidateCategory(ProductIdentity(product), product.Category5.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category5.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category6 != null)
-                ValidateCategory(ProductIdentity(product), product.Category6.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category6.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category7 != null)
-                ValidateCategory(ProductIdentity(product), product.Category7.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category7.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category8 != null)
-                ValidateCategory(ProductIdentity(product), product.Category8.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category8.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category9 != null)
-                ValidateCategory(ProductIdentity(product), product.Category9.Name, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category9.Name, WebServiceCRUD.CategoryType.Product, result);
             if (product.Category10 != null)
-                ValidateCategory(ProductIdentity(product), product.Category10.Name, WebServiceCRUD.CategoryType.UserCategory, result);
-            ValidateFamily(product, product.FamilyName, WebServiceCRUD.CategoryType.UserCategory, result);
+                ValidateCategory(ProductIdentity(product), product.Category10.Name, WebServiceCRUD.CategoryType.Product, result);
+            ValidateFamily(product, product.FamilyName, WebServiceCRUD.CategoryType.Product, result);
         }
 
         /// <summary>

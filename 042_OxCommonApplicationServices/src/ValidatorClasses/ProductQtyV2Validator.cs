@@ -1,6 +1,5 @@
 using Ox.CommonApplicationServices.Contracts;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.Framework.BusinessSvses;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 

@@ -43,7 +43,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
     }
 
     /// <summary>
-    /// Where a plug-in file lies, for the check of its dependent assemblies.
+    /// Where a plug-in file lies and how its AppDomain is set up.
     /// </summary>
     public static class OxPlugInLoaderHelper
     {
@@ -60,6 +60,100 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
             if (plugInDir.StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
                 return OxPlugInExecutionMode.PLUGINSUBDIRECTORY;
             return OxPlugInExecutionMode.PLUGINDIRECTORY;
+        }
+
+        /// <summary>
+        /// Client in the process's default AppDomain, PlugIn in any other.
+        /// </summary>
+        public static OxPlugInExecutionMode GetCurrentExecutionMode()
+        {
+            return AppDomain.CurrentDomain.IsDefaultAppDomain() ? OxPlugInExecutionMode.Client : OxPlugInExecutionMode.PlugIn;
+        }
+
+        /// <summary>
+        /// A view of <paramref name="setup"/> whose setters throw.
+        /// </summary>
+        public static IOxPlugInLoaderSetup ReadOnLy(IOxPlugInLoaderSetup setup)
+        {
+            if (setup == null)
+                throw new Ox.Sys.ModelException.OxArgumentNullException("setup");
+            return setup as _ReadOnlyPlugInLoaderSetup ?? new _ReadOnlyPlugInLoaderSetup(setup);
+        }
+
+        /// <summary>
+        /// The default setup of the plug-in file <paramref name="filePlugIn"/>.
+        /// </summary>
+        public static IOxPlugInLoaderSetup DefaultPlugInSetup(string friendlyName, string filePlugIn)
+        {
+            return new OxPlugInLoaderSetup(friendlyName, filePlugIn);
+        }
+
+        /// <summary>
+        /// The setup of the AppDomain of a plug-in: the application's directory as base (the
+        /// framework assemblies are there), the plug-in's directory as private path when it lies
+        /// below it, the plug-in's configuration file unless it shares the application's.
+        /// </summary>
+        public static AppDomainSetup CreateAppDomainSetup(string filePlugIn, IOxPlugInLoaderSetup setup)
+        {
+            if (setup == null)
+                throw new Ox.Sys.ModelException.OxArgumentNullException("setup");
+            string baseDir = AppDomain.CurrentDomain.BaseDirectory;
+            string dirPlugIn = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(filePlugIn));
+            AppDomainSetup result = new AppDomainSetup();
+            result.ApplicationName = setup.ApplicationName;
+            result.ApplicationBase = baseDir;
+            if (GetExecutionMode(baseDir, dirPlugIn) == OxPlugInExecutionMode.PLUGINSUBDIRECTORY)
+                result.PrivateBinPath = IxdeNia.Sys.Utils.DirUtils.CompleteDirName(dirPlugIn).Substring(IxdeNia.Sys.Utils.DirUtils.CompleteDirName(System.IO.Path.GetFullPath(baseDir)).Length);
+            result.ConfigurationFile = setup.SharingConfigFile || string.IsNullOrEmpty(setup.ConfigurationFile)
+                ? AppDomain.CurrentDomain.SetupInformation.ConfigurationFile
+                : setup.ConfigurationFile;
+            result.ShadowCopyFiles = setup.ShadowCopyFiles ? "true" : "false";
+            return result;
+        }
+
+        /// <summary>
+        /// A plug-in loader factory type must be a class implementing IOxPlugInLoader.
+        /// </summary>
+        public static void CheckFactoryPluginLoaderContract(Type typeOfFactory)
+        {
+            if (typeOfFactory == null)
+                throw new Ox.Sys.ModelException.OxArgumentNullException("typeOfFactory");
+            if (!typeOfFactory.IsClass || !typeof(IOxPlugInLoader).IsAssignableFrom(typeOfFactory))
+                throw new Ox.Sys.ModelException.OxArgumentException("Not " + typeof(IOxPlugInLoader).Name + " : " + typeOfFactory.FullName);
+        }
+
+        [Serializable]
+        private sealed class _ReadOnlyPlugInLoaderSetup : IOxPlugInLoaderSetup
+        {
+            private readonly IOxPlugInLoaderSetup setup;
+
+            internal _ReadOnlyPlugInLoaderSetup(IOxPlugInLoaderSetup setup)
+            {
+                this.setup = setup;
+            }
+
+            private static void ReadOnly()
+            {
+                throw new Ox.Sys.ModelException.OxTechnicalException("IOxPlugInLoaderSetup is read only");
+            }
+
+            public Ox.Sys.OxSecurity.IWSIdentity Identity { get { return setup.Identity; } set { ReadOnly(); } }
+            public bool SetIdentity { get { return setup.SetIdentity; } }
+            public string ApplicationName { get { return setup.ApplicationName; } set { ReadOnly(); } }
+            public string Title { get { return setup.Title; } set { ReadOnly(); } }
+            public string ConfigurationFile { get { return setup.ConfigurationFile; } set { ReadOnly(); } }
+            public bool AllowSharingAssembly { get { return setup.AllowSharingAssembly; } set { ReadOnly(); } }
+            public string ConfigurationFileRoot { get { return setup.ConfigurationFileRoot; } set { ReadOnly(); } }
+            public string TypeOfConfManager { get { return setup.TypeOfConfManager; } set { ReadOnly(); } }
+            public bool SharingWSIdentity { get { return setup.SharingWSIdentity; } set { ReadOnly(); } }
+            public bool ShadowCopyFiles { get { return setup.ShadowCopyFiles; } set { ReadOnly(); } }
+            public bool SharingConfigFile { get { return setup.SharingConfigFile; } set { ReadOnly(); } }
+            public bool Debug { get { return setup.Debug; } set { ReadOnly(); } }
+            public bool StartScheduler { get { return setup.StartScheduler; } set { ReadOnly(); } }
+            public DataPlugModeEnum DataPlugMode { get { return setup.DataPlugMode; } set { ReadOnly(); } }
+            public bool IsXCopySite { get { return setup.IsXCopySite; } set { ReadOnly(); } }
+            public IOxSRTitlePlugIn[] SRTitles { get { return setup.SRTitles; } set { ReadOnly(); } }
+            public string FilePlugIn { get { return setup.FilePlugIn; } set { ReadOnly(); } }
         }
     }
 }

@@ -4,9 +4,7 @@ using System.Security.Permissions;
 using System.Security.Policy;
 using System.Reflection;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.Threading;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxCoreObject;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxServices;
@@ -138,7 +136,7 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 					}
 					catch(Exception exc)
 					{
-						AppDomainFactory.Logger.NotifyModel(new OxModelError(OxTechnicalException.TypeOf, OxOverrideTypeException.BuildMessage(this.GetType().FullName, exc.FindInnerException()), new OxOverrideTypeException(this.GetType().FullName, exc.FindInnerException())));
+						ServicesLogHelper.SetErrorLog(new OxOverrideTypeException(this.GetType().FullName, exc.FindInnerException()));
 					}
 
 					// With subscribers, the arg is handed to the event; without them it is freed
@@ -196,7 +194,7 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 					}
 					catch(Exception exc)
 					{
-						AppDomainFactory.Logger.NotifyModel(new OxModelError(OxTechnicalException.TypeOf, OxOverrideTypeException.BuildMessage(this.GetType().FullName, exc.FindInnerException()), new OxOverrideTypeException(this.GetType().FullName, exc.FindInnerException())));
+						ServicesLogHelper.SetErrorLog(new OxOverrideTypeException(this.GetType().FullName, exc.FindInnerException()));
 					}
 
 					if(events.IsDefined(_BeforeStopPlugIn))

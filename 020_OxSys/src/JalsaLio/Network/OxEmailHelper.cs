@@ -3,10 +3,7 @@ using System.Collections.Concurrent;
 using System.Net.Mail;
 using IxdeNia.Sys.Network.EMail;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.Impl;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.DesignPatterns;
-using Ox.Sys.OxServices.Entities;
 using Ox.Sys.OxServices.Helpers;
 using EMail = IxdeNia.Sys.Network.EMail.EMailHelper;
 

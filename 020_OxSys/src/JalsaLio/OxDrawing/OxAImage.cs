@@ -11,7 +11,6 @@ using System.IO;
 using System.Diagnostics;
 
 using System.Drawing;
-using Ox.Sys.OxServices.OxModelModuleLibrary.Contracts;
 using Ox.Sys.Resources;
 
 namespace Ox.Sys.OxServices.OxDrawing
@@ -368,7 +367,7 @@ namespace Ox.Sys.OxServices.OxDrawing
         /// </summary>
         private static IDataResult<Stream> CheckStreamHearder(string pathFileName, Stream data)
         {
-            if (ImageHelper.GetImageHeader(data) == EnumImageHeader.Unknown)
+            if (ImageHelper.GetImageHeader(data) == EnumImageHeader.NotSupported)
                 return ResultServiceHelper.NewDataResultEmpty<Stream>(500, 1002,
                     STRUtils.Format(SR.ImageNotSupportedException, pathFileName));
 
@@ -450,6 +449,16 @@ namespace Ox.Sys.OxServices.OxDrawing
             return newAImage;
         }
 
+        /// <summary>
+        /// A bitmap copy of source with its resolution (libgdiplus gives a copy none).
+        /// </summary>
+        internal static Bitmap NewBitmap(Image source)
+        {
+            var copy = new Bitmap(source);
+            copy.SetResolution(source.HorizontalResolution, source.VerticalResolution);
+            return copy;
+        }
+
         private static IOxAImage InnnerCloneImage(IITCObject owner, IITCObject ownerImage, Image source, OxTypeImageClonning modeClone)
         {
             switch (modeClone)
@@ -460,7 +469,7 @@ namespace Ox.Sys.OxServices.OxDrawing
                         return new OxAImage(owner, source);
                     return new OxAImage(owner, ownerImage, source);
                 case OxTypeImageClonning.NewBitmap:
-                    return new OxAImage(owner, new Bitmap(source));
+                    return new OxAImage(owner, NewBitmap(source));
                 case OxTypeImageClonning.CopyTemporaryFile:
                     return CloneImageTempFile(owner, source);
                 default:
@@ -780,7 +789,7 @@ namespace Ox.Sys.OxServices.OxDrawing
             // the image for the whole lifetime of this wrapper.
             MemoryStream stream = new MemoryStream(arrayBytes, true);
 
-            if (ImageHelper.GetImageHeader(stream) == EnumImageHeader.Unknown)
+            if (ImageHelper.GetImageHeader(stream) == EnumImageHeader.NotSupported)
                 throw new OxAImageTechnicalException(STRUtils.Format(SR.ImageNotSupportedException, "LoadImage : arrayBytes"));
 
             OxAImage newAImage = new OxAImage(owner, OxLoadModeImage.ArrayBytes);
@@ -813,7 +822,7 @@ namespace Ox.Sys.OxServices.OxDrawing
                     return new OxAImage(owner, aImage);
                 case OxLoadModeImage.NewBitmap:
                     CheckIOxAImageSource(aImage, "CloneImage");
-                    return new OxAImage(owner, new Bitmap(aImage.ImageSource));
+                    return new OxAImage(owner, NewBitmap(aImage.ImageSource));
                 default:
                     throw new OxAImageTechnicalException(mode.ToString());
             }

@@ -1,6 +1,5 @@
 using System;
 using Ox.Sys.ModelException;
-using IxdeNia.Sys.Diagnostics.Utils;
 using System.Runtime.Serialization;
 
 namespace Ox.Sys.OxServices.OxDrawing

@@ -35,7 +35,7 @@ namespace Ox.Sys.OxServices.OxDrawing
         /// <summary>
         /// Only meaningful after NewFileName or DoSaveImage has run; until then it reports Jpg.
         /// </summary>
-        private EnumImageHeader imageFormat = EnumImageHeader.Jpg;
+        private EnumImageHeader imageFormat = EnumImageHeader.Jpeg;
 
         private OxSaveModeImage saveModeJpg = new OxSaveImageNone();
         private OxSaveModeImage saveModePng = new OxSaveImageNone();
@@ -89,11 +89,11 @@ namespace Ox.Sys.OxServices.OxDrawing
             {
                 case EnumImageHeader.Bmp: return saveModeBmp.NewFileName(pathFilename);
                 case EnumImageHeader.Gif: return saveModeGif.NewFileName(pathFilename);
-                case EnumImageHeader.Jpg: return saveModeJpg.NewFileName(pathFilename);
+                case EnumImageHeader.Jpeg: return saveModeJpg.NewFileName(pathFilename);
                 case EnumImageHeader.Png: return saveModePng.NewFileName(pathFilename);
                 // Unknown and any other value both throw; only the four listed formats can be
                 // saved through this mode.
-                case EnumImageHeader.Unknown:
+                case EnumImageHeader.NotSupported:
                     throw new OxTechnicalException("ImageFormat" + imageFormat.ToString());
                 default:
                     throw new OxTechnicalException("ImageFormat" + imageFormat.ToString());
@@ -267,9 +267,9 @@ namespace Ox.Sys.OxServices.OxDrawing
             {
                 case EnumImageHeader.Bmp: return saveModeBmp.Save(destinationImage, pathFileName);
                 case EnumImageHeader.Gif: return saveModeGif.Save(destinationImage, pathFileName);
-                case EnumImageHeader.Jpg: return saveModeJpg.Save(destinationImage, pathFileName);
+                case EnumImageHeader.Jpeg: return saveModeJpg.Save(destinationImage, pathFileName);
                 case EnumImageHeader.Png: return saveModePng.Save(destinationImage, pathFileName);
-                case EnumImageHeader.Unknown:
+                case EnumImageHeader.NotSupported:
                     throw new OxTechnicalException("ImageFormat" + imageFormat.ToString());
                 default:
                     throw new OxTechnicalException("ImageFormat" + imageFormat.ToString());

@@ -60,9 +60,9 @@ namespace Ox.Sys.OxServices.OxDrawing
                 // leave the format unchanged.
                 switch (value)
                 {
-                    case EnumImageHeader.Unknow: throw new OxArgumentException("OutFormat");
+                    case EnumImageHeader.NotSupported: throw new OxArgumentException("OutFormat");
                     default: throw new OxArgumentException("OutFormat");
-                    case EnumImageHeader.Jpg:
+                    case EnumImageHeader.Jpeg:
                     case EnumImageHeader.Gif:
                     case EnumImageHeader.Png:
                     case EnumImageHeader.Bmp:
@@ -110,7 +110,7 @@ namespace Ox.Sys.OxServices.OxDrawing
         }
         #endregion
         public OxSaveImageCustom()
-            : this(EnumImageHeader.Jpg)
+            : this(EnumImageHeader.Jpeg)
         { }
         public OxSaveImageCustom(EnumImageHeader outFormat)
             : base()

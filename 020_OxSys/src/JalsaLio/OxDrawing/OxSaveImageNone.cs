@@ -35,7 +35,7 @@ namespace Ox.Sys.OxServices.OxDrawing
         /// Jpg only until NewFileName sets the real format; DoSaveImage reads this field, so
         /// NewFileName must run first.
         /// </summary>
-        private EnumImageHeader imageFormat = EnumImageHeader.Jpg;
+        private EnumImageHeader imageFormat = EnumImageHeader.Jpeg;
 
         #endregion
 

@@ -297,7 +297,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 
         public override EnumImageHeader ImageFormat
         {
-            get { return EnumImageHeader.Jpg; }
+            get { return EnumImageHeader.Jpeg; }
         }
 
         #endregion

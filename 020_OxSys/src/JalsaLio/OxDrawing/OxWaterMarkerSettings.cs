@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ComposantModel;
-using IxdeNia.Sys.GenericType;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.Helper;
 using Ox.Sys.ModelException;
@@ -361,7 +360,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 			if (cloneSource)
 			{
 				ResetImage();
-				destinationImage = new Bitmap(source);
+				destinationImage = OxAImage.NewBitmap(source);
 			}
 			else
 				destinationImage = source;

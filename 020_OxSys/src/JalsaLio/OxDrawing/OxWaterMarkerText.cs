@@ -2,11 +2,11 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.ComponentModel;
 using System;
-using IxdeNia.Sys.GenericType;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys;
 using Ox.Sys.Helper;
 using IxdeNia.Sys.Utils;
+using Ox.Sys.OxComponentModel;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Ressources;
@@ -251,7 +251,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 
 			// The text bitmap is temporary. InsertWatermarkImage makes its own rotated copy, so
 			// this one can be disposed here.
-			using (Image waterMark = GetTextWatermark(GetDestinationImage(source), text))
+			using (Image waterMark = GetTextWatermark(source, text))
 			{
 				InsertWatermarkImage(DestinationImage, waterMark);
 			}

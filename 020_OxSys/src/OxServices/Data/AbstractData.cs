@@ -1,12 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
-using Ox.DataAccess;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.Validator;
 
 namespace Ox.Sys.OxServices.Data
 {
@@ -15,7 +13,7 @@ namespace Ox.Sys.OxServices.Data
     /// ValnetiaId but different Id are equal.
     /// </summary>
     [DebuggerDisplay("ValnetiaId = {ValnetiaId}; Id = {Id}")]
-    [ProviderConfigurationQuery(typeof(IxdeNia.Sys.ITCData.Providers.ITCProviderServeurConnexion))]
+    [ProviderConfigurationQuery(typeof(ITCProviderServeurConnexion))]
     [FileConfigQuery("ConnectionString")]
     [SettingDBErrorHandler("OxWeb.Base.Data.WebDBErrorHandlerLog,OxWeb.Base", false, DbErrorOnly = true)]
 

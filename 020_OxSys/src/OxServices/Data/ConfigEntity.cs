@@ -1,5 +1,4 @@
 using System;
-using Ox.DataAccess;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 

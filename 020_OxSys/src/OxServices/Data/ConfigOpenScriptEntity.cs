@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Ox.DataAccess;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 

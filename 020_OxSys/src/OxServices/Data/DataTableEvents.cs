@@ -1,6 +1,5 @@
 using System;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Core;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;

@@ -1,7 +1,6 @@
 using System;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.ITCException;
 using IxdeNia.Sys.Config;
 using IxdeNia.Sys.RegisterClasse;
 using IxdeNia.Sys.ITCData.Data.Query.Interfaces;

@@ -81,8 +81,7 @@ namespace Ox.Sys.OxServices.Data
         public IResult Restore()
         {
             
-            // Only the file name, without the directory, is passed to the restore.
-            return DataHelper.RestoreDataBase(this.fileName);
+            return DataHelper.RestoreDataBase(this.pathFileName);
         }
         public MiroVanBaseBackup(FileInfo fileInfo) : this(fileInfo.FullName)
         {

@@ -3,7 +3,6 @@ namespace Ox.Sys.OxServices.Data
     using System;
     using System.Data;
     using IxdeNia.Sys.ITCData.ManagerDrivers;
-    using IxdeNia.Sys.ITCData.Utils.Attributes;
     using IxdeNia.Sys.Utils;
     using Ox.Sys.ModelException;
     using Ox.Sys.OxServices.Contracts;

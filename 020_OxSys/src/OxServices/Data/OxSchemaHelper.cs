@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Odbc;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Data.SChemaDbAttribute;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.ITCData.Utils;

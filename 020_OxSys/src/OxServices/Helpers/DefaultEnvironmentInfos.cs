@@ -36,7 +36,7 @@ namespace Ox.Sys.OxServices.Helpers
 
         public OxEnvironmentServer Environment
         {
-            get { return OxEnvironmentServer.NONAME; }
+            get { return OxEnvironmentServer.Unknown; }
         }
 
         public string CompilationMode

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Core;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Contracts;
 

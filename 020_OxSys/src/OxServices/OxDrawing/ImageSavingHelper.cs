@@ -163,7 +163,7 @@ namespace Ox.Sys.OxServices.OxDrawing
         {
             if (imgPhoto == null) { throw new OxArgumentNullException("imgPhoto"); }
             if (stream == null) { throw new OxArgumentNullException("stream"); }
-            if (imageHearder == EnumImageHeader.Unknow) { throw new OxTechnicalException("imageHearder" + EnumImageHeader.Unknow); }
+            if (imageHearder == EnumImageHeader.NotSupported) { throw new OxTechnicalException("imageHearder" + EnumImageHeader.NotSupported); }
             try
             {
                 return InnerSaveImage(imgPhoto, stream, ImageHelper.GetImageFormat(imageHearder), maxSize);
@@ -185,7 +185,7 @@ namespace Ox.Sys.OxServices.OxDrawing
             if (STRUtils.IsNullOrEmpty(fileName)) { throw new OxArgumentNullException("fileName"); }
 
             EnumImageHeader imageHearder = ImageHelper.GetImageHeaderByFileName(fileName);
-            if (imageHearder == EnumImageHeader.Unknow)
+            if (imageHearder == EnumImageHeader.NotSupported)
             {
                 return new ResultService(500, fileName + " Not Supported");
             }

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using IxdeNia.Sys.Attributes;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices.Ressources;
 

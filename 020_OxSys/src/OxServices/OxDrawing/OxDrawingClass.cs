@@ -41,4 +41,84 @@ namespace Ox.Sys.OxServices.OxDrawing
 		T NewDrawingClass();
 	}
 
+	//#################### OxDrawingClass ####################
+	/// <summary>
+	/// Base of the drawing classes (transformation modes, save modes, watermarks).
+	/// </summary>
+	[Serializable]
+	public abstract class OxDrawingClass : OxObject, IOxDrawingClass
+	{
+		private string tagName;
+
+		protected OxDrawingClass()
+		{
+		}
+
+		public abstract String Caption { get; }
+
+		public abstract Guid DrawingClassId { get; }
+
+		/// <summary>
+		/// Free tag the caller uses to find the instance again.
+		/// </summary>
+		[System.ComponentModel.Browsable(false)]
+		public String TagName
+		{
+			get { return tagName; }
+			set { tagName = value; }
+		}
+	}
+
+	//#################### OxDrawingClassInfo ####################
+	/// <summary>
+	/// Registration record that creates instances of a drawing class.
+	/// </summary>
+	public abstract class OxDrawingClassInfo<T> : OxObject, IOxDrawingClassInfo<T>
+		where T : IOxDrawingClass
+	{
+		private Type typeOfDrawingClass;
+
+		protected OxDrawingClassInfo()
+		{
+		}
+
+		public abstract String Caption { get; }
+
+		public abstract Guid DrawingClassId { get; }
+
+		public abstract T NewDrawingClass();
+
+		/// <summary>
+		/// Type of the instances NewDrawingClass creates, found once from a created instance.
+		/// </summary>
+		public Type TypeOfDrawingClass
+		{
+			get
+			{
+				if (typeOfDrawingClass == null)
+				{
+					T instance = NewDrawingClass();
+					try
+					{
+						typeOfDrawingClass = instance.GetType();
+					}
+					finally
+					{
+						instance.Dispose();
+					}
+				}
+				return typeOfDrawingClass;
+			}
+		}
+
+		public virtual Boolean IsRegistry
+		{
+			get { return true; }
+		}
+
+		public override string ToString()
+		{
+			return Caption;
+		}
+	}
 }

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
-using IxdeNia.Sys.Event.Component.Configurable.Attributes;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Core;
 using Ox.Sys.Helper;
 
 namespace Ox.Sys.OxServices.OxDrawing

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ComposantModel;
 using Ox.Sys.Helper;
-using Ox.Sys.Exceptions;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;

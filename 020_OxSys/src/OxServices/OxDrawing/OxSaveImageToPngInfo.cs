@@ -1,11 +1,8 @@
 using System;
 using System.Drawing.Imaging;
-using IxdeNia.Sys.Attributes;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.Helper;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxCatalogue.Report;
-using Ox.Sys.OxExceptions;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Ressources;

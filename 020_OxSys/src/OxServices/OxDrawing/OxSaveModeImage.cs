@@ -3,18 +3,15 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
-using IxdeNia.Sys.Attributes;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.Helper;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxExceptions;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Ressources;
-using Ox.Sys.Security;
 
 namespace Ox.Sys.OxServices.OxDrawing
 {

@@ -349,7 +349,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 				ClassUtils.FreeAndNull(ref waterMarkers);
 				if (modes != null)
 				{
-					CollectionUtils.ClearAndDispose(modes);
+					CollectionUtils.ClearAndDispose<OxTransformationMode>(modes);
 					modes = null;
 				}
 				ClassUtils.FreeAndNull(ref globalTransformation);
@@ -504,7 +504,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		public void ClearMode()
 		{
 			CheckThread();
-			CollectionUtils.ClearAndDispose(modes);
+			CollectionUtils.ClearAndDispose<OxTransformationMode>(modes);
 		}
 
 		#region FindByTagName

@@ -1,5 +1,3 @@
-using IxdeNia.Constants;
-using IxdeNia.Sys.ClassAttributes;
 using Ox.Sys.ModelException;
 
 namespace Ox.Sys.OxServices.OxDrawing {

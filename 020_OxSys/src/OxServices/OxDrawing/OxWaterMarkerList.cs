@@ -339,7 +339,7 @@ namespace Ox.Sys.OxServices.OxDrawing
       }
       // Resetting first frees any clone from the previous run before a new destination is built.
       Reset();
-      if (CollectionUtils.IsElementListe(waterMarkerList))
+      if (CollectionUtils.IsElementListe<OxWaterMarker>(waterMarkerList))
       {
         Image w_Source = source;
         if (cloneSource)
@@ -386,7 +386,7 @@ namespace Ox.Sys.OxServices.OxDrawing
     public void Clear()
     {
       // Disposes each watermark and empties the list.
-      CollectionUtils.ClearAndDispose(waterMarkerList);
+      CollectionUtils.ClearAndDispose<OxWaterMarker>(waterMarkerList);
     }
 
     #endregion Clear

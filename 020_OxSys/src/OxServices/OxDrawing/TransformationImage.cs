@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxComponentModel.Utils;
 using Ox.Sys.OxServices.OxDrawing;
 using Ox.Sys.Helper;
 using Ox.Sys.OxServices.Contracts;

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.Helper;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxServices.Bitmaps;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Ressources;
 

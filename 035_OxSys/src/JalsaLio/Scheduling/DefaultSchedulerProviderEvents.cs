@@ -192,7 +192,7 @@ namespace Ox.Sys.OxServices.Scheduling
                     }
 
                     // execute l'événement
-                    eventArgs = e;
+                    eventArgs = (IITCMarshalByRefObject)e;
                     // The synchronous listeners run first and must see this args object before it
                     // is replaced; the async block below builds a separate instance so the two
                     // listener sets never share one args object.
@@ -212,7 +212,7 @@ namespace Ox.Sys.OxServices.Scheduling
                     }
 
                     // execute l'événement async
-                    eventArgs = e;
+                    eventArgs = (IITCMarshalByRefObject)e;
                     // The final true hands the call off asynchronously, so this returns without
                     // waiting for the async listeners; the false above runs the synchronous ones
                     // inline.

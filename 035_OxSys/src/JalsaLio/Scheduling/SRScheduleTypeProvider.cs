@@ -29,7 +29,7 @@ namespace Ox.Sys.OxServices.Scheduling
                 return RessourceUtils.GetString(SR.ResourceManager, in_TypeEnum.Name + "_" + Name, SR.Culture);
             }
             else
-                return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.Code, true);
+                return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.F, true);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ namespace Ox.Sys.OxServices.Scheduling
     using System;
     using System.Security.Permissions;
 
+    using IxdeNia.Sys;
     using IxdeNia.Sys.Interfaces;
     using IxdeNia.Sys.ITCReflection;
     using IxdeNia.Sys.ITCRemoting;

@@ -75,7 +75,7 @@ namespace Ox.Sys.OxServices.Scheduling
         {
             if (LogError && ResultServiceHelper.IsError(result))
             {
-                ILogErrorAppDomainService service = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.IgnorParent);
+                ILogErrorAppDomainService service = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Current);
                 if(service != null)
                     service.Save(OxAppDomainManager.CurrentIdentity, result.ErrorDetails + "\r\n" + result.DetailsException); 
             }
@@ -91,7 +91,7 @@ namespace Ox.Sys.OxServices.Scheduling
             bool isError = errors.IsElementArray();
             if (LogError && isError)
             {
-                ILogErrorAppDomainService service = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.IgnorParent);
+                ILogErrorAppDomainService service = OxAppDomainHelper.FindService<ILogErrorAppDomainService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Current);
                 if (service != null)
                 {
                     foreach (Exception e in errors)

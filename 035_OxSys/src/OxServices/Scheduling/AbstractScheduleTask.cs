@@ -5,9 +5,7 @@ namespace Ox.Sys.OxServices.Scheduling
   
 
     using IxdeNia.Sys.ITCData.Data.CIL;
-    using IxdeNia.Sys.LogMethod;
     using IxdeNia.Sys.Interfaces;
-    using Ox.Sys.OxServices.Scheduling.ConfigManager;
     using Ox.Sys.ModelException;
 
 

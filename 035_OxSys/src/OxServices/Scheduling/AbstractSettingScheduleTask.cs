@@ -8,7 +8,6 @@ namespace Ox.Sys.OxServices.Scheduling
     using IxdeNia.Sys.ITCData.Data.CIL;
     using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
     using IxdeNia.Sys.Utils;
-    using Ox.Sys.OxServices.Scheduling.ConfigManager;
     using Ox.Sys.ModelException;
 
     /// <summary>
@@ -69,7 +68,7 @@ namespace Ox.Sys.OxServices.Scheduling
 
         [FieldMapping()]
         [ContratDataMemberCIL(typeof(IOxSettingScheduleTask), "ScheduleTaskType", Filter = FiltreContratDataMemberType.DataMember, IgnoreCase = true)]
-        private int scheduleTaskType = (int)ScheduleType.Daily;
+        private int scheduleTaskType = (int)ScheduleType.DAILY;
 
         public ScheduleType ScheduleTaskType
         {

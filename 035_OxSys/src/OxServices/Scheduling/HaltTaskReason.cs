@@ -12,6 +12,13 @@ namespace Ox.Sys.OxServices.Scheduling
         UserHalt,
         WindowsShutDown,
         TaskManagerClosing,
-        ApplicationExitCall
+        ApplicationExitCall,
+        Application,
+        HaltByUserReturn,
+        EndNeedSync,
+        ErrorScript,
+        StopScheduler,
+        TaskException,
+        UserAction
     }
 }

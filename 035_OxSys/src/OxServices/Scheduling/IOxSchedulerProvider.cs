@@ -1,7 +1,6 @@
 using IxdeNia.Sys.Interfaces;
 using System;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Pools;
 
 namespace Ox.Sys.OxServices.Scheduling
 {

@@ -44,7 +44,7 @@ namespace Ox.Sys.OxServices.Scheduling {
 
 		public IOxScheduleTask[] GetRegisterTasks() {
 			// No attributes on the assembly yields an empty array, never null.
-			RegisterScheduleTaskClientAttribute[] attrTasks = this.AssemblyRef.GetStandardCustomAttributes<RegisterScheduleTaskClientAttribute>();
+			RegisterScheduleTaskClientAttribute[] attrTasks = StandardAttributeUtils.GetCustomAttributes<RegisterScheduleTaskClientAttribute, Assembly>(this.AssemblyRef);
 			if (CollectionUtils.IsElementArray(attrTasks)) {
 				bool excluded = false;
 				IOxSchedulerClient client = null;
@@ -65,7 +65,7 @@ namespace Ox.Sys.OxServices.Scheduling {
 					} finally {
 						// The temporary client is released even if its constructor or the
 						// exclusion check throws.
-						client = ClassUtils.FreeAndNull<IOxSchedulerClient>(client);
+						ClassUtils.FreeAndNull<IOxSchedulerClient>(ref client);
 					}
 					if (!excluded) {
 						// An attribute without its own setting provider falls back to the

@@ -5,11 +5,9 @@ using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Attributes;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCException;
 
 namespace Ox.Sys.OxServices.Data.OxTriggers
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Reflection;
 using System.Security.Permissions;
 using IxdeNia.Sys;
-using IxdeNia.Sys.ITCAttributs;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Utils;

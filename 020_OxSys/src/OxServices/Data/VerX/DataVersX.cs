@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using IxdeNia.Sys.Sal.Core;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ComposantModel;
@@ -15,7 +14,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 	[MetadataNameAttribute("Ox.Sys.OxServices.Data.VerX.IDataVersX2Factory")]
 	[Guid("3BFABBBE-9A05-4CE4-B093-37E570BE97C6")]
 	[ITCDescription("Factory Data Versioning System")]
-	public interface IDataVersX2Factory : IDisposable, IITCSyncClasse
+	public interface IDataVersX2Factory : IDisposable, IITCSyncClasse, IITCInstance
 	{
 		/// <summary>
 		/// owner is the object that holds the new record.

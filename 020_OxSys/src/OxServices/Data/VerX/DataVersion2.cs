@@ -7,7 +7,6 @@ using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
 using IxdeNia.Sys.ITCData.Data.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constant;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;

@@ -79,7 +79,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 			managerDriver				= DataHelper.NewITCManagerDriver(this, typeMapClassDbVerX, TransactionIsolation.ti_None);
 			ignoreExceptionRollBack		= _Setting.IgnoreExceptionRollBack;
 			startTransaction			= _Setting.StartTransaction;
-			majVersDB					= _Setting.IgnoreExceptionRollBack;
+			majVersDB					= _Setting.MajVersDB;
 			dataVerX					= (IMiroVanVersX)ClassUtils.NewInstance(typeMapClassDbVerX);
 			globalCallBack				= _Setting.NewGlobalCallBack();
 			isDefinedGlobalCallBack		= globalCallBack != null;
@@ -102,7 +102,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 				}
 				ClassUtils.FreeAndNull(ref managerDriver);
 
-				if(CollectionUtils.IsElementListe(callBacks))
+				if(CollectionUtils.IsElementListe<KeyValuePair<Version, IOxDbVersXCallBack[]>>(callBacks))
 				{
 					foreach(var kvp in callBacks)
 					{
@@ -120,6 +120,14 @@ namespace Ox.Sys.OxServices.Data.VerX
 		#endregion
 
 		#region Props
+
+		/// <summary>
+		/// The controller's own event set, through which it raises the events.
+		/// </summary>
+		private new OxEventDbVersX Events
+		{
+			get { return (OxEventDbVersX)base.Events; }
+		}
 
 		public override IOxSettingVersXControler Setting
 		{
@@ -773,6 +781,10 @@ namespace Ox.Sys.OxServices.Data.VerX
 						if (this.callBacks != null)
 						{
 							_CallBackCalling callBackCalling = null;
+							if (!startTransaction)
+							{
+								OpenManager();
+							}
 							// Each version group runs Init, Execute, version write and Finish
 							// inside its own transaction when enabled; a failure rolls back that
 							// group and skips all later groups.
@@ -858,6 +870,8 @@ namespace Ox.Sys.OxServices.Data.VerX
 								else
 								{
 									dataVerX.DbVersion = finalDbVers;
+									// A committed group closes the connection.
+									OpenManager();
 
 									using (ITCOMQuery<IMiroVanVersX> query = new ITCOMQuery<IMiroVanVersX>(typeMapClassDbVerX, false))
 									{
@@ -914,6 +928,17 @@ namespace Ox.Sys.OxServices.Data.VerX
 		}
 		
 		/// <summary>
+		/// The queries given this manager do not open it, and ending a transaction closes it.
+		/// </summary>
+		private void OpenManager()
+		{
+			if (!managerDriver.IsOpen)
+			{
+				managerDriver.Open();
+			}
+		}
+
+		/// <summary>
 		/// The version table must hold at most one row: more than one throws, none inserts a row at
 		/// the target version, one loads that row. Returns the row count found.
 		/// </summary>
@@ -935,6 +960,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 					// A new database is assumed to be built at the current schema, so it starts at
 					// the target version and no upgrade steps run.
 					dataVerX.DbVersion = finalDbVers;
+					OpenManager();
 					using (ITCOMQuery<IMiroVanVersX> query = new ITCOMQuery<IMiroVanVersX>(typeMapClassDbVerX, false))
 					{
 						query.Insert(dataVerX, managerDriver);

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using IxdeNia.Sys.Sld;
 using IxdeNia.Sys;
 using Ox.Sys.OxServices.Contracts;
 

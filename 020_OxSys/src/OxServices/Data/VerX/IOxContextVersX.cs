@@ -18,7 +18,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 	{
 		IComponentVerX Component { get; }
 		IDataVersX2 DataVersX { get; }
-		IITCManagerDriver ManagerDriver { get; }
+		IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver ManagerDriver { get; }
 		OxDbVerXContext ContextExecution { get; }
 	}
 	#endregion

@@ -4,7 +4,6 @@ using IxdeNia.Sys;
 using IxdeNia.Sys.ITCData;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Sld;
 using Ox.Sys.OxServices.Data.VerX;
 
 namespace Ox.Sys.OxServices.Data.VerX

@@ -2,9 +2,7 @@ using System;
 using IxdeNia.Sys.Interfaces;
 using Ox.Sys.OxComponentModel;
 using IxdeNia.Sys;
-using IxdeNia.Sys.Event.Component.Service;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Sld;
 
 namespace Ox.Sys.OxServices.Data.VerX
 {

@@ -29,6 +29,11 @@ namespace Ox.Sys.OxServices.Data.VerX
 		Nullable<SignificantVersion> SignificantVersion { get; }
 		Boolean AllowedRestoreDataBase { get; }
 
+		/// <summary>
+		/// A new instance of GlobalCallBack, or null when none is set.
+		/// </summary>
+		IOxDbVersXCallBack NewGlobalCallBack();
+
 	}
 	#endregion
 }

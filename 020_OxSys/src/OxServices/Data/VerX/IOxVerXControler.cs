@@ -1,7 +1,6 @@
 using System;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Sld;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Data;
 

@@ -1,8 +1,6 @@
 using System;
 using IxdeNia.Sys;
-using IxdeNia.Sys.Sld.Container;
 using IxdeNia.Sys.Interfaces;
-using IxdeNia.Sys.Sld;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
 

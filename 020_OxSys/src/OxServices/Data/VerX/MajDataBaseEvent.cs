@@ -53,6 +53,11 @@ namespace Ox.Sys.OxServices.Data.VerX
 
 		event DbVersXHandler AsyncBeginExecuteVersX;
 		event DbVersXHandler AsyncEndExecuteVersX;
+
+		/// <summary>
+		/// True when the Async events are raised on another thread.
+		/// </summary>
+		bool IsAsyncOperation { get; }
 	}
 	#endregion
 }

@@ -33,7 +33,7 @@ namespace Ox.Sys.OxServices.Data.VerX
       set;
     }
 
-    public IITCManagerDriver ManagerDriver
+    public IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver ManagerDriver
     {
       get;
       set;

@@ -34,7 +34,7 @@ namespace Ox.Sys.OxServices.Data.VerX
         {
             // With cloneResult false the result stays null and IsError reports false; with true,
             // result must not be null.
-            this.result = cloneResult ? result.NewResult() : this.result;
+            this.result = cloneResult ? ResultServiceHelper.NewResult(result) : this.result;
 		}
 		
 		/// <summary>

@@ -5,7 +5,6 @@ using System.Security.Permissions;
 using IxdeNia.Sys;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.Delegates;
 using IxdeNia.Sys.Interfaces;
 
 #endregion

@@ -1,10 +1,7 @@
 using System;
 using System.Reflection;
 using IxdeNia.Sys;
-using IxdeNia.Sys.Exceptions;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.OxComponentModel.Utils;
-using IxdeNia.Sys.Sal.Core;
 
 namespace Ox.Sys.OxServices.Data.VerX
 {

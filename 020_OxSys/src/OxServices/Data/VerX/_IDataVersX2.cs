@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using IxdeNia.Sys.Sal.Core;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCReflection;

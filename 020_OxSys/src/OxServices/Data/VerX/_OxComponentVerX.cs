@@ -6,7 +6,6 @@ using IxdeNia.Sys.ITCCollection.ITCGeneric;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constant;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
@@ -29,6 +28,7 @@ namespace Ox.Sys.OxServices.Data.VerX
     private ITCList<IOxVerXControler> controlers;
     private IOxDbVersXCallBack globalCallBack;
     private IOxDbVersXCallBack initDataBaseCallBack;
+    private IDataVersX2 dataComponentVers;
 
     #endregion
 
@@ -42,6 +42,7 @@ namespace Ox.Sys.OxServices.Data.VerX
         ClassUtils.FreeAndNull(ref lockInstance);
         ClassUtils.FreeAndNull(ref globalCallBack);
         ClassUtils.FreeAndNull(ref initDataBaseCallBack);
+        ClassUtils.FreeAndNull(ref dataComponentVers);
       }
       finally
       {
@@ -82,6 +83,39 @@ namespace Ox.Sys.OxServices.Data.VerX
     public override IOxSettingVersXControler Setting
     {
       get { return setting; }
+    }
+
+    /// <summary>
+    /// The component's version record, created on first use.
+    /// </summary>
+    public override IDataVersX2 DataComponentVers
+    {
+      get
+      {
+        if (dataComponentVers == null)
+        {
+          dataComponentVers = new DataVersion2(this);
+        }
+        return dataComponentVers;
+      }
+    }
+
+    public override IOxVerXControler[] Updates
+    {
+      get { return controlers.ToArray(); }
+    }
+
+    /// <summary>
+    /// Copies the backup over the database file, then runs the restore path.
+    /// </summary>
+    public override IResult RestoreDataBase(string fileName)
+    {
+      if (STRUtils.IsNullOrEmpty(fileName))
+      {
+        throw new OxArgumentNullException("fileName");
+      }
+      DirUtils.CopyFile(fileName, DataHelper.GetDataBasePathFile(), true);
+      return Execute(OxDbVerXContext.RestoreDB);
     }
 
     /// <summary>

@@ -14,7 +14,7 @@ namespace Ox.Sys.OxServices.Data.VerX
         /// </summary>
         public IOxInfoVersXDataBase GetInfoVersXDB()
         {
-            IOxVersXService service = SysServices.OxAppDomainHelper.FindSysService<IOxVersXService>(OxAppDomainManager.CurrentIdentity);
+            IOxVersXService service = OxComponentModel.SysServices.OxAppDomainHelper.FindSysService<IOxVersXService>(OxAppDomainManager.CurrentIdentity);
             return service != null ? service.InfoDataBase() : _OxInfoVersXDataBase.NotDefined();
         }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using Ox.DataAccess;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;

@@ -19,7 +19,7 @@ using IxdeNia.Sys.RegisterClasse.Classes;
 namespace Ox.Sys.ApplicationDomain
 {
     /// <summary> Agregateur de résultat pour les évènements OxLoadCassemblyError et OxUnLoadAssemblyError</summary>
-    public interface IOxLoadPlugInArgs : IOxAgregatResult, IITCloneable<IOxLoadPlugInArgs>, IITCReturnValue
+    public interface IOxLoadPlugInArgs : IOxAgregatResult, IITCObject, IITCloneable<IOxLoadPlugInArgs>, IITCReturnValue
     {
         /// <summary> Rejeter l'opération </summary>
         bool AcceptCancel { get; }

@@ -18,7 +18,7 @@ using Ox.Sys.OxServices.Contracts;
 namespace Ox.Sys.ApplicationDomain
 {
     /// <summary> IOxBaseAppDomain :: Interface privée</summary>
-    internal interface _IOxBaseAppDomain : IOxBaseAppDomain, IITCIdInstance<_IOxIdentityAppDomain, _IOxBaseAppDomain>, ISupportInitialize
+    internal interface _IOxBaseAppDomain : IOxBaseAppDomain, IITCIdInstance<_IOxIdentityAppDomain, _IOxBaseAppDomain>, ISupportInitialize, IITCObject
     {
         /// <summary>Retourne l'identité du domaine d'application </summary>
         _IOxIdentityAppDomain _Identity { get; }

@@ -152,7 +152,7 @@ namespace Ox.Sys.MessagingSystems
     }
 
     /// <summary> IOxClient :: Interface client </summary>
-    public interface IOxClient : IOxMessagingSystem
+    public interface IOxClient : IOxMessagingSystem, _IOxClient
     {
         /// <summary>True si une requête est en coure</summary>
         bool IsRequesting { get; }

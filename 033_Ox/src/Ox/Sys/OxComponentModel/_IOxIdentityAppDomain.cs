@@ -4,7 +4,7 @@ namespace Ox.Sys.OxComponentModel {
 
   using System;
 
-  internal interface _IOxIdentityAppDomain : IOxIdentityAppDomain, IITCIdInstance<String, _IOxIdentityAppDomain>, IOxProxyServiceProvider {
+  internal interface _IOxIdentityAppDomain : IOxIdentityAppDomain, IITCIdInstance<String, _IOxIdentityAppDomain>, IOxProxyServiceProvider, IxdeNia.Sys.Interfaces.IITCObject {
 
     AppDomain GetAppDomain();
     _IOxIdentityAppDomain _Owner { get; }

@@ -52,6 +52,16 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn {
         /// <summary>Web-service plug-in in a sub-directory.</summary>
         WEBSERVICEPLUGINSUBDIRECTORY=0x4000,
         /// <summary>Web plug-in directory.</summary>
-        WEBPLUGINDIRECTORY=0x8000
+        WEBPLUGINDIRECTORY=0x8000,
+        /// <summary>Runs as a plug-in in its own AppDomain.</summary>
+        PlugIn=0x10000,
+        /// <summary>Runs in the client application.</summary>
+        Client=0x20000,
+        /// <summary>Runs in a web service.</summary>
+        WebService=0x40000,
+        /// <summary>Runs in a web service on Linux.</summary>
+        LinuxWebService=0x80000,
+        /// <summary>Runs in a Windows service.</summary>
+        WindowService=0x100000
     }
 }

@@ -1,0 +1,11 @@
+using Ox.Sys.OxServices.Data;
+
+namespace Ox.CommonCRUDServices.Contracts
+{
+    /// <summary>
+    /// Record of the characteristics product table, as the CRUD services hand it on.
+    /// </summary>
+    public interface IDataCharacteristicsProduct : IData
+    {
+    }
+}

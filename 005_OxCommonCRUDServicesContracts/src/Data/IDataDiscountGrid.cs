@@ -1,0 +1,11 @@
+using Ox.Sys.OxServices.Data;
+
+namespace Ox.CommonCRUDServices.Contracts
+{
+    /// <summary>
+    /// Record of the discount grid table, as the CRUD services hand it on.
+    /// </summary>
+    public interface IDataDiscountGrid : IData
+    {
+    }
+}

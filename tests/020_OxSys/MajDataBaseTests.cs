@@ -1,0 +1,78 @@
+using System.Collections.Generic;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Xunit;
+
+namespace Ox.Tests.OxServicesData
+{
+    /// <summary>
+    /// The upgrade service (DataHelper.MajDataBase): the steps registered on the entry assembly
+    /// between the stored version and the application's run in version order, then the
+    /// application's version is stored.
+    /// </summary>
+    public class MajDataBaseTests
+    {
+        [Fact]
+        public void StepsRunInVersionOrderAndTheVersionIsRecorded()
+        {
+            DataPlugTestContext.InitDataBase();
+            DataPlugTestContext.Execute("DELETE FROM UpgradeLog");
+            DataPlugTestContext.SetDbVersion("0.8.0.0");
+
+            using (IResult result = DataHelper.MajDataBase())
+                Assert.True(result.IsOk, result.ErrorDetails + " " + result.Error);
+
+            Assert.Equal(new List<string> { "StepA", "StepB" }, DataPlugTestContext.Select("SELECT Name FROM UpgradeLog ORDER BY ID"));
+            Assert.Equal(new List<string> { "1.0.0.0" }, DataPlugTestContext.Select("SELECT CurrentVersion FROM DataVersion"));
+            Assert.Equal(new List<string> { "0.9.5.0" }, DataPlugTestContext.Select("SELECT LatestVersion FROM DataVersion"));
+
+            // Up to date: nothing runs again.
+            using (IResult result = DataHelper.MajDataBase())
+                Assert.True(result.IsOk, result.ErrorDetails + " " + result.Error);
+            Assert.Equal(2, DataPlugTestContext.Select("SELECT Name FROM UpgradeLog").Count);
+        }
+
+        [Fact]
+        public void AFailingStepRollsBackItsGroupAndKeepsTheVersionReached()
+        {
+            DataPlugTestContext.InitDataBase();
+            DataPlugTestContext.Execute("DELETE FROM UpgradeLog");
+            DataPlugTestContext.SetDbVersion("0.8.0.0");
+            LoggingStep.FailingStep = "StepB";
+            try
+            {
+                using (IResult result = DataHelper.MajDataBase())
+                    Assert.True(result.IsError);
+                Assert.Equal(new List<string> { "StepA" }, DataPlugTestContext.Select("SELECT Name FROM UpgradeLog"));
+                Assert.Equal(new List<string> { "0.9.0.0" }, DataPlugTestContext.Select("SELECT CurrentVersion FROM DataVersion"));
+            }
+            finally
+            {
+                LoggingStep.FailingStep = null;
+                DataPlugTestContext.SetDbVersion("1.0.0.0");
+            }
+        }
+
+        [Fact]
+        public void ADatabaseNewerThanTheApplicationIsRefused()
+        {
+            DataPlugTestContext.InitDataBase();
+            DataPlugTestContext.Execute("DELETE FROM UpgradeLog");
+            DataPlugTestContext.SetDbVersion("5.0.0.0");
+            try
+            {
+                using (IResult result = DataHelper.MajDataBase())
+                {
+                    Assert.True(result.IsError);
+                    Assert.Equal(1002, result.StatusSubCode);
+                }
+                Assert.Empty(DataPlugTestContext.Select("SELECT Name FROM UpgradeLog"));
+                Assert.Equal(new List<string> { "5.0.0.0" }, DataPlugTestContext.Select("SELECT CurrentVersion FROM DataVersion"));
+            }
+            finally
+            {
+                DataPlugTestContext.SetDbVersion("1.0.0.0");
+            }
+        }
+    }
+}
