@@ -4,7 +4,6 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys;
 using Ox.Sys.ApplicationDomain;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.Sys.OxComponentModel.OxEventsPlugIn;
 using Ox.Sys.OxComponentModel;
 
 namespace DordeVel.OxPlugIn

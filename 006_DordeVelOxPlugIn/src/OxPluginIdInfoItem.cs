@@ -1,6 +1,5 @@
 using System;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using IxdeNia.Sys.Fonction;
 using Ox.Sys.ApplicationDomain;
 using Ox.Sys.OxComponentModel;
 using System.Security.Permissions;

@@ -5,17 +5,13 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using IxdeNia.Sys.ComposantModel;
-using IxdeNia.Sys.ITCCollection.ITCArray;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using IxdeNia.Sys.ITCPattern;
 using IxdeNia.Sys.ITCReflection;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ApplicationDomain;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxComponentModel.OxEventsPlugIn;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using IxdeNia.Sys.ITCReflection.Attributes;
 
 namespace DordeVel.OxPlugIn
 {
@@ -123,7 +119,7 @@ namespace DordeVel.OxPlugIn
     #pragma warning disable 612,618
             // Snapshot of the registered items, so callers iterate a copy rather than the
             // synchronized table.
-            _IOxPluginIdItem[] Items = CollectionUtils.CopyToArray(_RegisterComponents.Values);
+            _IOxPluginIdItem[] Items = CollectionUtils.CopyToArray<_IOxPluginIdItem>(_RegisterComponents.Values);
     #pragma warning restore 612,618
             if (All)
                 return Items;

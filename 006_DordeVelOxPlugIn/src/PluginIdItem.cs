@@ -7,7 +7,6 @@ using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using DordeVel.OxPlugIn.Resources;
-using DordeVel.PropertyUIType.Specialized;
 using System.ComponentModel;
 
 #endregion

@@ -16,8 +16,8 @@ namespace Ox.CRUDServices
 		private IWSIdentity _identity;
 		public int AccountsId
 		{
-			get { return _AccountsId; }
-			set { _AccountsId = value; }
+			get { return accountsId; }
+			set { accountsId = value; }
 		}
 		/// <summary>
 		/// Mapped field; the attributes mark it as part of the key, a contract filter member, and
@@ -26,7 +26,7 @@ namespace Ox.CRUDServices
 		[FieldMapping("AccountsId", SegmentedKey = true)]
 		[ContratDataMemberCIL(typeof(IValnetiaData), "AccountsId", IgnoreCase = true, Filter = FiltreContratDataMemberType.TypeFiltre)]
 		[SQLMandatoryFieldCommandList(Constraints = ConstraintsCommandListType.All)]
-		private int _AccountsId;
+		private int accountsId;
 
 		protected ValnetiaData(IData data)
 			: base(data)
@@ -48,7 +48,7 @@ namespace Ox.CRUDServices
         /// <param name="identity">Valnetia responsable context (data owner)</param>
         public ValnetiaData(IWSIdentity identity)
 		{
-			_AccountsId = identity.AccountId;
+			accountsId = identity.AccountId;
 			_identity = identity;
 		}
 

@@ -68,7 +68,7 @@ namespace Ox.ProxyApplicationServices
 
 		static bool isAuthentication;
 
-		static IFactoryApplicationServices factoryServices;
+		static IOxFactoryApplicationServices factoryServices;
 
 		/// <summary>
 		/// The user agent is registered once, when the class is first touched, before any request
@@ -195,7 +195,7 @@ namespace Ox.ProxyApplicationServices
 					}
 					else
 					{
-						identity.Status = AuthenticationStatusCode.InternalError;
+						identity.Status = AuthenticationStatusCode.ErrorService;
 					}
 					// Resets to the throwing delegate, so a failed re-authentication disables
 					// services enabled by an earlier success.
@@ -230,7 +230,7 @@ namespace Ox.ProxyApplicationServices
 					{
 						identity.CurrencyCode = -1;
 					}
-					identity.Status = AuthenticationStatusCode.Ok;
+					identity.Status = AuthenticationStatusCode.Authorized;
 				}
 			}
 			return identityResult;
@@ -275,9 +275,9 @@ namespace Ox.ProxyApplicationServices
 		string _Email;
 		bool _IsAdmin;
 		/// <summary>
-		/// Stays InternalError unless Authentication sets another status.
+		/// Stays ErrorService unless Authentication sets another status.
 		/// </summary>
-		AuthenticationStatusCode _Status = AuthenticationStatusCode.InternalError;
+		AuthenticationStatusCode _Status = AuthenticationStatusCode.ErrorService;
 		int _AccountId = -1;
 		int _InstanceID = 0;
 		int _LangId = -1;

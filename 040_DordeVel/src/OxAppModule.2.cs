@@ -1,12 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using IxdeNia.Sys;
-using Ox.Sys.ExceptionHandling;
-using Ox.Sys.Exception;
 using DordeVel.Configuration;
-using Ox.Sys.Collections;
-using IxdeNia.Sys.Exception;
-using IxdeNia.Sys.ExceptionHandling;
 using System.Collections;
 
 namespace DordeVel

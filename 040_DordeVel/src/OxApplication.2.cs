@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Ox.Sys.Common;
 using DordeVel.Configuration;
-using Ox.Sys.OxLog;
 using Ox.Sys;
-using Ox.Sys.ExceptionHandling;
-using Ox.Sys.Exception;
-using Ox.Sys.Collections;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys;

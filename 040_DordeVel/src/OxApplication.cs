@@ -37,7 +37,6 @@ namespace DordeVel
 	using Ox.Sys;
 	
 	using Ox.Sys.ModelException;	
-	using IxdeNia.Sys.Utils.Win32;
 
 	using DordeVel.Helpers;
 	using DordeVel.Configuration;
@@ -1362,7 +1361,7 @@ namespace DordeVel
 			}
 			else
 			{
-				OxErrorHelper.ChangeEnvironment(ExceptionMemberToString.Type | ExceptionMemberToString.Message | ExceptionMemberToString.InnerException | ExceptionMemberToString.InternalCall);
+				OxErrorHelper.ChangeEnvironment(ExceptionMemberToString.ExceptionTypeName | ExceptionMemberToString.Message | ExceptionMemberToString.IncludeNumException | ExceptionMemberToString.TargetSiteName);
 			}
 			if (currentApplication.contextApplication.Setting.Behavior.EnableVisualStyles)
 			{

@@ -1,6 +1,4 @@
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.Exception;
-using IxdeNia.Sys.ExceptionHandling;
 using System.Windows.Forms;
 
 namespace DordeVel

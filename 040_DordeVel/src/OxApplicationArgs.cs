@@ -23,7 +23,7 @@ namespace DordeVel
         /// Extract is always refused here; the shutdown reason can only be taken through
         /// GetShutdownReason.
         /// </summary>
-        public sealed override IResult Extract() { throw new OxForceShutdownApplicationArgsException(); }
+        public IResult Extract() { throw new OxForceShutdownApplicationArgsException(); }
 
         #region Dispose
 

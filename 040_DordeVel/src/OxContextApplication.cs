@@ -5,14 +5,10 @@ using System.ComponentModel;
 using IxdeNia.Sys.Config;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.ITCCollection;
-using IxdeNia.Sys.Localization;
 using IxdeNia.Sys.RegisterClasse;
 using IxdeNia.Sys.RegisterClasse.Classes;
-using IxdeNia.Sys.Runtime;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ApplicationDomain;
-using Ox.Sys.ApplicationDomain.Services;
-using Ox.Sys.Extensibility.Expression;
 using Ox.Sys.ModelException;
 using DordeVel.Configuration;
 using DordeVel.UI;
@@ -97,7 +93,7 @@ namespace DordeVel
             {
                 // Quick-connect mode looks up the main class registered as "MAINQUICKCONNECT"
                 // instead of "MAIN".
-                if (_dataPlugMode == DataPlugModeEnum.DataPlugQuickConnectMode)
+                if (_dataPlugMode == DataPlugModeEnum.QuickConnect)
                     return ITCRegisterClass.GetMainClass("MAINQUICKCONNECT");
                 return ITCRegisterClass.GetMainClass("MAIN");
             }
@@ -288,7 +284,7 @@ namespace DordeVel
                     // MainForm.
                     MainForm = (Form)InfosMainForm.NewInstance();
                     //Si le quickconnect est actif on lance l'évènement standard
-                    if (_dataPlugMode == DataPlugModeEnum.DataPlugQuickConnectMode)
+                    if (_dataPlugMode == DataPlugModeEnum.QuickConnect)
                     {
                         // Quick-connect handlers get args carrying the plugin to load;
                         // CreateMainForm is not raised in that mode.

@@ -58,7 +58,7 @@ namespace System.Data.SqlServerCe
         /// </summary>
         internal SqliteParameter ToSqlite()
         {
-            SqliteParameter result = new SqliteParameter(ParameterName, value ?? DBNull.Value);
+            SqliteParameter result = new SqliteParameter(SqlCeTranslator.ParameterName(ParameterName), value ?? DBNull.Value);
             if (dbTypeSet)
             {
                 result.DbType = dbType;

@@ -14,6 +14,7 @@ namespace System.Data.SqlServerCe
     {
         private const RegexOptions Options = RegexOptions.IgnoreCase | RegexOptions.CultureInvariant;
 
+        private static readonly Regex HashParameter = new Regex(@"@[\w#]*#[\w#]*", Options);
         private static readonly Regex SelectTop = new Regex(@"^(\s*SELECT\s+(?:DISTINCT\s+)?)TOP\s*(?:\(\s*(\d+)\s*\)|(\d+))\s+", Options);
         private static readonly Regex Identity = new Regex(@"(\[?\w+\]?)\s+\[?\w+\]?\s+IDENTITY\s*\(\s*-?\d+\s*,\s*-?\d+\s*\)([^,)]*)", Options);
         private static readonly Regex PrimaryKey = new Regex(@"\bPRIMARY\s+KEY(\s+(NON)?CLUSTERED)?", Options);
@@ -32,6 +33,12 @@ namespace System.Data.SqlServerCe
         /// The SQLite text, or null for a statement that has nothing to do in SQLite (ALTER COLUMN:
         /// SQLite's column types are not enforced).
         /// </summary>
+        /// <summary>SQLite's name for a parameter: '#' (allowed by SQL Server Compact) becomes '_'.</summary>
+        public static string ParameterName(string name)
+        {
+            return name.Replace('#', '_');
+        }
+
         public static string Translate(string sql)
         {
             if (string.IsNullOrEmpty(sql))
@@ -43,7 +50,7 @@ namespace System.Data.SqlServerCe
                 return null;
             }
 
-            string result = sql;
+            string result = HashParameter.Replace(sql, p => ParameterName(p.Value));
             Match top = SelectTop.Match(result);
             if (top.Success)
             {

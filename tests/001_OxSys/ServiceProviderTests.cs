@@ -85,7 +85,14 @@ namespace Ox.Tests.OxSys
         public IWrapperConfigManager ConfigManger { get { return null; } }
 
         public Assembly GetEntryAssembly() { return typeof(TestAppDomainContext).Assembly; }
-        public IOxAppIdProvider GetAppIdProvider() { return null; }
+        public IOxAppIdProvider GetAppIdProvider() { return new TestAppIdProvider(); }
+
+        /// <summary>The ids the program stamps on the rows it writes (read by 026's triggers).</summary>
+        private sealed class TestAppIdProvider : IOxAppIdProvider
+        {
+            public string GetAppID() { return "OXTESTS"; }
+            public string GetUAppID() { return "OXTESTS"; }
+        }
         public IITCInfosFileAssembly[] GetDependentAssemblies() { return new IITCInfosFileAssembly[0]; }
         public void InstallThreadExceptionProxy(IOxThreadExceptionProxy proxy) { }
         public void UninstallThreadExceptionProxy() { }

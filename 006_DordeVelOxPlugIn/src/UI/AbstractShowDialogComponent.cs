@@ -177,7 +177,7 @@ namespace DordeVel.OxPlugIn.UI
 		
 		protected virtual IDordeVelervice GetWindowsFormService()
 		{
-			return OxAppDomainHelper.FindService<IDordeVelervice>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.All);			
+			return OxAppDomainHelper.FindService<IDordeVelervice>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Root);			
 		}
 
 		/// <summary>

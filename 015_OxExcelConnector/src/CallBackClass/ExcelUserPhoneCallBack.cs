@@ -118,7 +118,7 @@ namespace Ox.ExcelConnector.CallBackClass
 				countryData = PhoneNumbersHelper.IsValidInternationalFormat(user.BillingCellPhone);
 				if (!countryData.IsOk)
 				{
-					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.CellPhone, user.BillingCellPhone, user.BillingCountryISOCode == null ? null : user.BillingCountryISOCode.ToUpper(), false);
+					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.MOBILE, user.BillingCellPhone, user.BillingCountryISOCode == null ? null : user.BillingCountryISOCode.ToUpper(), false);
 					if (result.IsOk)
 						user.BillingCellPhone = result.Data[0].ToString();
 					else
@@ -133,7 +133,7 @@ namespace Ox.ExcelConnector.CallBackClass
 				{
 					// Unlike the landline and fax, a valid international cell phone is still
 					// checked as a cell-phone type using the detected country.
-					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.CellPhone, user.BillingCellPhone, countryData.Data[1].ToString(), false);
+					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.MOBILE, user.BillingCellPhone, countryData.Data[1].ToString(), false);
 					if (result.IsOk)
 						user.BillingCellPhone = result.Data[0].ToString();
 					else
@@ -148,7 +148,7 @@ namespace Ox.ExcelConnector.CallBackClass
 				countryData = PhoneNumbersHelper.IsValidInternationalFormat(user.BillingPhone);
 				if (!countryData.IsOk)
 				{
-					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.Phone, user.BillingPhone, user.BillingCountryISOCode == null ? null : user.BillingCountryISOCode.ToUpper(), false);
+					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.FIXED_LINE, user.BillingPhone, user.BillingCountryISOCode == null ? null : user.BillingCountryISOCode.ToUpper(), false);
 					if (result.IsOk)
 						user.BillingPhone = result.Data[0].ToString();
 					else
@@ -166,7 +166,7 @@ namespace Ox.ExcelConnector.CallBackClass
 				countryData = PhoneNumbersHelper.IsValidInternationalFormat(user.BillingFax);
 				if (!countryData.IsOk)
 				{
-					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.Phone, user.BillingFax, user.BillingCountryISOCode == null ? null : user.BillingCountryISOCode.ToUpper(), false);
+					IDataResult<string[]> result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.FIXED_LINE, user.BillingFax, user.BillingCountryISOCode == null ? null : user.BillingCountryISOCode.ToUpper(), false);
 					if (result.IsOk)
 						user.BillingFax = result.Data[0].ToString();
 					else
@@ -194,7 +194,7 @@ namespace Ox.ExcelConnector.CallBackClass
 				if (!countryData.IsOk)
 				{
 					// Only ShippingPhone is checked. Shipping has no cell or fax handling here.
-					var result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.Phone, user.ShippingPhone, user.ShippingCountryISOCode == null ? null : user.ShippingCountryISOCode.ToUpper(), false);
+					var result = PhoneNumbersHelper.CheckPhoneFormatAndType(EnumPhoneNumberType.FIXED_LINE, user.ShippingPhone, user.ShippingCountryISOCode == null ? null : user.ShippingCountryISOCode.ToUpper(), false);
 					if (result.IsOk)
 						user.ShippingPhone = result.Data[0].ToString();
 					else

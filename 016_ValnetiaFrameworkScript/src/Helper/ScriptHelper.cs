@@ -9,14 +9,12 @@ using Valnetia.Framework.Compression;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.Sys.OxCorlib.Framework.Globalization.OxFormat;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using System.Threading;
-using Ox.WinApplicationServices.Contract;
-using Ox.WinApplicationServices.ViewModel;
+using Ox.WinApplicationServices.Contracts;
 
 namespace Valnetia.Framework.Script.Helper
 {

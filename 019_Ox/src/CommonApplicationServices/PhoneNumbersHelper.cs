@@ -224,9 +224,9 @@ namespace Ox.CommonApplicationServices
                 // satisfies a request for either Fixed or Mobile. FixedOrMobile accepts any type.
                 if ((int)lphoneNumberUtil.GetNumberType(lphoneNumber) == (int)pPhoneNumberType
                     || (lphoneNumberUtil.GetNumberType(lphoneNumber) == PhoneNumberType.FIXED_LINE_OR_MOBILE
-                        && (pPhoneNumberType == EnumPhoneNumberType.Fixed
-                            || pPhoneNumberType == EnumPhoneNumberType.Mobile))
-                    || pPhoneNumberType == EnumPhoneNumberType.FixedOrMobile)
+                        && (pPhoneNumberType == EnumPhoneNumberType.FIXED_LINE
+                            || pPhoneNumberType == EnumPhoneNumberType.MOBILE))
+                    || pPhoneNumberType == EnumPhoneNumberType.FIXED_LINE_OR_MOBILE)
                 {
                     return ResultServiceHelper.NewDataResultOk(new[]
                                                                    {
@@ -239,7 +239,7 @@ namespace Ox.CommonApplicationServices
                 }
                 
                 // Every rejected type other than Mobile gets the fixed-line message.
-                if (pPhoneNumberType == EnumPhoneNumberType.Mobile)
+                if (pPhoneNumberType == EnumPhoneNumberType.MOBILE)
                 {
                     return ResultServiceHelper.NewDataResultEmptyError_InvalidData<string[]>(new[] {SR.PhoneNumberETypeMobile});
                 }

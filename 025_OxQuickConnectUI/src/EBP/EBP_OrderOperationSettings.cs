@@ -1,8 +1,6 @@
 using Ox.JsonSerializer;
 using Ox.QuickConnect.UI.Resources;
-using Ox.Sys.Log;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using DordeVel.UI.CommonControls.Themes;
 using System;
 using System.Resources;
 using System.Windows.Forms;

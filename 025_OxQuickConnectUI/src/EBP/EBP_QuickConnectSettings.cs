@@ -1,11 +1,10 @@
 namespace Ox.QuickConnect.UI.EBP
 {
     using IxdeNia.Sys.Utils;
-    using Ox.QuickConnect.UI.EBP.Model;
     using Ox.QuickConnect.UI.Resources;
     using Ox.Sys.OxServices.Contracts;
-    using Ox.WinApplicationServices.Helpers;
     using System;
+    using Ox.WinApplicationServices.Helpers;
     using System.Drawing;
     using System.IO;
     using System.Net;

@@ -1,5 +1,4 @@
 using Ox.JsonSerializer;
-using Ox.QuickConnect.Toolkit.OxSharedUI;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using System;
 using System.Windows.Forms;

@@ -26,7 +26,7 @@ namespace Ox.QuickConnect.UI.EBP
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize<UsersOperationEBPQuickConnectSettings>(this)
             };
 
-            IxoPluginResult res = PluginServicesHost.Instance.SaveSimpleSettings(connectorName, shareSettings);
+            Ox.Sys.OxServices.Contracts.IResult res = PluginServicesHost.Instance.SaveSimpleSettings(connectorName, shareSettings);
             return (!res.IsError);
         }
     }

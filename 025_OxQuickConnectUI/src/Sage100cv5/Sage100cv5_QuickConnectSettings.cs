@@ -7,10 +7,9 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.OxCommonContracts;
 using Ox.Sys.OxServices.Contracts;
-using Ox.WinApplicationServices.Helpers;
 
+using Ox.WinApplicationServices.Helpers;
 #endregion
 
 namespace Ox.QuickConnect.UI.Sage100cv5

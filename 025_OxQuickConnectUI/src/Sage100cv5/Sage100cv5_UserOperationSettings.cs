@@ -1,7 +1,5 @@
 using Ox.JsonSerializer;
-using Ox.Sys.Log;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using DordeVel.UI.CommonControls.Themes;
 using System;
 using System.Windows.Forms;
 

@@ -2,7 +2,6 @@ using Ox.JsonSerializer;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using System;
 using System.Windows.Forms;
-using Ox.Sys.ContextEnvironment;
 using System.Linq;
 using IxdeNia.Sys.Utils;
 

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using Ox.QuickConnect.UI.Resources;
 using Ox.JsonSerializer;
-using Ox.Sys.OxDatabaseEntities.QuickConnect;
 using DordeVel.UI.CommonControls;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 

@@ -4,7 +4,6 @@ using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
 using System;
 using System.Windows.Forms;
-using DordeVel.UI.OxComponents;
 using Ox.WinApplicationServices.Helpers;
 namespace Ox.QuickConnect.UI.Sage100cv6
 {

@@ -11,7 +11,7 @@ namespace Ox.QuickConnect.UI.Sage100cv6
     /// This class contains all UI components to configure the customer import operation
     ///</summary>
     // ReSharper disable once InconsistentNaming
-    public partial class Sage100cv6_UserOperationSettings : Ox.Sys.OxGraphics.OxSharedUserControl
+    public partial class Sage100cv6_UserOperationSettings : OxSharedUserControl
     {
         /// <summary>
         /// Created in the load handler and written by the radio-button handlers; stays null when

@@ -2,14 +2,8 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Ox.JsonSerializer;
-using Ox.JsonSerializer.JSonSerializer;
-using Ox.Sys.CommonTypes;
-using Ox.Sys.OxComponentModel.CommonInterface;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using DordeVel.CommonTypes;
 using DordeVel.UI.CommonControls;
-using DordeVel.UI.Framework.Extendedclasses;
-using DordeVel.UI.Framework.Extendedclasses.TextBox;
 using IxdeNia.Sys.Utils;
 
 namespace Ox.QuickConnect.UI.Sage100cv7

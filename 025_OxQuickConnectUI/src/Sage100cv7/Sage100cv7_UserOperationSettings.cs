@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Ox.QuickConnect.UI.Sage100;
 using Ox.QuickConnect.UI.Sage100cv6;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.JsonSerializer;

@@ -5,13 +5,10 @@ using System.Text;
 using System.Net;
 using System.Xml.XPath;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Process;
-using IxdeNia.Sys.ModelDomaines;
 using IxdeNia.Sys.Network.HTTPTransport.Utils;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Helpers;
-using Valnetia.Framework.SDK;
 using IxdeNia.Sys.Network.HTTPTransport;
 using Ox.ProxyApplicationServices.Resources;
 

@@ -10,7 +10,6 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 using IxdeNia.Sys.Network.HTTPTransport.Utils;
-using IxdeNia.Sys.Network.HTTPTransport.Utils.MultipartFormData;
 using Ox.Sys.OxSecurity;
 using Ox.ProxyApplicationServices.Resources;
 using System.Threading;
@@ -194,6 +193,9 @@ namespace Ox.ProxyApplicationServices.Configuration
             WebMethodInfo methodInfo = new WebMethodInfo("Product_UpdateBundledItems",
                                           ContextUrl.Url("URL_ProductBundleV2Services"), _P_BundlesV2PropertiesService, ModeSendValue.Form);
             methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("Product_GetBundledItems",
+                                           ContextUrl.Url("URL_ProductBundleV2Services"), _P_BundlesV2PropertiesService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
         }
         private static void InitProductPackagingV2Services(Hashtable methods)
         {
@@ -255,6 +257,9 @@ namespace Ox.ProxyApplicationServices.Configuration
 
             WebMethodInfo methodInfo = new WebMethodInfo("ProductUpdateBundledItems",
                                           ContextUrl.Url("URL_ProductBundleServices"), _P_BundlesPropertiesService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ProductGetBundledItems",
+                                           ContextUrl.Url("URL_ProductBundleServices"), _P_BundlesPropertiesService, ModeSendValue.Form);
             methods.Add(methodInfo.NameMethod, methodInfo);
         }
         private static void InitProductRemoteURLServices(Hashtable methods)
@@ -555,6 +560,18 @@ namespace Ox.ProxyApplicationServices.Configuration
             methods.Add(methodInfo.NameMethod, methodInfo);
             methodInfo = new WebMethodInfo("ShippingTypeGetList",
                                            ContextUrl.Url("URL_ShippingTypeServices"), _P_ShippingTypeListEntityService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ShippingTypeAdd",
+                                           ContextUrl.Url("URL_ShippingTypeServices"), _P_ShippingTypeEntityService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ShippingTypeUpdate",
+                                           ContextUrl.Url("URL_ShippingTypeServices"), _P_ShippingTypeEntityService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ShippingTypeImport",
+                                           ContextUrl.Url("URL_ShippingTypeServices"), _P_ShippingTypeEntityService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ShippingTypeDelete",
+                                           ContextUrl.Url("URL_ShippingTypeServices"), _P_ShippingTypeEntityService, ModeSendValue.Form);
             methods.Add(methodInfo.NameMethod, methodInfo);
 
         }
@@ -871,7 +888,7 @@ namespace Ox.ProxyApplicationServices.Configuration
                 if (_Counter.Count == cst_MinEvaluation )//first evaluation
                 {
                     _CountEvaluation = _Counter.Count;
-                    double avg = _Counter.Average();
+                    double avg = _Counter.Average(EvaluateTimeCounter.Second);
                     // _Delay changes only when the average from _Counter is above 5. Otherwise the
                     // previous delay stays in force, and _Delay starts at 0.
                     if (avg > cst_MaxCallWebService)
@@ -891,7 +908,7 @@ namespace Ox.ProxyApplicationServices.Configuration
                     if ((_Counter.Count - _CountEvaluation) >= cst_Step)
                     {
                         _CountEvaluation = _Counter.Count;
-                        double avg = _Counter.Average();
+                        double avg = _Counter.Average(EvaluateTimeCounter.Second);
                         if (avg > cst_MaxCallWebService)
                         {
                             avg = Math.Round(cst_MaxCallWebService / avg * 100);
@@ -1118,6 +1135,12 @@ namespace Ox.ProxyApplicationServices.Configuration
             methods.Add(methodInfo.NameMethod, methodInfo);
 
             methodInfo = new WebMethodInfo("ProductGetAllPrices",
+                                           ContextUrl.Url("URL_ProductServices"), _P_ProductIdEntityService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ProductResetFields",
+                                           ContextUrl.Url("URL_ProductServices"), _P_ProductEntityService, ModeSendValue.Form);
+            methods.Add(methodInfo.NameMethod, methodInfo);
+            methodInfo = new WebMethodInfo("ProductGetRelatedItems",
                                            ContextUrl.Url("URL_ProductServices"), _P_ProductIdEntityService, ModeSendValue.Form);
             methods.Add(methodInfo.NameMethod, methodInfo);
 

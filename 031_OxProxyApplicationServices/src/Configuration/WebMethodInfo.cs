@@ -4,7 +4,6 @@ using IxdeNia.Sys.Network.HTTPTransport;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
-using Valnetia.Framework.SDK.Model;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Helpers;
 
@@ -149,7 +148,7 @@ namespace Ox.ProxyApplicationServices.Configuration
         /// </summary>
         public WebPropertyInfos()
             :
-            this(default(T), Ox.Sys.OxServices.ServicePropertyOptions.Mandatory, ModeSendValue.Form)
+            this(default(T), Ox.Sys.OxServices.ServicePropertyOptions.IsRequired, ModeSendValue.Form)
         {           
         }
 

@@ -1,6 +1,5 @@
 namespace Ox.ProxyApplicationServices.Handler
 {
-  using IxdeNia.FactoryServices.Contracts;
   using Ox.ProxyApplicationServices.Configuration;
   using Ox.ProxyApplicationServices.RuntimeServices.Contracts;
   using Ox.Sys.OxComponentModel;

@@ -19,7 +19,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // This goes through CallMethodService with the method name "TokenServices". It takes
             // no payload beyond the identity.
-            var result = InnerURLServices.CallMethodService<DataResultService<string>>(this, "TokenServices", identity);
+            var result = InnerURLServices.CallWebMethodService<DataResultService<string>, Ox.Sys.OxServices.Entity.IEntity>(this, "TokenServices", identity);
             return result;
         }
 

@@ -460,6 +460,22 @@ namespace Ox.ProxyApplicationServices.Services
         }
 
         /// <summary>
+        /// Entry point to reset fields of products in catalog
+        /// </summary>
+        public IDataResult<int> ProductResetFields(IWSIdentity identity, IProductResetFieldsEntity productResetFields)
+        {
+            return InnerURLServices.CallWebMethodService<ValnetiaIdResult, IProductResetFieldsEntity>(this, "ProductResetFields", identity, productResetFields);
+        }
+
+        /// <summary>
+        /// Entry point to get the items related to a product
+        /// </summary>
+        public IDataResult<IProductRelatedItemsEntity> ProductGetRelatedItems(IWSIdentity identity, IProductItemSKULanguageIdEntity productItemSKULanguageIdEntity)
+        {
+            return DataResultService<ProductRelatedItemsEntity>.CopyAndCast<ProductRelatedItemsEntity, IProductRelatedItemsEntity>((IDataResult<ProductRelatedItemsEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductRelatedItemsEntity>, IProductItemSKULanguageIdEntity>(this, "ProductGetRelatedItems", identity, productItemSKULanguageIdEntity));
+        }
+
+        /// <summary>
         /// Entry point to get availability of an existing product in catalog
         /// Can throw one of the following Error Code : OxErrorCode.USER_RIGHT_ERROR, OxErrorCode.INVALID_PARAMETER, OxErrorCode.INTERNAL_SQL_ERROR, OxErrorCode.UNKNOWN_ERROR
         /// </summary>

@@ -5,15 +5,10 @@ using Ox.Sys.OxSecurity;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxCommerce.Entity;
-using Ox.Sys.OxCommerce.Entity.Cane;
-using Ox.Sys.OxTranslation.Entity;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Entity.Services;
-using Ox.Sys.OxServices.Entity.Log;
 using Ox.ProxyApplicationServices;
 using Ox.ProxyApplicationServices.Configuration;
-using Ox.Sys.MiroVan.BINAspect;
 
 
 namespace Ox.ProxyApplicationServices.Services

@@ -1,12 +1,10 @@
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.ProxyApplicationServices.Configuration;
-using Ox.Sys.OxCorlib;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxSystem.Logging;
 #if DOTNET
 #endif
 
@@ -21,7 +19,6 @@ namespace Ox.ProxyApplicationServices.Services
 
     using Ox.Sys.OxServices.Entity.Services;
     using Ox.CommonApplicationServices.Contracts;
-    using Ox.Sys.OxSystem.Logging;
     using Ox.Sys.OxServices.Data;
     using Ox.Sys.OxServices.Contracts;
 #if DOTNET

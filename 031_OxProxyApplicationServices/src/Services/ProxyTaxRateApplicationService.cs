@@ -1,12 +1,10 @@
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.ProxyApplicationServices.Configuration;
-using Ox.Sys.OxCorlib;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxSystem.Logging;
 #if DOTNET
 #endif
 
@@ -20,7 +18,6 @@ namespace Ox.ProxyApplicationServices.Services
     using Ox.Sys.OxServices.Entity;
     using Ox.Sys.OxServices.Entity.Services;
     using Ox.CommonApplicationServices.Contracts;
-    using Ox.Sys.OxSystem.Logging;
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Data;
 #if DOTNET

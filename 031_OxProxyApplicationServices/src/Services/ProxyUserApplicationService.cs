@@ -1,6 +1,5 @@
 using System;
 using Ox.ProxyApplicationServices.Configuration;
-using IxdeNia.Sys.Security;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;

@@ -2,15 +2,11 @@ using System;
 using System.Configuration;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.Utils.Configuration.Helper;
 
-using IxdeNia.Sys.Utils.FileNames;
-using IxdeNia.Sys.Utils.Directories;
 using IxdeNia.Sys.ITCSecurity;
 
 using IxdeNia.Sys.OxIO;
 using IxdeNia.Sys.Config;
-using Ox.Sys.OxComponentModel.ResxMessageError;
 
 
 namespace DordeVel.Configuration

@@ -2,9 +2,32 @@ using System;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Config;
 using IxdeNia.Sys.Utils;
+using IxdeNia.Sys.ITCSecurity;
+using IxdeNia.Sys.Utils.Classes.Configuration;
 
 namespace DordeVel.Configuration
 {
+    /// <summary>
+    /// Marks a section or element of the application settings.
+    /// </summary>
+    public interface IOxSetting
+    {
+    }
+
+    /// <summary>
+    /// Typed collection of the configured application modules.
+    /// </summary>
+    public interface IOxAppModuleElementCollection : IITCConfigurationElementCollection<IOxAppModuleElement>
+    {
+    }
+
+    /// <summary>
+    /// Typed collection of the application lock types, keyed by name.
+    /// </summary>
+    public interface IOxLockAppDomainCollection : IITCConfigurationElementCollection<IOxLockAppDomainByGuid>
+    {
+    }
+
     /// <summary>
     /// One configured application module: its name and the type to instantiate.
     /// </summary>

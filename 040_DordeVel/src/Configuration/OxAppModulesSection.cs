@@ -4,7 +4,6 @@ using Ox.Sys.ModelException;
 using IxdeNia.Sys.Utils;
 
 using IxdeNia.Sys.Utils.Classes.Configuration;
-using Ox.Sys.OxComponentModel.ResxMessageError;
 namespace DordeVel.Configuration
 {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Configuration;
 using System.ComponentModel;
 using IxdeNia.Sys.Config.Helper;
 using IxdeNia.Sys.Utils.Classes.Configuration;
-using Ox.Sys.OxComponentModel.ResxMessageError;
 namespace DordeVel.Configuration
 {
     /// <summary>

@@ -9,8 +9,6 @@ using IxdeNia.Sys.Config;
 using System.Security.Permissions;
 
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.OxIO.Helper;
-using Ox.Sys.OxComponentModel.ResxMessageError;
 
 
 namespace DordeVel.Configuration

@@ -8,10 +8,8 @@ using IxdeNia.Sys.Config;
 using Ox.Sys.OxComponentModel;
 
 
-using IxdeNia.Sys.OxIO.Helper;
 
 using IxdeNia.Sys.Utils.Classes.Configuration;
-using Ox.Sys.OxComponentModel.ResxMessageError;
 
 namespace DordeVel.Configuration
 {

@@ -9,9 +9,7 @@ using IxdeNia.Sys.Config;
 using System.Security.Permissions;
 
 using Ox.Sys.OxComponentModel;
-using IxdeNia.Sys.OxIO.Helper;
 
-using Ox.Sys.OxComponentModel.ResxMessageError;
 
 
 namespace DordeVel.Configuration

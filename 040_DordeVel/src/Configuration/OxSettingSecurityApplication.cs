@@ -1,4 +1,5 @@
 using System;
+using IxdeNia.Sys.ITCSecurity;
 using System.Configuration;
 
 using System.ComponentModel;

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys;
-using Ox.Sys.Exception;
-using Ox.Sys.OxLog;
 using Ox.Sys.OxServices;
 using DordeVel.Configuration;
 

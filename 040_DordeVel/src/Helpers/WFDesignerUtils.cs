@@ -22,7 +22,7 @@ namespace DordeVel.Helpers
         public static Form FindOwnerService()
         {
             // The default mode searches the current application domain as well as the system.
-            return FindOwnerService(OxFindService.CurrentAppDomainAndSystem);
+            return FindOwnerService(OxFindService.Current | OxFindService.Root);
         }
 
         /// <summary>

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Utils.FileNames;
-using IxdeNia.Sys.Utils.Directories;
 using System.Security.Permissions;
 
 namespace DordeVel.Helpers

@@ -11,10 +11,7 @@ using IxdeNia.Sys.ITCCollection.ITCGeneric;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCCollection;
 
-using Ox.Sys.Interface;
-using Ox.Sys.Helpers.Scheduling;
 using Ox.Sys.OxServices.Scheduling;
-using Ox.Sys.Constants;
 using Ox.Sys.ModelException;
 
 namespace DordeVel.Scheduling {

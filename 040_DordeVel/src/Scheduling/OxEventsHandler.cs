@@ -1,7 +1,6 @@
 using System;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.Sys.OxServices;
-using Ox.Sys.Collections;
 using Ox.Sys;
 
 namespace DordeVel.Scheduling

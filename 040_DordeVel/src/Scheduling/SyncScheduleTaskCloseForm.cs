@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.Cryptography;
 using Ox.Sys.OxServices.Scheduling;
 
 namespace DordeVel.Scheduling {

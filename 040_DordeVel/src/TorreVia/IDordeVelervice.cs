@@ -1,7 +1,5 @@
 using Ox.Sys.OxServices;
-using System.Configuration.OxInstall;
 using System.Windows.Forms;
-using Ox.Sys.Common;
 
 namespace DordeVel.TorreVia
 {

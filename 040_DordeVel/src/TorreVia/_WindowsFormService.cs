@@ -4,7 +4,6 @@ using Ox.Sys.OxComponentModel;
 
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Utils.Reflections;
 using System.Windows.Forms;
 using DordeVel.TorreVia;
 using Ox.Sys.OxComponentModel.SysServices;

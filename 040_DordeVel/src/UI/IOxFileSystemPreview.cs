@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using Ox.Sys.Collections;
-using Ox.Sys.OxLog;
 using Ox.Sys.OxServices.Contracts;
-using System.Configuration.OxServices.Data;
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using DordeVel.UI.UIInterfaces;

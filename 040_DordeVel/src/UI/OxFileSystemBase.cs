@@ -2,7 +2,6 @@ using System;
 using Ox.Sys.OxServices.Contracts;
 using System.IO;
 using IxdeNia.Sys.ITCReflection;
-using Ox.Sys.Collections;
 using Ox.Sys;
 
 namespace DordeVel.UI
@@ -12,7 +11,7 @@ namespace DordeVel.UI
     /// Kind of file system entry held in a container.
     /// </summary>
     [Serializable()]
-    public enum OxFileSystemType { Diectory, File }
+    public enum OxFileSystemType { Directory, File }
 
     /// <summary>
     /// Identified by a string key, the full path used by the container indexer.

@@ -1,13 +1,12 @@
 using System;
+using DordeVel.UI.Design;
 using System.Windows.Forms;
-using Ox.Sys.Collections;
 using Ox.Sys.OxServices.Contracts;
 using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using DordeVel.Configuration;
-using Ox.Sys.OxCore;
 using DordeVel.UI.UIInterfaces;
 
 namespace DordeVel.UI

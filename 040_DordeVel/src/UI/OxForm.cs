@@ -1,11 +1,9 @@
 namespace DordeVel.UI
 {
-    using Ox.ApplicationServices;
     using IxdeNia.Sys;
     using IxdeNia.Sys.ITCRemoting;
     using IxdeNia.Sys.Module;
     using IxdeNia.Sys.Utils;
-    using Ox.Sys.OxServices.I18N;
     using Ox.Sys.OxServices.Scheduling;
     using DordeVel.UI.UIInterfaces;
     using System;
@@ -134,19 +132,19 @@ namespace DordeVel.UI
             switch (reason)
             {
                 case CloseReason.UserClosing:
-                    return HaltTaskReason.User;
+                    return HaltTaskReason.UserHalt;
 
                 case CloseReason.TaskManagerClosing:
-                    return HaltTaskReason.TaskManager;
+                    return HaltTaskReason.TaskManagerClosing;
 
                 case CloseReason.FormOwnerClosing:
-                    return HaltTaskReason.User;
+                    return HaltTaskReason.UserHalt;
 
                 case CloseReason.WindowsShutDown:
                     return HaltTaskReason.WindowsShutDown;
 
                 case CloseReason.ApplicationExitCall:
-                    return HaltTaskReason.ApplicationExit;
+                    return HaltTaskReason.ApplicationExitCall;
             }
             return HaltTaskReason.Application;
         }

@@ -1,4 +1,5 @@
 using System;
+using DordeVel.UI.Design;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using IxdeNia.Sys;

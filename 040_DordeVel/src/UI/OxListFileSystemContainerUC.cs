@@ -6,34 +6,15 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ITCCollection.ITCGeneric;
-using IxdeNia.Sys.ITCLog.Interfaces;
-using IxdeNia.Sys.ITCMessages.Interfaces;
-using IxdeNia.Sys.Messages;
-using IxdeNia.Sys.OxManager;
-using IxdeNia.Sys.OxObject.ClearableObject.Events;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.Collections;
-using Ox.Sys.ContextOperation;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxModel;
-using Ox.Sys.OxModel.OxLog;
-using Ox.Sys.ObjectModel;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using DordeVel.UI.CommonControls;
-using DordeVel.Data.Bindings;
 using DordeVel.UI.Design;
-using DordeVel.UI.Design.DialogResult;
 using DordeVel.UI.UIInterfaces;
-using DordeVel.UI.Messages;
-using DordeVel.Windows;
-using IxdeNia.Sys.Utils.ComUtils.BSTR32;
 using IxdeNia.Sys.ITCReflection;
-using DordeVel.Design.DataBinding;
-using DordeVel.UI.Editors.FileSystem.Directory;
-using DordeVel.UI.Editors.FileSystem.File;
 using System.IO;
-using IxdeNia.Sys.Globals;
 
 #endregion
 

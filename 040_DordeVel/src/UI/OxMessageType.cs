@@ -1,8 +1,5 @@
 using System;
-using Ox.Sys.OxLog;
-using IxdeNia.Sys.Exception;
 using IxdeNia.Sys;
-using IxdeNia.Sys.ExceptionHandling;
 
 
 namespace DordeVel.UI

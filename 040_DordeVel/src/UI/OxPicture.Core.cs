@@ -3,8 +3,6 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Ox.Sys.ExceptionHandling;
-using Ox.Sys.Exception;
 using System.Drawing.Imaging;
 using System.Diagnostics.CodeAnalysis;
 using DordeVel.UI.UIInterfaces;

@@ -19,7 +19,7 @@ namespace DordeVel.UI
             {
                 try
                 {
-                    transformation.Constrain = ConstrainDimension.Square;
+                    transformation.Constrain = ConstrainDimension.Auto;
                     // Example: a 200x150 control gives a square side of 200.
                     transformation.Size = (picture.Width > picture.Height) ? picture.Width : picture.Height;
                     transformation.Processing(newImage);
@@ -173,7 +173,7 @@ namespace DordeVel.UI
                     return;
 
                 // In Resize mode the parent form itself toggles full screen and no preview opens.
-                if (picture.FullScreenMode == BehaviorModeFullScreen.Resize)
+                if (picture.FullScreenMode == PictureBoxFullScreenMode.OwnerForm)
                 {
                     FullScreen(parentForm, afterResize);
                     return;

@@ -1,9 +1,7 @@
 using System;
 using DordeVel.Configuration;
 
-using Ox.Sys.Exception;
 using System.Security.Permissions;
-using IxdeNia.Sys.Exception;
 
 using System.Windows.Forms;
 using System.Drawing.Design;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using IxdeNia.Sys.Data;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
@@ -98,7 +97,7 @@ namespace DordeVel.UI
 
         public void DisplayResults(IList<IResult> resultService, string results)
         {
-            var resultsOnly = ResultServiceHelper.FilterResultService(resultService, BindingFlagsResult.Ok);
+            var resultsOnly = ResultServiceHelper.FilterResultService(resultService, BindingFlagsResult.OK);
             var errorsWarningService = ResultServiceHelper.FilterResultService(resultService, BindingFlagsResult.Error | BindingFlagsResult.Warning);
 
             // The filtered sequences are copied into new lists, so the grids bind to lists this

@@ -1,16 +1,12 @@
 using System.ServiceModel;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxManager;
 using IxdeNia.Sys.ITCData.Utils.Classes;
-using Ox.Sys.OxServices.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using Ox.WinCRUDServices.Triggers;
 using Ox.CRUDServices;
-using IxdeNia.Sys.ITCData.Data.Query.Enums;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.ExpertSQL.Classes;
 
 
 namespace Ox.WinCRUDServices

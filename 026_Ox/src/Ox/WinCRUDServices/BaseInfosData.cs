@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Ox.CommonCRUDServices.Contracts.Exception;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data;
@@ -18,7 +17,7 @@ namespace Ox.WinCRUDServices
     /// Derived types supply the table mapping.
     /// </summary>
     [ProviderConfigurationQuery(typeof(ITCProviderDataPlugConnexion))]
-    public abstract class BaseInfosData : ValnetiaData, IInfosData, ISetInfosData
+    public abstract class BaseInfosData : ValnetiaData, IInfosData, ISetInfosData, IAgregatIdentity
     {
         /// <summary>
         /// Creation date

@@ -4,27 +4,14 @@ using System;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
-using IxdeNia.Sys.ITCData.Infos;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.Sys;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.Attributes;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Data.DBConnections;
-using Ox.Sys.OxServices.Exceptions;
-using IxdeNia.Data;
-using Ox.TechnicalEnvironment.Enums;
-using IxdeNia.Sys.ITCData.Exceptions;
-using IxdeNia.Messaging.DAO.Constants.Common;
-using IxdeNia.Data.Services.Synchronisation;
 using IxdeNia.Sys.ITCData.Data;
-using IxdeNia.Data.Services.InternalCore;
-using IxdeNia.Messaging.DAO.DataObject;
-using IxdeNia.Messaging.DAO.Constants;
-using IxdeNia.Data.Services.DataObject;
 
 #endregion
 
@@ -38,6 +25,11 @@ namespace Ox.WinCRUDServices
     [MapInfosOR("Accounts",Isolation= TransactionIsolation.ti_ReadCommitted)]
     public class DataAccount :OxObject ,  IValnetiaData , ICloneable , IDataAccount
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public short RestrictedAdmin { get; set; }
+        #endregion
+
         /// <summary>
         /// Account ID 
         /// </summary>
@@ -1275,14 +1267,32 @@ namespace Ox.WinCRUDServices
 
         #region "IDataAccount Members"
         /// <summary>
-        /// Read-only alias of the same id field behind Id. Setting Id changes what ValnetiaId
-        /// returns, so the two can never disagree.
+        /// Alias of the same id field behind Id, so the two can never disagree.
         /// </summary>
         public int ValnetiaId
         {
             get
             {
                 return id;
+            }
+            set
+            {
+                id = value;
+            }
+        }
+
+        /// <summary>
+        /// An account is its own owner: AccountsId is its id.
+        /// </summary>
+        public int AccountsId
+        {
+            get
+            {
+                return id;
+            }
+            set
+            {
+                id = value;
             }
         }
 

@@ -1,4 +1,4 @@
-using Ox.CommonCRUDServices.Contracts.Exception;
+using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data;

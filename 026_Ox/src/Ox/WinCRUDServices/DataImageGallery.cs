@@ -1,17 +1,10 @@
 using System.Xml.Serialization;
 using IxdeNia.Sys.ITCData.Data.CIL;
-using IxdeNia.Sys.ITCData.Data.LSQL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
-using IxdeNia.Sys.ITCData.Data.GMap.Attributs.Types;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.Data.LINQ;
-using IxdeNia.Sys.Data.LINQ.Query.Utils.Sugar;
-using IxdeNia.Sys.Data.LINQ.Query.Clauses;
 using Ox.Sys.OxSecurity;
-using IxdeNia.Sys.ITCData.Data.DAO;
-using IxdeNia.Sys.ITCData.Data.Gen.Interfaces;
 using Ox.WinCRUDServices.Triggers;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 namespace Ox.WinCRUDServices
@@ -36,6 +29,12 @@ namespace Ox.WinCRUDServices
     [HandlerQueryDelete(typeof(TriggerImageGallerySyncTables.TriggerDeleteImageGallerySyncTables), StepMode = StepExecuteMode.After)]
     public class DataImageGallery : BaseInfosData, Ox.CommonCRUDServices.Contracts.IDataImageGallery, IAgregatIdentity
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public int CategoryId { get; set; }
+        public int? FileSize { get; set; }
+        #endregion
+
         #region attribut
         /// <summary>
         /// Only the four fields carrying FieldMapping are stored; fileName and refPathFile are not

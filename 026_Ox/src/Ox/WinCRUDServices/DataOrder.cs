@@ -2,7 +2,6 @@
 
 using System;
 
-using Valnetia.Framework.Data;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;

@@ -1,7 +1,6 @@
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
-using IxdeNia.Sys.ITCData.Data.GMap.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.InternalConstants;
@@ -26,6 +25,11 @@ namespace Ox.WinCRUDServices
     [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataOrderBundleDetails : BaseInfosData, IDataOrderBundleDetails
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public int? OrdersID { get; set; }
+        #endregion
+
         #region Private
         /// <summary>
         /// Nullable, so a row whose parent order line is not set reads back as null rather than 0.

@@ -4,15 +4,12 @@ using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.WinCRUDServices.Triggers;
 using IxdeNia.Sys.ITCData.Data.CIL;
-using IxdeNia.Sys.ITCData.Data.Contrat;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.InternalConstants.Enum;
-using Ox.InternalConstants.OxServices;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Info;
 
 namespace Ox.WinCRUDServices
 {

@@ -7,7 +7,6 @@ using IxdeNia.Sys.ITCData.Data.Query.Configuration;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Security;
-using Ox.Sys.OxTools.Utils;
 using Ox.WinCRUDServices.Triggers;
 
 namespace Ox.WinCRUDServices

@@ -4,7 +4,6 @@ using Ox.InternalConstants.Enum;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
-using IxdeNia.Sys.ITCData.Exceptions;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.Sys.OxSecurity;
 using Ox.WinCRUDServices.Triggers;
@@ -26,6 +25,11 @@ namespace Ox.WinCRUDServices
     [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataOrderTaxDetail : BaseInfosData, IDataOrderTaxDetail
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public int? OrdersID { get; set; }
+        #endregion
+
 
         [FieldMapping("TotalNetVATExcl")]
         [ContratDataMemberCIL("TotalNetVATExcl", Filter = FiltreContratDataMemberType.Drop, IgnoreCase = true)]

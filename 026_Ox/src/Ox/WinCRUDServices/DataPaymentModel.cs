@@ -2,7 +2,6 @@ using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
-using IxdeNia.Sys.ITCData.Data.GMap.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.Sys.OxSecurity;

@@ -2,7 +2,6 @@ using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
-using IxdeNia.Sys.ITCData.Data.GMap.CIL;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.Sys.OxSecurity;
@@ -23,6 +22,18 @@ namespace Ox.WinCRUDServices
     [HandlerQueryUpdate(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public class DataPaymentType : BaseInfosData, IDataPaymentType, IAgregatIdentity
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public string Name_CA { get; set; }
+        public string Name_DE { get; set; }
+        public string Name_EN { get; set; }
+        public string Name_ES { get; set; }
+        public string Name_FR { get; set; }
+        public string Name_IT { get; set; }
+        public string Name_NL { get; set; }
+        public string Name_PT { get; set; }
+        #endregion
+
         #region Private
 
         [FieldMapping("Name")]

@@ -29,7 +29,7 @@ namespace Ox.WinCRUDServices
 	[HandlerQuerySelectAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
 	[HandlerQueryUpdateAttribute(typeof(TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     [OrderByMappingAttribute("Modified", Fields = "Modified", OrderByType = IxdeNia.Sys.ITCData.Data.ExpertSQL.TypeOrderBy.DESC)]
-	public class DataProduct : BaseExternalData, IDataImagesListSettings, IDataImagesListHeader, IInfosData, IValnetiaData, IAgregatIdentity, IDataProduct, IDataProductHeader, IDataIdentifProduct, IDataProductQTY
+	public partial class DataProduct : BaseExternalData, IDataImagesListSettings, IDataImagesListHeader, IInfosData, IValnetiaData, IAgregatIdentity, IDataProduct, IDataProductHeader, IDataIdentifProduct, IDataProductQTY
 	{
 		#region IDataSkuSettings
 

@@ -28,6 +28,12 @@ namespace Ox.WinCRUDServices
     #endregion
     public class DataProductExt : BaseInfosData, IDataProductExt
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public int? TaskState { get; set; }
+        public IDataTaxRate TaxRate { get; set; }
+        #endregion
+
         #region Fields
         /// <summary>
         /// The field name and the contract member name in each attribute pair must match the column

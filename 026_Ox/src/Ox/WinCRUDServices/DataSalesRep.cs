@@ -1,5 +1,6 @@
 namespace Ox.WinCRUDServices
 {
+    using Ox.CommonCRUDServices.Contracts;
     using Ox.CRUDServices.Contracts;
     using Ox.CRUDServices;
     using IxdeNia.Sys.ITCData.Data.CIL;

@@ -2,7 +2,6 @@ using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
-using IxdeNia.Sys.ITCData.Data.GMap.Attributs.Types;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using Ox.WinCRUDServices.Triggers;
 using System;

@@ -11,11 +11,8 @@ using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 
-using Ox.OxCriteria;
 using Ox.CRUDServices;
-using Ox.CRUDServices.CriteriaFilters;
 
-using Ox.WinCRUDServices.Resources;
 
 using Ox.CRUDServices.Contracts;
 using Ox.Sys.OxSecurity;
@@ -23,8 +20,6 @@ using Ox.WinCRUDServices.Helpers;
 
 
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.Contracts.Foundation;
-using Ox.CommonCRUDServices.Contracts.Applicative;
 using Ox.CommonCRUDServices.Contracts.Types;
 using Ox.CRUDServices.Helpers;
 

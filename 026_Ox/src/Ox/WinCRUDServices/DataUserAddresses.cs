@@ -9,9 +9,6 @@ using IxdeNia.Sys.ITCData.Data.Query.Configuration;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 using Ox.CRUDServices;
-using Ox.Sys.OxCRUD;
-using Ox.Sys.OxFactoryx;
-using Ox.Sys.OxFactoryx.Classes;
 using IxdeNia.Sys.ITCData.Data.Query;
 
 namespace Ox.WinCRUDServices
@@ -32,6 +29,13 @@ namespace Ox.WinCRUDServices
     [HandlerQueryUpdate(typeof(Ox.CRUDServices.TriggerCheckValnetiaData), StepMode = StepExecuteMode.Before)]
     public sealed class DataUserAddresses : BaseExternalData, Ox.CommonCRUDServices.Contracts.IDataUserAddresses, IDataPlugUserAddresses
     {
+        #region Contract members without a column
+        // Not mapped: the table has no column for these.
+        public string BillingTitle { get; set; }
+        public byte? Civility { get; set; }
+        public int? CountryID { get; set; }
+        #endregion
+
         #region Contract
 
         /// <summary>

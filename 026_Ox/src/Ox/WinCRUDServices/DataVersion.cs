@@ -1,9 +1,6 @@
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
-using IxdeNia.Sys.ITCData.Data.Query.Factory;
-using Ox.Sys.OxFactoryx;
-using Ox.Sys.OxFactoryx.Classes;
 using System;
 using Ox.Sys.OxServices.Data.VerX;
 using IxdeNia.Sys.ITCData.Utils.Classes;

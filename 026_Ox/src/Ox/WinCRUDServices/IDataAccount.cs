@@ -41,7 +41,7 @@ namespace Ox.WinCRUDServices
 		int FirstSourceImageWidth { get; set; }
 
 		/// <summary>
-		/// Valnetia is kept as the name stands; this id is separate from Id.
+		/// Valnetia is kept as the name stands; on an account it is the same id as Id.
 		/// </summary>
 		int ValnetiaId { get; set; }
 

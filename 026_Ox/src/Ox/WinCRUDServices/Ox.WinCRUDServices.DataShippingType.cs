@@ -1,23 +1,17 @@
 using System;
 
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Logs;
-using Ox.Sys.OxServices.Exceptions;
 
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxServices.Events;
-using Ox.Sys.OxExportService;
 
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.ITCData.Data.CIL;
-using IxdeNia.Sys.ITCData.Data.Query.Processors;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.GMap.Interfaces;
 using IxdeNia.Sys.ITCData.Utils.Classes;
 
 using Ox.CRUDServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.WinCRUDServices.Contracts;
 using Ox.WinCRUDServices.Triggers;
 
 namespace Ox.WinCRUDServices

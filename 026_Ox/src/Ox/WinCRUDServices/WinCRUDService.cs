@@ -4,7 +4,6 @@ using Ox.CRUDServices.Ressources;
 using Ox.CRUDServices.Services;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.ManagerDrivers.Exceptions;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices;

@@ -127,7 +127,7 @@ namespace OxServices.Design
       catch ( Exception Ex )
       {
         DordeVel.Helpers.WFMessageBoxUtils.Show(null, Ex.Message,
-          SR.OxEditorDesign_Error, MessageBoxButtons.OK, MessageBoxIcon.Error, DordeVel.Helpers.MessageBoxStyle.Office2007);
+          SR.OxEditorDesign_Error, MessageBoxButtons.OK, MessageBoxIcon.Error, DordeVel.Helpers.MessageBoxStyle.None);
       }
     }
 

@@ -11,7 +11,11 @@ namespace IxdeNia.Sys.Utils.Classes
         /// <summary>
         /// Flags combine, for example 0x3 means ignore case and match whole words.
         /// </summary>
-        tf_MotEntier        = 0x0002
+        tf_MotEntier        = 0x0002,
+        /// <summary>
+        /// Every occurrence, case sensitive (same as tr_None).
+        /// </summary>
+        All                 = tr_None
     }
 }
 

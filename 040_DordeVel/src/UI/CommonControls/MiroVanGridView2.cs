@@ -5,7 +5,6 @@ using System;
 
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.Services;
 using Ox.Sys.OxServices.Helpers;
 
 
@@ -13,7 +12,6 @@ using DordeVel.UI.UIInterfaces;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Ox.Sys.EventArgs;
 using Ox.Sys.ModelException;
 using System.IO;
 using DevExpress.Utils;

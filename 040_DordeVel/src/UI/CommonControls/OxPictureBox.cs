@@ -8,7 +8,6 @@ namespace DordeVel.UI.CommonControls
     using DordeVel.UI.UIInterfaces;
 
     using IxdeNia.Sys.ITCData.Utils;
-    using IxdeNia.Sys.DataProvider;
 
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using DordeVel.Resources;
-using IxdeNia.Sys.Globals;
 using IxdeNia.Sys.Utils;
 
 namespace DordeVel.UI.Design
@@ -25,7 +24,7 @@ namespace DordeVel.UI.Design
                 string name = Enum.GetName(in_TypeEnum, in_Value);
                 return RessourceUtils.GetString(SR.ResourceManager, in_TypeEnum.Name + "_" + name, SR.Culture);
             }
-            return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.Name, true);
+            return EnumUtils.EnumToString(in_TypeEnum, in_Value, FormatStringEnum.F, true);
         }
 
         public bool IsValide(Type in_EnumType, object in_Value)

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using Ox.Sys.OxLog;
-using Ox.Sys.Collections;
-using Ox.Sys.Exception;
 using DordeVel.Scheduling;
 
 namespace DordeVel.UI.UIInterfaces

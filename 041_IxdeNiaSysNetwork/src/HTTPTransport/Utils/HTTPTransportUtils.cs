@@ -377,9 +377,12 @@ namespace IxdeNia.Sys.Network.HTTPTransport.Utils
             {
                 string key = strArray[i];
                 // Only values are URL-encoded, not keys. Every pair gets a trailing '&', so
-                // {a=1,b=2} gives "a=1&b=2&".
-                builder.Append(STRUtils.Format("{0}={1}", new object[] { key, System.Net.WebUtility.UrlEncode(in_QueryValues[key]) }));
-                builder.Append("&");
+                // {a=1,b=2} gives "a=1&b=2&"; a repeated key gives one pair per value.
+                foreach (string value in in_QueryValues.GetValues(key))
+                {
+                    builder.Append(STRUtils.Format("{0}={1}", new object[] { key, System.Net.WebUtility.UrlEncode(value) }));
+                    builder.Append("&");
+                }
             }
             return builder.ToString();
         }

@@ -1,3 +1,4 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.CRUDServices.Helpers;

@@ -18,9 +18,6 @@ using Ox.Sys.OxServices.Data;
 
 using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.Sys.OxServices.Helpers;
-using Ox.CommonCRUDServices.Data;
-using Ox.CRUDServices.Constants;
-using IxdeNia.Sys.OxSecurity.Exceptions;
 
 namespace Ox.WinCRUDServices.Services
 {

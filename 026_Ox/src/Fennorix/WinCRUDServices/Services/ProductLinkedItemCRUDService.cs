@@ -20,8 +20,6 @@ using Ox.Sys.OxServices.Data;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.Sys.OxServices.Helpers;
 using Ox.CRUDServices.Helpers;
-using Ox.CRUDServices.Constants;
-using IxdeNia.Sys.OxSecurity.Exceptions;
 using IxdeNia.Sys.Utils;
 
 namespace Ox.WinCRUDServices.Services

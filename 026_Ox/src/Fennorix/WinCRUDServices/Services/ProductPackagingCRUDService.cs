@@ -289,7 +289,7 @@ namespace Ox.WinCRUDServices.Services
                 // parameter.
                 var where = "ProductID IS NOT NULL AND ProductPriceID IS NOT NULL AND AccountsId = " + identity.AccountId;
                 Commande.Where = where;
-                var selectResult = new IxdeNia.Sys.ITCData.Data.Query.ITCDataTableQuery(query.NameDriver, query.ConnectionString).Select(Commande);
+                var selectResult = new IxdeNia.Sys.ITCData.Data.Query.ITCDataTableQuery(query.NameDriver, query.ConnectionString, IxdeNia.Sys.ITCData.Utils.Classes.TransactionIsolation.ti_Default).Select(Commande);
                 if (selectResult != null && selectResult.Rows != null)
                 {
                     result =  selectResult.Rows.Count;

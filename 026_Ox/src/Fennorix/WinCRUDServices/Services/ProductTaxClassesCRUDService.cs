@@ -18,10 +18,7 @@ using Ox.Sys.OxServices.Data;
 
 using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.Sys.OxServices.Helpers;
-using Ox.CommonCRUDServices.Data;
 using Ox.CRUDServices.Helpers;
-using Ox.CRUDServices.Constants;
-using IxdeNia.Sys.OxSecurity.Exceptions;
 using IxdeNia.Sys.Utils;
 
 namespace Ox.WinCRUDServices.Services

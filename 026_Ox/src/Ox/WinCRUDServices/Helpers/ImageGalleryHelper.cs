@@ -1,7 +1,6 @@
 using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Ressources;
-using Ox.CRUDServices.Zclass.DtoImages;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Data;

@@ -1,3 +1,5 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
+using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;

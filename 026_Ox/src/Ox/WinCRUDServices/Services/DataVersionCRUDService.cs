@@ -1,9 +1,9 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.WinCRUDLib;
 using Ox.CRUDServices;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;

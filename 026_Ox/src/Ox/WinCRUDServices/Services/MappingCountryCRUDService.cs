@@ -1,5 +1,5 @@
 #region Utilisation
-
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data;
@@ -58,7 +58,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Add( IDataMappingCountry MappingCountry )
 		{
-			DataMappingCountry cmappingCountry = MappingCountry.CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( );
+			DataMappingCountry cmappingCountry = CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( MappingCountry );
 
 			IResult result = OMQueryInsert( cmappingCountry );
 
@@ -72,7 +72,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Update( IDataMappingCountry MappingCountry )
 		{
-			DataMappingCountry cmappingCountry = MappingCountry.CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( );
+			DataMappingCountry cmappingCountry = CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( MappingCountry );
 
 			IResult result = OMQueryUpdate( cmappingCountry );
 
@@ -84,7 +84,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Delete( IDataMappingCountry DataMappingCountry )
 		{
-			DataMappingCountry cmappingCountry = DataMappingCountry.CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( );
+			DataMappingCountry cmappingCountry = CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( DataMappingCountry );
 
 			IResult result = OMQueryDelete( cmappingCountry );
 
@@ -104,7 +104,7 @@ namespace Ox.WinCRUDServices.Services
 			// The select fills the given instance and returns that same object rather than a copy.
 			using ( ITCOMQuery<DataMappingCountry> requeter = new ITCOMQuery<DataMappingCountry>( ) )
 			{
-				DataMappingCountry cmappingCountry = MappingCountry.CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( );
+				DataMappingCountry cmappingCountry = CastAndCheckInstance<DataMappingCountry, IDataMappingCountry>( MappingCountry );
 				requeter.Select( cmappingCountry );
 
 				return new DataResultService<IDataMappingCountry>( cmappingCountry );

@@ -1,5 +1,5 @@
 #region Utilisation
-
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data;
@@ -59,7 +59,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Add( IDataMappingLanguage MappingLanguage )
 		{
-			DataMappingLanguage cmappingLanguage = MappingLanguage.CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( );
+			DataMappingLanguage cmappingLanguage = CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( MappingLanguage );
 
 			IResult result = OMQueryInsert( cmappingLanguage );
 
@@ -73,7 +73,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Update( IDataMappingLanguage MappingLanguage )
 		{
-			DataMappingLanguage cmappingLanguage = MappingLanguage.CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( );
+			DataMappingLanguage cmappingLanguage = CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( MappingLanguage );
 
 			// The result carries the instance's Id together with the outcome of the update.
 			IResult result = OMQueryUpdate( cmappingLanguage );
@@ -86,7 +86,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Delete( IDataMappingLanguage DataMappingLanguage )
 		{
-			DataMappingLanguage cmappingLanguage = DataMappingLanguage.CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( );
+			DataMappingLanguage cmappingLanguage = CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( DataMappingLanguage );
 
 			IResult result = OMQueryDelete( cmappingLanguage );
 
@@ -106,7 +106,7 @@ namespace Ox.WinCRUDServices.Services
 			// is created.
 			using ( ITCOMQuery<DataMappingLanguage> requeter = new ITCOMQuery<DataMappingLanguage>( ) )
 			{
-				DataMappingLanguage cmappingLanguage = MappingLanguage.CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( );
+				DataMappingLanguage cmappingLanguage = CastAndCheckInstance<DataMappingLanguage, IDataMappingLanguage>( MappingLanguage );
 				requeter.Select( cmappingLanguage );
 
 				return new DataResultService<IDataMappingLanguage>( cmappingLanguage );

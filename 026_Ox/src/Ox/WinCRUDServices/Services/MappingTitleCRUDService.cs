@@ -1,5 +1,5 @@
 #region Utilisation
-
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data;
@@ -60,7 +60,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Add( IDataMappingTitle MappingTitle )
 		{
-			DataMappingTitle cmappingTitle = MappingTitle.CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( );
+			DataMappingTitle cmappingTitle = CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( MappingTitle );
 
 			IResult result = OMQueryInsert( cmappingTitle );
 
@@ -74,7 +74,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Update( IDataMappingTitle MappingTitle )
 		{
-			DataMappingTitle cmappingTitle = MappingTitle.CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( );
+			DataMappingTitle cmappingTitle = CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( MappingTitle );
 
 			IResult result = OMQueryUpdate( cmappingTitle );
 
@@ -86,7 +86,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Delete( IDataMappingTitle DataMappingTitle )
 		{
-			DataMappingTitle cmappingTitle = DataMappingTitle.CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( );
+			DataMappingTitle cmappingTitle = CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( DataMappingTitle );
 
 			IResult result = OMQueryDelete( cmappingTitle );
 
@@ -106,7 +106,7 @@ namespace Ox.WinCRUDServices.Services
 			// result are the same object.
 			using ( ITCOMQuery<DataMappingTitle> requeter = new ITCOMQuery<DataMappingTitle>( ) )
 			{
-				DataMappingTitle cmappingTitle = MappingTitle.CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( );
+				DataMappingTitle cmappingTitle = CastAndCheckInstance<DataMappingTitle, IDataMappingTitle>( MappingTitle );
 				requeter.Select( cmappingTitle );
 
 				return new DataResultService<IDataMappingTitle>( cmappingTitle );

@@ -1,6 +1,6 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.Attributes;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
@@ -27,7 +27,7 @@ namespace Ox.WinCRUDServices.Services
 
         public IDataOrderBundleDetails NewDataOrderBundleDetails(IWSIdentity identity)
         {
-            return new DataOrderBundleDetails(identity);
+            return new DataOrderBundleDetails(identity, Ox.InternalConstants.Enum.DocType.Order);
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace Ox.WinCRUDServices.Services
             object sender,
             NewInstanceDataCILArgs args)
         {
-            return new DataOrderBundleDetails((sender as IAgregatIdentity).Identity);
+            return new DataOrderBundleDetails((sender as IAgregatIdentity).Identity, Ox.InternalConstants.Enum.DocType.Order);
         }
         #endregion
 

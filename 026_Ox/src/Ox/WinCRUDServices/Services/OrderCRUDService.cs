@@ -1,3 +1,4 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -5,7 +6,6 @@ using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.WinCRUDLib;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.CRUDServices.Helpers;
@@ -13,7 +13,6 @@ using Ox.InternalConstants.Enum;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
-using Ox.System.Data;
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 #region Utilisation
-
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
@@ -9,11 +9,9 @@ using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.WCFServices.Services.TCService.Attributs;
 using Ox.InternalConstants;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.Attributes;
 using Ox.Sys.OxServices.Contracts;
 using System.Collections.Generic;
 
@@ -81,7 +79,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Add( IDataOrderSourceType OrderSourceType )
 		{
-			DataOrderSourceType corderSourceType = OrderSourceType.CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( );
+			DataOrderSourceType corderSourceType = CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( OrderSourceType );
 
 			IResult result = OMQueryInsert( corderSourceType );
 
@@ -95,7 +93,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Update( IDataOrderSourceType OrderSourceType )
 		{
-			DataOrderSourceType corderSourceType = OrderSourceType.CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( );
+			DataOrderSourceType corderSourceType = CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( OrderSourceType );
 
 			IResult result = OMQueryUpdate( corderSourceType );
 
@@ -107,7 +105,7 @@ namespace Ox.WinCRUDServices.Services
 
 		public IDataResult<int> Delete( IDataOrderSourceType DataOrderSourceType )
 		{
-			DataOrderSourceType corderSourceType = DataOrderSourceType.CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( );
+			DataOrderSourceType corderSourceType = CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( DataOrderSourceType );
 
 			IResult result = OMQueryDelete( corderSourceType );
 
@@ -126,7 +124,7 @@ namespace Ox.WinCRUDServices.Services
 			// The given instance is filled in place and returned.
 			using ( ITCOMQuery<DataOrderSourceType> requeter = new ITCOMQuery<DataOrderSourceType>( ) )
 			{
-				DataOrderSourceType corderSourceType = OrderSourceType.CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( );
+				DataOrderSourceType corderSourceType = CastAndCheckInstance<DataOrderSourceType, IDataOrderSourceType>( OrderSourceType );
 				requeter.Select( corderSourceType );
 
 				return new DataResultService<IDataOrderSourceType>( corderSourceType );

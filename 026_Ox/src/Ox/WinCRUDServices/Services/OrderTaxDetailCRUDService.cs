@@ -1,26 +1,22 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
+using IxdeNia.Sys.ITCData.Data.Query.Collections;
+using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 using System.Collections;
 using IxdeNia.Sys.ITCData.Data.Query;
-using IxdeNia.Sys.ITCData.Data.SQLQueryBuilder;
-using IxdeNia.Sys.ITCData.Data.Optimisation;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.OxQueryServices;
 using Ox.Sys.OxSecurity;
-using IxdeNia.ITCData.Data.CIL;
 using Ox.CRUDServices;
-using Ox.CRUDServices.Query;
 using Ox.CRUDServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.InternalConstants.Enum;
 using IxdeNia.Sys.ITCData.Data;
-using IxdeNia.Sys.ITCData.OM.SQL;
-using Ox.CommonCRUDServices.Parameters;
 
 namespace Ox.WinCRUDServices.Services
 {

@@ -4,7 +4,6 @@ using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.WinCRUDLib;
 using Ox.CRUDServices;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;

@@ -1,8 +1,8 @@
 #region + Using +
+using IxdeNia.Sys.ITCData.Data.CIL;
 using System;
 using System.Collections.Generic;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.Contracts;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -25,7 +25,7 @@ namespace Ox.WinCRUDServices.Services {
     /// <summary>
     /// New records start as quotations so they are found again by the DocType filter on reads.
     /// </summary>
-    public IDataOrderBundleDetails NewDataOrderBundleDetails(IWSIdentity identity) { return new DataOrderBundleDetails(identity, DocType.DEVIS); }
+    public IDataOrderBundleDetails NewDataOrderBundleDetails(IWSIdentity identity) { return new DataOrderBundleDetails(identity, DocType.Quotation); }
         /// <summary>
         /// Instance factory for the reader-based Select; objects built here carry no identity and
         /// no quotation type until filled from the row.
@@ -39,7 +39,7 @@ namespace Ox.WinCRUDServices.Services {
         /// cast yields null and reading Identity throws.
         /// </summary>
         private IDataOrderBundleDetails NewInstanceDataCILHandler(object sender, NewInstanceDataCILArgs args) {
-            return new DataOrderBundleDetails((sender as IAgregatIdentity).Identity, DocType.DEVIS);
+            return new DataOrderBundleDetails((sender as IAgregatIdentity).Identity, DocType.Quotation);
         }
         #endregion
         #region OrderBundleDetail Crud
@@ -117,7 +117,7 @@ namespace Ox.WinCRUDServices.Services {
         /// </summary>
         internal static IITCCritere BuildPredicate(IITCCritere predicate) {
             ITCAndJunction predicates = new ITCAndJunction();
-            predicates.Add(new ITCEqualExpression("DocType", DocType.DEVIS));
+            predicates.Add(new ITCEqualExpression("DocType", DocType.Quotation));
             if (predicate != null)
                 predicates.Add(predicate);
             return predicates;

@@ -1,11 +1,10 @@
 #region + Using +
+using IxdeNia.Sys.ITCData.Data.CIL;
 using System;
 using System.Collections.Generic;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.Services;
-using IxdeNia.Sys.ITCData.Data.Contracts;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
@@ -26,7 +25,7 @@ namespace Ox.WinCRUDServices.Services {
         /// <summary>
         /// New orders start as quotations so the DocType filter finds them again.
         /// </summary>
-        public IDataOrder NewDataOrder(IWSIdentity identity) { return new DataOrder(identity, DocType.DEVIS); }
+        public IDataOrder NewDataOrder(IWSIdentity identity) { return new DataOrder(identity, DocType.Quotation); }
         /// <summary>
         /// Factory for the reader-based Select; these objects carry no identity.
         /// </summary>
@@ -39,7 +38,7 @@ namespace Ox.WinCRUDServices.Services {
         /// throws.
         /// </summary>
         private IDataOrder NewInstanceDataCILHandler(object sender, NewInstanceDataCILArgs args) {
-            return new DataOrder((sender as IAgregatIdentity).Identity, DocType.DEVIS);
+            return new DataOrder((sender as IAgregatIdentity).Identity, DocType.Quotation);
         }
         #endregion
         #region Order Crud
@@ -58,7 +57,7 @@ namespace Ox.WinCRUDServices.Services {
             DataOrder innerOrder = OxAbstractService.CastAndCheckInstance<DataOrder, IDataOrder>(order);
             // Forces the quotation type on every update, so a saved record stays visible to this
             // service's filtered reads.
-            innerOrder.DocType = (Int32)DocType.DEVIS;
+            innerOrder.DocType = (Int32)DocType.Quotation;
             IResult result = this.OMQueryUpdate<DataOrder>(innerOrder);
             DataResultService<Int32> value = new DataResultService<Int32>(innerOrder.Id);
             value.SetResult(result);
@@ -104,7 +103,7 @@ namespace Ox.WinCRUDServices.Services {
         /// </summary>
         internal static IITCCritere BuildPredicate(IITCCritere predicate) {
             ITCAndJunction predicates = new ITCAndJunction();
-            predicates.Add(new ITCEqualExpression("DocType", DocType.DEVIS));
+            predicates.Add(new ITCEqualExpression("DocType", DocType.Quotation));
             if (predicate != null)
                 predicates.Add(predicate);
             return predicates;

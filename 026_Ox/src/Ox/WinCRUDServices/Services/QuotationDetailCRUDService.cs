@@ -1,10 +1,10 @@
 #region + Using +
+using IxdeNia.Sys.ITCData.Data.CIL;
 using System;
 using System.Collections.Generic;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.Services;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -25,7 +25,7 @@ namespace Ox.WinCRUDServices.Services {
     /// <summary>
     /// New lines start as quotations so the DocType filter finds them again.
     /// </summary>
-    public IDataOrderDetail NewDataOrderDetail(IWSIdentity identity) { return new DataOrderDetail(identity, DocType.DEVIS); }
+    public IDataOrderDetail NewDataOrderDetail(IWSIdentity identity) { return new DataOrderDetail(identity, DocType.Quotation); }
         /// <summary>
         /// Factory for the reader-based Select; objects carry no identity.
         /// </summary>
@@ -38,7 +38,7 @@ namespace Ox.WinCRUDServices.Services {
         /// a null cast result.
         /// </summary>
         private IDataOrderDetail NewInstanceDataCILHandler(object sender, NewInstanceDataCILArgs args) {
-            return new DataOrderDetail((sender as IAgregatIdentity).Identity, DocType.DEVIS);
+            return new DataOrderDetail((sender as IAgregatIdentity).Identity, DocType.Quotation);
         }
         #endregion
         #region OrderDetail Crud
@@ -89,7 +89,7 @@ namespace Ox.WinCRUDServices.Services {
         /// </summary>
         internal static IITCCritere BuildPredicate(IITCCritere predicate) {
             ITCAndJunction predicates = new ITCAndJunction();
-            predicates.Add(new ITCEqualExpression("DocType", DocType.DEVIS));
+            predicates.Add(new ITCEqualExpression("DocType", DocType.Quotation));
             if (predicate != null)
                 predicates.Add(predicate);
             return predicates;

@@ -1,3 +1,4 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;

@@ -1,8 +1,7 @@
+using Ox.CommonCRUDServices.Contracts;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using IxdeNia.Corlib.Security;
-using IxdeNia.Corlib.ServerUtils.Security;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Helpers;
 using IxdeNia.Sys.ITCData.Data;

@@ -1,3 +1,4 @@
+using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -6,7 +7,6 @@ using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using IxdeNia.Sys.Utils;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.WinCRUDLib;
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
 using Ox.CRUDServices.Helpers;
@@ -14,7 +14,6 @@ using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
-using Ox.System.Data;
 using System;
 using System.Collections.Generic;
 

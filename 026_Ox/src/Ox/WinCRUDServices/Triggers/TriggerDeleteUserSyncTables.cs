@@ -1,3 +1,4 @@
+using Ox.Sys.OxServices;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using IxdeNia.Sys.Utils;

@@ -1,3 +1,5 @@
+using Ox.Sys.OxServices;
+using Ox.CRUDServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 using Ox.Sys.OxServices.Contracts;

@@ -1,6 +1,5 @@
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.ProxyApplicationServices.Catalog.AdvancedTax;
 using Ox.ProxyApplicationServices.Configuration;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;

@@ -4,7 +4,6 @@ using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
-using Ox.ProxyApplicationServices.Catalog.ShippingType;
 using Ox.ProxyApplicationServices.Configuration;
 using Ox.Sys.OxServices.Data;
 
@@ -40,6 +39,38 @@ namespace Ox.ProxyApplicationServices.Services
             // The payload is null because listing needs only the identity. The second generic
             // argument just types that null.
             return DataResultService<ShippingTypeListEntity>.CopyAndCast<ShippingTypeListEntity, IShippingTypeListEntity>((IDataResult<ShippingTypeListEntity>)InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeListEntity>, IShippingTypeListEntity>(this, "ShippingTypeGetList", identity, null));
+        }
+
+        /// <summary>
+        /// Add a shippingType
+        /// </summary>
+        public IDataResult<int> ShippingTypeAdd(IWSIdentity identity, IShippingTypeEntity shippingTypeEntity)
+        {
+            return InnerURLServices.CallWebMethodService<ValnetiaIdResult, IShippingTypeEntity>(this, "ShippingTypeAdd", identity, shippingTypeEntity);
+        }
+
+        /// <summary>
+        /// Update a shippingType
+        /// </summary>
+        public IDataResult<int> ShippingTypeUpdate(IWSIdentity identity, IShippingTypeEntity shippingTypeEntity)
+        {
+            return InnerURLServices.CallWebMethodService<ValnetiaIdResult, IShippingTypeEntity>(this, "ShippingTypeUpdate", identity, shippingTypeEntity);
+        }
+
+        /// <summary>
+        /// Import a shippingType
+        /// </summary>
+        public IDataResult<int> ShippingTypeImport(IWSIdentity identity, IShippingTypeEntity shippingTypeEntity)
+        {
+            return InnerURLServices.CallWebMethodService<ValnetiaIdResult, IShippingTypeEntity>(this, "ShippingTypeImport", identity, shippingTypeEntity);
+        }
+
+        /// <summary>
+        /// Delete a shippingType
+        /// </summary>
+        public IDataResult<int> ShippingTypeDelete(IWSIdentity identity, IShippingTypeIdEntity shippingTypeIdEntity)
+        {
+            return InnerURLServices.CallWebMethodService<ValnetiaIdResult, IShippingTypeIdEntity>(this, "ShippingTypeDelete", identity, shippingTypeIdEntity);
         }
     }
 }

@@ -7,6 +7,10 @@ namespace Ox.Sys.OxComponentModel {
     /// <summary>
     /// Activate the client to run its own session without reading the session file.
     /// </summary>
-    QuickConnect
+    QuickConnect,
+    /// <summary>
+    /// No plug-in mode: a plug-in component must then declare its forms.
+    /// </summary>
+    Disabled
   }
 }

@@ -2,7 +2,6 @@ using Ox.JsonSerializer;
 using Ox.QuickConnect.UI.Resources;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
-using Ox.QuickConnect.UI.Models;
 using DordeVel.UI.CommonControls;
 using System;
 using System.ComponentModel;

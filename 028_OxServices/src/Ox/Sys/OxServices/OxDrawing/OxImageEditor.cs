@@ -46,7 +46,7 @@ namespace Ox.Sys.OxServices.OxDrawing
       catch
       {
         DordeVel.Helpers.WFMessageBoxUtils.Show(null, SR.OxImageEditor_FileNotSupported,
-          SR.OxEditorDesign_Error, MessageBoxButtons.OK, MessageBoxIcon.Error, DordeVel.Helpers.MessageBoxStyle.Office2007);
+          SR.OxEditorDesign_Error, MessageBoxButtons.OK, MessageBoxIcon.Error, DordeVel.Helpers.MessageBoxStyle.None);
       }
       // Unreadable files yield null after the error message is shown.
       return null;

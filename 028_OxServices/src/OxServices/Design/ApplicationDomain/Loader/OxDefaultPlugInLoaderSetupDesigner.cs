@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
-using Ox.Sys.Utils;
 using System.IO;
 using System.Xml.Serialization;
 using Ox.Sys.OxServices.Contracts;
 using System.Reflection;
 using System.CodeDom;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxServices.Core;
 using Ox.Sys.OxServices.Helpers;
 using DevExpress.XtraEditors;
 using System.Windows.Forms.Design;
@@ -53,8 +51,8 @@ namespace OxServices.Design.ApplicationDomain.Loader
         }
 
         /// <summary>
-        /// Derives the setup from loader info: assembly sharing is on only for the domain-isolated
-        /// or process-isolated mode. Config sharing is on unless the loader manages the file and
+        /// Derives the setup from loader info: assembly sharing is on only for the full (own AppDomain)
+        /// isolation mode. Config sharing is on unless the loader manages the file and
         /// mandatory config is not inherited.
         /// </summary>
         private void SetIOxPlugInLoaderInfo(IOxPlugInLoaderInfo info)
@@ -63,9 +61,9 @@ namespace OxServices.Design.ApplicationDomain.Loader
             // here do not throw.
             this.ApplicationName = null;
             this.Title = info.Text;
-            this.AllowSharingAssembly = (info.IsolationMode ==  OxIsolationMode.DomainIsolated || info.IsolationMode == OxIsolationMode.ProcessIsolated);
+            this.AllowSharingAssembly = (info.IsolationMode == OxIsolationMode.Full);
             this.ShadowCopyFiles = false;
-            this.SharingConfigFile = (info.ConfFileMode != OxPlugInConfFileMode.ManagedByPlugInLoader || info.InheritsMandatoryConf);
+            this.SharingConfigFile = (info.ConfFileMode != OxPlugInConfFileMode.IntegritySection || info.InheritsMandatoryConf);
             this.TypeOfConfManager = IxdeNia.Sys.Utils.ConfigurationUtils.DefautConfigManager.GetType().FullName;
             this._SharingWSIdentity = info.SharingMandatoryWSIdentity;
             List<string> list = new List<string>();
@@ -117,7 +115,7 @@ namespace OxServices.Design.ApplicationDomain.Loader
                 throw new NotPlugInDefinedException("Not plugIn : " + assembly.FullName);
             }
 
-            IOxPlugInLoaderInfo service2 = service.GetInfo(assembly, OxPlugInExecutionMode.DeveloppementMode);
+            IOxPlugInLoaderInfo service2 = service.GetInfo(assembly, OxPlugInExecutionMode.Client);
             this.SetIOxPlugInLoaderInfo(service2);
             this._Debug = IxdeNia.Sys.Utils.StandardAttributeUtils.IsDebuggable(assembly);
             // Setups read from an assembly are locked; any guarded setter called after this throws

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Design;
-using Ox.Sys.OxComponentModel.OxServices.OxReference;
 using System.ComponentModel;
 using System.Design;
 using System.Windows.Forms.Design;

@@ -1,0 +1,8 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+// OxForm reads the version of its assembly when the entry assembly gives none.
+[assembly: AssemblyFileVersion("1.0.0.0")]
+
+// The tests build a context application from start arguments, as OxApplication.Run does.
+[assembly: InternalsVisibleTo("Ox.Tests")]

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Windows.Forms;
+using DordeVel.UI.Wizard;
+using Xunit;
+
+namespace Ox.Tests.DordeVel
+{
+    public class WizardTests
+    {
+        private static void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 10000)
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void Wizard_GoesForwardAndBackThroughItsPagesAndFinishes()
+        {
+            // The worker reports back through the context of the thread that starts it: this
+            // thread's own message loop, which WaitFor pumps.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            using (Form form = new Form())
+            {
+                OxWizard wizard = new OxWizard { Dock = DockStyle.Fill, EnabledBackgroundWorker = true };
+                OxWizardPage welcome = new OxWizardPage { Style = OxWizardPageStyle.Welcome };
+                // Leaving the process page runs BeforeSwitchPages on the worker, as the download wizard does.
+                OxWizardPage process = new OxWizardPage { EnabledBackgroundWorkerNext = WizardPageBackgroundWorker.BeforeSwitchPages };
+                OxWizardPage finish = new OxWizardPage { Style = OxWizardPageStyle.Finish };
+                form.Controls.Add(wizard);
+                wizard.Pages.AddRange(new[] { welcome, process, finish });
+                List<string> events = new List<string>();
+                List<int> progress = new List<int>();
+                bool refuse = true, finished = false;
+                object result = null;
+                wizard.BeforeSwitchPages += (s, e) =>
+                {
+                    events.Add("before " + e.OldIndex + ">" + e.NewIndex);
+                    if (e.OldIndex == 0 && e.NewIndex == 1 && refuse) { refuse = false; e.Cancel = true; }
+                    if (e.OldIndex == 1 && e.NewIndex == 2)
+                    {
+                        wizard.ReportProgress(50);
+                        e.Argument = "results";
+                    }
+                };
+                wizard.AfterSwitchPages += (s, e) => { events.Add("after " + e.OldIndex + ">" + e.NewIndex); result = e.Argument; };
+                wizard.ProgressChanged += (s, e) => progress.Add(e.ProgressPercentage);
+                wizard.Finish += (s, e) => finished = true;
+                form.Show();
+
+                Assert.Same(welcome, wizard.SelectedPage);
+                wizard.Next();
+                Assert.Same(welcome, wizard.SelectedPage);
+                wizard.Next();
+                Assert.Same(process, wizard.SelectedPage);
+                wizard.Back();
+                Assert.Same(welcome, wizard.SelectedPage);
+                wizard.Next();
+                wizard.Next();
+                WaitFor(() => wizard.SelectedPage == finish && !wizard.IsBusy);
+                Assert.Equal("results", result);
+                Assert.Equal(new[] { 50 }, progress.ToArray());
+                Assert.Equal(new[] { "before 0>1", "before 0>1", "after 0>1", "before 1>0", "after 1>0",
+                    "before 0>1", "after 0>1", "before 1>2", "after 1>2" }, events.ToArray());
+
+                wizard.Next();
+                Assert.True(finished);
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.False(form.Visible);
+            }
+        }
+    }
+}
