@@ -185,8 +185,8 @@ namespace Ox.Sys.MessagingSystems
         void listener_OnError(object sender, IMessageListenerArgs args)
         {
             // The error of a disconnect reaches its handler after the disconnect event, which
-            // may have disposed this client already.
-            if (listener == null)
+            // may have disposed this client already, or be disposing it on another thread.
+            if (listener == null || ITCDisposing || DestroyType != IxdeNia.Sys.ITCDestroyType.dt_None)
                 return;
             SetResult(ResultServiceHelper.NewResult(args.Result));
         }

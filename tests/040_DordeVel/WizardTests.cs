@@ -9,20 +9,34 @@ namespace Ox.Tests.DordeVel
 {
     public class WizardTests
     {
-        private static void WaitFor(Func<bool> done)
+        private sealed class QueueContext : System.Threading.SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { queue.Enqueue(() => d(state)); }
+            public void RunPosted() { Action a; while (queue.TryDequeue(out a)) a(); }
+        }
+
+        private readonly QueueContext posted = new QueueContext();
+
+        private void WaitFor(Func<bool> done)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!done() && watch.ElapsedMilliseconds < 10000)
+            {
+                posted.RunPosted();
                 Application.DoEvents();
+            }
             Assert.True(done());
         }
 
         [Fact]
         public void Wizard_GoesForwardAndBackThroughItsPagesAndFinishes()
         {
-            // The worker reports back through the context of the thread that starts it: this
-            // thread's own message loop, which WaitFor pumps.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            // The worker reports back through the context of the thread that starts it. Mono's
+            // WindowsFormsSynchronizationContext posts to the first thread that made one, which
+            // in a test run may be another test's thread: this thread gets a queue of its own,
+            // which WaitFor runs.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
             using (Form form = new Form())
             {
                 OxWizard wizard = new OxWizard { Dock = DockStyle.Fill, EnabledBackgroundWorker = true };
