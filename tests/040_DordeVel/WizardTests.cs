@@ -32,11 +32,6 @@ namespace Ox.Tests.DordeVel
         [Fact]
         public void Wizard_GoesForwardAndBackThroughItsPagesAndFinishes()
         {
-            // The worker reports back through the context of the thread that starts it. Mono's
-            // WindowsFormsSynchronizationContext posts to the first thread that made one, which
-            // in a test run may be another test's thread: this thread gets a queue of its own,
-            // which WaitFor runs.
-            System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
             using (Form form = new Form())
             {
                 OxWizard wizard = new OxWizard { Dock = DockStyle.Fill, EnabledBackgroundWorker = true };
@@ -64,6 +59,11 @@ namespace Ox.Tests.DordeVel
                 wizard.ProgressChanged += (s, e) => progress.Add(e.ProgressPercentage);
                 wizard.Finish += (s, e) => finished = true;
                 form.Show();
+                // The worker reports back through the context of the thread that starts it. Mono's
+                // WindowsFormsSynchronizationContext posts to the first thread that made one, which
+                // in a test run may be another test's thread: this thread gets a queue of its own,
+                // which WaitFor runs (set once the form is made, as making it installs Mono's).
+                System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
 
                 Assert.Same(welcome, wizard.SelectedPage);
                 wizard.Next();

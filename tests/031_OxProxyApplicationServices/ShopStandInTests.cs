@@ -1,0 +1,263 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using IxdeNia.Sys.Utils;
+using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.Contracts;
+using Ox.ProxyApplicationServices.Configuration;
+using Ox.ProxyApplicationServices.Services;
+using Ox.Sys.Network;
+using Ox.Sys.OxSecurity;
+using Ox.Sys.OxServices;
+using Ox.Sys.OxServices.Contracts;
+using Xunit;
+
+namespace Ox.Tests.ProxyApplicationServices
+{
+    /// <summary>
+    /// The shop stand-in (bin/ShopServices.exe) on a free 127.0.0.1 port, stopped after the tests of
+    /// the class. The proxies keep the service addresses of the first server a process chooses, so
+    /// the calls run in a domain of their own, chosen there with URL= as the program does at start.
+    /// </summary>
+    public sealed class ShopStandIn : IDisposable
+    {
+        public readonly int Port;
+        public readonly ShopSession Session;
+        private readonly Process process;
+        private readonly AppDomain domain;
+
+        public ShopStandIn()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ShopServices.exe");
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port)
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            });
+            // It says so once it listens.
+            process.StandardOutput.ReadLine();
+            domain = AppDomain.CreateDomain("Shop", null, AppDomain.CurrentDomain.SetupInformation);
+            Session = (ShopSession)domain.CreateInstanceAndUnwrap(typeof(ShopSession).Assembly.FullName, typeof(ShopSession).FullName);
+            Session.Connect(Port);
+        }
+
+        /// <summary>The stand-in's own call: the order is placed as a shopper would, not through the proxies.</summary>
+        public int PlaceOrder(string customerCode, int quantity)
+        {
+            var order = (OrderEntity)EntityFactories.OrderFactory.NewOrderEntity();
+            order.CustomerCode = customerCode;
+            var detail = (OrderDetailEntity)EntityFactories.OrderFactory.NewOrderDetailEntity();
+            detail.Quantity = quantity;
+            order.OrderDetails = new[] { detail };
+            using (var client = new WebClient())
+                return int.Parse(client.UploadString("http://127.0.0.1:" + Port + "/test/placeOrder", SerializationUtils.SaveXMLToStr(typeof(OrderEntity), order)));
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(domain);
+            process.Kill();
+            process.WaitForExit(5000);
+            process.Dispose();
+        }
+    }
+
+    /// <summary>The program's side, in the shop's domain: the proxies as the program calls them.</summary>
+    public sealed class ShopSession : MarshalByRefObject
+    {
+        private sealed class Identity : AbstractWSIdentity
+        {
+            private readonly string token;
+            public Identity(string token) { this.token = token; }
+            public override string SiteName { get { return "test"; } }
+            public override string Token { get { return token; } }
+            public override int InstanceID { get; set; }
+            public override AuthenticationStatusCode Status { get { return default(AuthenticationStatusCode); } }
+            public override int AccountId { get { return 1; } protected set { } }
+            public override int LangId { get { return 1; } }
+            public override string IsoLang { get { return "fr"; } }
+            public override string CountryISOCode { get { return "FR"; } }
+            public override string Email { get { return "user@example.com"; } }
+            public override bool IsAdmin { get { return false; } }
+            public override int CurrencyCode { get { return 978; } }
+            public override bool IsOpenEntreprise { get { return false; } }
+            public override string SecurityKey { get { return "key"; } }
+        }
+
+        private IWSIdentity identity;
+
+        public void Connect(int port)
+        {
+            OxWSInformations.SetAppId(new System.Collections.Generic.KeyValuePair<string, string>("Ox.Tests", "OXTESTS"));
+            ContextUrl.SetArgsContext = new[] { "NOSCHEDULER", "URL=http://127.0.0.1:" + port + "/shop" };
+            Assert.False(ContextUrl.IsError);
+        }
+
+        public string SignIn(string account)
+        {
+            using (var service = new ProxyAuthenticationService())
+            using (IDataResult<string> result = service.GetToken(account))
+            {
+                Assert.True(result.IsOk);
+                identity = new Identity(result.Data);
+                return result.Data;
+            }
+        }
+
+        private IWSIdentity Signed()
+        {
+            if (identity == null)
+                SignIn("account@example.com");
+            return identity;
+        }
+
+        public string ImportAndGetProducts(string sku1, string sku2)
+        {
+            using (var service = new ProxyProductApplicationService())
+            {
+                foreach (string sku in new[] { sku1, sku2 })
+                {
+                    IProductEntity product = EntityFactories.ProductFactory.NewProductEntity();
+                    product.ItemSKU = sku;
+                    ((ProductEntity)product).Name = "Name of " + sku;
+                    using (IDataResult<int> imported = service.ProductImport(Signed(), product))
+                        Assert.True(imported.IsOk, imported.ErrorDetails);
+                }
+                string names = "";
+                foreach (string sku in new[] { sku2, sku1 })
+                {
+                    IProductIdEntity id = EntityFactories.ProductFactory.NewProductIdEntity();
+                    id.ItemSKU = sku;
+                    using (IDataResult<IProductEntity> got = service.ProductGet(Signed(), id))
+                    {
+                        Assert.True(got.IsOk, got.ErrorDetails);
+                        names += got.Data.ItemSKU + "=" + ((ProductEntity)got.Data).Name + ";";
+                    }
+                }
+                return names;
+            }
+        }
+
+        public string ImportAndGetUser(string email)
+        {
+            using (var service = new ProxyUserApplicationService())
+            {
+                IUserEntity user = EntityFactories.UserFactory.NewUserEntity();
+                user.Email = email;
+                user.FirstName = "Ann";
+                using (IDataResult<int> imported = service.UserImport(Signed(), user))
+                    Assert.True(imported.IsOk, imported.ErrorDetails);
+                IUserIdEntity id = EntityFactories.UserFactory.NewUserIdEntity();
+                id.Email = email;
+                using (IDataResult<IUserEntity> got = service.UserGet(Signed(), id))
+                {
+                    Assert.True(got.IsOk, got.ErrorDetails);
+                    return got.Data.Email + "/" + got.Data.FirstName;
+                }
+            }
+        }
+
+        public string ListAndGetOrder(int oxId)
+        {
+            using (var service = new ProxyOrderApplicationService())
+            {
+                string listed = "";
+                using (IDataResult<IOrderListEntity> list = service.OrderGetList(Signed(), EntityFactories.OrderFactory.NewOrderListEntity()))
+                {
+                    Assert.True(list.IsOk, list.ErrorDetails);
+                    foreach (OrderIdEntity id in ((OrderListEntity)list.Data).OrderList)
+                        listed += id.OxId + ",";
+                }
+                IOrderIdEntity orderId = EntityFactories.OrderFactory.NewOrderIdEntity();
+                orderId.OxId = oxId;
+                string code;
+                using (IDataResult<IOrderEntity> got = service.OrderGet(Signed(), orderId))
+                {
+                    Assert.True(got.IsOk, got.ErrorDetails);
+                    code = ((OrderEntity)got.Data).CustomerCode;
+                }
+                using (IDataResult<IOrderEntity> details = service.OrderGetDetails(Signed(), orderId))
+                {
+                    Assert.True(details.IsOk, details.ErrorDetails);
+                    return listed + code + "/" + ((OrderEntity)details.Data).OrderDetails[0].Quantity;
+                }
+            }
+        }
+
+        public int ModuleCount()
+        {
+            using (var service = new ProxyModuleInfoServices())
+            using (IDataResult<IOxAccountModules> result = service.ModulesGet(Signed()))
+            {
+                Assert.True(result.IsOk, result.ErrorDetails);
+                return result.Data.Modules.Length;
+            }
+        }
+
+        public string ProductGetWithToken(string token)
+        {
+            using (var service = new ProxyProductApplicationService())
+            {
+                IProductIdEntity id = EntityFactories.ProductFactory.NewProductIdEntity();
+                id.ItemSKU = "ANY";
+                using (IDataResult<IProductEntity> got = service.ProductGet(new Identity(token), id))
+                    return got.IsOk + ":" + (AuthenticationStatusCode)got.StatusCode + ":" + got.ErrorDetails;
+            }
+        }
+    }
+
+    public sealed class ShopStandInTests : IClassFixture<ShopStandIn>
+    {
+        private readonly ShopStandIn shop;
+
+        public ShopStandInTests(ShopStandIn shop)
+        {
+            this.shop = shop;
+        }
+
+        [Fact]
+        public void SignInHandsBackAToken()
+        {
+            Assert.False(string.IsNullOrEmpty(shop.Session.SignIn("someone@example.com")));
+        }
+
+        [Fact]
+        public void ProductsImportedAreGotBack()
+        {
+            Assert.Equal("SKU-B=Name of SKU-B;SKU-A=Name of SKU-A;", shop.Session.ImportAndGetProducts("SKU-A", "SKU-B"));
+        }
+
+        [Fact]
+        public void UserImportedIsGotBack()
+        {
+            Assert.Equal("ann@example.com/Ann", shop.Session.ImportAndGetUser("ann@example.com"));
+        }
+
+        [Fact]
+        public void OrderPlacedOnTheShopIsListedAndGotWithItsDetails()
+        {
+            int id = shop.PlaceOrder("C042", 3);
+            string got = shop.Session.ListAndGetOrder(id);
+            Assert.Contains(id + ",", got);
+            Assert.EndsWith("C042/3", got);
+        }
+
+        [Fact]
+        public void ModuleListAnswersNone()
+        {
+            Assert.Equal(0, shop.Session.ModuleCount());
+        }
+
+        [Fact]
+        public void BadTokenIsRefused()
+        {
+            Assert.Equal("False:Unauthorized:Invalid token", shop.Session.ProductGetWithToken("forged"));
+        }
+    }
+}
