@@ -9,8 +9,6 @@ namespace Ox.WinApplicationServices
     using Ox.Sys.OxComponentModel.OxPlugIn;
     using DordeVel.UI.CommonControls;
     using Ox.CommonApplicationServices.Contracts;
-    using Ox.CommonApplicationServices.Services;
-    using Ox.Sys.OxApplicationServices.Contracts;
     using Ox.WinApplicationServices.Resources;
 
     /// <summary>

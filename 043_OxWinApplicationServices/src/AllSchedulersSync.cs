@@ -6,7 +6,6 @@ namespace Ox.WinApplicationServices
     using Ox.Sys.OxComponentModel;
     using Ox.Sys.OxComponentModel.OxPlugIn;
     using Ox.CommonApplicationServices.Contracts;
-    using Ox.Sys.OxApplicationServices.Contracts;
     using Ox.WinApplicationServices.Resources;
 
     /// <summary>

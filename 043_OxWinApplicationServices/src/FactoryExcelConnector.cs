@@ -1,39 +1,18 @@
 using System;
-using IxdeNia.Sys.ITCData.Model;
-using IxdeNia.Sys.Signaling;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Utils.Classes;
-using IxdeNia.Sys.Configuration;
-using Ox.Sys.CommonApplicationServices;
-using Ox.Sys.CommonCRUDServices.Contracts.CCE.XSD;
-using Ox.Sys.CommonApplicationServices.Contracts.CCA.XSD;
-using IxdeNia.Sys.DBMatching.FieldsMatching;
 using System.IO;
 using Ox.Sys.OxServices;
 
-using IxdeNia.Sys.ITCData.Model.CData;
 using OxConnectorEntity;
-using OxConnectorEntity.Attributes;
 
 using IxdeNia.Sys.ITCData.Utils;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.ModelException.OxCRUDException;
 using Ox.Sys.ModelException;
 using Ox.WinApplicationServices.Resources;
 using OxConnectorEntity.Helpers;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxSecurity.Permissions;
-using OxExceptions.ExtendedExceptions;
-using IxdeNia.Sys.Exceptions.ExtendedExceptions.ExceptionsExtendedBase.OxException;
-using IxdeNia.Sys.Exceptions.ExtendedExceptions.ExceptionsExtendedBase.OxTechnicalException;
-using IxdeNia.Sys.Exceptions.ExtendedExceptions.ExceptionsExtendedBase.OxTechnicalException.OxBusinessException;
-using IxdeNia.Sys.Exceptions.ExtendedExceptions.ExceptionsExtendedBase.OxTechnicalException.OxBusinessException.OxRuleException;
-using IxdeNia.Sys.Exceptions.ExtendedExceptions.ExceptionsExtendedBase.OxTechnicalException.OxBusinessException.OxRuleException.OxAccountPlan;
-using Ox.WinApplicationServices.Model.ScriptEngine.Parameters;
-using Ox.WinApplicationServices.Model.ScriptEngine.EvaluationRuleNamespace;
-using IxdeNia.Sys.Exceptions.ExtendedExceptions;
-using Ox.Sys.OxServices.Enums;
 using System.Data.Common;
 using Ox.WinApplicationServices;
 

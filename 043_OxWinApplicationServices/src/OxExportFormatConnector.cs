@@ -1,10 +1,8 @@
 #if !COMPACT_FRAMEWORK
 using System;
 using System.Text;
-using IxdeNia.Sys.ITCData.ConnectorXML.Model;
 using OxConnectorEntity;
 using OxConnectorEntity.ExportConnector;
-using Ox.Sys.ModelException.OxCRUDException;
 using IxdeNia.Sys.ITCData.Utils;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Helpers;

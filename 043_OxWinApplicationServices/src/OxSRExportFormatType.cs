@@ -1,5 +1,3 @@
-using IxdeNia.Sys.Utils.Helpers;
-using OxExceptions.ExtendedExceptions;
 using OxConnectorEntity.ExportConnector;
 using Ox.WinApplicationServices.Resources;
 using System.Resources;

@@ -4,7 +4,6 @@ using System.IO;
 using IxdeNia.Sys.Interfaces;
 using IxdeNia.Sys.Utils;
 using Ox.Sys;
-using Ox.Sys.Log;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices;

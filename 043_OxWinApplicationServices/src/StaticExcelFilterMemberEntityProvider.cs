@@ -4,7 +4,6 @@ namespace Ox.WinApplicationServices
 	using System;
 	using IxdeNia.Sys.Utils;
 	using System.Collections.Specialized;
-	using Ox.Sys.OxServices.Entity.Member;
 	using OxConnectorEntity;
 	using OxConnectorEntity.Rules;
 	using System.Resources;

@@ -7,7 +7,6 @@ using IxdeNia.Sys.ComposantModel;
 using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.OxDrawing;
-using OXSE;
 using IxdeNia.Sys;
 using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices.Resources;

@@ -6,7 +6,6 @@ using Ox.Sys;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.OxDrawing;
 using Ox.WinApplicationServices.Resources;
-using OXSE;
 
 namespace Ox.WinApplicationServices
 {

@@ -10,7 +10,6 @@ using Ox.WinCRUDServices.Helpers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.WinApplicationServices.Resources;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.EntityFactories;
 
 
 namespace Ox.WinApplicationServices.Helper

@@ -1,9 +1,7 @@
 #region Using
 
 using System.Collections.Generic;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonCRUDServices.Contracts;
-using IxdeNia.Data.DataEntities;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
@@ -11,7 +9,6 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys.OxSecurity;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
-using Ox.WinCRUDServices.Contract;
 using Ox.WinCRUDServices.Services;
 using Ox.CommonApplicationServices;
 

@@ -2,7 +2,6 @@
 
 using System.Collections.Generic;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonCRUDServices.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices.WinEntity;

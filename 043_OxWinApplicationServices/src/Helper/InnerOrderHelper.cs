@@ -1,5 +1,3 @@
-using Ox.CommonApplicationServices.BusinessEntities;
-using Ox.CommonApplicationServices.Properties;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants.Enum;
 using Ox.Sys.OxServices;

@@ -1,13 +1,10 @@
 #region Using
 
 using System.Collections.Generic;
-using IxdeNia.Data.DataEntities;
 using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
-using Ox.WinCRUDServices.Contract;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonCRUDServices.Contracts;
 
 #endregion

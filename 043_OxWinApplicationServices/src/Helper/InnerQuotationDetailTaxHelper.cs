@@ -2,7 +2,6 @@
 
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.WinApplicationServices.WinEntity;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using IxdeNia.Sys;
 using Ox.WinApplicationServices.Resources;
-using IxdeNia.Data.DataEntities;
 
 
 namespace Ox.WinApplicationServices.Helpers

@@ -9,12 +9,10 @@ using Ox.CommonCRUDServices.Contracts;
 
 using Ox.CommonApplicationServices;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxServices.Logger;
 
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Helpers;
 
-using Ox.ProxyApplicationServices.Helper;
 using Ox.Sys.OxServices.Contracts;
 
 

@@ -3,7 +3,6 @@ using System;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Logger;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.ProxyApplicationServices.Services;
 using Ox.WinCRUDServices.Helpers;

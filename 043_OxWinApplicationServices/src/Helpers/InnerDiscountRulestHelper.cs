@@ -19,7 +19,6 @@ using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.Service;
 
 using Ox.WinApplicationServices.Helpers;
 
@@ -33,7 +32,6 @@ using Ox.WinApplicationServices.Resources;
 using IxdeNia.Sys.Utils;
 using Ox.CRUDServices.Helpers;
 using Ox.CommonApplicationServices.Helper;
-using Ox.CommonCRUDServices.QueryModels;
 
 namespace Ox.WinApplicationServices.Helpers
 {

@@ -1,7 +1,7 @@
 using System.Net;
 using Ox.Sys.OxServices.Helpers;
 using Ox.WinCRUDServices.Helpers;
-using Ox.WinApplicationServices.Contract;
+using Ox.WinApplicationServices.Contracts;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxSecurity;
 using Ox.WinCRUDServices.Services;

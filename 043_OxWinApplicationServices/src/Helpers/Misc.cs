@@ -7,7 +7,7 @@ using IxdeNia.Sys.Utils;
 using Ox.ProxyApplicationServices.Services;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxComponentModel;
-using Ox.WinApplicationServices.Contract;
+using Ox.WinApplicationServices.Contracts;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Data;

@@ -5,7 +5,6 @@ using System.IO;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.InternalConstants.Enum;
-using IxdeNia.Sys.Abstraction.Interfaces;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -14,8 +13,6 @@ using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Utils.Classes;
 
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxCore.Constants;
-using Ox.Sys.OxCore.ConstantsManagers;
 
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxSecurity.OxPrincipal;

@@ -1,6 +1,5 @@
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
-using IxdeNia.Corlib.BusinessLogic.Triggers;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;

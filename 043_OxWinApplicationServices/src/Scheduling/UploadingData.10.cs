@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonCRUDServices.Contracts;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCData.Data.Expression;

@@ -6,7 +6,6 @@ namespace Ox.WinApplicationServices.Scheduling
   using IxdeNia.Sys.ITCData.Data.Expression;
   using IxdeNia.Sys.Utils;
   using Ox.CommonApplicationServices.Contracts;
-  using Ox.CommonApplicationServices.EntityFactories;
   using Ox.CommonCRUDServices.Contracts;
   using Ox.ProxyApplicationServices.Services;
   using Ox.Sys.OxComponentModel;

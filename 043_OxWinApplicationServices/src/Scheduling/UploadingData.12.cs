@@ -4,7 +4,6 @@ using Ox.WinCRUDServices.Services;
 using Ox.Sys;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.Expression.Command;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using Ox.Sys.OxServices.Helpers;
@@ -14,18 +13,13 @@ using Ox.ProxyApplicationServices.Services;
 using Ox.WinApplicationServices.Helpers;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.Services;
 using Ox.WinApplicationServices.Resources;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Entity;
 using IxdeNia.Sys.ComposantModel;
 using Ox.CommonCRUDServices.Contracts;
 using System.Linq;
-using IxdeNia.Sys.DAL;
-using IxdeNia.Sys.ComposantModel.Model;
-using IxdeNia.Sys.ITCData.Data.Expression.Model;
 using OxPrincipal = Ox.Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal;
 
 namespace Ox.WinApplicationServices.Scheduling

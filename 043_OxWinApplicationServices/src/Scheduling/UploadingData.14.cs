@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using IxdeNia.Sys.ITCData.Data.SQL;
 using IxdeNia.Sys.Utils;
 using Ox.Sys;
 using Ox.Sys.OxComponentModel;
@@ -13,7 +12,6 @@ using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxSecurity.OxPrincipal;
 
 using Ox.InternalConstants;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.ProxyApplicationServices.Services;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;

@@ -8,25 +8,15 @@ namespace Ox.WinApplicationServices.Scheduling
    using System.Text.RegularExpressions;
 
    using IxdeNia.Sys.ITCData.Data;
-   using IxdeNia.Sys.ITCData.Data.Factory;
-   using IxdeNia.Sys.PropertyProxy;
    using IxdeNia.Sys.Utils;
-   using IxdeNia.Sys.ITCData.Carto.Factory;
-   using IxdeNia.Sys.ITCData.Data.SQLGeneretor;
    using IxdeNia.Sys.ITCData.Data.Expression;
    using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 
-   using Ox.CommonApplicationServices.Contracts.Scheduling;
-   using Ox.CommonApplicationServices.Settings;
-   using Ox.CommonApplicationServices.EntityFactories;
    using Ox.CommonApplicationServices.Contracts;
    using Ox.CommonApplicationServices.Helper;
 
-   using Ox.CommonApplicationServices.Scheduling;
-   using Ox.WinApplicationServices.Controls;
    using Ox.WinApplicationServices.Helpers;
    using Ox.WinApplicationServices.Services;
-   using Ox.WinApplicationServices.Enumeration;
 
    using Ox.CommonCRUDServices;
    using Ox.CommonCRUDServices.Contracts;
@@ -39,8 +29,6 @@ namespace Ox.WinApplicationServices.Scheduling
    using Ox.Sys.OxServices;
    using Ox.Sys.OxServices.Helpers;
    using Ox.Sys.OxServices.Data;
-   using Ox.Sys.OxServices.Attributes;
-   using Ox.Sys.OxServices.Extensions;
    using Ox.Sys.OxServices.Contracts;
 
    using Ox.ProxyApplicationServices.Services;

@@ -22,7 +22,6 @@ using Ox.ProxyApplicationServices.Services;
 
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinApplicationServices.Helpers;

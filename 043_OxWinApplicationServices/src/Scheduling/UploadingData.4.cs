@@ -16,14 +16,9 @@ using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.EntityFactories;
-using IxdeNia.Sys.ITCData.Data.ValnetiaData;
 using Ox.ProxyApplicationServices.Services;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Data;
-using IxdeNia.Sys.Framework;
-using Ox.Sys.OxConfiguration;
-using Valnetia.Framework.Corlib.Config.OxConfiguration;
 using System.Collections;
 
 namespace Ox.WinApplicationServices.Scheduling

@@ -18,7 +18,6 @@ using Ox.Sys.OxSecurity.OxPrincipal;
 
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonApplicationServices.Helper;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.ProxyApplicationServices.Services;

@@ -7,7 +7,6 @@ using System.Text.RegularExpressions;
 
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 
 using Ox.CommonCRUDServices.Contracts;
 
@@ -15,7 +14,6 @@ using Ox.CRUDServices.Contracts;
 
 using IxdeNia.Sys.ComposantModel;
 
-using IxdeNia.Sys.ITCData.Data.Collections.Generic;
 using IxdeNia.Sys.ITCData.Data.Expression;
 
 using IxdeNia.Sys.Utils;

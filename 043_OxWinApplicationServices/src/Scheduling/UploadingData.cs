@@ -5,32 +5,17 @@ using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using IxdeNia.Sys.ITCData.Data.Expression;
-using IxdeNia.Sys.Diagnostics;
-using IxdeNia.Sys.Text;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.Resources;
 using Ox.WinApplicationServices.Scheduling;
-using IxdeNia.Sys.Threading;
 using Ox.ProxyApplicationServices.Services;
-using IxdeNia.Data;
-using Ox.Integrity.Framework.Data;
-using Ox.Integrity.Service.DataPlugs;
-using IxdeNia.Sys.DataTypes;
 using uds = Ox.Uds.Service.DataPlug;
 using usi = Ox.Usi.Service.DataPlug;
 using udfs = Ox.Udfs.Service.DataPlug;
-using Ox.WinApplicationServices.Domain;
 using IxdeNia.Sys.ITCData.Data;
 using system = System.Security.Principal;
 using Ox.WinCRUDServices.Helpers;
-using Ox.EntityCRUDServices.Contracts;
-using Ox.ProxyApplicationServices.Dto;
-using Ox.WinCRUDServices.Execution;
-using Ox.CommonCRUDServices.Contracts.ServiceResult;
 using Ox.WinCRUDServices.Services;
-using Ox.Connectors.Entity;
-using Ox.Connectors.Protocol.Enum;
-using Ox.WinCRUDServices.System;
 
 namespace Ox.WinApplicationServices.Scheduling
 {

@@ -9,7 +9,6 @@ namespace Ox.WinApplicationServices.Services
     using IxdeNia.Sys.Utils;
     using Ox.WinCRUDServices.Helpers;
     using Ox.WinCRUDServices;
-    using IxdeNia.Sys.ITCObject;
     using Ox.Sys.OxServices;
     using Ox.Sys.OxServices.Data;
     using Ox.CommonApplicationServices;

@@ -9,9 +9,7 @@ namespace Ox.WinApplicationServices.Services
     using Ox.CommonCRUDServices.Contracts;
     using Ox.CommonApplicationServices;
     using IxdeNia.Sys.Utils;
-    using IxdeNia.Sys.Logger;
     using Ox.WinCRUDServices.Helpers;
-    using IxdeNia.Sys.ITCObject;
     using Ox.Sys.OxServices.Entity;
 
 

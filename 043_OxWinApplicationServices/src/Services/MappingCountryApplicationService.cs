@@ -9,7 +9,6 @@ using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
-using IxdeNia.Sys.ITCFactoryServices.Implements;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.Utils;

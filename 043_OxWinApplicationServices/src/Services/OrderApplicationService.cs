@@ -9,7 +9,6 @@ namespace Ox.WinApplicationServices.Services
     using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
     using IxdeNia.Sys.Utils;
     using Ox.Sys.OxSecurity;
-    using Ox.Sys.OxSecurity.OxBuiltInRoles;
     using Ox.Sys.OxServices;
     using Ox.Sys.OxServices.Contracts;
     using Ox.WinApplicationServices.Helper;

@@ -7,7 +7,6 @@ using IxdeNia.Sys.Utils;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.Sys.OxServices.Exception;
 using Ox.Sys.OxServices.Data;
 using Ox.WinApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Contracts;

@@ -8,7 +8,6 @@ using global::IxdeNia.Entities.Common;
 using OxCommon = global::Ox.CommonCRUDServices.Contracts.PlugProduct.Exceptions;
 using OxApp = global::Ox.CommonApplicationServices.Contracts;
 using OxMail = global::Ox.WinApplicationServices.Contracts.MailExceptions;
-using ExpressMathParser;
 
 
 namespace Ox.WinApplicationServices.Services

@@ -2,19 +2,14 @@ using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using IxdeNia.Sys.Log4Net;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
-using OxSystem;
 using System.Linq;
 using System.Security.Principal;
-using IxdeNia.Sys.Utils.ErrorLogger;
-using IxdeNia.Sys.Log4Net.Interfaces;
-using IxdeNia.Sys.Log4Net.Loggers;
 
 namespace Ox.WinApplicationServices.Services
 {

@@ -1,14 +1,12 @@
 using System.Collections.Generic;
 
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.DataAccess.Interfaces;
 
 using Ox.CommonApplicationServices.Contracts;
 using Ox.WinCRUDServices.Services;
 using Ox.WinCRUDServices;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.CommonApplicationServices;
-using Ox.Sys.OxServices.Log;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;

@@ -10,7 +10,6 @@ using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServicesCommon.DataAccess;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinApplicationServices.Helper;
 using Ox.WinApplicationServices.Helpers;

@@ -1,14 +1,10 @@
 using System.Collections.Generic;
-using Valnetia.Framework.System;
 using Ox.Sys.OxSecurity;
 using Ox.WinCRUDServices.Services;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices;
 
-using Ox.Contract.CommonWebServices;
-using Ox.Contract.CommonCRUDServices;
-using Ox.Contract.CommonApplicationServices;
 using Ox.CommonCRUDServices.Contracts;
 
 using Ox.WinCRUDServices;
@@ -16,15 +12,11 @@ using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Data;
-using IxdeNia.Sys.ITCData.Data.Cache.Interfaces;
-using Ox.Sys.OxServices.Attribute;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.Resources;
 using Ox.CommonApplicationServices.Contracts;
 
-using Ox.CommonApplicationServices.DataAnnex;
 using IxdeNia.Sys.ITCData.Data.Expression;
-using IxdeNia.Sys.ITCData.Tools.CIL;
 
 namespace Ox.WinApplicationServices.Services {
     /// <summary>

@@ -10,14 +10,9 @@ using Ox.WinApplicationServices.WinEntity;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
-using Ox.WinCRUDServices.Data;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using Ox.CommonApplicationServices.Contracts;
-using IxdeNia.Sys.Log;
-using IxdeNia.Sys.Configuration;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Exceptions.OperationStateException;
-using IxdeNia.Sys.Exceptions.Security;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 
 #endregion

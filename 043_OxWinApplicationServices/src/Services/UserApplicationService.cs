@@ -3,30 +3,24 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-using Ox.WinApplicationServices.Contract.WSContract.Services;
 using Ox.WinApplicationServices.Helpers;
 using Ox.CommonApplicationServices.Contracts;
 using Valnetia.Framework.IO.Xml;
 using Ox.WinCRUDServices.Services;
-using Valnetia.Framework.Sys.Expression.Serveur;
 using Ox.Sys.OxComponentModel;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinCRUDServices;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinApplicationServices.Resources;
 using Ox.Sys.OxServices.Contracts;
-using Valnetia.Framework.Data.CIL.Expression;
 using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices;
 using Ox.Sys.OxServices.Helpers;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxServices.Data;
-using IxdeNia.Sys.ExpressionServices.Entities.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using Valnetia.Framework.Data.CIL;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.Sys.OxSecurity;
 
 namespace Ox.WinApplicationServices.Services

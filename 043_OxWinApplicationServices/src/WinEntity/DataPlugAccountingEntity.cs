@@ -4,15 +4,9 @@ using System;
 using System.Xml.Serialization;
 
 
-using OX.Data;
-using IxdeNia.Data.Service;
-using IxdeNia.Data;
 using IxdeNia.Sys.Interfaces;
-using OXSE;
 using IxdeNia.Sys;
-using IxdeNia.Sys.Reflection;
 using IxdeNia.Sys.ComposantModel;
-using IxdeNia.Sys.ComposantModel.SR;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
 using Ox.CommonApplicationServices;

@@ -7,7 +7,6 @@ using Ox.Sys.OxServices.OxIO;
 using Ox.Sys.OxServices.Entity;
 using Ox.CommonApplicationServices;
 using System.Drawing.Imaging;
-using IxdeNia.System.ValnetiaImage;
 using Ox.WinApplicationServices.Contracts;
 #if OX_LIB_GT_V11
 using IxdeNia.Sys.ITCCollection.ITCGeneric;

@@ -3,23 +3,13 @@ using System.Linq;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.Data;
-using Ox.Sys.Data.Util;
-using Ox.Common.Contract.CAS;
-using Valnetia.Framework.Corlib.Exceptions;
 using System.Xml.Serialization;
 using Ox.CRUDServices;
-using Ox.CRUDServices.Constant.Filter;
 using System.ComponentModel;
-using Ox.Contract.Base.Entities;
 using Ox.CommonApplicationServices;
 using Ox.WinApplicationServices.Contracts;
-using Ox.WinApplicationServices.Context;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CRUDServices.Contract.Ado;
 using Ox.CommonApplicationServices.Helper;
-using Ox.Contract.Base.Entity;
-using Ox.Contract.Base.Entity.Filter;
 
 
 namespace Ox.WinApplicationServices.WinEntity

@@ -7,21 +7,10 @@ using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.ModelException;
-using IxdeNia.Sys.Log;
 using IxdeNia.Sys.Utils;
-using Valnetia.Framework.Sys.Data.Orm;
-using Valnetia.Framework.Sys.Data.Orm.Contract;
-using Valnetia.Framework.Sys.Constantes;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.WsAttribute;
-using Valnetia.Framework.Service.Help.Fault;
-using Ox.CommonApplicationServices.Contract;
-using Ox.CommonApplicationServices.Contract.IntralocEntity;
 using Ox.WinCRUDServices;
 using Ox.WinApplicationServices.WinEntity;
-using Ox.WinApplicationServices.Contract.Services;
-using Ox.WinApplicationServices.Database;
-using Ox.ProxyApplicationServices.Contract.WsMain;
 
 namespace Ox.WinApplicationServices.Services
 {

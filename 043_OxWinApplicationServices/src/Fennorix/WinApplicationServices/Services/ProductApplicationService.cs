@@ -1,20 +1,11 @@
 using System.Collections.Generic;
-using Valnetia.Framework.Data;
-using Valnetia.Framework.Data.MetaCRUD;
-using Valnetia.Framework.System;
-using Valnetia.Internal.UnitsOfMeasure;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.Proxies;
-using Ox.CommonApplicationServices.Reports.Reporting_V1;
-using Ox.CommonApplicationServices.Security;
-using Ox.CommonApplicationServices.SQLConnection;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.Sys.OxSecurity;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinCRUDServices;
 using Ox.WinApplicationServices.WinEntity;
-using Ox.WinCRUDServices.Contexts;
 
 
 namespace Ox.WinApplicationServices.Services

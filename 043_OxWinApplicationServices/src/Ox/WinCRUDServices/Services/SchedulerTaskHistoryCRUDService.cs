@@ -1,12 +1,10 @@
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.CIL.Utils;
-using IxdeNia.Sys.ITCData.Data.Converter;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Interfaces;
-using IxdeNia.Sys.ITCData.Data.Utils;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
