@@ -1,5 +1,7 @@
-// Stand-in for the shop's web services: the server that 031's proxies post their forms to.
-// It keeps in memory what it is sent and answers from it; nothing is canned.
+// Stand-in for the shop's web services: the server that 031's proxies post their forms to, and the
+// EU VAT check (SOAP) that 043 calls. It keeps what it is sent (in memory, and in files when given
+// a data folder) and answers from that; nothing is canned. VAT rule: a number is valid only once a
+// POST to /test/addValidVat has named it (country code and number, e.g. "FR12345678901").
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -19,27 +21,32 @@ using Ox.Sys.OxServices.Entity;
 namespace ShopServices
 {
     /// <summary>
-    /// One HttpListener on 127.0.0.1:port. Posts to any path: the form's Method picks the answer.
-    /// /test/placeOrder (body: an order's XML) and /test/setModules (body: the modules' XML) are the
-    /// stand-in's own, for a test or a person.
+    /// One HttpListener on 127.0.0.1:port. Posts to any path: the form's Method picks the answer
+    /// from the table below; a path ending in /checkVatService is the VAT check. The stand-in's own
+    /// calls, for a test or a person: /test/placeOrder and /test/placeQuotation (body: the entity's
+    /// XML, answer: its new OxID), /test/addValidVat, and /test/set&lt;Name&gt; (body: the XML or
+    /// value that the getter of that name answers: Modules, ProgressStates, CatalogAccessTypes,
+    /// TaxRates, OptionValues, AccountProperties, IsDecimalQtyEnabled, IsDynamicImagesEnabled).
     /// </summary>
     internal static class ShopServer
     {
+        private delegate ResultService Method(XElement[] data);
+
         private static readonly object sync = new object();
         private static readonly HashSet<string> tokens = new HashSet<string>();
-        private static readonly Dictionary<string, string> products = new Dictionary<string, string>();
-        private static readonly Dictionary<string, string> users = new Dictionary<string, string>();
-        private static readonly SortedDictionary<int, string> orders = new SortedDictionary<int, string>();
-        private static string modules;
+        private static readonly Dictionary<string, Method> methods = new Dictionary<string, Method>();
+        private static Store store = new Store(null);
 
         private static int Main(string[] args)
         {
             int port;
             if (args.Length < 1 || !int.TryParse(args[0], out port))
             {
-                Console.Error.WriteLine("usage: ShopServices.exe <port>");
+                Console.Error.WriteLine("usage: ShopServices.exe <port> [datadir]");
                 return 2;
             }
+            if (args.Length > 1)
+                store = new Store(args[1]);
             var listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -73,18 +80,11 @@ namespace ShopServices
 
         private static string Answer(string verb, string path, string body)
         {
-            if (path.EndsWith("/test/placeOrder", StringComparison.OrdinalIgnoreCase))
-            {
-                var order = SerializationUtils.LoadStrObjectXML<OrderEntity>(body);
-                order.OxId = orders.Count == 0 ? 1 : orders.Keys.Max() + 1;
-                orders[order.OxId.Value] = SerializationUtils.SaveXMLToStr(typeof(OrderEntity), order);
-                return order.OxId.Value.ToString();
-            }
-            if (path.EndsWith("/test/setModules", StringComparison.OrdinalIgnoreCase))
-            {
-                modules = body;
-                return "";
-            }
+            int test = path.IndexOf("/test/", StringComparison.OrdinalIgnoreCase);
+            if (test >= 0)
+                return TestCall(path.Substring(test + 6), body);
+            if (path.EndsWith("/checkVatService", StringComparison.OrdinalIgnoreCase))
+                return CheckVat(body);
             if (verb != "POST")
                 return "";
 
@@ -107,70 +107,334 @@ namespace ShopServices
                 // Refused as the shop refuses an identity: AuthenticationStatusCode.Unauthorized.
                 return Xml(new ResultService((int)AuthenticationStatusCode.Unauthorized, "Invalid token"));
 
-            switch (method)
-            {
-                case "ProductImport":
-                    foreach (string xml in data)
-                        products[Key(xml, "ItemSKU")] = xml;
-                    return Xml(new ValnetiaIdResult(data.Length));
-                case "ProductGet":
-                    return Get<ProductEntity>(products, Key(data.FirstOrDefault(), "ItemSKU"));
-                case "UserImport":
-                    foreach (string xml in data)
-                        users[Key(xml, "Email")] = xml;
-                    return Xml(new ValnetiaIdResult(data.Length));
-                case "UserGet":
-                    return Get<UserEntity>(users, Key(data.FirstOrDefault(), "Email"));
-                case "OrderGetList":
-                    {
-                        var list = New<OrderListEntity>();
-                        list.OrderList = orders.Keys.Select(id => { var o = New<OrderIdEntity>(); o.OxId = id; return o; }).ToArray();
-                        return Xml(new DataResultService<OrderListEntity>(list));
-                    }
-                case "OrderGet":
-                case "OrderGetDetails":
-                    {
-                        int id;
-                        string xml;
-                        if (int.TryParse(Key(data.FirstOrDefault(), "OxID"), out id) && orders.TryGetValue(id, out xml))
-                            return Xml(new DataResultService<OrderEntity>(SerializationUtils.LoadStrObjectXML<OrderEntity>(xml)));
-                        return Xml(new ResultService(404, "Unknown order"));
-                    }
-                case "ModulesGet":
-                    // The licence list: none unless a test's own call set it.
-                    return Xml(new DataResultService<OxAccountModules>(modules == null
-                        ? new OxAccountModules() : SerializationUtils.LoadStrObjectXML<OxAccountModules>(modules)));
-                default:
-                    return Xml(new ResultService(501, "Method not kept by the stand-in: " + method));
-            }
+            Method answer;
+            if (method == null || !methods.TryGetValue(method, out answer))
+                return Xml(new ResultService(501, "Method not kept by the stand-in: " + method));
+            return Xml(answer(data.Where(d => d.TrimStart().StartsWith("<")).Select(d => XElement.Parse(d)).ToArray()));
         }
 
-        private static string Get<T>(Dictionary<string, string> store, string key) where T : class
+        private static string TestCall(string name, string body)
         {
-            string xml;
-            if (key != null && store.TryGetValue(key, out xml))
-                return Xml(new DataResultService<T>(SerializationUtils.LoadStrObjectXML<T>(xml)));
-            return Xml(new ResultService(404, "Not found"));
+            if (name.Equals("placeOrder", StringComparison.OrdinalIgnoreCase))
+                return store.Put("orders", XElement.Parse(body), null, Root).ToString();
+            if (name.Equals("placeQuotation", StringComparison.OrdinalIgnoreCase))
+                return store.Put("quotations", XElement.Parse(body), null, Root).ToString();
+            if (name.Equals("addValidVat", StringComparison.OrdinalIgnoreCase))
+                store.Set("ValidVat", store.Get("ValidVat") + body.Trim() + "\n");
+            else if (name.StartsWith("set", StringComparison.OrdinalIgnoreCase))
+                store.Set(name.Substring(3), body);
+            return "";
+        }
+
+        #region the methods
+        static ShopServer()
+        {
+            // Rows the shop numbers: found again by the OxID sent, else by the natural key named.
+            Keep("ProductImport ProductV2Import Product_AddWithSharedStock", "products", "ItemSKU", Id);
+            Keep("UserImport UserAdd UserUpdate", "users", "Email", Id);
+            Keep("ImageImportFromStrBytes", "images", "FileName", Id);
+            // A discount rule is numbered in its rule part (DiscountRuleEntity), the rest names the product or user.
+            foreach (string name in "DiscountRuleLinkToProductPriceUpdate DiscountRuleCustomPriceUpdate DiscountRuleProductFamilyUserUpdate".Split(' '))
+                methods[name] = d => Id(store.Put("discountRules", d[0], null, r => r.Elements().FirstOrDefault(e => e.Name.LocalName.StartsWith("DiscountRule")) ?? r));
+            Keep("SalesRepImport SalesRepAdd SalesRepUpdate", "salesReps", "Code", Id);
+            Keep("TaxClassProduct_Update", "productTaxClasses", null, Id);
+            Keep("TaxClassUser_Update", "userTaxClasses", null, Id);
+            Keep("TaxRate_Update", "taxRates", null, Id);
+            Keep("TaxRule_Update", "taxRules", null, Id);
+            Keep("UserUpdateAdditionalShippingAddress", "shippingAddresses", null, Id);
+            Keep("AddToEmailQueue", "emailQueue", null, Int);
+            Delete("ImageDelete", "images");
+            Delete("DiscountRuleDelete", "discountRules");
+            Delete("SalesRepDelete", "salesReps");
+            Delete("UserDeleteShippingAddress", "shippingAddresses");
+
+            // Rows of a product (named by its OxID or ItemSKU): one a product, or added each time.
+            OfProduct("ProductWebBlockUpdate", "webBlocks", true, Id);
+            OfProduct("ProductAttributesUpdate", "attributes", true, Id);
+            OfProduct("ProductRemoteURLUpdate", "remoteUrls", true, Id);
+            OfProduct("ProductCharacteristicsUpdate", "characteristics", true, Id);
+            OfProduct("Product_UpdateBundledItems ProductUpdateBundledItems", "bundles", true, Int);
+            OfProduct("ProductUpdatePackaging Product_UpdatePackaging", "packaging", true, Int);
+            OfProduct("ProductAddCrossSellItem", "crossSell", false, Id);
+            OfProduct("ProductAddUpSellItem", "upSell", false, Id);
+            OfProduct("Product_AddLinkedItem ProductAddLinkedItem", "linked", false, Id);
+            OfProduct("Product_UpdateUserPricePerPackaging ProductUpdateUserPricePerPackaging", "userPackagingPrices", false, Int);
+            // Deletes of a product's rows: the element of the row that names the product.
+            DeleteOf("ProductDeleteAllCharacteristics", "characteristics", null, Int);
+            DeleteOf("ProductDeleteAllCrossSellItems", "crossSell", "Item", Id);
+            DeleteOf("ProductDeleteAllUpSellItems", "upSell", "Item", Id);
+            DeleteOf("ProductDeleteAllRelatedItemOf", "crossSell", "RelatedItem", Id);
+            DeleteOf("ProductDeleteAllLowerEndItems", "upSell", "RelatedItem", Id);
+            DeleteOf("ProductDeleteLinkedItem", "linked", null, Id);
+            DeleteOf("ProductDeletePackaging", "packaging", null, Int);
+            DeleteOf("ProductDeleteUserPackagingPrices", "userPackagingPrices", null, Int);
+
+            Get<ProductEntity>("ProductGet", "products", "ItemSKU");
+            Get<ProductV2Entity>("Product_Get", "products", "ItemSKU");
+            Get<UserEntity>("UserGet", "users", "Email");
+            Get<OrderEntity>("OrderGet OrderGetDetails OrderGetMoreDetails", "orders", null);
+            Get<OrderV2Entity>("Order_Get Order_GetDetails Order_GetMoreDetails", "orders", null);
+            Get<QuotationEntity>("QuotationGet QuotationGetDetails QuotationGetMoreDetails", "quotations", null);
+            Get<QuotationV2Entity>("Quotation_Get Quotation_GetDetails Quotation_GetMoreDetails", "quotations", null);
+            Get<TaskQueueEntity>("GetTaskQueueInfos", "tasks", null);
+            // A discount rule file becomes a task, done at once (ProcessStep 10: TaskQueueStatus.Succeeded).
+            methods["DiscountRuleImportFromStrBytes"] = d =>
+            {
+                SetChild(d[0], "ProcessStep", "10");
+                return Id(store.Put("tasks", d[0], null, Root));
+            };
+            methods["ProductCount"] = d => Id(store["products"].Count);
+            methods["OrderCount"] = d => Int(store["orders"].Count);
+            methods["QuotationCount"] = d => Int(store["quotations"].Count);
+            methods["OrderGetList"] = d =>
+            {
+                var list = New<OrderListEntity>();
+                list.OrderList = store["orders"].Keys.Select(id => { var o = New<OrderIdEntity>(); o.OxId = id; return o; }).ToArray();
+                return new DataResultService<OrderListEntity>(list);
+            };
+            methods["QuotationGetList"] = d =>
+            {
+                var list = New<QuotationListEntity>();
+                list.QuotationList = store["quotations"].Keys.Select(id => { var q = New<QuotationIdEntity>(); q.OxId = id; return q; }).ToArray();
+                return new DataResultService<QuotationListEntity>(list);
+            };
+
+            // Values of the account: set by the program, or by a test through /test/set<Name>.
+            Setting<OxAccountModules>("ModulesGet", "Modules");
+            Setting<OxAccountIdentityProperties>("AccountPropertiesGet", "AccountProperties");
+            Setting<ProgressStateListEntity>("ProgressStateGetList", "ProgressStates");
+            Setting<CatalogAccessTypeListEntity>("CatalogAccessTypeGetList", "CatalogAccessTypes");
+            Setting<TaxRateListEntity>("TaxRateGetList", "TaxRates");
+            Setting<OptionValuesEntity>("OptionValuesGet", "OptionValues");
+            Setting<DataPlugInfosEntity>("GetDataPlugInfos", "DataPlugInfos");
+            Setting<DataPlugOnlineInfosEntity>("GetDataPlugOnlineInfos", "DataPlugOnlineInfos");
+            Put("SetDataPlugInfos", "DataPlugInfos", Int);
+            Put("SetDataPlugOnlineInfos", "DataPlugOnlineInfos", Int);
+            Put("DiscountRuleUpdateComputeMode", "DiscountRuleComputeMode", Id);
+            Put("TaxEngineMode_Update", "TaxEngineMode", Id);
+            Flag("IsDecimalQtyEnabled", "IsDecimalQtyEnabled", null);
+            Flag("IsDynamicImagesEnabled", "IsDynamicImagesEnabled", null);
+            Flag("GetRestrictedAdminStatus", "RestrictedAdmin", null);
+            Flag("ActivateRestrictedAdmin", "RestrictedAdmin", "1");
+            Flag("DeactivateRestrictedAdmin", "RestrictedAdmin", "0");
+            Flag("DiscountRuleEnableStockID", "DiscountRuleStockID", "1");
+            Flag("DiscountRuleDisableStockID", "DiscountRuleStockID", "0");
+
+            methods["ProgressStateGet"] = d =>
+            {
+                var list = (ProgressStateListEntity)SettingValue(typeof(ProgressStateListEntity), "ProgressStates");
+                var found = (list.ProgressStateList ?? new ProgressStateEntity[0]).FirstOrDefault(p => p.OxId == OxId(d[0]));
+                return found == null ? NotFound("Progress state") : new DataResultService<ProgressStateEntity>(found);
+            };
+            methods["Product_Import"] = d => new DataResultService<ProductIdEntity>(
+                Convert<ProductIdEntity>(store["products"][store.Put("products", d[0], x => Child(x, "ItemSKU"), Root)]));
+            methods["Product_BatchImport"] = d => ProductIds(Items(d[0], "ProductArray").Select(p => store.Put("products", p, x => Child(x, "ItemSKU"), Root)).Select(id => store["products"][id]));
+            methods["ProductCharacteristicsBatchUpdate"] = d => ProductIds(Items(d[0], "CharacteristicsArray").Select(c => store["characteristics"][store.Put("characteristics", c, ProductRef, null)]));
+            methods["ImageImportFromUrl"] = d => new DataResultService<ImageGalleryIdEntity>(
+                Convert<ImageGalleryIdEntity>(store["images"][store.Put("images", d[0], x => Child(x, "FileName") ?? Child(x, "Url"), Root)]));
+
+            // Order tracking: the order takes the progress state; the log is kept beside it.
+            methods["OrderUpdateTracking"] = d =>
+            {
+                XElement order;
+                int orderId;
+                if (!int.TryParse(Child(d[0], "OrderID"), out orderId) || !store["orders"].TryGetValue(orderId, out order))
+                    return NotFound("Order");
+                if (Child(d[0], "ProgressStateID") != null)
+                    SetChild(order, "ProgressStateID", Child(d[0], "ProgressStateID"));
+                store.Put("orders", order, null, Root);
+                return Int(store.Put("orderProgressStates", d[0], null, null));
+            };
+            methods["OrderUpdateTransportInfo"] = d =>
+            {
+                XElement order;
+                if (!store["orders"].TryGetValue(OxId(d[0]), out order))
+                    return NotFound("Order");
+                foreach (string name in new[] { "TrackingNumber", "TrackingUrl", "TransportName", "TrackingNumberReturn" })
+                    if (Child(d[0], name) != null)
+                        SetChild(order, name, Child(d[0], name));
+                return Id(store.Put("orders", order, null, Root));
+            };
+        }
+
+        private static void Keep(string names, string table, string key, Func<int, ResultService> reply)
+        {
+            foreach (string name in names.Split(' '))
+                methods[name] = d => reply(d.Select(x => store.Put(table, x, key == null ? null : (Func<XElement, string>)(r => Child(r, key)), Root)).LastOrDefault());
+        }
+
+        private static void OfProduct(string names, string table, bool onePerProduct, Func<int, ResultService> reply)
+        {
+            foreach (string name in names.Split(' '))
+                methods[name] = d => reply(d.Select(x => store.Put(table, x, onePerProduct ? ProductRef : (Func<XElement, string>)null, null)).LastOrDefault());
+        }
+
+        private static void Delete(string name, string table)
+        {
+            methods[name] = d =>
+            {
+                int id = OxId(d[0]);
+                return store.Remove(table, (rowId, row) => rowId == id) == 0 ? NotFound(table) : Id(id);
+            };
+        }
+
+        private static void DeleteOf(string name, string table, string element, Func<int, ResultService> reply)
+        {
+            methods[name] = d =>
+            {
+                string product = ProductRef(d[0]);
+                return reply(store.Remove(table, (id, row) => ProductRef(element == null ? row : row.Elements().FirstOrDefault(e => e.Name.LocalName == element)) == product));
+            };
+        }
+
+        private static void Get<T>(string names, string table, string key) where T : class
+        {
+            foreach (string name in names.Split(' '))
+                methods[name] = d =>
+                {
+                    XElement row;
+                    if (!store[table].TryGetValue(OxId(d[0]), out row) && key != null)
+                        row = store[table].Values.FirstOrDefault(r => Child(d[0], key) != null && Child(r, key) == Child(d[0], key));
+                    return row == null ? NotFound(table) : new DataResultService<T>(Convert<T>(row));
+                };
+        }
+
+        private static void Setting<T>(string name, string setting) where T : class
+        {
+            methods[name] = d =>
+            {
+                object value = SettingValue(typeof(T), setting);
+                return value == null ? NotFound(setting) : new DataResultService<T>((T)value);
+            };
+        }
+
+        private static void Put(string name, string setting, Func<int, ResultService> reply)
+        {
+            methods[name] = d =>
+            {
+                store.Set(setting, d[0].ToString());
+                return reply(1);
+            };
+        }
+
+        private static void Flag(string name, string setting, string value)
+        {
+            methods[name] = d =>
+            {
+                if (value != null)
+                    store.Set(setting, value);
+                int flag;
+                int.TryParse(store.Get(setting), out flag);
+                return Int(flag);
+            };
+        }
+        #endregion
+
+        #region helpers
+        private static XElement Root(XElement row) { return row; }
+
+        private static ResultService Id(int id) { return new ValnetiaIdResult(id); }
+
+        private static ResultService Int(int value) { return new DataResultService<int>(value); }
+
+        /// <summary>Not found: an error (500) with the sub-code the program takes for "does not exist" (1001).</summary>
+        private static ResultService NotFound(string what) { return new ResultService(500, 1001, what + " not found"); }
+
+        /// <summary>The account's value set under that name; lists and modules are empty until set, the rest not found.</summary>
+        private static object SettingValue(Type type, string setting)
+        {
+            string xml = store.Get(setting);
+            if (xml != null)
+                return Convert(type, XElement.Parse(xml));
+            return setting.StartsWith("DataPlug") ? null : Activator.CreateInstance(type, true);
+        }
+
+        private static DataResultService<ProductIdListEntity> ProductIds(IEnumerable<XElement> rows)
+        {
+            var list = New<ProductIdListEntity>();
+            list.ProductIdArray = rows.Select(r => Convert<ProductIdEntity>(r)).ToArray();
+            return new DataResultService<ProductIdListEntity>(list);
+        }
+
+        /// <summary>The entries of a batch: the elements of its array.</summary>
+        private static IEnumerable<XElement> Items(XElement batch, string array)
+        {
+            return batch.Elements().Where(e => e.Name.LocalName == array).SelectMany(e => e.Elements()).Select(e => new XElement(e)).ToList();
+        }
+
+        /// <summary>The product a row belongs to: its OxID, else its ItemSKU.</summary>
+        private static string ProductRef(XElement e)
+        {
+            if (e == null)
+                return null;
+            int id = OxId(e);
+            return id > 0 ? "#" + id : Child(e, "ItemSKU");
         }
 
         /// <summary>The entities' constructors are internal: the service side makes them.</summary>
-        private static T New<T>()
+        private static T New<T>() { return (T)Activator.CreateInstance(typeof(T), true); }
+
+        private static T Convert<T>(XElement row) { return (T)Convert(typeof(T), row); }
+
+        /// <summary>A stored row read as another entity of the same data (V1/V2 forms, id entities).</summary>
+        private static object Convert(Type type, XElement row)
         {
-            return (T)Activator.CreateInstance(typeof(T), true);
+            var copy = new XElement(row);
+            copy.Name = row.Name.Namespace + RootName(type);
+            return SerializationUtils.LoadStrObjectXML(copy.ToString(), type);
         }
 
-        /// <summary>First element of that local name anywhere in the entity's XML.</summary>
-        private static string Key(string xml, string name)
+        private static string RootName(Type type)
         {
-            if (string.IsNullOrEmpty(xml))
-                return null;
-            XElement element = XDocument.Parse(xml).Descendants().FirstOrDefault(e => e.Name.LocalName == name);
-            return element == null ? null : element.Value;
+            var root = (System.Xml.Serialization.XmlRootAttribute)System.Attribute.GetCustomAttribute(type, typeof(System.Xml.Serialization.XmlRootAttribute), false);
+            return root != null && !string.IsNullOrEmpty(root.ElementName) ? root.ElementName : type.Name;
+        }
+
+        internal static int OxId(XElement e)
+        {
+            int id;
+            return e != null && int.TryParse(Child(e, "OxID"), out id) ? id : 0;
+        }
+
+        /// <summary>The text of a child element, null when absent, empty or nil.</summary>
+        internal static string Child(XElement e, string name)
+        {
+            XElement child = e.Elements().FirstOrDefault(x => x.Name.LocalName == name);
+            return child == null || child.Value.Length == 0 ? null : child.Value;
+        }
+
+        internal static void SetChild(XElement e, string name, string value)
+        {
+            XElement child = e.Elements().FirstOrDefault(x => x.Name.LocalName == name);
+            if (child == null)
+                e.Add(child = new XElement(e.Name.Namespace + name));
+            child.Attributes().Where(a => a.Name.LocalName == "nil").Remove();
+            child.Value = value;
         }
 
         private static string Xml(object reply)
         {
             return SerializationUtils.SaveXMLToStr(reply.GetType(), reply);
         }
+
+        /// <summary>The EU VAT check (SOAP 1.1, document/literal): valid once named through /test/addValidVat.</summary>
+        private static string CheckVat(string body)
+        {
+            XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
+            XNamespace types = "urn:ec.europa.eu:taxud:vies:services:checkVat:types";
+            XElement request = XDocument.Parse(body).Descendants(types + "checkVat").First();
+            string country = (string)request.Element(types + "countryCode");
+            string number = (string)request.Element(types + "vatNumber");
+            bool valid = (store.Get("ValidVat") ?? "").Split('\n').Contains(country + number);
+            return new XDocument(new XElement(soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", soap.NamespaceName),
+                new XElement(soap + "Body", new XElement(types + "checkVatResponse",
+                    new XElement(types + "countryCode", country),
+                    new XElement(types + "vatNumber", number),
+                    new XElement(types + "requestDate", DateTime.Today.ToString("yyyy-MM-dd")),
+                    new XElement(types + "valid", valid ? "true" : "false"),
+                    new XElement(types + "name", valid ? "---" : ""),
+                    new XElement(types + "address", valid ? "---" : ""))))).ToString();
+        }
+        #endregion
     }
 }

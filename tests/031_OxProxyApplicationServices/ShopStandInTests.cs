@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -57,6 +58,18 @@ namespace Ox.Tests.ProxyApplicationServices
             order.OrderDetails = new[] { detail };
             using (var client = new WebClient())
                 return int.Parse(client.UploadString("http://127.0.0.1:" + Port + "/test/placeOrder", SerializationUtils.SaveXMLToStr(typeof(OrderEntity), order)));
+        }
+
+        /// <summary>The stand-in's own call: the quotation is placed as a shopper would.</summary>
+        public int PlaceQuotation(string customerCode, int quantity)
+        {
+            var quotation = (QuotationEntity)EntityFactories.QuotationFactory.NewQuotationEntity();
+            quotation.CustomerCode = customerCode;
+            var detail = (QuotationDetailEntity)EntityFactories.QuotationFactory.NewQuotationDetailEntity();
+            detail.Quantity = quantity;
+            quotation.QuotationDetails = new[] { detail };
+            using (var client = new WebClient())
+                return int.Parse(client.UploadString("http://127.0.0.1:" + Port + "/test/placeQuotation", SerializationUtils.SaveXMLToStr(typeof(QuotationEntity), quotation)));
         }
 
         public void Dispose()
@@ -144,6 +157,32 @@ namespace Ox.Tests.ProxyApplicationServices
             }
         }
 
+        /// <summary>Imports a batch of products, then gets the last one back: "id:sku;...=sku got".</summary>
+        public string BatchImportAndGet(params string[] skus)
+        {
+            using (var service = new ProxyProductV2ApplicationService())
+            {
+                var batch = new ProductBatchEntity();
+                foreach (string sku in skus)
+                {
+                    IProductV2Entity product = EntityFactories.ProductFactory.NewProductV2Entity();
+                    product.ItemSKU = sku;
+                    batch.AddProduct(product);
+                }
+                string ids = "";
+                using (IDataResult<IProductIdListEntity> imported = service.Product_BatchImport(Signed(), batch))
+                {
+                    Assert.True(imported.IsOk, imported.ErrorDetails);
+                    foreach (IProductIdEntity id in imported.Data.ProductIdArray)
+                        ids += id.OxId + ":" + id.ItemSKU + ";";
+                }
+                IProductIdEntity last = EntityFactories.ProductFactory.NewProductIdEntity();
+                last.ItemSKU = skus[skus.Length - 1];
+                using (IDataResult<IProductV2Entity> got = service.Product_Get(Signed(), last))
+                    return ids + "=" + got.Data.ItemSKU;
+            }
+        }
+
         public string ImportAndGetUser(string email)
         {
             using (var service = new ProxyUserApplicationService())
@@ -187,6 +226,124 @@ namespace Ox.Tests.ProxyApplicationServices
                     Assert.True(details.IsOk, details.ErrorDetails);
                     return listed + code + "/" + ((OrderEntity)details.Data).OrderDetails[0].Quantity;
                 }
+            }
+        }
+
+        /// <summary>Imports the same image twice, then deletes it twice: "id,same id,deleted,error".</summary>
+        public string ImportAndDeleteImage(string fileName)
+        {
+            using (var service = new ProxyImageApplicationService())
+            {
+                var ids = new List<int>();
+                for (int i = 0; i < 2; i++)
+                    using (var bitmap = new System.Drawing.Bitmap(2, 2))
+                    using (var png = new MemoryStream())
+                    {
+                        bitmap.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                        png.Position = 0;
+                        using (IImageGalleryEntity image = EntityFactories.ImageGalleryFactory.NewImageGalleryEntity(fileName, png, true))
+                        using (IDataResult<int> imported = service.ImageImportFromStrBytes(Signed(), image))
+                        {
+                            Assert.True(imported.IsOk, imported.ErrorDetails);
+                            ids.Add(imported.Data);
+                        }
+                    }
+                IImageGalleryIdEntity id = EntityFactories.ImageGalleryFactory.NewImageGalleryIdEntity();
+                id.OxId = ids[0];
+                id.FileName = fileName;
+                using (IDataResult<int> deleted = service.ImageDelete(Signed(), id))
+                using (IDataResult<int> again = service.ImageDelete(Signed(), id))
+                    return ids[0] + "," + ids[1] + "," + deleted.IsOk + "," + again.IsError;
+            }
+        }
+
+        /// <summary>Sends a rule, sends it again under the id given, deletes it twice: "same id,deleted,sub-code".</summary>
+        public string UpdateAndDeleteDiscountRule(string name)
+        {
+            using (var service = new ProxyDiscountRuleApplicationService())
+            {
+                IDiscountRuleLinkToProductPriceEntity link = EntityFactories.DiscountRuleFactory.NewDiscountRuleLinkToProductPriceEntity();
+                link.PriceIndex = 1;
+                link.DiscountRuleEntity = EntityFactories.DiscountRuleFactory.NewDiscountRuleEntity();
+                link.DiscountRuleEntity.Name = name;
+                int id;
+                using (IDataResult<int> sent = service.DiscountRuleLinkToProductPriceUpdate(Signed(), link))
+                {
+                    Assert.True(sent.IsOk, sent.ErrorDetails);
+                    id = sent.Data;
+                }
+                link.DiscountRuleEntity.OxId = id;
+                using (IDataResult<int> resent = service.DiscountRuleLinkToProductPriceUpdate(Signed(), link))
+                    Assert.Equal(id, resent.Data);
+                IDiscountRuleIdEntity ruleId = EntityFactories.DiscountRuleFactory.NewDiscountRuleIdEntity();
+                ruleId.OxId = id;
+                using (IDataResult<int> deleted = service.DiscountRuleDelete(Signed(), ruleId))
+                using (IDataResult<int> again = service.DiscountRuleDelete(Signed(), ruleId))
+                    return deleted.IsOk + "," + again.IsError + "," + again.StatusSubCode;
+            }
+        }
+
+        /// <summary>Sends a discount rule file, then asks for the state of the task it became.</summary>
+        public int DiscountRuleFileTaskStep()
+        {
+            IDiscountRuleBytesEntity file = EntityFactories.DiscountRuleFactory.NewDiscountRuleBytesEntity();
+            file.GZipFileName = "rules.gz";
+            file.Data = new Ox.Sys.OxServices.OxIO.BinStreamObject(new byte[] { 31, 139, 8, 0 });
+            int task;
+            using (var service = new ProxyDiscountRuleApplicationService())
+            using (IDataResult<int> sent = service.DiscountRuleImportFromStrBytes(Signed(), file))
+            {
+                Assert.True(sent.IsOk, sent.ErrorDetails);
+                task = sent.Data;
+            }
+            using (var admin = new ProxyAdminServices())
+            using (ITaskQueueEntity query = new TaskQueueEntity { OxId = task })
+            using (IDataResult<ITaskQueueEntity> state = admin.GetTaskQueueInfos(Signed(), query))
+            {
+                Assert.True(state.IsOk, state.ErrorDetails);
+                return state.Data.ProcessStep.Value;
+            }
+        }
+
+        /// <summary>Gives the order a progress state and a tracking number, then reads them back.</summary>
+        public string TrackOrder(int oxId, int progressStateId, string trackingNumber)
+        {
+            using (var service = new ProxyOrderApplicationService())
+            {
+                var log = (OrderProgressStateLogEntity)EntityFactories.OrderProgressStateLogFactory.NewOrderProgressStateLogEntity();
+                log.OrderID = oxId;
+                log.ProgressStateID = progressStateId;
+                using (IDataResult<int> tracked = service.OrderUpdateTracking(Signed(), log))
+                    Assert.True(tracked.IsOk, tracked.ErrorDetails);
+                var transport = (OrderEntity)EntityFactories.OrderFactory.NewOrderEntity();
+                transport.OxId = oxId;
+                transport.TrackingNumber = trackingNumber;
+                using (IDataResult<int> sent = service.OrderUpdateTransportInfo(Signed(), transport))
+                    Assert.True(sent.IsOk, sent.ErrorDetails);
+                IOrderIdEntity orderId = EntityFactories.OrderFactory.NewOrderIdEntity();
+                orderId.OxId = oxId;
+                using (IDataResult<IOrderEntity> got = service.OrderGet(Signed(), orderId))
+                    return ((OrderEntity)got.Data).ProgressStateID + "/" + ((OrderEntity)got.Data).TrackingNumber + "/" + ((OrderEntity)got.Data).CustomerCode;
+            }
+        }
+
+        public string ListAndGetQuotation(int oxId)
+        {
+            string listed = "";
+            using (var service = new ProxyQuotationApplicationService())
+            using (IDataResult<IQuotationListEntity> list = service.QuotationGetList(Signed(), EntityFactories.QuotationFactory.NewQuotationListEntity()))
+            {
+                Assert.True(list.IsOk, list.ErrorDetails);
+                foreach (IQuotationIdEntity id in list.Data.QuotationList)
+                    listed += id.OxId + ",";
+            }
+            IQuotationIdEntity quotationId = EntityFactories.QuotationFactory.NewQuotationIdEntity();
+            quotationId.OxId = oxId;
+            using (var service = new ProxyQuotationV2ApplicationService())
+            using (IDataResult<IQuotationV2Entity> details = service.Quotation_GetDetails(Signed(), quotationId))
+            {
+                Assert.True(details.IsOk, details.ErrorDetails);
+                return listed + ((QuotationV2Entity)details.Data).CustomerCode + "/" + ((QuotationV2Entity)details.Data).QuotationDetails[0].Quantity;
             }
         }
 
@@ -234,6 +391,14 @@ namespace Ox.Tests.ProxyApplicationServices
         }
 
         [Fact]
+        public void ProductsOfABatchAreNumberedAndGotBack()
+        {
+            string[] got = shop.Session.BatchImportAndGet("B-1", "B-2").Split(';', ':', '=');
+            Assert.Equal(new[] { "B-1", "B-2", "B-2" }, new[] { got[1], got[3], got[5] });
+            Assert.NotEqual(got[0], got[2]);
+        }
+
+        [Fact]
         public void UserImportedIsGotBack()
         {
             Assert.Equal("ann@example.com/Ann", shop.Session.ImportAndGetUser("ann@example.com"));
@@ -246,6 +411,41 @@ namespace Ox.Tests.ProxyApplicationServices
             string got = shop.Session.ListAndGetOrder(id);
             Assert.Contains(id + ",", got);
             Assert.EndsWith("C042/3", got);
+        }
+
+        [Fact]
+        public void ImageImportedTwiceKeepsItsIdAndIsDeletedOnce()
+        {
+            string[] got = shop.Session.ImportAndDeleteImage("photo.png").Split(',');
+            Assert.Equal(got[0], got[1]);
+            Assert.Equal("True,True", got[2] + "," + got[3]);
+        }
+
+        [Fact]
+        public void DiscountRuleKeepsItsIdAndASecondDeleteIsNotFound()
+        {
+            Assert.Equal("True,True,1001", shop.Session.UpdateAndDeleteDiscountRule("Ten off"));
+        }
+
+        [Fact]
+        public void DiscountRuleFileBecomesATaskDoneAtOnce()
+        {
+            Assert.Equal(10, shop.Session.DiscountRuleFileTaskStep());
+        }
+
+        [Fact]
+        public void OrderTakesItsProgressStateAndTrackingNumber()
+        {
+            Assert.Equal("4/TRK-1/C7", shop.Session.TrackOrder(shop.PlaceOrder("C7", 1), 4, "TRK-1"));
+        }
+
+        [Fact]
+        public void QuotationPlacedOnTheShopIsListedAndGotWithItsDetails()
+        {
+            int id = shop.PlaceQuotation("Q-C1", 2);
+            string got = shop.Session.ListAndGetQuotation(id);
+            Assert.Contains(id + ",", got);
+            Assert.EndsWith("Q-C1/2", got);
         }
 
         [Fact]
