@@ -199,21 +199,27 @@ namespace Valnetia.Framework.Script
         private void KillProcessAndChildren(int pid)
         {
             // Children are found with a WMI query on ParentProcessID and killed depth-first,
-            // before their parent. An ArgumentException from GetProcessById means the process is
-            // already gone. Other exceptions reach Execute, which reports them with the
-            // kill-failure message.
+            // before their parent; the process itself is killed even when its children cannot be
+            // listed (no WMI under Mono). An ArgumentException from GetProcessById means the
+            // process is already gone. Other exceptions reach Execute, which reports them with
+            // the kill-failure message.
             try
             {
-                ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid);
-
-                foreach (ManagementObject mo in searcher.Get())
+                try
                 {
-                    this.KillProcessAndChildren(Convert.ToInt32(mo["ProcessID"]));
-                }
+                    ManagementObjectSearcher searcher = new ManagementObjectSearcher("Select * From Win32_Process Where ParentProcessID=" + pid);
 
-                Process proc = Process.GetProcessById(pid);
-                proc.Kill();
-                proc.WaitForExit();
+                    foreach (ManagementObject mo in searcher.Get())
+                    {
+                        this.KillProcessAndChildren(Convert.ToInt32(mo["ProcessID"]));
+                    }
+                }
+                finally
+                {
+                    Process proc = Process.GetProcessById(pid);
+                    proc.Kill();
+                    proc.WaitForExit();
+                }
             }
             catch (ArgumentException)
             {

@@ -8,7 +8,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// <summary>
     /// Tax rate with localized names, a location and zip filter, and a weight.
     /// </summary>
-    public interface IAdvancedTaxRateEntity : IValnetiaEntity
+    public interface IAdvancedTaxRateEntity : IValnetiaEntity, System.IDisposable
     {
         #region Properties
 

@@ -6,7 +6,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// <summary>
     /// Category entity, also passed as the key for ProductCategoryGet.
     /// </summary>
-    public interface ICategoryEntity : IValnetiaEntity
+    public interface ICategoryEntity : IValnetiaEntity, System.IDisposable
     {
         #region Properties
 

@@ -5,7 +5,7 @@ namespace Ox.CommonApplicationServices.Contracts
     /// <summary>
     ///The interface of DiscountRuleComputeModeEntity
     /// </summary>
-    public partial interface IDiscountRuleComputeModeEntity : IEntity
+    public partial interface IDiscountRuleComputeModeEntity : IEntity, System.IDisposable
     {
         /// <summary>
         ///compute mode

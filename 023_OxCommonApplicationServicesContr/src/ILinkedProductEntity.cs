@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace Ox.CommonApplicationServices.Contracts
 {
-    public partial interface ILinkedProductEntity : ILinkedProductBaseEntity
+    public partial interface ILinkedProductEntity : ILinkedProductBaseEntity, System.IDisposable
     {
         /// <summary>
         /// Whole-number quantity; the V2 variant allows fractions.

@@ -5,7 +5,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// <summary>
 	/// Named tax class, used by shipping types and tax rules.
 	/// </summary>
-	public interface ITaxClassEntity : IValnetiaEntity
+	public interface ITaxClassEntity : IValnetiaEntity, System.IDisposable
 	{
 		string Name { get; set; }
 	}

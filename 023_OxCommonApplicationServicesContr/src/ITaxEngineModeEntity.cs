@@ -7,7 +7,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// Engine settings plus default location and tax classes, with a separate default class for EU
 	/// users.
 	/// </summary>
-	public interface ITaxEngineModeEntity : IEntity
+	public interface ITaxEngineModeEntity : IEntity, System.IDisposable
 	{
 		TaxEngineMode EngineMode { get; set; }
 		string DefaultUserCountryISOCode { get; set; }

@@ -9,7 +9,7 @@ namespace Ox.CommonApplicationServices.Contracts
 	/// only through the Add methods below.
 	/// </summary>
 	[XmlRoot("TaxRule")]
-	public interface ITaxRuleEntity : IValnetiaEntity
+	public interface ITaxRuleEntity : IValnetiaEntity, System.IDisposable
 	{
 		string Name { get; set; }
 		ITaxClassOxIdEntity[] UserTaxClasses { get; }

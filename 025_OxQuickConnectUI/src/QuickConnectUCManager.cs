@@ -41,7 +41,7 @@ namespace Ox.QuickConnect.UI
         {
             switch (type)
             {
-                case SettingType.BasSettings:
+                case SettingType.Configuration:
                 // This switch duplicates the one-argument overload; both must be kept in step.
                 switch (connectorName)
                 {
@@ -56,7 +56,7 @@ namespace Ox.QuickConnect.UI
                     default:
                         return new OxSharedUserControl();
                 }
-                case SettingType.ProductOperation:
+                case SettingType.Product:
                     switch (connectorName)
                 {
                     case "112afa085eaa418eba431a789ac3262c":
@@ -70,7 +70,7 @@ namespace Ox.QuickConnect.UI
                     default:
                         return new QuickConnectOperations();
                 }
-                case SettingType.UserOperation:
+                case SettingType.User:
                         switch (connectorName)
                 {
                     case "112afa085eaa418eba431a789ac3262c":
@@ -84,7 +84,7 @@ namespace Ox.QuickConnect.UI
                     default:
                         return new QuickConnectOperations();
                 }
-                case SettingType.OrderOperation:
+                case SettingType.Order:
                     switch (connectorName)
                 {
                     case "112afa085eaa418eba431a789ac3262c":

@@ -2,7 +2,6 @@ using System;
 
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.CIL;
-using IxdeNia.Sys.ITCData.Data.GVM.Attributs;
 
 using Ox.SageMuranoConnector.Data;
 using Ox.Sys.OxServices.Data;
@@ -10,7 +9,6 @@ using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Triggers;
 using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
-using IxdeNia.Sys.ITCData.Data.GVM.Attributs.ViewMemberInfos;
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 
 namespace Ox.SageMuranoConnector

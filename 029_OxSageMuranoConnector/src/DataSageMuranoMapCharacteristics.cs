@@ -2,9 +2,7 @@ using System;
 
 using IxdeNia.Sys.ITCData.Data.CIL;
 using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
-using IxdeNia.Sys.ITCData.Data.GVM.Attributs;
 using IxdeNia.Sys.Utils;
-using Ox.SageConnector.StructuredData;
 
 using Ox.SageMuranoConnector.Data;
 using Ox.Sys.OxServices.Data;
@@ -12,7 +10,6 @@ using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Triggers;
 using Ox.CRUDServices;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
-using IxdeNia.Sys.ITCData.Data.GVM.Attributs.ViewMemberInfos;
 
 using IxdeNia.Sys.ITCData.Data.Query.Classes;
 

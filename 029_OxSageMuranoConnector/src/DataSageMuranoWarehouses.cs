@@ -13,7 +13,6 @@ using Ox.Sys.OxServices.Data;
 using Ox.CRUDServices.Contracts;
 using Ox.WinCRUDServices.Triggers;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
-using Ox.CRUDServices.Properties;
 
 
 
@@ -43,16 +42,16 @@ namespace Ox.SageMuranoConnector
         /// ContratDataMemberCIL the contract member. Renaming a field means keeping both attribute
         /// names in step with the column.
         /// </summary>
-        [FieldMapping(ColumnName = "Language")]
+        [FieldMapping("Language")]
         [ContratDataMemberCIL("Language", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private string language;
 
 
-        [FieldMapping(ColumnName = "WareHouseID")]
+        [FieldMapping("WareHouseID")]
         [ContratDataMemberCIL("WareHouseID", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private string wareHouseID;
 
-        [FieldMapping(ColumnName = "WareHouseName")]
+        [FieldMapping("WareHouseName")]
         [ContratDataMemberCIL("WareHouseName", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private string wareHouseName;
 
@@ -60,14 +59,14 @@ namespace Ox.SageMuranoConnector
         /// Stored as a column, so the delete mark persists with the row; nothing in this class
         /// removes the row on its own.
         /// </summary>
-        [FieldMapping(ColumnName = "ToDelete")]
+        [FieldMapping("ToDelete")]
         [ContratDataMemberCIL("ToDelete", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private bool toDelete;
 
         /// <summary>
         /// Persisted with the row like the other columns, so a selection survives a reload.
         /// </summary>
-        [FieldMapping(ColumnName = "Selected")]
+        [FieldMapping("Selected")]
         [ContratDataMemberCIL("Selected", Filter = FiltreContratDataMemberType.ForWCF, IgnoreCase = true)]
         private bool selected;
 

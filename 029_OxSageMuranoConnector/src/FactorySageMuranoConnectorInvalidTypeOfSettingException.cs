@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.DesignByContract;
 using Ox.Sys.ModelException;
 using Ox.SageMuranoConnector.Data;
 

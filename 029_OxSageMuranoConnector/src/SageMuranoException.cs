@@ -1,13 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.DesignByContract;
 using Ox.Sys.ModelException;
 using Ox.SageMuranoConnector.Data;
-using Ox.SageMuranoConnector.Logic;
-using Ox.SageMuranoConnector.Logic.Objects;
-using Ox.SageMuranoConnector.Logic.InnerData;
-using Ox.SageMuranoConnector.Logic.KeyCollections;
 using Ox.SageMuranoConnector.Properties;
 
 namespace Ox.SageMuranoConnector

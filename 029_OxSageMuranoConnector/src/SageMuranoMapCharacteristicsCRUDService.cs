@@ -1,6 +1,7 @@
 using Ox.CRUDServices;
 using Ox.CRUDServices.Contracts;
-using Ox.CRUDServices.Properties;
+using IxdeNia.Sys.ITCData.Data.CIL;
+using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;

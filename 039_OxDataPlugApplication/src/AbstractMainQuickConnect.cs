@@ -6,9 +6,6 @@ using Ox.WinApplicationServices.Resources;
 using IxdeNia;
 using Ox.ProxyApplicationServices;
 using Ox.QuickConnect;
-using Ox.QuickConnect.Sage.FR.BOL130;
-using Ox.QuickConnect.Sage.FR.BOL50;
-using IxdeNia.Services.Entity;
 
 namespace Ox.DataPlug.Application
 {

@@ -22,7 +22,6 @@ using Ox.Sys.OxComponentModel.SysServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Socket.Helpers;
 using Ox.WinCRUDServices.Helpers;
 using DordeVel;
 using DordeVel.Helpers;

@@ -53,7 +53,13 @@ namespace DordeVel
         /// </summary>
         startInstallSage100OMFromWelcomeWizard,
         startInstallSage100OMFromGeneralSettingsWizard,
-        closeMainForm
+        closeMainForm,
+        NoSet, FirstConnection, PublicQuickConnect, PrivateQuickConnect, ValnetiaDataPlug, File, ChooseSolution, NoSolution,
+        Businesslayer, ConnectionLaunching, ConnectorSelectionStartByFlag, ConnectorSelectedFinished, ERPConnectionStartByflag,
+        ExcelCsvFileStartByFlag, LoadingConnectorFinished, UnloadingConnectorFinished, ErrorConnection, ErrorTokenIsNotValid,
+        CommCMProviderNotFound, ModuleConfigurationCancel, ModuleActivatedByClosingPlugInCfg, ModuleActivatedByClosingClosingMainQuickConnect,
+        ProductPluginInstalled, ProductPluginUnloaded, SageProductPluginInstallationInProgress, SageOM100InstallationRequested,
+        SageOM100InstallationInProgress, SageOM100NotInstalledPleaseSelectFirstAnotherConnectorStep, Done, Closed
     }
 
     /// <summary>

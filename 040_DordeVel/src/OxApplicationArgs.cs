@@ -85,7 +85,7 @@ namespace DordeVel
             : base(result)
         { }
 
-        internal OxApplicationArgs(String pluginToLoad)
+        public OxApplicationArgs(String pluginToLoad)
         {
             this.PluginToLoad = pluginToLoad;            
         }

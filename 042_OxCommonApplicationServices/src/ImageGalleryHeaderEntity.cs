@@ -48,7 +48,9 @@ namespace Ox.CommonApplicationServices
 			/// </summary>
 			RefPathFileName,
 			FileName,
-			FileImageObject
+			FileImageObject,
+			Id,
+			PictureMaster
 		}
         #region Category
 

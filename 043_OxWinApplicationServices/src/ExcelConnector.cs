@@ -121,7 +121,7 @@ namespace Ox.WinApplicationServices
         {
             get
             {
-                return CollectionUtils.CopyToArray(this.workSheetNameCollection.Keys);
+                return CollectionUtils.CopyToArray<String>(this.workSheetNameCollection.Keys);
             }
         }
 

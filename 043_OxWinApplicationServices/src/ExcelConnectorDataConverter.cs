@@ -1,5 +1,6 @@
 using OxConnectorEntity.Rules;
 using OxConnectorEntity;
+using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.Utils;
@@ -32,27 +33,27 @@ namespace Ox.WinApplicationServices
 
                 switch (valueType)
                 {
-                    case ITCTypeDotNet.Int16:
-                    case ITCTypeDotNet.Int32:
-                    case ITCTypeDotNet.Int64:
-                    case ITCTypeDotNet.Single:
-                    case ITCTypeDotNet.DateTime:
-                    case ITCTypeDotNet.Object:
-                    case ITCTypeDotNet.decimal_:
-                    case ITCTypeDotNet.Byte:
-                    case ITCTypeDotNet.Char:
-                    case ITCTypeDotNet.Boolean:
-                    case ITCTypeDotNet.Guid:
-                    case ITCTypeDotNet.TimeSpan:
-                    case ITCTypeDotNet.UInt16:
-                    case ITCTypeDotNet.UInt32:
-                    case ITCTypeDotNet.UInt64:
-                    case ITCTypeDotNet.SByte:
+                    case ITCTypeDotNet.tdn_I16:
+                    case ITCTypeDotNet.tdn_I32:
+                    case ITCTypeDotNet.tdn_I64:
+                    case ITCTypeDotNet.tdn_Single:
+                    case ITCTypeDotNet.tdn_DateTime:
+                    case ITCTypeDotNet.tdn_Object:
+                    case ITCTypeDotNet.tdn_Decimal:
+                    case ITCTypeDotNet.tdn_Byte:
+                    case ITCTypeDotNet.tdn_Char:
+                    case ITCTypeDotNet.tdn_Bool:
+                    case ITCTypeDotNet.tdn_GUID:
+                    case ITCTypeDotNet.tdn_TimeStamp:
+                    case ITCTypeDotNet.tdn_U16:
+                    case ITCTypeDotNet.tdn_U32:
+                    case ITCTypeDotNet.tdn_U64:
+                    case ITCTypeDotNet.tdn_SByte:
                         return false;
-                    case ITCTypeDotNet.String:
-                        return (descriptionType == ITCTypeDotNet.DateTime);
-                    case ITCTypeDotNet.Double:
-                        return (descriptionType != ITCTypeDotNet.Double);
+                    case ITCTypeDotNet.tdn_String:
+                        return (descriptionType == ITCTypeDotNet.tdn_DateTime);
+                    case ITCTypeDotNet.tdn_Double:
+                        return (descriptionType != ITCTypeDotNet.tdn_Double);
                     default:
                         return false;
                 }
@@ -71,7 +72,7 @@ namespace Ox.WinApplicationServices
         /// <returns>IDataResult object, contenant le résultat</returns>
         public override IDataResult<object> ConvertTo(object contextCall, IMapMemberEntity mapMemberEntity, object value)
         {
-            ITCTypeDotNet valueType = value == null ? ITCTypeDotNet.Object : TypeUtils.TypeToEnumType(value.GetType());
+            ITCTypeDotNet valueType = value == null ? ITCTypeDotNet.tdn_Object : TypeUtils.TypeToEnumType(value.GetType());
             ITCTypeDotNet descriptionType = TypeUtils.TypeToEnumType(mapMemberEntity.MemberEntity.DescriptionType.UnderlyingType);
 
             IDataResult<object> rt;
@@ -81,25 +82,25 @@ namespace Ox.WinApplicationServices
             else
                 switch (valueType)
                 {
-                    case ITCTypeDotNet.Int16:
-                    case ITCTypeDotNet.Int32:
-                    case ITCTypeDotNet.Int64:
-                    case ITCTypeDotNet.Single:
-                    case ITCTypeDotNet.DateTime:
-                    case ITCTypeDotNet.Object:
-                    case ITCTypeDotNet.decimal_:
-                    case ITCTypeDotNet.Byte:
-                    case ITCTypeDotNet.Char:
-                    case ITCTypeDotNet.Boolean:
-                    case ITCTypeDotNet.Guid:
-                    case ITCTypeDotNet.TimeSpan:
-                    case ITCTypeDotNet.UInt16:
-                    case ITCTypeDotNet.UInt32:
-                    case ITCTypeDotNet.UInt64:
-                    case ITCTypeDotNet.SByte:
+                    case ITCTypeDotNet.tdn_I16:
+                    case ITCTypeDotNet.tdn_I32:
+                    case ITCTypeDotNet.tdn_I64:
+                    case ITCTypeDotNet.tdn_Single:
+                    case ITCTypeDotNet.tdn_DateTime:
+                    case ITCTypeDotNet.tdn_Object:
+                    case ITCTypeDotNet.tdn_Decimal:
+                    case ITCTypeDotNet.tdn_Byte:
+                    case ITCTypeDotNet.tdn_Char:
+                    case ITCTypeDotNet.tdn_Bool:
+                    case ITCTypeDotNet.tdn_GUID:
+                    case ITCTypeDotNet.tdn_TimeStamp:
+                    case ITCTypeDotNet.tdn_U16:
+                    case ITCTypeDotNet.tdn_U32:
+                    case ITCTypeDotNet.tdn_U64:
+                    case ITCTypeDotNet.tdn_SByte:
                         throw new OxTechnicalException("ConvertTo error, value type : " + value.GetType().FullName);
-                    case ITCTypeDotNet.String:
-                        if (descriptionType == ITCTypeDotNet.DateTime)
+                    case ITCTypeDotNet.tdn_String:
+                        if (descriptionType == ITCTypeDotNet.tdn_DateTime)
                         {
                             double r = 0;
                             if (double.TryParse(value.ToString(), out r))
@@ -118,13 +119,13 @@ namespace Ox.WinApplicationServices
                             throw new OxTechnicalException("ConvertTo error, value type : " + value.GetType().FullName);
                         }
                         break;
-                    case ITCTypeDotNet.Double:
-                        if (descriptionType == ITCTypeDotNet.DateTime)
+                    case ITCTypeDotNet.tdn_Double:
+                        if (descriptionType == ITCTypeDotNet.tdn_DateTime)
                         {
                             rt = new DataResultService<object>(DateTime.FromOADate((double)value));
                         }
                         else
-                            if (descriptionType != ITCTypeDotNet.Double)
+                            if (descriptionType != ITCTypeDotNet.tdn_Double)
                             {
                                 IDefinitionType d = TypeUtils.Get_DefinitionType(descriptionType);
                                 rt = new DataResultService<object>(ReflexionUtils.Converter(value, d.Type));

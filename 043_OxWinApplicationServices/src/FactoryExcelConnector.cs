@@ -2,6 +2,7 @@ using System;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Utils.Classes;
 using System.IO;
+using Ox.Sys;
 using Ox.Sys.OxServices;
 
 using OxConnectorEntity;
@@ -101,7 +102,7 @@ namespace Ox.WinApplicationServices {
                 return (SettingConnectorExcel)setting;
             } else {
 
-                string nameofMethod = ReflexionUtils.GetTargetSite(1, InfosTargetSite.Name | InfosTargetSite.ReflectedType);
+                string nameofMethod = ReflexionUtils.GetTargetSite(1, InfosTargetSite.NameDeclaringType);
 
                 // Mauvais type de parametre existant
                 throw new FactoryExcelConnectorInvalidTypeOfSettingException(STRUtils.Format(SR.SettingError_InvalidTypeOfSetting,

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Globalization;
 using System.IO;
-using OxConnectorEntity = Ox.CommonApplicationServices.Contracts.Entity;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;
 using Ox.WinApplicationServices.Resources;

@@ -28,11 +28,11 @@ namespace Ox.WinApplicationServices
         {
             get
             {
-                // The second clause also requires IntervalTimeValue not None, so it never adds a
+                // The second clause also requires IntervalTimeValue not NoIntervalTime, so it never adds a
                 // case beyond the first; saving depends only on IntervalTimeValue.
                 return
-                    this.IntervalTimeValue != IntervalTimeValueEnum.None ||
-                    (this.UsePaymentStatus && (this.IntervalPaymentTimeValue != IntervalTimeValueEnum.None && this.IntervalTimeValue != IntervalTimeValueEnum.None));
+                    this.IntervalTimeValue != IntervalTimeValueEnum.NoIntervalTime ||
+                    (this.UsePaymentStatus && (this.IntervalPaymentTimeValue != IntervalTimeValueEnum.NoIntervalTime && this.IntervalTimeValue != IntervalTimeValueEnum.NoIntervalTime));
             }
         }
 
@@ -63,7 +63,7 @@ namespace Ox.WinApplicationServices
                             case OrderStatusType.Canceled:
                                 args.Name = SR.PaymentStatus_Canceled;
                                 break;
-                            case OrderStatusType.Pending:
+                            case OrderStatusType.ContactingPaymentProcessor:
                                 args.Name = SR.PaymentStatus_ContactingPaymentProcessor;
                                 break;
                             case OrderStatusType.PaymentConfirmed:

@@ -19,7 +19,7 @@ namespace Ox.WinApplicationServices
             get
             {
                 return
-                    IntervalTimeValue != IntervalTimeValueEnum.None;
+                    IntervalTimeValue != IntervalTimeValueEnum.NoIntervalTime;
             }
         }
 

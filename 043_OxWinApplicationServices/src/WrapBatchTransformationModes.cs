@@ -308,7 +308,7 @@ namespace Ox.WinApplicationServices
 			{
 				this.thumbnailMode = (OxConstrainProportionsTransformation)OxTransformationMode.ConstrainProportionsTransformationInfo.NewDrawingClass();
 				this.thumbnailMode.TagName = WrapBatchTransformationModes.TagNameThumbnail;
-                ((OxConstrainProportionsTransformation)this.thumbnailMode).DefaultSize = OxDefaultSizeTransformation.Size175;
+                ((OxConstrainProportionsTransformation)this.thumbnailMode).DefaultSize = OxDefaultSizeTransformation.Vignette;
 				this.transformationImage.AddMode(this.thumbnailMode);
 			}
 
@@ -317,7 +317,7 @@ namespace Ox.WinApplicationServices
 			if (this.mainImageMode == null)
 			{
 				this.mainImageMode = (OxConstrainProportionsTransformation)OxTransformationMode.ConstrainProportionsTransformationInfo.NewDrawingClass();
-                ((OxConstrainProportionsTransformation)this.mainImageMode).DefaultSize = OxDefaultSizeTransformation.Size400;
+                ((OxConstrainProportionsTransformation)this.mainImageMode).DefaultSize = OxDefaultSizeTransformation.Detail;
                 this.mainImageMode.TagName = TagNamemMainImageMode;
 				this.transformationImage.AddMode(this.mainImageMode);
 			}
@@ -326,7 +326,7 @@ namespace Ox.WinApplicationServices
 			if (defaultLargeImage && this.largeImageMode == null)
 			{
 				this.largeImageMode = (OxConstrainProportionsTransformation)OxTransformationMode.ConstrainProportionsTransformationInfo.NewDrawingClass();
-                ((OxConstrainProportionsTransformation)this.largeImageMode).DefaultSize = OxDefaultSizeTransformation.Size1200;
+                ((OxConstrainProportionsTransformation)this.largeImageMode).DefaultSize = OxDefaultSizeTransformation.Zoom;
 				this.largeImageMode.TagName = TagNameLargeImageMode;
 				this.transformationImage.AddMode(this.largeImageMode);
 			}

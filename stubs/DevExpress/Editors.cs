@@ -25,6 +25,10 @@ namespace DevExpress.XtraEditors
     /// <summary>A UserControl with the suite's look-and-feel settings.</summary>
     public class XtraUserControl : UserControl
     {
+        public XtraUserControl()
+        {
+            Appearance.Changed += (s, e) => AppearanceApply.To(Appearance, this);
+        }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
@@ -256,7 +260,7 @@ namespace DevExpress.XtraEditors
         protected override void OnEnabledChanged(EventArgs e)
         {
             base.OnEnabledChanged(e);
-            if (InnerControl != null && !Enabled && Properties.AppearanceDisabled.Options.UseBackColor) InnerControl.BackColor = Properties.AppearanceDisabled.BackColor;
+            if (InnerControl != null && !Enabled && Properties.AppearanceDisabled.Options.UseBackColor) AppearanceApply.To(Properties.AppearanceDisabled, InnerControl);
             else ApplyAppearance();
         }
 
@@ -673,15 +677,20 @@ namespace DevExpress.XtraEditors
         public NavigatorButton CancelEdit { get; } = new NavigatorButton();
     }
 
-    /// <summary>Navigator shown under a grid: moves the focused row.</summary>
-    public class NavigatorBase : FlowLayoutPanel
+    /// <summary>Base of the suite's controls that carry a tool tip (here a panel, for the navigator).</summary>
+    public class BaseControl : FlowLayoutPanel
     {
-        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
-        public NavigatorButtonsTextLocation TextLocation { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
-        public bool AllowHtmlTextInToolTip { get; set; }
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; } = DefaultBoolean.Default;
+    }
+
+    /// <summary>Navigator shown under a grid: moves the focused row.</summary>
+    public class NavigatorBase : BaseControl
+    {
+        public NavigatorButtons Buttons { get; } = new NavigatorButtons();
+        public NavigatorButtonsTextLocation TextLocation { get; set; }
         public bool ShowToolTips { get; set; }
     }
 }

@@ -346,6 +346,9 @@ namespace DevExpress.XtraGrid.Views.Base
         bool editable = true, readOnly;
         public bool Editable { get { return editable; } set { editable = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public bool ReadOnly { get { return readOnly; } set { readOnly = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        /// <summary>The grid here never adds or deletes rows by itself; these only hold the setting.</summary>
+        public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default;
+        public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
     }
 

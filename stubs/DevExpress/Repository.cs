@@ -60,7 +60,7 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get; set; }
         public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
-        public bool AllowNullInput { get; set; } = true;
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit

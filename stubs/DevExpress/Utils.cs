@@ -69,7 +69,9 @@ namespace DevExpress.Utils
         internal static void To(AppearanceObject a, System.Windows.Forms.Control c)
         {
             if (a == null || c == null) return;
-            if (a.Options.UseBackColor && !a.BackColor.IsEmpty) c.BackColor = a.BackColor;
+            // A transparent color that the WinForms control does not take (a ProgressBar) leaves its own.
+            if (a.Options.UseBackColor && !a.BackColor.IsEmpty)
+                try { c.BackColor = a.BackColor; } catch (ArgumentException) { }
             if (a.Options.UseForeColor && !a.ForeColor.IsEmpty) c.ForeColor = a.ForeColor;
             if (a.Options.UseFont && a.Font != null) c.Font = a.Font;
         }

@@ -93,10 +93,13 @@ namespace ShopServices
             string token = form["Token"];
             string[] data = form.GetValues("Data") ?? new string[0];
 
+            // A token handed out is checked as the shop does: the answer names the account, "id;name".
+            if (method == "TokenServices" && token != null && tokens.Contains(token))
+                return Xml(new DataResultService<string>("1;shop"));
             // Sign-in: any account is taken, and gets a token the other methods accept.
-            if (method == "GetToken" || method == "TokenServices")
+            if (method == "GetToken")
             {
-                string account = method == "GetToken" ? data.FirstOrDefault() : token;
+                string account = data.FirstOrDefault();
                 if (string.IsNullOrEmpty(account))
                     return Xml(new ResultService((int)AuthenticationStatusCode.Unauthorized, "No account"));
                 string issued = "T" + Guid.NewGuid().ToString("N");

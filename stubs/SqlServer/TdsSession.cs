@@ -11,7 +11,8 @@ namespace SqlServer
     /// <summary>
     /// One client connection: reads TDS messages (PRELOGIN, LOGIN7, SQL batch, RPC, transaction
     /// manager request, attention) and answers them, running the statements on the SQLite file of
-    /// the database named at login.
+    /// the database named at login, or on the file attached at login (AttachDbFilename) where it
+    /// exists.
     /// </summary>
     internal sealed partial class TdsSession
     {
@@ -24,6 +25,7 @@ namespace SqlServer
         private readonly string folder;
         private SqliteConnection db;
         private string database = "master";
+        private string attached;
         private long transactionId;
         private bool inTransaction;
 
@@ -196,6 +198,10 @@ namespace SqlServer
             {
                 database = name;
             }
+            if (File.Exists(attach))
+            {
+                attached = attach;
+            }
             w.EnvChange(1, database, "master");
             w.EnvChangeBytes(7, TdsWriter.Collation, new byte[0]);
             w.EnvChange(4, PacketSize.ToString(), PacketSize.ToString());
@@ -304,7 +310,7 @@ namespace SqlServer
             {
                 if (db == null)
                 {
-                    db = new SqliteConnection("Data Source=" + Path.Combine(folder, database + ".db"));
+                    db = new SqliteConnection("Data Source=" + (attached ?? Path.Combine(folder, database + ".db")));
                     db.Open();
                     using (SqliteCommand cmd = db.CreateCommand())
                     {

@@ -28,13 +28,18 @@ namespace System.Data.SqlServerCe
             "CASE c.\"notnull\" WHEN 0 THEN 'YES' ELSE 'NO' END COLLATE NOCASE AS IS_NULLABLE, c.dflt_value AS COLUMN_DEFAULT " +
             "FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite_%';" +
             "CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_INDEXES AS " +
-            "SELECT m.name COLLATE NOCASE AS TABLE_NAME, i.name COLLATE NOCASE AS INDEX_NAME, k.name COLLATE NOCASE AS COLUMN_NAME, k.seqno + 1 AS ORDINAL_POSITION, " +
+            "SELECT m.name COLLATE NOCASE AS TABLE_NAME, substr(i.name, instr(i.name, '.') + 1) COLLATE NOCASE AS INDEX_NAME, k.name COLLATE NOCASE AS COLUMN_NAME, k.seqno + 1 AS ORDINAL_POSITION, " +
             "CASE i.origin WHEN 'pk' THEN 'TRUE' ELSE 'FALSE' END COLLATE NOCASE AS PRIMARY_KEY, " +
             "CASE i.\"unique\" WHEN 0 THEN 'FALSE' ELSE 'TRUE' END COLLATE NOCASE AS \"UNIQUE\", 'FALSE' COLLATE NOCASE AS AUTO_UPDATE " +
             "FROM main.sqlite_master m JOIN pragma_index_list(m.name) i JOIN pragma_index_info(i.name) k WHERE m.type = 'table' " +
             "UNION ALL SELECT m.name, 'PK_' || m.name, c.name, c.pk, 'TRUE', 'TRUE', 'FALSE' " +
             "FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite_%' AND c.pk > 0 " +
             "AND NOT EXISTS (SELECT 1 FROM pragma_index_list(m.name) x WHERE x.origin = 'pk');" +
+            "CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_KEY_COLUMN_USAGE AS " +
+            "SELECT 'PK_' || m.name AS CONSTRAINT_NAME, m.name COLLATE NOCASE AS TABLE_NAME, c.name COLLATE NOCASE AS COLUMN_NAME, c.pk AS ORDINAL_POSITION " +
+            "FROM main.sqlite_master m JOIN pragma_table_info(m.name) c WHERE m.type = 'table' AND m.name NOT LIKE 'sqlite_%' AND c.pk > 0 " +
+            "UNION ALL SELECT 'FK_' || m.name || '_' || f.id, m.name, f.\"from\", f.seq + 1 " +
+            "FROM main.sqlite_master m JOIN pragma_foreign_key_list(m.name) f WHERE m.type = 'table';" +
             "CREATE TEMP VIEW IF NOT EXISTS INFORMATION_SCHEMA_PROVIDER_TYPES AS " +
             "SELECT column1 COLLATE NOCASE AS TYPE_NAME, column2 AS DATA_TYPE, column3 AS COLUMN_SIZE FROM (VALUES " +
             "('smallint', 2, 5), ('int', 3, 10), ('real', 4, 7), ('float', 5, 15), ('money', 6, 19), ('bit', 11, 1), " +

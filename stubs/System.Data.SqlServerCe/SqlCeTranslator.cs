@@ -6,9 +6,9 @@ namespace System.Data.SqlServerCe
 {
     /// <summary>
     /// Rewrites the SQL Server Compact forms that the program sends into SQLite's: SELECT TOP n,
-    /// IDENTITY(s,i) columns, @@IDENTITY, INFORMATION_SCHEMA views, bracketed type names, DROP
-    /// INDEX table.index, ALTER COLUMN, EXISTS((...)), table-qualified columns of INSERT and
-    /// UPDATE. Text columns compare without case, as in SQL Server Compact.
+    /// IDENTITY(s,i) columns, @@IDENTITY, INFORMATION_SCHEMA views, bracketed type names, index
+    /// names (within a table), sp_rename of a table, ALTER COLUMN, EXISTS((...)), table-qualified
+    /// columns of INSERT and UPDATE. Text columns compare without case, as in SQL Server Compact.
     /// </summary>
     internal static class SqlCeTranslator
     {
@@ -22,16 +22,18 @@ namespace System.Data.SqlServerCe
         private static readonly Regex InformationSchema = new Regex(@"\bINFORMATION_SCHEMA\s*\.\s*(\w+)", Options);
         private static readonly Regex BracketType = new Regex(@"\[(n?varchar|n?char|n?text|int|bigint|smallint|tinyint|bit|datetime|float|real|money|numeric|decimal|uniqueidentifier|image|varbinary|binary)\]", Options);
         private static readonly Regex TextColumn = new Regex(@"(?:^|[(,]|\bADD(?:\s+COLUMN)?)\s*(?:\[[^\]]+\]|\w+)\s+(?:n?varchar|n?char|n?text)\b(?>\s*\(\s*(?:\d+|max)\s*\))?", Options);
-        private static readonly Regex DropIndex = new Regex(@"^(\s*DROP\s+INDEX\s+)\[?\w+\]?\s*\.\s*", Options);
+        private static readonly Regex DropIndex = new Regex(@"^(\s*DROP\s+INDEX\s*)\[?(\w+)\]?\s*\.\s*\[?(\w+)\]?", Options);
+        private static readonly Regex RenameTable = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+)?sp_rename\s+'(\w+)'\s*,\s*'(\w+)'\s*;?\s*$", Options);
+        private static readonly Regex CreateIndex = new Regex(@"^(\s*CREATE\s+(?:UNIQUE\s+)?(?:NONCLUSTERED\s+)?INDEX\s+)\[?(\w+)\]?(\s+ON\s+)\[?(\w+)\]?", Options);
         private static readonly Regex TableDefinition = new Regex(@"^\s*(CREATE\s+TABLE|ALTER\s+TABLE)\b", Options);
-        private static readonly Regex AlterColumn = new Regex(@"^\s*ALTER\s+TABLE\s*\S+\s*ALTER\s+COLUMN\b", Options);
+        private static readonly Regex AlterColumn = new Regex(@"^\s*ALTER\s+TABLE\s*\S+\s*(ALTER\s+COLUMN|DROP\s+CONSTRAINT)\b", Options);
         private static readonly Regex WriteTable = new Regex(@"^\s*(?:INSERT\s+INTO|UPDATE)\s+(\[?\w+\]?)", Options);
         private static readonly Regex ExistsDoubleParenthesis = new Regex(@"\bEXISTS\s*\(\s*\(", Options);
         private static readonly Regex RowCountStatement = new Regex(@"^\s*(INSERT|UPDATE|DELETE)\b", Options);
 
         /// <summary>
         /// The SQLite text, or null for a statement that has nothing to do in SQLite (ALTER COLUMN:
-        /// SQLite's column types are not enforced).
+        /// SQLite's column types are not enforced; DROP CONSTRAINT: nor are its foreign keys).
         /// </summary>
         /// <summary>SQLite's name for a parameter: '#' (allowed by SQL Server Compact) becomes '_'.</summary>
         public static string ParameterName(string name)
@@ -63,6 +65,12 @@ namespace System.Data.SqlServerCe
                 result = BracketType.Replace(result, "$1");
                 // SQLite numbers a column itself only as INTEGER PRIMARY KEY.
                 result = Identity.Replace(result, m => m.Groups[1].Value + " INTEGER PRIMARY KEY AUTOINCREMENT" + PrimaryKey.Replace(m.Groups[2].Value, string.Empty));
+                // ... which is then its only primary key: a table constraint naming it goes.
+                Match identity = Identity.Match(sql);
+                if (identity.Success)
+                {
+                    result = Regex.Replace(result, @",\s*PRIMARY\s+KEY\s*\(\s*\[?" + identity.Groups[1].Value.Trim('[', ']') + @"\]?\s*\)", string.Empty, Options);
+                }
                 result = TextColumn.Replace(result, "$0 COLLATE NOCASE");
             }
 
@@ -75,8 +83,13 @@ namespace System.Data.SqlServerCe
             }
 
             result = SingleExistsParenthesis(result);
-            result = DropIndex.Replace(result, "$1");
+            result = RenameTable.Replace(result, "ALTER TABLE [$1] RENAME TO [$2]");
+            // An index is named within its table, as in SQL Server Compact; SQLite names it in the
+            // whole file, so it is stored as [table.index].
+            result = DropIndex.Replace(result, "$1[$2.$3]");
+            result = CreateIndex.Replace(result, "$1[$4.$2]$3$4");
             result = LastIdentity.Replace(result, "last_insert_rowid()");
+            result = Regex.Replace(result, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", Options);
             result = InformationSchema.Replace(result, m => "INFORMATION_SCHEMA_" + m.Groups[1].Value.ToUpperInvariant());
             return result;
         }

@@ -53,5 +53,25 @@ namespace Ox.Tests.OxSys
             Assert.Throws<OxDuplicateActionException>(() => InfoOf(typeof(TestDuplicateActionPlugIn)));
             Assert.ThrowsAny<OxPlugInException>(() => InfoOf(typeof(TestBadUidPlugIn)));
         }
+
+        [Fact]
+        public void LoadSetupPlugIn_GivesTheSetupOfAnExistingFileAndAnErrorForAMissingOne()
+        {
+            // As the command line's OxPlugIn argument names the plug-ins to install.
+            string file = System.IO.Path.GetTempFileName();
+            try
+            {
+                string dllPath;
+                using (var result = OxPlugInLoaderHelper.LoadSetupPlugIn(file, out dllPath))
+                {
+                    Assert.False(result.IsError);
+                    Assert.Equal(file, dllPath);
+                    Assert.Equal(file, result.Data.FilePlugIn);
+                }
+                using (var result = OxPlugInLoaderHelper.LoadSetupPlugIn(file + ".missing", out dllPath))
+                    Assert.True(result.IsError);
+            }
+            finally { System.IO.File.Delete(file); }
+        }
     }
 }

@@ -42,7 +42,8 @@ namespace Ox.Tests.SQLServerDriver
 
     /// <summary>
     /// The SQL Server stand-in (bin/SqlServer.exe), started on a free 127.0.0.1 port with its
-    /// data in a temp folder, and stopped after the tests of the class.
+    /// data in a temp folder, and stopped after the tests of the class, or with the tests' domain
+    /// or process when these end first.
     /// </summary>
     public sealed class SqlServerStandIn : IDisposable
     {
@@ -61,15 +62,29 @@ namespace Ox.Tests.SQLServerDriver
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
             });
+            // What it tells of its sessions' faults is read and dropped.
+            process.ErrorDataReceived += (sender, e) => { };
+            process.BeginErrorReadLine();
             // It says so once it listens.
             process.StandardOutput.ReadLine();
+            AppDomain.CurrentDomain.DomainUnload += Stop;
+            AppDomain.CurrentDomain.ProcessExit += Stop;
+        }
+
+        private void Stop(object sender, EventArgs e)
+        {
+            if (!process.HasExited)
+                process.Kill();
         }
 
         public void Dispose()
         {
+            AppDomain.CurrentDomain.DomainUnload -= Stop;
+            AppDomain.CurrentDomain.ProcessExit -= Stop;
             SqlConnection.ClearAllPools();
-            process.Kill();
+            Stop(this, EventArgs.Empty);
             process.WaitForExit(5000);
             process.Dispose();
             Directory.Delete(folder, true);

@@ -97,24 +97,28 @@ namespace Ox.Tests.Scripts
         }
 
         [Fact]
-        public void CancelledRunIsLeftAtOnce()
+        public void CancelledRunIsLeftAtOnceAndTheScriptKilled()
         {
-            ScriptSettings script = Runnable("echo $$ > pid.txt; sleep 30", "shop");
+            ScriptSettings script = Runnable("echo $$ > pid.txt; exec sleep 30", "shop");
+            string pidFile = folder + "pid.txt";
             var watch = Stopwatch.StartNew();
             using (var worker = new OxBackgroundWorker { WorkerSupportsCancellation = true })
             using (var processor = new ScriptProcessor(script))
             {
-                worker.CancelAsync();
+                // Cancelled once the script runs.
+                System.Threading.ThreadPool.QueueUserWorkItem(state =>
+                {
+                    while (!File.Exists(pidFile) || File.ReadAllText(pidFile).Trim().Length == 0)
+                        System.Threading.Thread.Sleep(50);
+                    worker.CancelAsync();
+                });
                 IResult result = processor.Execute(worker);
-                // Windows kills the script's process tree; Mono has no WMI to list it, and reports
-                // the failure to kill.
+                // Windows kills the script's process tree; Mono has no WMI to list its children,
+                // and reports that failure once the script itself is killed.
                 Assert.True(result.IsOk || (result.IsError && result.ErrorDetails.Contains("not implemented")), result.ErrorDetails);
             }
             Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10));
-            while (!File.Exists(folder + "pid.txt") || File.ReadAllText(folder + "pid.txt").Trim().Length == 0)
-                System.Threading.Thread.Sleep(50);
-            try { Process.GetProcessById(int.Parse(File.ReadAllText(folder + "pid.txt").Trim())).Kill(); }
-            catch (ArgumentException) { }
+            Assert.Throws<ArgumentException>(() => Process.GetProcessById(int.Parse(File.ReadAllText(pidFile).Trim())));
         }
     }
 }

@@ -19,6 +19,7 @@ namespace Ox.Tests.WinCRUDServices
     /// services of 026 and their triggers, on the program's local database (the stand-in file of
     /// tests/020_OxSys, reached as the program reaches it through ITCProviderDataPlugConnexion).
     /// Each test uses its own account, so the counts of one test never see another's rows.
+    /// WinCRUDServicesOnSqlServerTests runs them again on the SQL Server stand-in.
     /// </summary>
     public sealed class WinCRUDServicesTests
     {
@@ -309,6 +310,8 @@ namespace Ox.Tests.WinCRUDServices
                 DataProduct product = (DataProduct)service.NewDataProduct(identity);
                 product.Id = 123456;
                 product.ItemSKU = "SKU-2606";
+                // SQL Server takes no date before 1753: the row is stamped as one read from the database.
+                product.Created = DateTime.Now;
                 IDataResult<IDataProduct> updated = service.Update(product);
                 Assert.True(updated.IsError);
                 Assert.Equal(0, Misc.ProductsCount(identity, null));

@@ -21,6 +21,7 @@ namespace Ox.Tests.ProxyApplicationServices
     /// The shop stand-in (bin/ShopServices.exe) on a free 127.0.0.1 port, stopped after the tests of
     /// the class. The proxies keep the service addresses of the first server a process chooses, so
     /// the calls run in a domain of their own, chosen there with URL= as the program does at start.
+    /// Start and Stop are the one starter of the stand-in for every test that needs it.
     /// </summary>
     public sealed class ShopStandIn : IDisposable
     {
@@ -31,21 +32,67 @@ namespace Ox.Tests.ProxyApplicationServices
 
         public ShopStandIn()
         {
+            process = Start(null, out Port);
+            try
+            {
+                domain = AppDomain.CreateDomain("Shop", null, AppDomain.CurrentDomain.SetupInformation);
+                Session = (ShopSession)domain.CreateInstanceAndUnwrap(typeof(ShopSession).Assembly.FullName, typeof(ShopSession).FullName);
+                Session.Connect(Port);
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
+        }
+
+        public static int FreePort()
+        {
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
-            Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        /// <summary>
+        /// Starts the stand-in on a free port (keeping what it is sent in dataDir when one is
+        /// given) and waits until it listens. Its output and errors are taken, so it never holds
+        /// the runner's.
+        /// </summary>
+        public static Process Start(string dataDir, out int port)
+        {
+            port = FreePort();
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ShopServices.exe");
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + Port)
+            Process started = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + (dataDir == null ? "" : " \"" + dataDir + "\""))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
+                RedirectStandardError = true,
             });
+            started.BeginErrorReadLine();
             // It says so once it listens.
-            process.StandardOutput.ReadLine();
-            domain = AppDomain.CreateDomain("Shop", null, AppDomain.CurrentDomain.SetupInformation);
-            Session = (ShopSession)domain.CreateInstanceAndUnwrap(typeof(ShopSession).Assembly.FullName, typeof(ShopSession).FullName);
-            Session.Connect(Port);
+            if (started.StandardOutput.ReadLine() == null)
+            {
+                Stop(started);
+                throw new InvalidOperationException("ShopServices.exe did not start on port " + port);
+            }
+            return started;
+        }
+
+        /// <summary>Stops the stand-in, whether it still runs or not.</summary>
+        public static void Stop(Process started)
+        {
+            try
+            {
+                started.Kill();
+            }
+            catch (InvalidOperationException)
+            {
+                // Already ended.
+            }
+            started.WaitForExit(5000);
+            started.Dispose();
         }
 
         /// <summary>The stand-in's own call: the order is placed as a shopper would, not through the proxies.</summary>
@@ -74,10 +121,9 @@ namespace Ox.Tests.ProxyApplicationServices
 
         public void Dispose()
         {
-            AppDomain.Unload(domain);
-            process.Kill();
-            process.WaitForExit(5000);
-            process.Dispose();
+            if (domain != null)
+                AppDomain.Unload(domain);
+            Stop(process);
         }
     }
 

@@ -36,7 +36,7 @@ namespace Ox.Tests.DordeVel
 
             Assert.NotNull(setting);
             Assert.True(setting.Security.SingleInstance);
-            Assert.True(setting.General.AsyncOperationMode);
+            Assert.False(setting.General.AsyncOperationMode);
             Assert.Equal(60000, setting.General.IntervalGarbage);
             Assert.True(setting.General.ForcesGarbage);
         }

@@ -9,7 +9,7 @@ namespace Ox.Tests.DordeVel
 {
     public class WizardTests
     {
-        private sealed class QueueContext : System.Threading.SynchronizationContext
+        internal sealed class QueueContext : System.Threading.SynchronizationContext
         {
             private readonly System.Collections.Concurrent.ConcurrentQueue<Action> queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
             public override void Post(System.Threading.SendOrPostCallback d, object state) { queue.Enqueue(() => d(state)); }
@@ -84,6 +84,25 @@ namespace Ox.Tests.DordeVel
                 Assert.True(finished);
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void Wizard_GoesToThePageABeforeSwitchHandlerNames()
+        {
+            // As the image import wizard skips its product page by raising NewIndex.
+            using (OxWizard wizard = new OxWizard())
+            {
+                OxWizardPage first = new OxWizardPage(), skipped = new OxWizardPage(), last = new OxWizardPage();
+                wizard.Pages.AddRange(new[] { first, skipped, last });
+                int progressIndex = -1;
+                wizard.BeforeSwitchPages += (s, e) => ++e.NewIndex;
+                wizard.AfterSwitchPages += (s, e) => wizard.ReportProgress(10);
+                wizard.ProgressChanged += (s, e) => progressIndex = e.NewIndex;
+
+                wizard.Next();
+                Assert.Same(last, wizard.SelectedPage);
+                Assert.Equal(2, progressIndex);
             }
         }
     }

@@ -162,10 +162,12 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
         #region Methods STATIC
         /// <summary>
         /// A started transaction must be passed to the command, so transaction state decides
-        /// whether the transaction or the bare connection is used.
+        /// whether the transaction or the bare connection is used. A manager not yet opened (a new
+        /// one, say) is opened here.
         /// </summary>
         private static IDataReader InnerExecuteReader(ITCManagerDriver managerDriver, Data.ExpertSQL.Interfaces.IITCSQLCommande commande)
         {
+            if (!managerDriver.IsOpen) managerDriver.Open();
             if (managerDriver.TransactionStarted)
             {
                 return SqlUtils.ExecuteReader(managerDriver.Driver, managerDriver.Transaction, commande.Commande, commande.CommandText, commande.Parametres.ArrayParametre());
@@ -178,6 +180,7 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
 
         private static object InnerExecuteScalar(ITCManagerDriver managerDriver, Data.ExpertSQL.Interfaces.IITCSQLCommande commande)
         {
+            if (!managerDriver.IsOpen) managerDriver.Open();
             if (managerDriver.TransactionStarted)
             {
                 return SqlUtils.ExecuteScalar(managerDriver.Driver, managerDriver.Transaction, commande.Commande, commande.CommandText, commande.Parametres.ArrayParametre());
@@ -190,6 +193,7 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
 
         private static int InnerExecuteNonQuery(ITCManagerDriver managerDriver, Data.ExpertSQL.Interfaces.IITCSQLCommande commande)
         {
+            if (!managerDriver.IsOpen) managerDriver.Open();
             if (managerDriver.TransactionStarted)
             {
                 return SqlUtils.ExecuteNonQuery(managerDriver.Driver, managerDriver.Transaction, commande.Commande, commande.CommandText, commande.Parametres.ArrayParametre());

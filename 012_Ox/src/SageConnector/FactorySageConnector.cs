@@ -47,7 +47,7 @@ namespace Ox.SageConnector
             {
                 return (SettingConnectorSage)setting;
             }
-            string sourceTarget = ReflexionUtils.GetTargetSite(1, InfosTargetSite.FullTypeOfClassWithMethodName);
+            string sourceTarget = ReflexionUtils.GetTargetSite(1, InfosTargetSite.NameDeclaringType);
             throw new FactorySageConnectorInvalidTypeOfSettingException(
                 STRUtils.Format(SR.SettingError_InvalidTypeOfSetting,
                 sourceTarget, setting.GetType().FullName, _typeOfSettingSage.FullName));
@@ -121,7 +121,7 @@ namespace Ox.SageConnector
         #region IDataFactoryConnector Members
         public IDataConnector NewConnectorReadOnly(string readConnectionString)
         {
-            return new SageConnector(DataHelper.NewProviderConnection(DataHelper.NewOxSqlConnection(readConnectionString)));
+            return new SageConnector(DataHelper.NewProviderConnection(DataHelper.NewOxSqlConnection(readConnectionString), OxdbProviderMode.Read));
         }
         public IDataConnector NewConnector(string readConnectionString,
             string writeConnectionString)

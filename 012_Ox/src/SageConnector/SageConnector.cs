@@ -6,7 +6,6 @@ namespace Ox.SageConnector
 	using System.Data.Common;
 	using System.IO;
 
-	using IxdeNia.Sys.CorlibAddOn;
 	using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 	using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 	using IxdeNia.Sys.ITCData.Utils;
@@ -355,6 +354,11 @@ namespace Ox.SageConnector
 
 		private DataTableEntity InnerGetDataTableEntity(ISchemaEntity schemaEntity, BuildDataTableHandler handler, int startRow, int nbRows)
 		{
+			return InnerGetDataTableEntity(schemaEntity, handler, startRow, nbRows, LoadMappingOption.Update);
+		}
+
+		private DataTableEntity InnerGetDataTableEntity(ISchemaEntity schemaEntity, BuildDataTableHandler handler, int startRow, int nbRows, LoadMappingOption option)
+		{
 			DataTableEntity result = null;
 
 			IDbEntityMapping dbEntityMapping = GetDbEntityMapping(schemaEntity);
@@ -407,7 +411,7 @@ namespace Ox.SageConnector
 					}// foreach
 
 					// The entity is built from dt here, before the finally block disposes dt.
-					result = DataTableEntity.NewDataTableEntity<SageConnector>(schemaEntity, dt);
+					result = DataTableEntity.NewDataTableEntity<SageConnector>(schemaEntity, dt, option);
 				}
 				catch (Exception e)
 				{
@@ -450,6 +454,39 @@ namespace Ox.SageConnector
 		{
 			// Reads a page of at most 10 rows starting at row.
 			return InnerGetDataTableEntity(schemaEntity, GetPartialDataTable, row, 10);
+		}
+
+		public override DataTableEntity GetPartialDataTableEntity<T>(ISchemaEntity schemaEntity)
+		{
+			CheckEntitySupported<T>(schemaEntity);
+			return GetPartialDataTableEntity(schemaEntity);
+		}
+
+		public override DataTableEntity GetDataTableEntity<T>(ISchemaEntity schemaEntity, int row, int endRow)
+		{
+			CheckEntitySupported<T>(schemaEntity);
+			return GetDataTableEntity(schemaEntity, row, endRow);
+		}
+
+		public override DataTableEntity GetDataTableEntity<T>(ISchemaEntity schemaEntity, int row, int endRow, LoadMappingOption option)
+		{
+			CheckEntitySupported<T>(schemaEntity);
+			return InnerGetDataTableEntity(schemaEntity, GetPartialDataTable, row, 10, option);
+		}
+
+		/// <summary>
+		/// The entity read is the schema's: a schema of another entity than T is refused.
+		/// </summary>
+		private static void CheckEntitySupported<T>(ISchemaEntity schemaEntity)
+		{
+			if (schemaEntity == null)
+			{
+				throw new OxArgumentNullException("schemaEntity");
+			}
+			if (!schemaEntity.IsEntitySupported(typeof(T)))
+			{
+				throw new OxArgumentException(typeof(T).FullName + " not supported by the schema");
+			}
 		}
 
 		private IDbEntityMapping GetDbEntityMapping(ISchemaEntity schemaEntity)
@@ -677,7 +714,7 @@ namespace Ox.SageConnector
 			{
 				// Execution errors return 0 with code 500. The empty-argument and read-only checks
 				// above still throw.
-				return new DataResultService<int>(0, 500, e.Message, e);
+				return new DataResultService<int>(data: 0, statusCode: 500, errorDetails: e.Message, error: e);
 			}
 			finally
 			{

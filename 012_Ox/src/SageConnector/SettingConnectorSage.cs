@@ -4,7 +4,6 @@ namespace Ox.SageConnector
 	using System.Globalization;
 	using System.IO;
 
-	using IxdeNia.Sys.CorlibAddOn;
 	using IxdeNia.Sys.Utils;
 	using Ox.Sys.ModelException;
 

@@ -6,8 +6,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.WinCRUDServices.Helpers;
 using Ox.WinCRUDServices;
 using Ox.WinApplicationServices.WinEntity;
-using Ox.CallBackLibrary.Core_Classes.Import_Image;
-using Ox.WinCRUDServices.ServicesHelper;
 
 
 namespace Ox.ExcelConnector.CallBackClass

@@ -1,5 +1,4 @@
 using System;
-using Ox.Mapping.GlobalSettings;
 
 namespace Ox.ExcelConnector.Classes
 {

@@ -7,6 +7,7 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
+using Ox.WinApplicationServices;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
@@ -233,7 +234,7 @@ namespace Ox.ExcelConnector.Helpers
                 Predicate = condition,
                 OrderBy = "dProduct, dVariation1, dVariation2",
             };
-            using (var dr = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc))
+            using (var dr = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc))
             {
                 var dt = new System.Data.DataTable();
                 int totalQuotation = 0;
@@ -280,14 +281,14 @@ namespace Ox.ExcelConnector.Helpers
                                 {
                                     Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", ((System.Data.DataRow)dro)["ValnetiaId"])
                                 };
-                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc2);
+                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
                                 // ExternalId -1 marks the customer as pending for the user export,
                                 // which selects -1 and then sets it to 1.
                                 var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
                                 {
                                     Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", ((System.Data.DataRow)dro)["UserId"])
                                 };
-                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc3);
+                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc3);
                                 //Incrémentation du nombre de devis traités
                                 if (currentQuoteId != (int)((System.Data.DataRow)dro)["ValnetiaId"])
                                 {

@@ -8,6 +8,7 @@ using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using IxdeNia.Sys.ITCData.Data.Expression.Builder;
+using Ox.WinApplicationServices;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 
 namespace Ox.ExcelConnector.Helpers
@@ -50,7 +51,7 @@ namespace Ox.ExcelConnector.Helpers
                 {
                     sqlc.Predicate = predicateA;
 
-                    using (var dr = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc))
+                    using (var dr = IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteReader(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc))
                     {
                         var dt = new System.Data.DataTable();
                         dt.Load(dr);
@@ -62,7 +63,7 @@ namespace Ox.ExcelConnector.Helpers
                         {
                             Predicate = predicateA
                         };
-                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(), sqlc2);
+                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
 
                         _userExported = dt.Rows.Count;
 

@@ -1,15 +1,13 @@
 using System;
 using System.IO;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.EntityFactories;
+using static Ox.CommonApplicationServices.EntityFactories;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.ExceptionServices.Exceptions;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.WinApplicationServices.Contracts;
-using Ox.WinApplicationServices.Ressources;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
 using System.Drawing;

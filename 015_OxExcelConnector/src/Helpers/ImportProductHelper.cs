@@ -12,6 +12,7 @@ using Ox.CommonApplicationServices.Helper;
 using Ox.ExcelConnector.CallBackClass;
 using Ox.ExcelConnector.Properties;
 using Ox.ExcelConnector.Resources;
+using Ox.WinApplicationServices;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
@@ -25,7 +26,6 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxObjectModel;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
@@ -137,7 +137,7 @@ namespace Ox.ExcelConnector.Helpers
 				return results;
 			}
 
-			using (var schemaEntity = ConnectorHelper.LoadSchema<IExcelConnector>(Misc.OpenScriptProductImportSchemaFileName(schemaFileName, InnerServicesHelper.Identity.AccountId)))
+			using (var schemaEntity = ConnectorHelper.LoadSchema<IExcelConnector>(Ox.WinCRUDServices.Helpers.Misc.OpenScriptProductImportSchemaFileName(schemaFileName, InnerServicesHelper.Identity.AccountId)))
 			{
 				if (schemaEntity.IsError)
 				{
@@ -224,7 +224,7 @@ namespace Ox.ExcelConnector.Helpers
 				#region Init
 				SettingConnectorExcel setting = (SettingConnectorExcel)Schema.Setting;
 
-				entity = connector.GetDataTableEntity<DataPlugProductEntity>(Schema, 1, connector.Count, LoadMappingOption.LoadMappingForPK);
+				entity = connector.GetDataTableEntity<DataPlugProductEntity>(Schema, 1, connector.Count, LoadMappingOption.Update);
 				_dataCount = entity.Rows.Count;
 
 				#endregion

@@ -18,7 +18,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.DordeVel.Controls.DefinisseurImport;
 using Ox.WinApplicationServices;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinApplicationServices.Helpers;
@@ -121,7 +120,7 @@ namespace Ox.ExcelConnector.Helpers
 		/// </summary>
 		void DataUsers_CallEntityCallBack(object sender, CallEntityCallBackArgs args)
 		{
-			if (args.MethodStep == EntityCallBackMethodStep.After)
+			if (args.MethodStep == EntityCallBackMethodStep.End)
 			{
 				IOxBackgroundWorker backgroundWorker = ((DataTableEntity)sender).SchemaEntity.Tag as IOxBackgroundWorker;
 				if (backgroundWorker != null)
@@ -253,7 +252,7 @@ namespace Ox.ExcelConnector.Helpers
 				SettingConnectorExcel settingExcelConnector = (SettingConnectorExcel)Schema.Setting;
 
 				// Constitution de la liste d'objets users à partir du fichier d'import
-				dataUsers = connector.GetDataTableEntity<DataPlugUserEntity>(Schema, 1, connector.Count, LoadMappingOption.All);
+				dataUsers = connector.GetDataTableEntity<DataPlugUserEntity>(Schema, 1, connector.Count, LoadMappingOption.Update);
 				// Total rows read. It is the denominator in progress text and in FormatResult.
 				this._dataCount = dataUsers.Rows.Count;
 
@@ -365,7 +364,7 @@ namespace Ox.ExcelConnector.Helpers
 												// means an existing user was updated, any other
 												// nonzero value means a user was created, and 0
 												// counts as neither.
-												IDataResult<int> resultDataLocal = userService.Update(InnerServicesHelper.Identity, userCritereSearch, dataResultUser.Data);
+												IDataResult<int> resultDataLocal = userService.Update(InnerServicesHelper.Identity, userCritereSearch, dataResultUser.Data, true);
 												if (resultDataLocal.IsError || resultDataLocal.StatusCode != 200)
 													results.Add(resultDataLocal);
 												else if (resultDataLocal.StatusCode == 200)

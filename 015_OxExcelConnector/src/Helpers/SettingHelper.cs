@@ -1,7 +1,4 @@
 using OxConnectorEntity;
-using OxConnectorEntity.Entity.Core.Search;
-using Ox.OxataPlug.DataEntity;
-using IxdeNia.Sys.IO;
 
 namespace Ox.ExcelConnector.Helpers
 {

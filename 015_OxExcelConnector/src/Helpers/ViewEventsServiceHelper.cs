@@ -1,6 +1,4 @@
 using Ox.ExcelConnector.Resources;
-using IxdeNia.Sys.Script.Interface.ADO;
-using IxdeNia.Sys.Script.ADO;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants;
 using Ox.Sys.OxComponentModel;

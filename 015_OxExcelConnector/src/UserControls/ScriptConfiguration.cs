@@ -75,7 +75,7 @@ namespace Ox.ExcelConnector.UserControls
                         {
                             Height = button.Height,
                             Width = 32,
-                            Image = Resources.OpenScript_Warning,
+                            Image = Properties.Resources.OpenScript_Warning,
                             Location = new Point(this.Location.X, button.Location.Y)
                         };
 
@@ -144,7 +144,7 @@ namespace Ox.ExcelConnector.UserControls
                         {
                             Height = text.Height,
                             Width = 32,
-                            Image = Resources.OpenScript_Warning,
+                            Image = Properties.Resources.OpenScript_Warning,
                             Location = new Point(this.Location.X, text.Location.Y)
                         };
 
@@ -176,7 +176,7 @@ namespace Ox.ExcelConnector.UserControls
                         {
                             Height = text.Height,
                             Width = 32,
-                            Image = Resources.OpenScript_Warning,
+                            Image = Properties.Resources.OpenScript_Warning,
                             Location = new Point(this.Location.X, button.Location.Y)
                         };
 

@@ -61,9 +61,9 @@ namespace Ox.QuickConnect.UI.EBP
         /// <returns>EBP Settings</returns>
         public static EBPQuickConnectSettings GetEBPQuickConnectSettings(int accountId)
         {
-            // accountId is not used; settings are looked up by connector name and the Connection
+            // accountId is not used; settings are looked up by connector name and the Connexion
             // type only.
-            var simpleConnector = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Connection, true);
+            var simpleConnector = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Connexion, true);
 
             // Sauvegarde du genericSettings dans le modèle en cours
             return JSonToObject.DeserializeAll<EBPQuickConnectSettings>(simpleConnector.GenericSettings);
@@ -82,7 +82,7 @@ namespace Ox.QuickConnect.UI.EBP
             // credentials and database password are all part of the stored JSON.
             connectorSettingsToSave.AccountID = accountId;
             connectorSettingsToSave.GenericSettings = JSonToObject.Serialize(this);
-            connectorSettingsToSave.Type = SettingType.Connection;
+            connectorSettingsToSave.Type = SettingType.Connexion;
             var result = PluginServicesHost.Instance.SaveSimpleSettings(ConnectorName, connectorSettingsToSave);
 
             return result;
@@ -98,7 +98,7 @@ namespace Ox.QuickConnect.UI.EBP
             // The test call sends account 0 with the same serialized content as Save, so a
             // connection can be checked without saving it.
             connectorSettingsToSave.AccountID = 0;
-            connectorSettingsToSave.Type = SettingType.Connection;
+            connectorSettingsToSave.Type = SettingType.Connexion;
             connectorSettingsToSave.GenericSettings = JSonToObject.Serialize(this);
             // The host runs the connection test and returns its result as is; nothing here checks
             // or changes it.

@@ -24,7 +24,7 @@ namespace Ox.QuickConnect.UI.EBP
         /// </summary>
         private void EBP_TaskSettings_Load(object sender, EventArgs e)
         {
-            var shareSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, SettingType.Orders, true);
+            var shareSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Order, true);
 
             if (shareSettings.SharedOperationsSettings == null)
             {

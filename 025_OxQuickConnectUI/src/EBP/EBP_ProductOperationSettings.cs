@@ -36,10 +36,10 @@ namespace Ox.QuickConnect.UI.EBP
         /// <param name="e"></param>
         private void EBP_TaskSettings_Load(object sender, EventArgs e)
         {
-            // Same load sequence as the customer panel, but for the ProductOperation setting type.
-            SharedSettings settings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.ProductOperation, true);
+            // Same load sequence as the customer panel, but for the Product setting type.
+            SharedSettings settings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Product, true);
             if (settings == null)
-                settings = new SharedSettings { Type = SettingType.ProductOperation };
+                settings = new SharedSettings { Type = SettingType.Product };
 
             if (settings.SharedOperationsSettings == null)
             {

@@ -37,11 +37,11 @@ namespace Ox.QuickConnect.UI.EBP
         private void EBP_TaskSettings_Load(object sender, EventArgs e)
         {
 
-            // A null result from the host means nothing is stored yet, so a fresh UserOperation
+            // A null result from the host means nothing is stored yet, so a fresh Customer
             // record is built and the defaults below apply.
-            SharedSettings settings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.UserOperation, true);
+            SharedSettings settings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Customer, true);
             if (settings == null)
-                settings = new SharedSettings { Type = SettingType.UserOperation };
+                settings = new SharedSettings { Type = SettingType.Customer };
 
             if (settings.SharedOperationsSettings == null)
             {

@@ -25,7 +25,7 @@ namespace Ox.QuickConnect.UI.EBP
         {
             SharedSettings shareSettings = new SharedSettings
             {
-                Type = SettingType.Orders,
+                Type = SettingType.Order,
                 SharedOperationsSettings = opSettings,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize<OrdersOperationEBPQuickConnectSettings>(this)
             };

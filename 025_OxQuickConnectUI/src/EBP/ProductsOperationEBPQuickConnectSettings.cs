@@ -21,7 +21,7 @@ namespace Ox.QuickConnect.UI.EBP
         {
             SharedSettings shareSettings = new SharedSettings
             {
-                Type = SettingType.Products,
+                Type = SettingType.Product,
                 SharedOperationsSettings = opSettings,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize<ProductsOperationEBPQuickConnectSettings>(this)
             };

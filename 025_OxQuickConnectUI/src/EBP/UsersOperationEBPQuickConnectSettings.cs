@@ -14,14 +14,14 @@ namespace Ox.QuickConnect.UI.EBP
         }
 
         /// <summary>
-        /// Replaces the stored Users settings with opSettings and this object as JSON; returns true
+        /// Replaces the stored Customer settings with opSettings and this object as JSON; returns true
         /// unless the host reports an error.
         /// </summary>
         internal bool SaveSettings(string connectorName, SharedOperationsSettings opSettings)
         {
             SharedSettings shareSettings = new SharedSettings
             {
-                Type = SettingType.Users,
+                Type = SettingType.Customer,
                 SharedOperationsSettings = opSettings,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize<UsersOperationEBPQuickConnectSettings>(this)
             };

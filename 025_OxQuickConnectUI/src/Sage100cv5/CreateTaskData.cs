@@ -29,7 +29,7 @@ namespace Ox.QuickConnect.UI.Sage100cv5
         {
             SharedSettings simpleSettings = new SharedSettings
             {
-                Type = SettingType.OperationProduct,
+                Type = SettingType.Product,
                 SharedOperationsSettings = opSettings,
                 AccountID = OxSecurityPrincipal.Principal.Identity.AccountId,
                 GenericSettings = JSonToObject.Serialize(this),
@@ -58,7 +58,7 @@ namespace Ox.QuickConnect.UI.Sage100cv5
         {
             SharedSettings simpleSettings = new SharedSettings
             {
-                Type = SettingType.OperationCustomer,
+                Type = SettingType.Customer,
                 SharedOperationsSettings = opSettings,
                 AccountID = OxSecurityPrincipal.Principal.Identity.AccountId,
                 GenericSettings = JSonToObject.Serialize(this),
@@ -145,7 +145,7 @@ namespace Ox.QuickConnect.UI.Sage100cv5
         {
             SharedSettings simpleSettings = new SharedSettings
             {
-                Type = SettingType.OperationOrder,
+                Type = SettingType.Order,
                 SharedOperationsSettings = opSettings,
                 AccountID = OxSecurityPrincipal.Principal.Identity.AccountId,
                 GenericSettings = JSonToObject.Serialize(this),

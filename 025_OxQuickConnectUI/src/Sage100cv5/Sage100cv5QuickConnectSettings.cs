@@ -23,7 +23,7 @@ namespace Ox.QuickConnect.UI.Sage100cv5
             Sage100cv5QuickConnectSettings user = null;
             // The key differs from the one used by the v6 customer panel, so these connection
             // settings are stored apart from it.
-            SharedSettings item = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.ConnectionSetting, true);
+            SharedSettings item = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Connexion, true);
             if (item != null)
             {
                 user = JSonToObject.DeserializeAll<Sage100cv5QuickConnectSettings>(item.GenericSettings);
@@ -42,7 +42,7 @@ namespace Ox.QuickConnect.UI.Sage100cv5
             {
                 AccountID = accountId,
                 GenericSettings = JSonToObject.Serialize(this),
-                Type = SettingType.ConnectionSetting
+                Type = SettingType.Connexion
             };
             return PluginServicesHost.Instance.SaveSimpleSettings(ConnectorName, itemSettings);
         }
@@ -54,7 +54,7 @@ namespace Ox.QuickConnect.UI.Sage100cv5
             SharedSettings itemSetting = new SharedSettings
             {
                 AccountID = 0,
-                Type = SettingType.ConnectionSetting,
+                Type = SettingType.Connexion,
                 GenericSettings = JSonToObject.Serialize(this)
             };
            

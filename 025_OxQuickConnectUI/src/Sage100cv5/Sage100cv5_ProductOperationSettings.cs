@@ -37,12 +37,12 @@ namespace Ox.QuickConnect.UI.Sage100cv5
 
         private void Sage100c_TaskSettings_Load(Object sender, EventArgs e)
         {
-            // With no stored settings, a new Operation setting is created so the rest of the load
+            // With no stored settings, a new Product setting is created so the rest of the load
             // always has an object to fill.
-            SharedSettings lSharedSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, SettingType.Operation, true);
+            SharedSettings lSharedSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Product, true);
             if (lSharedSettings == null)
             {
-                lSharedSettings = new SharedSettings { Type = SettingType.Operation };
+                lSharedSettings = new SharedSettings { Type = SettingType.Product };
             }
             if (lSharedSettings.SharedOperationsSettings == null)
             {

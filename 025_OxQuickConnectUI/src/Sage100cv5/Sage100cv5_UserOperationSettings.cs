@@ -17,18 +17,18 @@ namespace Ox.QuickConnect.UI.Sage100cv5
         }
 
         /// <summary>
-        /// Fills the panel from the stored Users settings, substituting defaults for any missing
+        /// Fills the panel from the stored Customer settings, substituting defaults for any missing
         /// part so the rest of the method never sees null.
         /// </summary>
         private void Sage100c_TaskSettings_Load(object sender, EventArgs e)
         {
-            var shareSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, SettingType.Users, true);
+            var shareSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Customer, true);
 
             if (shareSettings == null)
             {
                 shareSettings = new SharedSettings
                 {
-                    Type = SettingType.Users
+                    Type = SettingType.Customer
                 };
             }
 

@@ -7,7 +7,7 @@ using Ox.Sys.OxServices.Contracts;
 namespace Ox.QuickConnect.UI.Sage100cv6
 {
     /// <summary>
-    /// Holds the customer/contact import choice, serialized into GenericSettings of an Operation
+    /// Holds the customer/contact import choice, serialized into GenericSettings of a Customer
     /// setting.
     /// </summary>
     public class CustomerOperationSimpleSettings 
@@ -17,8 +17,8 @@ namespace Ox.QuickConnect.UI.Sage100cv6
         internal bool SaveSettings(string connectorName, SharedOperationsSettings opSettings)
         {
 			SharedSettings settings = new SharedSettings();
-			// Must stay Operation, the type the user operation screen loads back.
-			settings.Type = SettingType.Operation;
+			// Must stay Customer, the type the user operation screen loads back.
+			settings.Type = SettingType.Customer;
 			settings.SharedOperationsSettings = opSettings;
 			settings.AccountID = OxSecurityPrincipal.Principal.Identity.AccountId;
 			settings.GenericSettings = this.Serialize<CustomerOperationSimpleSettings>();

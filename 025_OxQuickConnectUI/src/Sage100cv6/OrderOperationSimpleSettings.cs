@@ -7,7 +7,7 @@ using Ox.Sys.OxServices.Contracts;
 namespace Ox.QuickConnect.UI.Sage100cv6
 {
 	/// <summary>
-	/// Order import mappings, serialized into GenericSettings of a ScheduledOperation setting.
+	/// Order import mappings, serialized into GenericSettings of an Order setting.
 	/// </summary>
 	public class OrderOperationSimpleSettings 
 	{
@@ -49,9 +49,7 @@ namespace Ox.QuickConnect.UI.Sage100cv6
         internal bool SaveSettings(string connectorName, SharedOperationsSettings opSettings)
 		{
 			SharedSettings settings = new SharedSettings();
-			// Saved as ScheduledOperation, unlike the product and customer settings, so it is
-			// loaded under that type.
-			settings.Type = SettingType.ScheduledOperation;
+			settings.Type = SettingType.Order;
 			settings.SharedOperationsSettings = opSettings;
 			settings.AccountID = OxSecurityPrincipal.Principal.Identity.AccountId;
 			settings.GenericSettings = this.Serialize<OrderOperationSimpleSettings>();

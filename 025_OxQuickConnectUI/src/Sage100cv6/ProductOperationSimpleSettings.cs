@@ -27,13 +27,13 @@ namespace Ox.QuickConnect.UI.Sage100cv6
         public int taxCategoryIndex { get; set; }
 
         /// <summary>
-        /// Stored as a Mapping setting for the current account; returns false when the host reports
+        /// Stored as a Product setting for the current account; returns false when the host reports
         /// an error.
         /// </summary>
         internal bool SaveSettings(string connectorName, SharedOperationsSettings opSettings)
         {
             SharedSettings settings = new SharedSettings();
-            settings.Type = SettingType.Mapping;
+            settings.Type = SettingType.Product;
             settings.SharedOperationsSettings = opSettings;
             // The account comes from the current principal, not from a parameter.
             settings.AccountID = OxSecurityPrincipal.Principal.Identity.AccountId;

@@ -41,7 +41,7 @@ namespace Ox.QuickConnect.UI.Sage100cv6
         public static Sage100cv6QuickConnectSettings GetSage100cv6SimpleSettings(int accountId)
         {
             Sage100cv6QuickConnectSettings settings = null;
-            SharedSettings simpleSettings = PluginServicesHost.Instance.LoadSimpleSettings(Sage100cv6QuickConnectSettings.ConnectorName, (int)SettingType.Credential, true);
+            SharedSettings simpleSettings = PluginServicesHost.Instance.LoadSimpleSettings(Sage100cv6QuickConnectSettings.ConnectorName, (int)SettingType.Connexion, true);
            
             if (simpleSettings != null)
             {
@@ -61,7 +61,7 @@ namespace Ox.QuickConnect.UI.Sage100cv6
 			SharedSettings setting = new SharedSettings();
             setting.AccountID = accountId;
             setting.GenericSettings = this.Serialize<Sage100cv6QuickConnectSettings>();
-            setting.Type = SettingType.Credential;
+            setting.Type = SettingType.Connexion;
             return PluginServicesHost.Instance.SaveSimpleSettings(Sage100cv6QuickConnectSettings.ConnectorName, setting);            
 		}
 
@@ -73,7 +73,7 @@ namespace Ox.QuickConnect.UI.Sage100cv6
         {
             SharedSettings setting = new SharedSettings();
             setting.AccountID = 0;
-            setting.Type = SettingType.Credential;
+            setting.Type = SettingType.Connexion;
             setting.GenericSettings = this.Serialize<Sage100cv6QuickConnectSettings>();
 
             return PluginServicesHost.Instance.TestConnection(Sage100cv6QuickConnectSettings.ConnectorName, setting);

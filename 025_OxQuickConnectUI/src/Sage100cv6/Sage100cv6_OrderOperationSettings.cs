@@ -26,7 +26,7 @@ namespace Ox.QuickConnect.UI.Sage100cv6
 
         private void Sage100c_TaskSettings_Load(object sender, EventArgs e)
         {
-            SharedSettings ss = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)CONNECTOR_PHASE.cfgOperations, true);
+            SharedSettings ss = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Order, true);
             if (ss.SharedOperationsSettings == null)
             {
                 // Defaults used when no operation settings were stored: export allowed and on, all

@@ -26,9 +26,9 @@ namespace Ox.QuickConnect.UI.Sage100cv6
 
         private void Sage100c_TaskSettings_Load(object sender, EventArgs e)
         {
-            // When nothing is stored for this connector, start from an empty Task-type settings
+            // When nothing is stored for this connector, start from an empty Product settings
             // object so the rest of the load can run.
-            SharedSettings settings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, ConnectorType.Task, true) ?? new SharedSettings() { Type = SettingType.Task };
+            SharedSettings settings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Product, true) ?? new SharedSettings() { Type = SettingType.Product };
 
             if (settings.SharedOperationsSettings == null)
             {

@@ -29,12 +29,12 @@ namespace Ox.QuickConnect.UI.Sage100cv6
         {
             // Settings are looked up by connector key and the customer-operation type, so each
             // connector keeps its own customer settings.
-            SharedSettings itemSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.OperationCustomer, true);
+            SharedSettings itemSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (int)SettingType.Customer, true);
             
             // With nothing stored yet, a blank customer setting is used and filled with defaults
             // below, so the panel still opens.
             if (itemSettings == null)
-                itemSettings = new SharedSettings() { Type = SettingType.OperationCustomer };
+                itemSettings = new SharedSettings() { Type = SettingType.Customer };
             
             if (itemSettings.SharedOperationsSettings == null)
             {

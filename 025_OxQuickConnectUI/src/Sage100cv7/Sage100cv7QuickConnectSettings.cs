@@ -20,7 +20,7 @@ namespace Ox.QuickConnect.UI.Sage100cv7
         {
             var connectorSettings = new SharedSettings
             {
-                Type = SettingType.ProductOperation,
+                Type = SettingType.Product,
                 SharedOperationsSettings = opSettings,
                 AccountID = Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity.AccountId,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize(this),
@@ -39,14 +39,14 @@ namespace Ox.QuickConnect.UI.Sage100cv7
         public ContactCustomerChoiceEnum ContactCustomerChoice { get; set; }
 
         /// <summary>
-        /// This works like the product version but is tagged as a user operation, which the panel
-        /// lookup pairs with the customer settings.
+        /// This works like the product version but is tagged as Customer, the type the customer panel
+        /// loads back.
         /// </summary>
         internal bool SaveSettings(string connectorName, SharedOperationsSettings opSettings)
         {
             var connectorSettings = new SharedSettings
             {
-                Type = SettingType.UserOperation,
+                Type = SettingType.Customer,
                 SharedOperationsSettings = opSettings,
                 AccountID = Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity.AccountId,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize(this),
@@ -90,7 +90,7 @@ namespace Ox.QuickConnect.UI.Sage100cv7
         {
             var connectorSettings = new SharedSettings
             {
-                Type = SettingType.OrderOperation,
+                Type = SettingType.Order,
                 SharedOperationsSettings = opSettings,
                 AccountID = Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity.AccountId,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize(this),
@@ -125,7 +125,7 @@ namespace Ox.QuickConnect.UI.Sage100cv7
         }
 
         /// <summary>
-        /// The connection settings are saved as BasSettings with no operation settings attached.
+        /// The connection settings are saved as Connexion with no operation settings attached.
         /// The result is returned unchanged so the caller can show any error.
         /// </summary>
         public Ox.Sys.OxServices.Contracts.IResult Save(int accountId)
@@ -134,7 +134,7 @@ namespace Ox.QuickConnect.UI.Sage100cv7
             {
                 AccountID = accountId,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize(this),
-                Type = SettingType.BasSettings
+                Type = SettingType.Connexion
             };
             return PluginServicesHost.Instance.SaveSimpleSettings(ConnectorName, connectorSettings);
 
@@ -148,7 +148,7 @@ namespace Ox.QuickConnect.UI.Sage100cv7
             var connectorSettings = new SharedSettings
             {
                 AccountID = 0,
-                Type = SettingType.BasSettings,
+                Type = SettingType.Connexion,
                 GenericSettings = Ox.JsonSerializer.JSonToObject.Serialize(this)
             };
             return PluginServicesHost.Instance.TestConnection(ConnectorName, connectorSettings);

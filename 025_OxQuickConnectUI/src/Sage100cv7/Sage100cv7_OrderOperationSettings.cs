@@ -21,7 +21,7 @@ namespace Ox.QuickConnect.UI.Sage100cv7
         {
             // If the loaded settings have no operations block yet, a default enabled block is
             // created and attached so later saves include it.
-            SharedSettings sharedSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (Int32)OxPluginType.Action, true);
+            SharedSettings sharedSettings = PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName, (Int32)SettingType.Order, true);
             if (sharedSettings.SharedOperationsSettings == null)
             { 
                 this.OperationsSettings = new SharedOperationsSettings

@@ -28,10 +28,10 @@ namespace Ox.QuickConnect.UI.Sage100cv7
         {
 			// Settings may be absent on first use; each missing part is filled with defaults below
 			// so the screen always has something to bind to.
-			SharedSettings sharedSettings = PluginServicesHost.Instance.LoadSimpleSettings(Sage100cv7_UserOperationSettings.ConnectorName, (int)SettingType.Operation, true);
+			SharedSettings sharedSettings = PluginServicesHost.Instance.LoadSimpleSettings(Sage100cv7_UserOperationSettings.ConnectorName, (int)SettingType.Customer, true);
             if (sharedSettings == null)
             {
-				sharedSettings = new SharedSettings { Type = SettingType.Operation };
+				sharedSettings = new SharedSettings { Type = SettingType.Customer };
 			}
 
             if (sharedSettings.SharedOperationsSettings == null)

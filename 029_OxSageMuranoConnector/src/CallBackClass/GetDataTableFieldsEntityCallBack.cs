@@ -21,7 +21,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
 using OxConnectorEntity.CallBack;
-using OxConnectorEntity.Schema;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;

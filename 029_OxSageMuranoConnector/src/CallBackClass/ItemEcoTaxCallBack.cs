@@ -1,8 +1,6 @@
 using System;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.Tools;
 using IxdeNia.Sys.ITCData.Utils;
-using IxdeNia.Sys.Traces;
 using Ox.SageConnector.CallBackClass;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.Tools;
 using IxdeNia.Sys.ITCData.Utils;
-using IxdeNia.Sys.Traces;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants;
 using Ox.SageConnector.CallBackClass;
@@ -16,7 +14,6 @@ using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.OxDrawing;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices.Helpers;
-using Ox.WinCRUDServices.Tools;
 using OxConnectorEntity.CallBack;
 
 namespace Ox.SageMuranoConnector.CallBackClass
@@ -243,12 +240,10 @@ namespace Ox.SageMuranoConnector.CallBackClass
 		{
 			switch (args.CurrentAction)
 			{
-				case TransformationImageAction.CalculPathSaveTransformation:
+				case TransformationImageAction.TransformationProcessing:
 					args.CurrentTransformationImageMode.PathFileNameDestination = args.PathFileName;
 					break;
-				case TransformationImageAction.CopyPicture:
-					break;
-				case TransformationImageAction.CopyPictureFinished:
+				case TransformationImageAction.SaveTransformation:
 					if (args.Argument is DataPlugProductEntity dataPlugProductEntity)
 					{
 						ImportImageHelper.ImportImageFile(new ImageFileList(new FileInfo(args.CurrentTransformationImageMode.PathFileNameDestination),
@@ -270,10 +265,6 @@ namespace Ox.SageMuranoConnector.CallBackClass
 						}
 					}
 					break;
-				case TransformationImageAction.CalculPathSaveTransformationByPictureImagesIE:
-				case TransformationImageAction.CopyPictureIE:
-				case TransformationImageAction.CopyPictureFinishedIE:
-				case TransformationImageAction.CopyPictureFinished_Balises:
 				default:
 					break;
 			}

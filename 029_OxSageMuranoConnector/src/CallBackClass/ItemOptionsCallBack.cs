@@ -1,8 +1,6 @@
 using System;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.Tools;
 using IxdeNia.Sys.ITCData.Utils;
-using IxdeNia.Sys.Traces;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants;
 using Ox.SageConnector.CallBackClass;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Ox.SageConnector.CallBackClass;
 using Ox.Sys.OxServices.Data;
-using OxConnectorEntity.Schema;
 using OxConnectorEntity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.WinApplicationServices.WinEntity;
@@ -12,10 +11,9 @@ using IxdeNia.Sys.ITCData.Utils;
 using Ox.SageMuranoConnector.Helper;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices;
-using ProductFactory = Ox.CommonApplicationServices.EntityFactories.ProductFactory;
+using static Ox.CommonApplicationServices.EntityFactories;
 using IxdeNia.Sys.Utils;
 using OxConnectorEntity.CallBack;
-using OxConnectorEntity.Design;
 using DordeVel;
 
 namespace Ox.SageMuranoConnector.CallBackClass

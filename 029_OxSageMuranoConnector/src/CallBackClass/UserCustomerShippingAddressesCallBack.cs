@@ -1,5 +1,4 @@
 using System;
-using IxdeNia.Sys.Traces;
 using Ox.SageConnector.CallBackClass;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;

@@ -277,6 +277,14 @@ namespace Ox.SageMuranoConnector.Data
 			set { this.taxCACountryISOCode = value; }
 		}
 
+		/// <summary>
+		/// The table is keyed by AccountsId alone and has no ID or ValnetiaID column, so these
+		/// are not mapped.
+		/// </summary>
+		public override int Id { get; set; }
+
+		public override int ValnetiaId { get; set; }
+
 		#endregion
 
 		#region Constructors

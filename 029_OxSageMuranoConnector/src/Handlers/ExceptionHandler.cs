@@ -3,13 +3,10 @@ using System.Windows.Forms;
 
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxCorLib;
-using Ox.Sys.OxCorLib.Executes;
 using Ox.Sys.OxComponentModel.SysServices;
 
 using DordeVel.Helpers;
 
-using Ox.Internal;
 using Ox.SageMuranoConnector.Data.Interfaces;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Contracts;

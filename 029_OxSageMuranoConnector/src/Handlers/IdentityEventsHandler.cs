@@ -1,6 +1,5 @@
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxSecurity.OxPrincipal;
-using Ox.Sys.OxSecurity.Membership;
 using System.Security.Permissions;
 using Ox.Sys.OxComponentModel.SysServices;
 using Ox.Sys.ModelException;

@@ -19,31 +19,30 @@ namespace Ox.SageMuranoConnector.Helper
         public static IMapEntityCallBack AddItemQtyCallBack(ISchemaEntity schemaEntity, IList<string> wareHouseList, bool availableQtyInStock)
         {
             var ItemCallBack = new CallBackClass.ItemQtyCallBack(wareHouseList, availableQtyInStock);
-            // Every helper in this class registers under CallBackAction.onItemAvailableQty,
-            // whatever the callback does, so they all fire on the same action in the order they
-            // were added.
-            schemaEntity.Add(ItemCallBack, CallBackAction.onItemAvailableQty);
+            // Every helper in this class registers with CallBackAction.All: a callback of the same
+            // name already in the schema is removed and disposed, so the new one replaces it.
+            schemaEntity.Add(ItemCallBack, CallBackAction.All);
             return ItemCallBack;
         }
 
         public static IMapEntityCallBack AddItemCategory(ISchemaEntity schemaEntity, bool setCategories)
         {
             var _itemCategoryCallBack = new CallBackClass.ItemCategoryCallBack(setCategories);
-            schemaEntity.Add(_itemCategoryCallBack, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemCategoryCallBack, CallBackAction.All);
             return _itemCategoryCallBack;
         }
 
         public static IMapEntityCallBack AddItemTax(ISchemaEntity schemaEntity)
         {
             var _itemTaxCallBack = new CallBackClass.ItemTaxCallBack();
-            schemaEntity.Add(_itemTaxCallBack, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemTaxCallBack, CallBackAction.All);
             return _itemTaxCallBack;
         }
 
         public static CallBackClass.ItemImageCallBack AddItemImageCallBack(ISchemaEntity schemaEntity, bool importImage, bool attachToItemCategory, bool updateImagesFromMainLanguage)
         {
             var _itemCategoryCallBack = new CallBackClass.ItemImageCallBack(importImage, attachToItemCategory, updateImagesFromMainLanguage);
-            schemaEntity.Add(_itemCategoryCallBack, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemCategoryCallBack, CallBackAction.All);
             return _itemCategoryCallBack;
         }
 
@@ -54,28 +53,28 @@ namespace Ox.SageMuranoConnector.Helper
         public static CallBackClass.UserCustomerOrContactsChoiceCallBack AddUserCustomerOrContactsChoice(ISchemaEntity schemaEntity, bool importOnlyCustomers, bool importOnlyContacts, bool importAll)
         {
             var _customerOrContactCallBack = new CallBackClass.UserCustomerOrContactsChoiceCallBack(importOnlyCustomers, importOnlyContacts, importAll);
-            schemaEntity.Add(_customerOrContactCallBack, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_customerOrContactCallBack, CallBackAction.All);
             return _customerOrContactCallBack;
         }
 
         public static CallBackClass.ItemOptionsCallBack AddItemOptions(ISchemaEntity schemaEntity)
         {
             var _itemOptions = new CallBackClass.ItemOptionsCallBack();
-            schemaEntity.Add(_itemOptions, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemOptions, CallBackAction.All);
             return _itemOptions;
         }
 
         public static CallBackClass.ItemBundleCallBack AddItemBundle(ISchemaEntity schemaEntity)
         {
             var _itemBundle = new CallBackClass.ItemBundleCallBack();
-            schemaEntity.Add(_itemBundle, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemBundle, CallBackAction.All);
             return _itemBundle;
         }
 
         public static CallBackClass.ItemEcoTaxCallBack AddItemEcoTaxCallBack(ISchemaEntity schemaEntity, bool importEcoTax)
         {
             var _ItemEcoTax = new CallBackClass.ItemEcoTaxCallBack(importEcoTax);
-            schemaEntity.Add(_ItemEcoTax, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_ItemEcoTax, CallBackAction.All);
             return _ItemEcoTax;
         }
 
@@ -86,42 +85,42 @@ namespace Ox.SageMuranoConnector.Helper
         public static CallBackClass.UserDefaultPriceCategoryCallBack AddUserDefaultPriceCategory(ISchemaEntity schemaEntity, bool mapTariffCategory, int?[] productPriceIndex)
         {
             var _userDefaultPriceCategory = new CallBackClass.UserDefaultPriceCategoryCallBack(mapTariffCategory, productPriceIndex);
-            schemaEntity.Add(_userDefaultPriceCategory, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_userDefaultPriceCategory, CallBackAction.All);
             return _userDefaultPriceCategory;
         }
 
         public static CallBackClass.UserEmailCallBack AddUserEmail(ISchemaEntity schemaEntity)
         {
             var _userEmail = new CallBackClass.UserEmailCallBack();
-            schemaEntity.Add(_userEmail, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_userEmail, CallBackAction.All);
             return _userEmail;
         }
 
         public static CallBackClass.UserCustomerProductPriceCallBack AddUserCustomerProductPriceCallBack(ISchemaEntity schemaEntity, bool importCustomerProductPrice)
         {
             var _customerProductPrice = new CallBackClass.UserCustomerProductPriceCallBack(importCustomerProductPrice);
-            schemaEntity.Add(_customerProductPrice, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_customerProductPrice, CallBackAction.All);
             return _customerProductPrice;
         }
 
         public static CallBackClass.UserCustomerShippingAddressesCallBack AddUserCustomerShippingAddresses(ISchemaEntity schemaEntity, bool importCustomerShippingAddresses)
         {
             var _customerShippingAddresses = new CallBackClass.UserCustomerShippingAddressesCallBack(importCustomerShippingAddresses);
-            schemaEntity.Add(_customerShippingAddresses, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_customerShippingAddresses, CallBackAction.All);
             return _customerShippingAddresses;
         }
 
         public static CallBackClass.UserShippingAddressCallBack AddUserShippingAddressCallBack(ISchemaEntity schemaEntity)
         {
             var _userShippingAddress = new CallBackClass.UserShippingAddressCallBack();
-            schemaEntity.Add(_userShippingAddress, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_userShippingAddress, CallBackAction.All);
             return _userShippingAddress;
         }
 
         public static CallBackClass.UserTitleCallBack AddUserTitleCallBack(ISchemaEntity schemaEntity)
         {
             var _userTitle = new CallBackClass.UserTitleCallBack();
-            schemaEntity.Add(_userTitle, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_userTitle, CallBackAction.All);
             return _userTitle;
         }
 
@@ -132,14 +131,14 @@ namespace Ox.SageMuranoConnector.Helper
         public static CallBackClass.UserShowStrikethrouhghPricesCallBack AddUserShowStrikethroughPricesCallBack(ISchemaEntity schemaEntity, bool strikethrouhgPrices)
         {
             var _showStrikethrouhgPrices = new CallBackClass.UserShowStrikethrouhghPricesCallBack(strikethrouhgPrices);
-            schemaEntity.Add(_showStrikethrouhgPrices, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_showStrikethrouhgPrices, CallBackAction.All);
             return _showStrikethrouhgPrices;
         }
 
         public static CallBackClass.ItemFacetsCallBack AddItemFacets(ISchemaEntity schemaEntity, bool import)
         {
             var _itemFacets = new CallBackClass.ItemFacetsCallBack(import);
-            schemaEntity.Add(_itemFacets, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemFacets, CallBackAction.All);
             return _itemFacets;
         }
 
@@ -153,7 +152,7 @@ namespace Ox.SageMuranoConnector.Helper
             short? price6, short? price7, short? price8, short? price9, short? price10)
         {
             var _itemPrices = new CallBackClass.ItemPricesCallBack(price1, price2, price3, price4, price5, price6, price7, price8, price9, price10);
-            schemaEntity.Add(_itemPrices, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemPrices, CallBackAction.All);
             return _itemPrices;
         }
 
@@ -204,7 +203,7 @@ namespace Ox.SageMuranoConnector.Helper
         public static CallBackClass.ItemDiscountRulesCallBack AddDiscountRules(ISchemaEntity schemaEntity, bool import, bool showStrikethrouhgPrices)
         {
             var _itemDiscountRules = new CallBackClass.ItemDiscountRulesCallBack(import, showStrikethrouhgPrices);
-            schemaEntity.Add(_itemDiscountRules, CallBackAction.onItemAvailableQty);
+            schemaEntity.Add(_itemDiscountRules, CallBackAction.All);
             return _itemDiscountRules;
         }
     }

@@ -5,21 +5,11 @@ using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Query.SQL;
 using IxdeNia.Sys.ITCData.Utils;
 using IxdeNia.Sys.Utils;
-using Ox.Fx.OxModel.Corlib.Utils.DataType;
-using Ox.Fx.System;
-using Ox.Sage.DataPlug;
 using Ox.Sys.ModelException;
-using Ox.Sys.OxApplication.ModelTools.Constants;
-using Ox.Sys.OxApplication.ModelTools.Settings.DBSettings;
-using Ox.Sys.OxApplication.ModelTools.Utils.Files;
 using Ox.Sys.OxComponentModel;
-using Ox.Sys.OxConfiguration;
 using Ox.Sys.MiroVan;
-using Ox.Sys.OxDesignerAttributes;
-using Ox.Sys.OxProperties;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.Builders;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.SageMuranoConnector.Data;
@@ -41,7 +31,6 @@ using System.Windows.Forms;
 using System.CodeDom.Compiler;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.CommonApplicationServices.Helper;
-using IxdeNia.Sys.Data.Query.CommandBuilders;
 
 namespace Ox.SageMuranoConnector.Helper {
     /// <summary>
@@ -647,7 +636,7 @@ namespace Ox.SageMuranoConnector.Helper {
             }
 
             String[] addressLines = InnerServicesHelper.MergeAddressInTwoLines(dataOrder.BillingAddressStreet, dataOrder.BillingAddressOtherInfo);
-            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute,
+            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery,
                                                                                STRUtils.Format(cst_INSERT_CUSTOMER, _ProcessGuid, _CustomerGuid))) {
 
                 cmd.AppliedSqlFormat();
@@ -689,7 +678,7 @@ namespace Ox.SageMuranoConnector.Helper {
             String[] addressLines = InnerServicesHelper.MergeAddressInTwoLines(dataOrder.ShippingAddressStreet, dataOrder.ShippingAddressOtherInfo);
 
             _DeliveryAddressID = InnerServicesHelper.GetDeliveryAddressID(_CustomerID);
-            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute,
+            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery,
                                                                                STRUtils.Format(cst_INSERT_ADDRESS, _ProcessGuid, _CustomerGuid))) {
 
                 cmd.AppliedSqlFormat();
@@ -784,13 +773,13 @@ namespace Ox.SageMuranoConnector.Helper {
         internal Int16 GetPaymentType(DataOrder dataOrder) {
 
             switch (ValnetiaPaymentType.GetPaymentType((ProcessorType)(Int32)dataOrder.PMProcessorCode)) {
-                case PaymentType.ElectronicPayment:
+                case PaymentType.PayPal:
                     return _dataMuranoExportOrdersSettings.MapPaymentPaypal.Value;
-                case PaymentType.BankTransfer:
+                case PaymentType.WireTransfer:
                     return _dataMuranoExportOrdersSettings.MapPaymentWireTransfer.Value;
                 case PaymentType.Check:
                     return _dataMuranoExportOrdersSettings.MapPaymentCheck.Value;
-                case PaymentType.Other:
+                case PaymentType.Misc:
                     return _dataMuranoExportOrdersSettings.MapPaymentMisc.Value;
             }
 
@@ -803,7 +792,7 @@ namespace Ox.SageMuranoConnector.Helper {
 
             String[] addressLines = InnerServicesHelper.MergeAddressInTwoLines(dataOrder.BillingAddressStreet, dataOrder.BillingAddressOtherInfo);
 
-            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute, 
+            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery, 
                                                                                STRUtils.Format(cst_INSERT_ORDER_HEADER, _ProcessGuid, dataOrder.InternalGUID))) {
 
                 cmd.AppliedSqlFormat();
@@ -874,7 +863,7 @@ namespace Ox.SageMuranoConnector.Helper {
             DataTable dt = InnerServicesHelper.FindProduct((product != null && 
                                                             !STRUtils.IsNullOrEmptyOrWhiteSpace(product.ParentItemSKU)) ? product.ParentItemSKU : dataOrderBundleDetails.BundledItemSKU);
             if (dt != null) {
-                using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute, 
+                using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery, 
                                                                                    STRUtils.Format(cst_INSERT_ORDER_LINE, _ProcessGuid, dataOrder.InternalGUID))) {
                     cmd.AppliedSqlFormat();
 
@@ -928,7 +917,7 @@ namespace Ox.SageMuranoConnector.Helper {
             DataTable dt = InnerServicesHelper.FindProduct((product != null && 
                                                             !STRUtils.IsNullOrEmptyOrWhiteSpace(product.ParentItemSKU)) ? product.ParentItemSKU : dataOrderDetail.ItemSKU);
             if (dt != null) {
-                using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute, 
+                using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery, 
                                                                                    STRUtils.Format(cst_INSERT_ORDER_LINE, _ProcessGuid, dataOrder.InternalGUID))) {
                     cmd.AppliedSqlFormat();
 
@@ -996,7 +985,7 @@ namespace Ox.SageMuranoConnector.Helper {
 
         internal IDataResult<Int32> CreateTmpOrderShippingFeesLine(DataOrder dataOrder) {
 
-            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute, 
+            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery, 
                                                                                STRUtils.Format(cst_INSERT_ORDER_FEES, _ProcessGuid, dataOrder.InternalGUID))) {
                 cmd.AppliedSqlFormat();
 
@@ -1036,7 +1025,7 @@ namespace Ox.SageMuranoConnector.Helper {
 
         internal IDataResult<Int32> CreateTmpOrderPaymentFeesLine(DataOrder dataOrder) {
 
-            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute, STRUtils.Format(cst_INSERT_ORDER_FEES, _ProcessGuid, dataOrder.InternalGUID))) {
+            using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery, STRUtils.Format(cst_INSERT_ORDER_FEES, _ProcessGuid, dataOrder.InternalGUID))) {
                 cmd.AppliedSqlFormat();
 
                 cmd.SetValue("CodigoEmpresa", (Int32)InnerServicesHelper.DataSageMuranoSettings.CompanyNo);     // Tip: Int
@@ -1075,7 +1064,7 @@ namespace Ox.SageMuranoConnector.Helper {
             if (!STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.ItemComment)) {
                 DataTable dt = InnerServicesHelper.FindProduct(_dataMuranoExportOrdersSettings.ItemComment);
                 if (dt != null) {
-                    using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.Execute, STRUtils.Format(cst_INSERT_ORDER_COMMENT_LINE, _ProcessGuid, dataOrder.InternalGUID))) {
+                    using (IITCSQLCommandBuilder cmd = _SageMuranoConnector.NewCommand(ITCTypeRequete.ExecuteNonQuery, STRUtils.Format(cst_INSERT_ORDER_COMMENT_LINE, _ProcessGuid, dataOrder.InternalGUID))) {
                         cmd.AppliedSqlFormat();
 
                         cmd.SetValue("CodigoEmpresa", (Int32)InnerServicesHelper.DataSageMuranoSettings.CompanyNo);     // Tip: Int
@@ -1230,7 +1219,10 @@ namespace Ox.SageMuranoConnector.Helper {
                 _Municipio = InnerServicesHelper.GetCities();
                 _Provincia = InnerServicesHelper.GetStates();
 
-                _ObjectType = Type.GetTypeFromProgID("LogicControlOEM.OEM_EjecutaOEM");
+                // Without the ERP's COM class (none registered, or no COM at all, as under Mono)
+                // the plain .NET class of the same name is used when it is deployed.
+                try { _ObjectType = Type.GetTypeFromProgID("LogicControlOEM.OEM_EjecutaOEM"); } catch (NotImplementedException) { }
+                _ObjectType = _ObjectType ?? Type.GetType("LogicControlOEM.OEM_EjecutaOEM, LogicControlOEM");
                 _ToolsInstance = Activator.CreateInstance(_ObjectType);
                 Object[] parameters = {InnerServicesHelper.DataSageMuranoSettings.CompanyNo, 
                                        "OEM",

@@ -7,7 +7,7 @@ using Ox.WinApplicationServices.WinEntity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
+using Ox.CommonApplicationServices;
 using Ox.WinApplicationServices.Contracts;
 using System.Data.SqlClient;
 
@@ -49,7 +49,7 @@ namespace Ox.SageMuranoConnector.Helper
                 }
                 else
                 {
-                    using (entity.Category = EntityFactories.CategoryFactory.NewCategoryEntity())
+                    using (entity.Category = (CategoryEntity)EntityFactories.CategoryFactory.NewCategoryEntity())
                     {
 
 

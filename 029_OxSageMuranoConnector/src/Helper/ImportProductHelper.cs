@@ -10,6 +10,7 @@ namespace Ox.SageMuranoConnector.Helper
   using IxdeNia.Sys.ITCData.Data.Expression;
   using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
   using IxdeNia.Sys.Utils;
+  using Ox.Sys;
   using Ox.Sys.ModelException;
   using Ox.Sys.OxComponentModel;
   using Ox.Sys.OxServices;
@@ -92,7 +93,7 @@ namespace Ox.SageMuranoConnector.Helper
     /// <param name="args">The <see cref="OxConnectorEntity.CallEntityCallBackArgs"/> instance containing the event data.</param>
     private void DataProducts_CallEntityCallBack(object sender, CallEntityCallBackArgs args)
     {
-      if (args.MethodStep == EntityCallBackMethodStep.AfterRefreshSchema)
+      if (args.MethodStep == EntityCallBackMethodStep.End)
       {
         // The worker is carried on the schema's Tag. It is only set for interactive runs, never
         // for scheduled ones.
@@ -127,42 +128,42 @@ namespace Ox.SageMuranoConnector.Helper
     /// <returns>the tax country iso code.</returns>
     private string GetTaxCountryISOCode(string language)
     {
-      if (language == LanguageEnum.DE.ToString())
+      if (language == LanguageEnum.de.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxDECountryISOCode;
       }
 
-      if (language == LanguageEnum.US.ToString())
+      if (language == LanguageEnum.en.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxENCountryISOCode;
       }
 
-      if (language == LanguageEnum.ES.ToString())
+      if (language == LanguageEnum.es.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxESCountryISOCode;
       }
 
-      if (language == LanguageEnum.FR.ToString())
+      if (language == LanguageEnum.fr.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxFRCountryISOCode;
       }
 
-      if (language == LanguageEnum.IT.ToString())
+      if (language == LanguageEnum.it.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxITCountryISOCode;
       }
 
-      if (language == LanguageEnum.NL.ToString())
+      if (language == LanguageEnum.nl.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxNLCountryISOCode;
       }
 
-      if (language == LanguageEnum.CA.ToString())
+      if (language == LanguageEnum.ca.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxCACountryISOCode;
       }
 
-      if (language == LanguageEnum.PT.ToString())
+      if (language == LanguageEnum.pt.ToString())
       {
         return InnerServicesHelper.DataSageMuranoSettings.TaxPTCountryISOCode;
       }
@@ -399,15 +400,15 @@ namespace Ox.SageMuranoConnector.Helper
                           if (dataResultProduct.Data.OptionValues1 != null && !STRUtils.IsNullOrEmpty(dataResultProduct.Data.OptionValues1.Code))
                           {
                             predicates.Add(new ITCOrJunction(
-                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.SageMuranoOption1Code, 1),
-                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.OptionValues1.Code, 2)));
+                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.SageMuranoOption1Code),
+                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.OptionValues1.Code)));
                           }
 
                           if (dataResultProduct.Data.OptionValues2 != null && !STRUtils.IsNullOrEmpty(dataResultProduct.Data.OptionValues2.Code))
                           {
                             predicates.Add(new ITCOrJunction(
-                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.SageMuranoOption2Code, 3),
-                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.OptionValues2.Code, 4)));
+                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.SageMuranoOption2Code),
+                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.OptionValues2.Code)));
                           }
                         }
 

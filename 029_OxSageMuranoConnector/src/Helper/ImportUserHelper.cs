@@ -13,7 +13,6 @@ using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Scheduling.Plugs;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
@@ -195,7 +194,7 @@ namespace Ox.SageMuranoConnector.Helper
                                 using (ITCEqualExpression l_criterion = new ITCEqualExpression("Email", user.Email))
                                 {
                                     Result = _UserApplicationService.Update(InnerServicesHelper.Identity, l_criterion, user, true, false);
-                                    if (Result.IsError || Result.StatusCode != OxApplicationStatusCodes.Ok)
+                                    if (Result.IsError || Result.StatusCode != WSStatusCodes.Ok)
                                     {
                                         return ResultServiceHelper.NewDataResult<int>(nbInserted, Result);
                                     }
@@ -374,12 +373,12 @@ namespace Ox.SageMuranoConnector.Helper
                 {
                     if (!entityResult.IsError)
                     {
-                        if (entityResult.StatusCode != OxApplicationStatusCodes.Ok)
+                        if (entityResult.StatusCode != WSStatusCodes.Ok)
                         {
                             resultService.Add(entityResult);
                         }
                         IResult l_validEntity = ServiceValidatorHelper.ValidateEntity(entityResult.Data);
-                        if (l_validEntity.IsError || l_validEntity.StatusCode != OxApplicationStatusCodes.Ok)
+                        if (l_validEntity.IsError || l_validEntity.StatusCode != WSStatusCodes.Ok)
                         {
                             resultService.Add(l_validEntity);
                         }
@@ -389,7 +388,7 @@ namespace Ox.SageMuranoConnector.Helper
                             {
                                 entityResult.Data.AppID = OxAppDomainManager.CurrentAppDomainContext.GetAppIdProvider().GetUAppID();
                                 IDataResult<int> Result = _UserApplicationService.Update(InnerServicesHelper.Identity, l_critere, entityResult.Data, true, false);
-                                if (Result.IsError || Result.StatusCode != OxApplicationStatusCodes.Ok)
+                                if (Result.IsError || Result.StatusCode != WSStatusCodes.Ok)
                                 {
                                     resultService.Add(Result);
                                     return false;
@@ -501,7 +500,7 @@ namespace Ox.SageMuranoConnector.Helper
                         BackgroundWorker.ReportProgress(_progressCount++, entityResult.Data.Email);
                         if (BackgroundWorker.CancellationPending)
                         {
-                            ResultService l_Result = new ResultService(OxApplicationStatusCodes.Ok, SR.TaskCanceled);
+                            ResultService l_Result = new ResultService(WSStatusCodes.Ok, SR.TaskCanceled);
                             resultService.Add(l_Result);
                             return false;
                         }

@@ -13,10 +13,8 @@ using System.Runtime.Remoting.Messaging;
 using System.Security.Cryptography;
 using IxdeNia.Sys.ITCData.Utils;
 using System.IO;
-using Ox.CommonCRUDServices.Contracts.DataCRUD;
 using Ox.Sys.OxSecurity;
 using IxdeNia.Sys.ITCData.Data.Query;
-using IxdeNia.Sys.ITCData.Data.Query.Wrap;
 using IxdeNia.Sys.ITCData.Data.Query.SQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -29,23 +27,20 @@ using Ox.Sys.OxComponentModel;
 using Ox.WinCRUDServices.Services;
 using Ox.WinCRUDServices;
 using Ox.WinApplicationServices.Contract;
+using Ox.WinApplicationServices.Contracts;
 using Ox.WinApplicationServices.Helper;
 using Ox.SageMuranoConnector.UI;
 using Ox.SageMuranoConnector.UI.UC;
-using Ox.SageMuranoConnector.Data.BusinessRuleWrap;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Security;
 using IxdeNia.Sys.ITCData.Data.Expression.Builder;
-using Ox.SageMuranoConnector.Data.Filters;
 using Ox.Sys.OxServices.Contracts;
 using Ox.SageMuranoConnector.Resources;
 using Ox.Sys.OxSecurity.OxPrincipal;
-using Ox.CommonApplicationServices.Contracts.Data;
 using Ox.CommonApplicationServices.Classes;
 using Ox.WinApplicationServices.WinEntity;
 using System.Collections;
-using Ox.CommonApplicationServices.Contracts.Data.CommonData;
 using OxServices = Ox.Sys.OxServices;
 
 namespace Ox.SageMuranoConnector.Helper {
@@ -1832,37 +1827,37 @@ namespace Ox.SageMuranoConnector.Helper {
           language = langageChoiceForm.LanguageEnum;
         }
       } else if (DataSageMuranoSettings.ItemsDE) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.DE;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.de;
       } else if (DataSageMuranoSettings.ItemsEN) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.EN;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.en;
       } else if (DataSageMuranoSettings.ItemsFR) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.FR;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.fr;
       } else if (DataSageMuranoSettings.ItemsIT) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.IT;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.it;
       } else if (DataSageMuranoSettings.ItemsNL) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.NL;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.nl;
       } else if (DataSageMuranoSettings.ItemsCA) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.CA;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.ca;
       } else if (DataSageMuranoSettings.ItemsPT) {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.PT;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.pt;
       } else {
-        language = Ox.CommonApplicationServices.Classes.LanguageEnum.ES;
+        language = Ox.CommonApplicationServices.Classes.LanguageEnum.es;
       }
-      if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.DE) {
+      if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.de) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.DE;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.EN) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.en) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.UK;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.ES) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.es) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.ES;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.FR) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.fr) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.FR;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.IT) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.it) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.IT;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.NL) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.nl) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.NL;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.CA) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.ca) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.CA;
-      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.PT) {
+      } else if (language == Ox.CommonApplicationServices.Classes.LanguageEnum.pt) {
         flagPictureBox.Image = Ox.SageMuranoConnector.Properties.Resources.PT;
       }
       title += " (" + language + ")";
@@ -2136,21 +2131,21 @@ namespace Ox.SageMuranoConnector.Helper {
     public static bool IsLocalSales(string language, string countryISOCode) {
       foreach (int itemEnum in Enum.GetValues(typeof(Ox.CommonApplicationServices.Classes.LanguageEnum))) {
         switch (itemEnum) {
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.FR:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.fr:
             return DataSageMuranoSettings.TaxFRCountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.ES:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.es:
             return DataSageMuranoSettings.TaxESCountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.EN:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.en:
             return DataSageMuranoSettings.TaxENCountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.IT:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.it:
             return DataSageMuranoSettings.TaxITCountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.DE:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.de:
             return DataSageMuranoSettings.TaxDECountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.NL:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.nl:
             return DataSageMuranoSettings.TaxNLCountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.CA:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.ca:
             return DataSageMuranoSettings.TaxCACountryISOCode == countryISOCode;
-          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.PT:
+          case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.pt:
             return DataSageMuranoSettings.TaxPTCountryISOCode == countryISOCode;
         }
       }

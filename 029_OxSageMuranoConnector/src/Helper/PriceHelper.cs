@@ -1,26 +1,20 @@
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.ConnectorEntity;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Utils;
-using IxdeNia.Sys.OxStandard;
-using IxdeNia.Sys.OxStandard.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants;
 using Ox.InternalConstants.Enum;
-using Ox.InternalConstants.ITCData;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Types;
 using Ox.WinApplicationServices.Contracts;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
-using Ox.WinServices;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -242,7 +236,7 @@ namespace Ox.SageMuranoConnector.Helper
 
                             // A fixed-price rule with StopProcessingDiscount set, so later rules
                             // are not applied on top of this price.
-                            discountRuleLinkToProductPriceEntity.DiscountRuleEntity.DiscountType = ProductDiscountType.FixePrice;
+                            discountRuleLinkToProductPriceEntity.DiscountRuleEntity.DiscountType = ProductDiscountType.NewPrice;
                             // The price without VAT is preferred. If it is null, the price with
                             // VAT is used, and .Value throws when that is null too. A position
                             // outside 1 to 10 leaves DiscountValue at its default.
@@ -344,7 +338,7 @@ namespace Ox.SageMuranoConnector.Helper
                                 // Grid rules do not stop processing, so other discount rules can
                                 // still apply after them.
                                 discountRuleLinkToProductPriceEntity.DiscountRuleEntity.StopProcessingDiscount = false;
-                                discountRuleLinkToProductPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.Unit;
+                                discountRuleLinkToProductPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.NewPrice;
 
                                 int insertCode = 0;
                                 // Each grid step starts one unit above the previous band's upper
@@ -686,7 +680,7 @@ namespace Ox.SageMuranoConnector.Helper
                                         discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.Active = true;
                                         discountRuleProductFamilyCustomPriceEntity.UserIdEntity.OxId = user.Id;
                                         discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.StopProcessingDiscount = false;
-                                        discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.Percent;
+                                        discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.Percentage;
 
                                         SetDiscountRule(discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity, discountRuleProductFamilyCustomPriceEntity.FamilyName, user, showStrikethroughPrices);                                                                                
                                         int insertCode = 0;
@@ -845,7 +839,7 @@ namespace Ox.SageMuranoConnector.Helper
                                                                 {
                                                                     backgroundWorker.ReportProgress(progressCount, STRUtils.Format(Ox.SageMuranoConnector.Resources.SR.ImportingCustomerProductDiscountRule, externalItemId));
                                                                 }
-                                                                discountRuleCustomPriceEntity.DiscountRuleEntity.DiscountType = ProductDiscountType.FixePrice;
+                                                                discountRuleCustomPriceEntity.DiscountRuleEntity.DiscountType = ProductDiscountType.NewPrice;
                                                                 discountRuleCustomPriceEntity.DiscountRuleEntity.DiscountValue = DBUtils.Cast<Double>(dr["PrecioOferta"]);
                                                                 // A non-zero IvaIncluido marks the offer price as
                                                                 // including VAT, and it is converted with the
@@ -859,7 +853,7 @@ namespace Ox.SageMuranoConnector.Helper
                                                                 // quantity 1, on top of the fixed price.
                                                                 if (percentDiscount != 0)
                                                                 {
-                                                                    discountRuleCustomPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.Percent;
+                                                                    discountRuleCustomPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.Percentage;
                                                                     discountRuleCustomPriceEntity.DiscountRuleEntity.GridLowerStep1Value = 1;
                                                                     discountRuleCustomPriceEntity.DiscountRuleEntity.GridLowerStep1Result = percentDiscount;
                                                                 }                                                                

@@ -42,8 +42,8 @@ namespace Ox.SageMuranoConnector.Helper
             {
                 using (GetFileStream fileStream = FilesUtils.NewFileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, false))
                 {
-                    if (!fileStream.IsOpen) return ResultServiceHelper.GetDataResultError<string>(OxFileUtils.GetSRMessageError(fileStream.ErrorType, fileStream.Error), fileStream.Error);
-                    strs.LoadFromFile(fileStream, StringsOption.WithNonEmptyStrings);
+                    if (!fileStream.IsOpen) return ResultServiceHelper.GetDataResultError<string>(fileStream.ErrorType.ToString(), fileStream.Error);
+                    strs.LoadFromFile(fileStream, StringsOption.Add);
                 }
 
                 // The header test is a case-insensitive search of the whole text, not only the

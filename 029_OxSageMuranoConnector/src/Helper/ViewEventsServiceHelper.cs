@@ -1,14 +1,10 @@
 #if !GENUINECHANNELS
 using System.Windows.Forms;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.ViewEvents;
 using Ox.WinApplicationServices;
-using Ox.Internal;
 using Ox.SageMuranoConnector.Resources;
 using Ox.Sys.OxServices;
-using Ox.WinApplicationServices.Listener;
 using Ox.Sys.OxComponentModel;
-using Ox.SageMuranoConnector.View.Forms;
 using Ox.Sys.ModelException;
 using Ox.SageMuranoConnector.Data.Interfaces;
 using Ox.Sys.OxComponentModel.SysServices;
@@ -49,7 +45,7 @@ namespace Ox.SageMuranoConnector.Helper
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.RefreshAll(connector);
         }
 
-        public static void ImportProductProcessOnProgress(string display)
+        public static void ImportProductProcessOnProgress(string display = null)
         {
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.ImportProductProcessOnProgress(InternalConstants.Resources.SR.ConnectorSageMurano, display);
         }
@@ -59,7 +55,7 @@ namespace Ox.SageMuranoConnector.Helper
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.ImportProductStockProcessOnProgress(InternalConstants.Resources.SR.ConnectorSageMurano, display);
         }
 
-        public static void ImportUserProcessOnProgress(string display)
+        public static void ImportUserProcessOnProgress(string display = null)
         {
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.ImportUserProcessOnProgress(InternalConstants.Resources.SR.ConnectorSageMurano, display);
         }
@@ -74,17 +70,17 @@ namespace Ox.SageMuranoConnector.Helper
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.DownloadOrderProcessOnProgress(display);
         }
 
-        public static void UploadImageProcessOnProgress(string display)
+        public static void UploadImageProcessOnProgress(string display = null)
         {
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.UploadImageProcessOnProgress(display);
         }
 
-        public static void UploadProductProcessOnProgress(string display)
+        public static void UploadProductProcessOnProgress(string display = null)
         {
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(display);
         }
 
-        public static void UploadUserProcessOnProgress(string display)
+        public static void UploadUserProcessOnProgress(string display = null)
         {
             if (InnerServicesHelper.ViewEventsService != null) InnerServicesHelper.ViewEventsService.UploadUserProcessOnProgress(display);
         }

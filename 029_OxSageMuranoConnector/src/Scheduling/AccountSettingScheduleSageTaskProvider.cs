@@ -16,7 +16,6 @@ using Ox.WinApplicationServices.Contract;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Log;
 
 using IxdeNia.Sys.ITCData.Data.Query;
 
@@ -210,6 +209,18 @@ namespace Ox.SageMuranoConnector.Scheduling
             UpdateSetting(task);
         }
 
+
+        /// <summary>
+        /// Reloads the account's stored setting. The tasks of this provider share that one row,
+        /// which is no per-task setting contract, so the list is empty.
+        /// </summary>
+        public List<ISettingScheduleTask> RefreshSettings()
+        {
+            using (ITCOMQuery<SQLSageMuranoSettingScheduleTask> dIu = new ITCOMQuery<SQLSageMuranoSettingScheduleTask>())
+                dIu.Select(this.setting);
+            return new List<ISettingScheduleTask>();
+        }
+
         #endregion
 
         #region ICollection Members
@@ -260,7 +271,7 @@ namespace Ox.SageMuranoConnector.Scheduling
             // day.
             this.setting.FromTimeSpan = DateUtils.MinDateTime(DateTime.Now).TimeOfDay;
             this.setting.ToTimeSpan = DateUtils.MaxDateTime(DateTime.Now).TimeOfDay;
-            this.setting.ScheduleTaskType = ScheduleType.Recurring;
+            this.setting.ScheduleTaskType = ScheduleType.INTERVAL;
             // int.MaxValue as the interval keeps a recurring default from ever firing until the
             // user saves a real interval.
             this.setting.Interval = int.MaxValue;  // never run

@@ -100,7 +100,7 @@ namespace Ox.SageMuranoConnector.UI
             if (!dataSageMuranoSettings.ItemsFR && !dataSageMuranoSettings.ItemsEN && !dataSageMuranoSettings.ItemsIT
                && !dataSageMuranoSettings.ItemsDE && !dataSageMuranoSettings.ItemsES && !dataSageMuranoSettings.ItemsNL 
               && !dataSageMuranoSettings.ItemsCA && !dataSageMuranoSettings.ItemsPT
-              && Misc.ProductsCount(InnerServicesHelper.Identity) == 0)
+              && Misc.ProductsCount(InnerServicesHelper.Identity, null) == 0)
             {
                 {
                     dataSageMuranoSettings.ItemsES = true;

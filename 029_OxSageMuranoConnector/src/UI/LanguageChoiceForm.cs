@@ -31,14 +31,14 @@ namespace Ox.SageMuranoConnector.UI
 
             // Each language gets a button only when its Items flag is set in the settings, so the
             // list can be empty and the form then shows only the label.
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsDE) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.DE, Resources.DE));      
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsEN) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.EN, Resources.UK));       
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsES) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.ES, Resources.ES));
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsFR) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.FR, Resources.FR));
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsIT) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.IT, Resources.IT));
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsNL) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.NL, Resources.NL));
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsCA) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.CA, Resources.CA));
-            if (InnerServicesHelper.DataSageMuranoSettings.ItemsPT) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.PT, Resources.PT));
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsDE) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.de, Properties.Resources.DE));      
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsEN) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.en, Properties.Resources.UK));       
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsES) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.es, Properties.Resources.ES));
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsFR) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.fr, Properties.Resources.FR));
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsIT) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.it, Properties.Resources.IT));
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsNL) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.nl, Properties.Resources.NL));
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsCA) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.ca, Properties.Resources.CA));
+            if (InnerServicesHelper.DataSageMuranoSettings.ItemsPT) connectorFlowLayoutPanel.Controls.Add(CreateButton(LanguageEnum.pt, Properties.Resources.PT));
             // Each button takes about 50 pixels of height, e.g. three buttons add 150 to the
             // starting 115.
             int height = 50 * connectorFlowLayoutPanel.Controls.Count;

@@ -96,6 +96,14 @@ namespace IxdeNia.Sys.Utils
 			return in_Liste != null && in_Liste.Count > 0;
 		}
 
+		/// <summary>
+		/// A List&lt;T&gt; is both collections above: this picks one for it.
+		/// </summary>
+		public static bool IsElementListe<T>(this List<T> in_Liste)
+		{
+			return IsElementListe((ICollection<T>)in_Liste);
+		}
+
 		public static List<T> NewList<T>(params T[] in_Value)
 		{
 			return new List<T>(in_Value);

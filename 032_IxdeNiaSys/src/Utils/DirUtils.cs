@@ -394,15 +394,19 @@ namespace IxdeNia.Sys.Utils {
 			directory.Attributes = 0;
 
 			if(isAdmin()) {
-				var sec = directory.GetAccessControl();
-				sec.AddAccessRule(
-					new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
-					FileSystemRights.FullControl,
-					InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
-					PropagationFlags.NoPropagateInherit,
-					AccessControlType.Allow));
+				try {
+					var sec = directory.GetAccessControl();
+					sec.AddAccessRule(
+						new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null),
+						FileSystemRights.FullControl,
+						InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+						PropagationFlags.NoPropagateInherit,
+						AccessControlType.Allow));
 
-				directory.SetAccessControl(sec);
+					directory.SetAccessControl(sec);
+				} catch(PlatformNotSupportedException) {
+					// No Windows ACLs here (Mono): the folder keeps the rights it was made with.
+				}
 			}
 
 			return directory;

@@ -40,7 +40,9 @@ namespace IxdeNia.Sys.Utils
         }
 
         /// <summary>
-        /// Formats one member into the template, whose placeholder receives the text. Returns null
+        /// Formats one member into the template: its first placeholder (the heading before the line
+        /// break) is left empty and the second receives the text (the assembly's takes its URL in a
+        /// third). Returns null
         /// when the member is not selected in MemberToString or is empty, so callers can skip the
         /// line.
         /// </summary>
@@ -48,7 +50,7 @@ namespace IxdeNia.Sys.Utils
         {
             string TargetSiteName = TargetSiteNameException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(TargetSiteName))
-                return STRUtils.Format(provider, template, TargetSiteName);
+                return STRUtils.Format(provider, template, String.Empty, TargetSiteName);
             return null;
         }
 
@@ -56,7 +58,7 @@ namespace IxdeNia.Sys.Utils
         {
             string Message = MessageException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(Message))
-                return STRUtils.Format(provider, template, Message);
+                return STRUtils.Format(provider, template, String.Empty, Message);
             return null;
         }
 
@@ -64,7 +66,7 @@ namespace IxdeNia.Sys.Utils
         {
             string Stack = StackException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(Stack))
-                return STRUtils.Format(provider, template, Stack);
+                return STRUtils.Format(provider, template, String.Empty, Stack);
             return null;
         }
 
@@ -72,7 +74,7 @@ namespace IxdeNia.Sys.Utils
         {
             string HelperLink = HelperLinkException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(HelperLink))
-                return STRUtils.Format(provider, template, HelperLink);
+                return STRUtils.Format(provider, template, String.Empty, HelperLink);
             return null;
         }
 
@@ -80,7 +82,7 @@ namespace IxdeNia.Sys.Utils
         {
             string Source = SourceException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(Source))
-                return STRUtils.Format(provider, template, Source);
+                return STRUtils.Format(provider, template, String.Empty, Source);
             return null;
         }
 
@@ -88,7 +90,7 @@ namespace IxdeNia.Sys.Utils
         {
             string memberName = AssemblyNameException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(memberName))
-                return STRUtils.Format(provider, template, memberName);
+                return STRUtils.Format(provider, template, String.Empty, memberName, exception.GetType().Assembly.CodeBase);
             return null;
         }
 
@@ -96,7 +98,7 @@ namespace IxdeNia.Sys.Utils
         {
             string memberName = TypeNameException(exception, MemberToString);
             if (!STRUtils.IsNullOrEmpty(memberName))
-                return STRUtils.Format(provider, template, memberName);
+                return STRUtils.Format(provider, template, String.Empty, memberName);
             return null;
         }
 
@@ -291,7 +293,7 @@ namespace IxdeNia.Sys.Utils
         /// </summary>
         private static string NumberException(IFormatProvider provider, string template, int value)
         {
-            return STRUtils.Format(provider, template, value);
+            return STRUtils.Format(provider, template, String.Empty, value);
         }
 
         private static string EmptyNumberException(IFormatProvider provider, string template, int value)

@@ -57,6 +57,8 @@ namespace Ox.InternalConstants.Enum
         /// The step results are percentages, from 0 to 100.
         /// </summary>
         Percentage = 4,
+        NotPassed = 5,
+        Threshold = 6,
     }
 
     [System.Serializable]
@@ -137,6 +139,22 @@ namespace Ox.InternalConstants.Enum
     {
         Simple = 0,
         Complex = 1
+    }
+
+    /// <summary>
+    /// Values of an account's TaxEngineVersion (a byte whose numbers follow TaxEngineMode).
+    /// </summary>
+    public static class TaxEngineVersions
+    {
+        public const byte V1 = (byte)TaxEngineMode.Simple;
+    }
+
+    /// <summary>
+    /// Other name of DocType, as the order lists give it.
+    /// </summary>
+    public enum OrderDocumentTypeEnum : byte
+    {
+        Booking = DocType.Order
     }
 
     [System.Serializable]

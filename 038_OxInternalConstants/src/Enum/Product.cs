@@ -37,7 +37,7 @@ namespace Ox.InternalConstants.Enum
         Max = ImageMatrix
     }
 
-    public enum OrderFlags : int
+    public enum OrderFlagsEnum : int
     {
         None = 0,
         CreatedViaWS = 64,
@@ -45,5 +45,7 @@ namespace Ox.InternalConstants.Enum
         Locked = 1024,
         ComputedWithAdvancedTaxMode = 2048,
         ChannelPilotSolutions = 8192,
+        /// <summary>Other names the order panel gives to the flags.</summary>
+        SOAP = CreatedViaWS, OrderShipped = Shipped, AdvancedTaxes = ComputedWithAdvancedTaxMode, ViaChannelPilotSolutions = ChannelPilotSolutions
     }
 }

@@ -23,6 +23,8 @@ namespace Ox.InternalConstants.Enum
     {
         on = 0,
         off = 1,
-        error = 2
+        error = 2,
+        /// <summary>Other names the operation panels give to on, error and off.</summary>
+        Normal = on, NormalErrors = error, Disabled = off
     }
 }

@@ -12,6 +12,9 @@ namespace Ox.InternalConstants.Enum
         ClientImport,
         ExportOrder,
         StartOperationExecution,
-        OperationExecutionInProgress
+        OperationExecutionInProgress,
+        Welcome, Authentication, ChooseSolution, ChooseSageSolution, ExcelOrERP, SageOM100c, Plugin, PluginsList,
+        Configuration, Operations, OperationsProduct, OperationsUser, OperationsOrder, OperationsExecution,
+        StartOperation, Execution, SendingItems, SendingCustomers, PullingOrders, Done
     }
 }

@@ -35,6 +35,8 @@ namespace Ox.InternalConstants.WebServiceCRUD
         WireTransfer = 52,
         COD = 60,
         CustomerAccount = 70,
+        /// <summary>Other name of CustomerAccount.</summary>
+        CPARTNER = CustomerAccount,
         PayBox = 200,
         PayBoxSystem = 210,
         PayPal = 250,

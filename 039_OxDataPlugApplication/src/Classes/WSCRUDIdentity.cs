@@ -49,7 +49,7 @@ namespace Ox.DataPlug.Application.Classes
         /// <summary>
         /// The current status
         /// </summary>
-        private AuthenticationStatusCode _Status = AuthenticationStatusCode.Success;
+        private AuthenticationStatusCode _Status = AuthenticationStatusCode.Authorized;
 
         /// <summary>
         /// Gets the name of the site.
@@ -164,7 +164,7 @@ namespace Ox.DataPlug.Application.Classes
         /// </summary>
         /// <param name="token">The token.</param>
         /// <param name="accountsID">The accounts ID.</param>
-        internal WSCRUDIdentity(string token, int accountsID)
+        internal WSCRUDIdentity(string token, int accountsID = -1)
         {
             // Only the token and account id come in; the other values keep their field defaults,
             // such as -1 for LangId and empty strings for text.

@@ -7,15 +7,12 @@ using DordeVel.UI;
 using DordeVel.UI.CommonControls;
 using DordeVel;
 using Ox.WinApplicationServices;
-using Ox.ProxyApplicationServices.WcfExtensions;
-using Ox.WinApplicationServices.Classes;
 using Ox.WinApplicationServices.Services;
 using Ox.DataPlug.Application.Classes;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Classes;
 using Ox.DataPlug.Application.UserControls;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.DataObj.ConnectorEntity;
 using Ox.Sys.OxServices.Scheduling;
 
 namespace Ox.DataPlug.Application.Forms

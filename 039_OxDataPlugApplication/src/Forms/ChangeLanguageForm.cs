@@ -9,7 +9,6 @@ using Ox.DataPlug.Application.Resources;
 using Ox.Sys.OxServices.Data;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Classes;
-using Ox.Sys.OxServices.Exceptions;
 
 namespace Ox.DataPlug.Application.Forms
 {

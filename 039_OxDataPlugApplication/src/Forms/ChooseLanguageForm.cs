@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DordeVel.UI;
 using DordeVel.UI.CommonControls;
 using DordeVel;
-using Ox.WinApplicationServices.Manager;
 using Ox.WinApplicationServices.Services;
 using Ox.CommonApplicationServices.Classes;
 using IxdeNia.Sys.Utils;

@@ -427,7 +427,7 @@ namespace Ox.DataPlug.Application.Forms
             endOrderDateTimePicker.DataBindings.Add("Value", _settingDownloadOrders, "EndRangeDate", false, DataSourceUpdateMode.OnPropertyChanged);
             // The date pickers can be edited only for the Entitled interval. Every other interval
             // derives its dates from the current time.
-            startOrderDateTimePicker.Enabled = endOrderDateTimePicker.Enabled = _settingDownloadOrders.IntervalTimeValue == IntervalTimeValueEnum.Entitled;
+            startOrderDateTimePicker.Enabled = endOrderDateTimePicker.Enabled = _settingDownloadOrders.IntervalTimeValue == IntervalTimeValueEnum.NoIntervalTime;
             UsePaymentStatusCheckBox.DataBindings.Add("Checked", _settingDownloadOrders, "UsePaymentStatus", false, DataSourceUpdateMode.OnPropertyChanged);
             downloadProductsDetailsCheckBox.DataBindings.Add("Checked", _settingDownloadOrders, "DownloadProductsDetails", false, DataSourceUpdateMode.OnPropertyChanged);
             downloadUsersDetailsCheckBox.DataBindings.Add("Checked", _settingDownloadOrders, "DownloadUsersDetails", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -438,7 +438,7 @@ namespace Ox.DataPlug.Application.Forms
             endOrderDateTimePicker.EditValueChanged += endOrderDateTimePicker_EditValueChanged;
             // A non-Entitled preset is recomputed relative to now each time the form opens. Only
             // Entitled keeps the stored start and end dates.
-            if(_settingDownloadOrders.IntervalTimeValue != IntervalTimeValueEnum.Entitled)
+            if(_settingDownloadOrders.IntervalTimeValue != IntervalTimeValueEnum.NoIntervalTime)
             {
                 ComputeStartRangeDate(_settingDownloadOrders.IntervalTimeValue);
             }
@@ -529,14 +529,14 @@ namespace Ox.DataPlug.Application.Forms
             {
                 _settingDownloadOrders.IntervalTimeValue = (IntervalTimeValueEnum)IntervalTimeValueComboBox.SelectedValue;
                 var value =(IntervalTimeValueEnum)IntervalTimeValueComboBox.SelectedValue;
-                startOrderDateTimePicker.Enabled = endOrderDateTimePicker.Enabled = value == IntervalTimeValueEnum.Entitled;
+                startOrderDateTimePicker.Enabled = endOrderDateTimePicker.Enabled = value == IntervalTimeValueEnum.NoIntervalTime;
                 ComputeStartRangeDate(value);
             }
         }
 
         private void ComputeStartRangeDate(IntervalTimeValueEnum intervalTimeValueEnum)
         {
-            if (intervalTimeValueEnum != IntervalTimeValueEnum.Entitled)
+            if (intervalTimeValueEnum != IntervalTimeValueEnum.NoIntervalTime)
             {
                 // The end date is now, and the start date is computed backward from that end for
                 // the chosen interval. Both the settings object and the pickers are set so they
@@ -551,11 +551,11 @@ namespace Ox.DataPlug.Application.Forms
         {
             return 
                 (
-                    (IntervalTimeValueEnum) IntervalTimeValueComboBox.SelectedValue != IntervalTimeValueEnum.Entitled && !UsePaymentStatusCheckBox.Checked
+                    (IntervalTimeValueEnum) IntervalTimeValueComboBox.SelectedValue != IntervalTimeValueEnum.NoIntervalTime && !UsePaymentStatusCheckBox.Checked
                 )
                  ||
                  (
-                     UsePaymentStatusCheckBox.Checked && (IntervalTimeValueEnum)IntervalTimeValueComboBox.SelectedValue != IntervalTimeValueEnum.Entitled
+                     UsePaymentStatusCheckBox.Checked && (IntervalTimeValueEnum)IntervalTimeValueComboBox.SelectedValue != IntervalTimeValueEnum.NoIntervalTime
                  )
                 ;
         }

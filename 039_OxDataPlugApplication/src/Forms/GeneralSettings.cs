@@ -11,9 +11,7 @@ using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Properties;
 using Ox.DataPlug.Application.Resources;
 using Ox.DataPlug.Application.UserControls;
-using Ox.DataPlug.Application.Wizards.Common;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.OxServices.Controls.Common;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
 using Ox.WinApplicationServices;
@@ -1361,7 +1359,7 @@ namespace Ox.DataPlug.Application.Forms
             syncScheduleTaskComponent.PaternCaption = null;
             syncScheduleTaskComponent.PaternMessage = null;
             syncScheduleTaskComponent.RestoreStateSchedulerTasks = false;
-            syncScheduleTaskComponent.SyncType = SyncScheduleTaskType.Stop;
+            syncScheduleTaskComponent.SyncType = SyncScheduleTaskType.StopAll;
 
             // jpgThirdSourceImageCheckBox
             resources.ApplyResources(jpgThirdSourceImageCheckBox, "jpgThirdSourceImageCheckBox");

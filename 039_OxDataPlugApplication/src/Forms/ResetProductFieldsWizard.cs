@@ -199,9 +199,11 @@ namespace Ox.DataPlug.Application.Forms
 							// save fails, the loop stops at once and returns only that error.
 							// Products already saved earlier stay changed, and _UpdateRecords
 							// still holds their count.
-							var result = _ProductExtCRUDService.Update(_productExtList[0] as IDataProductExt);
+							Ox.CRUDServices.Helpers.SessionHelper.StartSession(InnerServicesHelper.Identity);
+							IResult result = _ProductExtCRUDService.Update(_productExtList[0] as IDataProductExt);
 							if (result.IsError)
 							{
+								Ox.CRUDServices.Helpers.SessionHelper.AbortSession(InnerServicesHelper.Identity);
 								results.Add(result);
 								return results;
 							}
@@ -209,9 +211,11 @@ namespace Ox.DataPlug.Application.Forms
 							result = _ProductCRUDService.Update(dataproduct);
 							if (result.IsError)
 							{
+								Ox.CRUDServices.Helpers.SessionHelper.AbortSession(InnerServicesHelper.Identity);
 								results.Add(result);
 								return results;
 							}
+							Ox.CRUDServices.Helpers.SessionHelper.EndSession(InnerServicesHelper.Identity);
 
 							// Update du report status & check abort
 							resetProductFieldsWizardCtrl.ReportProgress(++_UpdateRecords);

@@ -9,18 +9,12 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using Ox.CallBackLibrary;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CRUDServices.ServicesValnetia30;
 using Ox.DataPlug.Application.Handler;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Resources;
-using IxdeNia.Sys.ComponentModel;
-using IxdeNia.Sys.DebugTools;
-using IxdeNia.Sys.ITC.ITCLinqExpression;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using IxdeNia.Sys.Threading;
 using IxdeNia.Sys.Utils;
-using Ox.ProxyApplicationServices.Helpers;
 using Ox.ProxyApplicationServices.Services;
 using Ox.QuickConnect.UI;
 using Ox.Sys.OxComponentModel;
@@ -41,17 +35,14 @@ using DordeVel.Helpers;
 using DordeVel.Scheduling;
 using DordeVel.UI;
 using DordeVel.UI.Wizard;
-using DordeVel.UI.Workspaces;
 using Ox.DataPlug.Application.UserControls;
 using Ox.WinCRUDServices;
 using System.Security.Principal;
 using IxdeNia.Sys.ComposantModel;
 using Ox.InternalConstants.Enum;
-using Ox.Sys.OxComponentModel.OxException;
 using System.Net;
 using System.Diagnostics;
 using DordeVel.UI.CommonControls;
-using Ox.Sys.OxControls;
 using Ox.Sys.OxServices;
 using System.Threading;
 using System.ComponentModel;
@@ -279,7 +270,7 @@ namespace Ox.DataPlug.Application.Forms
         {
             if (InnerServicesHelper.DataAccount != null && !STRUtils.IsNullOrEmpty(InnerServicesHelper.DataAccount.Token))
             {
-                InnerServicesHelper.SaveAccountData(true, Misc.IsDynamicImagesEnabled(InnerServicesHelper.Identity));
+                InnerServicesHelper.SaveAccountData(true, Ox.WinApplicationServices.Helpers.Misc.IsDynamicImagesEnabled(InnerServicesHelper.Identity));
             }
         }
         #endregion
@@ -1253,7 +1244,7 @@ namespace Ox.DataPlug.Application.Forms
                         // other than the incremental product settings finishes, or when a file
                         // operation finishes. An incremental product step keeps the product bar
                         // animating for the steps that follow it.
-                        if ((demoOperationsState.OperationType == OperationType.Data && demoOperationsState.SettingType != SettingType.ProductOperationsIncrementalSettings) || demoOperationsState.OperationType == OperationType.File)
+                        if ((demoOperationsState.OperationType == Ox.Sys.OxComponentModel.OxPlugIn.OperationType.Data && demoOperationsState.SettingType != SettingType.ProductOperationsIncrementalSettings) || demoOperationsState.OperationType == Ox.Sys.OxComponentModel.OxPlugIn.OperationType.File)
                         {
                             this._progressBarExecution.Properties.Stopped = true;
                             pictureBox.Visible = true;
@@ -2052,7 +2043,7 @@ namespace Ox.DataPlug.Application.Forms
             this.syncScheduleTaskComponent.PaternCaption = null;
             this.syncScheduleTaskComponent.PaternMessage = null;
             this.syncScheduleTaskComponent.RestoreStateSchedulerTasks = false;
-            this.syncScheduleTaskComponent.SyncType = SyncScheduleTaskType.Stop;
+            this.syncScheduleTaskComponent.SyncType = SyncScheduleTaskType.StopAll;
             this.syncScheduleTaskComponent.SyncScheduleTaskCloseForm += new SyncScheduleTaskCloseFormHandler(this.syncScheduleTaskComponent_SyncScheduleTaskCloseForm);
             // 
             // WelcomeWizard

@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
 using IxdeNia.Sys.Utils;
-using Ox.Security.Authorization;
 using Ox.Sys.OxServices.Helpers;
 using Ox.WinCRUDServices.Helpers;
-using Ox.WinCRUDServices.Views.BaseManagers;
 using Valnetia.Framework.Compression;
 using System;
 using System.Data;

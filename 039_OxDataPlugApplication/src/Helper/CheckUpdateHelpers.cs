@@ -1,5 +1,4 @@
 using Ox.CommonApplicationServices.Classes;
-using Ox.CommonApplicationServices.Entity.HandlingEntity;
 using Ox.CommonApplicationServices.Helper;
 using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.ComposantModel;

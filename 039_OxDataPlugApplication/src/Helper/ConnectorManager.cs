@@ -1,5 +1,3 @@
-using Ox.CommonApplicationServices.Entity;
-using Ox.CommonApplicationServices.Entity.HandlingEntity;
 using Ox.DataPlug.Application.Classes;
 using Ox.DataPlug.Application.Handler;
 using Ox.DataPlug.Application.Properties;

@@ -5,9 +5,9 @@ using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.CommonApplicationServices;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.DataPlug.Application.Helper
 {

@@ -1,4 +1,3 @@
-using ISO3166;
 using Ox.DataPlug.Application.Resources;
 using System;
 using System.Data;

@@ -42,6 +42,7 @@ using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.WinApplicationServices.Contract;
 using Ox.WinApplicationServices.Contracts;
+using Misc = Ox.WinCRUDServices.Helpers.Misc;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
@@ -536,7 +537,7 @@ namespace Ox.DataPlug.Application.Helper {
         sb.Replace("{LanguageCriteria}", String.Format("[Language] ='{0}'", escapedSourceLanguage));
         sbExt.Replace("{LanguageCriteria}", String.Format("[Language] ='{0}'", escapedSourceLanguage));
       }
-      ITCManagerDriver manager = DataHelper.NewManagerDriver();
+      ITCManagerDriver manager = DataHelper.NewITCManagerDriver(null);
       using (ITCSQLCommande SQLCommande = new
         ITCSQLCommande(sb.ToString(), CommandType.Text, IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Ecriture)) {
         manager.StartTransaction();
@@ -558,7 +559,7 @@ namespace Ox.DataPlug.Application.Helper {
     /// The warning is shown only when the source is active and the folder is more than cst_DepthMax
     /// (5) levels deep.
     /// </summary>
-    public static void VerifyDirectoryDepth(string captionText, string folderPath, bool activateSource) {
+    public static void VerifyDirectoryDepth(string captionText, string folderPath, bool activateSource = true) {
       if (activateSource && !folderPath.IsNullOrEmpty() &&
           DirUtils.GetDepthDirectory(folderPath) > cst_DepthMax) {
         WFMessageBoxUtils.ShowTopMost(SR.DirectoryDepthTooLong.Format(folderPath), captionText, MessageBoxButtons.OK,
@@ -623,7 +624,7 @@ namespace Ox.DataPlug.Application.Helper {
     /// restores the whole snapshot, otherwise only Token, Id and Name are carried over. If Select
     /// fails, the account is initialised and added as new.
     /// </summary>
-    public static IDataResult<IDataAccount> SaveAccountData(bool UpdateAll, bool? enableDynamicImages = null) {
+    public static IDataResult<IDataAccount> SaveAccountData(bool UpdateAll = true, bool? enableDynamicImages = null) {
       using (AccountCRUDService accountCRUDService = new AccountCRUDService()) {
         if (enableDynamicImages.HasValue) {
           dataAccount.EnableDynamicImages = enableDynamicImages.Value;

@@ -8,63 +8,24 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Classes;
-using Ox.CommonApplicationServices.Table;
-using Ox.CommonCRUDServices.Services;
-using Ox.CommonCRUDServices.Services.Context;
-using Ox.CommonCRUDServices.Services.Table.Utils;
-using Ox.Corlib.Data;
-using Ox.DataPlug.Application.Connectors.SageES;
-using Ox.DataPlug.Application.Connectors.UK_Sage_50;
 using Ox.DataPlug.Application.Forms;
-using Ox.DataPlug.Application.Forms.WelcomeWizard;
 using Ox.DataPlug.Application.Handler;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Properties;
 using Ox.DataPlug.Application.Resources;
-using IxdeNia.ITCModel.Model;
-using IxdeNia.Script.Engine.Interface;
-using IxdeNia.Script.Engine.Runspace;
-using IxdeNia.Script.Xml.Context;
-using IxdeNia.Sys.Corlib.Native.Generics;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using IxdeNia.Sys.ITCData.Data.Expression.Obj;
-using IxdeNia.Sys.ITCData.IO.Ref;
-using IxdeNia.Sys.ITCModel.ORM.Obj;
-using IxdeNia.Sys.OxWinFormLayoutData.Xml.In;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants;
-using Ox.InternalConstants.Base;
-using Ox.InternalConstants.Connectors;
 using Ox.InternalConstants.Enum;
-using Ox.InternalConstants.Handler;
-using Ox.InternalConstants.Settings;
-using Ox.QuickConnect.IO.Model.File.QuickConnectWindows.Ext;
-using Ox.QuickConnect.UI.Tools.Wsdl.File;
-using Ox.QuickConnect.UI.Utilities;
-using Ox.Sys.ConnectorEntity.Tools.ConnectorContext;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.Configuration;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Entity;
-using Ox.Sys.OxServices.Entity.Connectors;
-using Ox.Sys.OxServices.Entity.Context;
-using Ox.Sys.OxServices.Entity.Helper;
-using Ox.Sys.OxServices.Entity.QuickConnect;
-using Ox.Sys.OxServices.Entity.Tools.QuickConnect;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Logging;
-using Ox.Sys.OxServices.Model.Context;
-using Ox.WinApplicationServices.AppUpdate.HelperInstaller;
 using Ox.WinCRUDServices.Services;
-using Ox.WinCRUDServices.Services.ContextCRUDService;
-using Ox.WinCRUDServices.Services.QuickConnect;
 using OxConnectorEntity;
-using OxConnectorEntity.Authentication;
-using OxConnectorEntity.Connectors;
-using OxConnectorEntity.Connectors.XmlGen;
 using DordeVel;
 using DordeVel.UI;
 using System;
@@ -79,15 +40,9 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Diagnostics;
-using Ox.Sys.ConnectorEntity;
-using Ox.Sys.ConnectorEntity.Connectors.Context;
-using Ox.Sys.ConnectorEntity.Connectors.Interface;
-using Ox.Sys.ConnectorEntity.Tools.Connectors.Helper;
 using DevExpress.XtraLayout;
-using Ox.DataPlug.Application.Connectors.SageES.Murano;
-using Ox.DataPlug.Application.Connectors.SageES.Murano.Utils;
-using IxdeNia.Sys.OxWinFormLayoutData.Xml.Out;
-using IxdeNia.Sys.Utils.CollectionTools;
+using Ox.WinCRUDServices;
+using OperationType = Ox.Sys.OxComponentModel.OxPlugIn.OperationType;
 
 namespace Ox.DataPlug.Application.Helper
 {
@@ -199,9 +154,9 @@ namespace Ox.DataPlug.Application.Helper
             // A null or unknown app id gives a null handler, and then every installed connector is
             // marked not to load.
             var connectorToLoadHandler = AppIdToPlugInHandler(connectorToLoad);
-            // ConnectorsInstalled returns null when no modules or no registry entries are present,
-            // and the foreach then throws.
-            foreach (var connector in ConnectorsInstalled)
+            // ConnectorsInstalled returns null when no modules or no registry entries are present:
+            // then no connector is marked.
+            foreach (var connector in ConnectorsInstalled ?? new List<AbstractPlugInIdentityEventsHandler>())
             {
                 // A connector's tag is added to the list unless it is the connector to load, so
                 // every connector except that one gets Load = false. The tag list is what gets
@@ -259,7 +214,7 @@ namespace Ox.DataPlug.Application.Helper
             get
             {
                 AbstractPlugInIdentityEventsHandler handler = LoadPlugInHandler<LoadPlugIn_SageES_Murano_Handler>();
-                return Settings.Default.SoftDefaultLanguage == LanguageEnum.Spanish && PlugInIsLoadedAndAuthorized(handler);
+                return Settings.Default.SoftDefaultLanguage == LanguageEnum.es && PlugInIsLoadedAndAuthorized(handler);
             }
         }
 
@@ -272,7 +227,7 @@ namespace Ox.DataPlug.Application.Helper
             get
             {
                 AbstractPlugInIdentityEventsHandler handler = LoadPlugInHandler<LoadPlugIn_SageUK_200_2021_Handler>();
-                return Settings.Default.SoftDefaultLanguage == LanguageEnum.EnglishUK && PlugInIsLoadedAndAuthorized(handler);
+                return Settings.Default.SoftDefaultLanguage == LanguageEnum.en && PlugInIsLoadedAndAuthorized(handler);
             }
         }
 
@@ -760,7 +715,7 @@ namespace Ox.DataPlug.Application.Helper
                     if (!InnerServicesHelper.Modules.Contains("[FR-EBP-OL-PME]") && !InnerServicesHelper.Modules.Contains("[FR-SAGE-I7]"))
                         return DataPlugModeEnum.NoSoftwareOffered;
 
-                    if (Settings.Default.SoftDefaultLanguage == LanguageEnum.French)
+                    if (Settings.Default.SoftDefaultLanguage == LanguageEnum.fr)
                     {
                         string ebpPath = PluginAssemblyPath<LoadPlugInEBP_Handler>();
 
@@ -1198,7 +1153,7 @@ namespace Ox.DataPlug.Application.Helper
         /// The state is set before the form is built, so the wizard opens at that step. The splash
         /// is hidden so it does not cover the modal dialog.
         /// </summary>
-        internal static DialogResult ShowWelcomeForm(DataPlugQuickConnectStatesEnum _dataPlugMainQuickConnectStatesEnum, bool addSite, OxForm parentForm)
+        internal static DialogResult ShowWelcomeForm(DataPlugQuickConnectStatesEnum _dataPlugMainQuickConnectStatesEnum, bool addSite = false, OxForm parentForm = null)
         {
             OxApplication.CurrentApplication.ContextApplication.SetDataPlugQuickConnectState(_dataPlugMainQuickConnectStatesEnum);
             parentForm?.SendToBack();

@@ -102,7 +102,7 @@ namespace Ox.DataPlug.Application.Services
 
             try
             {
-                log.AppendLine(ITCDiagnostics.ITCRuntimeEnvironmentInfos.GetRuntimeEnvironment());
+                log.AppendLine(IxdeNia.Sys.ITCDiagnostics.ITCRuntimeEnvironmentInfos.GetRuntimeEnvironment());
                 log.AppendLine("----------------------------------------");
                 log.AppendLine("Date : " + DateUtils.DateTimeToString(DateTime.Now, "dd/MM/yyyy HH:mm:ss.fff"));
                 log.AppendLine("Is Terminating : " + IsTerminating.ToString());

@@ -1,7 +1,7 @@
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Resources;
 using Ox.Sys.OxComponentModel;
-using Ox.WinApplicationServices.Contract;
+using Ox.WinApplicationServices.Contracts;
 using Ox.WinCRUDServices.Helpers;
 using System;
 using System.Collections.Generic;

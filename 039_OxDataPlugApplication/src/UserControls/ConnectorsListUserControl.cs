@@ -139,7 +139,7 @@ namespace Ox.DataPlug.Application.UserControls
     /// Validate the connector selection
     /// </summary>
     /// <returns>True if loaded connectors list has been changed</returns>
-    public bool ConnectorsListValidateSelection(bool forceSaveSetting)
+    public bool ConnectorsListValidateSelection(bool forceSaveSetting = false)
     {
       var loadedConnectors = Settings.Default.LoadedConnectors.Cast<string>().ToList();
       var exclusionList = new List<string>();

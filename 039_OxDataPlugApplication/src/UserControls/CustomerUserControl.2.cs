@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Data;
 #region Valnetia
 
-using Ox.CallBackLibrary.Callback;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Helper;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Classes;
-using Ox.DataPlug.Application.ExtendedAttributesService.Proxy;
-using Ox.DataPlug.Application.ValnetiaServiceReference;
 using Ox.DataPlug.Application.Properties;
 using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Providers;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices.Helpers;
@@ -28,7 +24,6 @@ namespace Ox.DataPlug.Application.UserControls
     /// <summary>
     /// The customer user control.
     /// </summary>
-    [System.ComponentModel.ToolboxItem(true)]
     public partial class CustomerUserControl : OxViewUserControl
     {
         /// <summary>
@@ -233,7 +228,7 @@ FROM DISCOUNTRULES LEFT OUTER JOIN Products ON Products.ID = DISCOUNTRULES.Produ
                 this.category2TextBox.DataBindings.Add(OxBinding.NewBinding(this.category2TextBox, e.BindingSourceEntity, "Category2.Name"));
                 this.category3TextBox.DataBindings.Add(OxBinding.NewBinding(this.category3TextBox, e.BindingSourceEntity, "Category3.Name"));
                 this.category4TextBox.DataBindings.Add(OxBinding.NewBinding(this.category4TextBox, e.BindingSourceEntity, "Category4.Name"));
-                this.oxatislIDTextBox.DataBindings.Add(OxBinding.NewBinding(this.oxatislIDTextBox, e.BindingSourceEntity, "OxId"));
+                this.valnetiaIDTextBox.DataBindings.Add(OxBinding.NewBinding(this.valnetiaIDTextBox, e.BindingSourceEntity, "ValnetiaId"));
                 this.titleTextBox.DataBindings.Add(OxBinding.NewBinding(this.titleTextBox, e.BindingSourceEntity, "BillingTitle"));
                 this.shippingTitleTextBox.DataBindings.Add(OxBinding.NewBinding(this.titleTextBox, e.BindingSourceEntity, "ShippingTitle"));
                 this.fiscalCodeTextBox.DataBindings.Add(OxBinding.NewBinding(this.titleTextBox, e.BindingSourceEntity, "FiscalCode"));
@@ -283,7 +278,7 @@ FROM DISCOUNTRULES LEFT OUTER JOIN Products ON Products.ID = DISCOUNTRULES.Produ
 
                 // Paging applies only to a local database whose user count is above the page size.
                 // In every other case the whole Users table is loaded in one query.
-                int userCount = Misc.UsersCount(InnerServicesHelper.Identity);
+                int userCount = WinCRUDServices.Helpers.Misc.UsersCount(InnerServicesHelper.Identity);
                 // MantisID-0000100104535: Possibilité de purger ou supprimer les clients
                 if (DataHelper.IsLocalDB && userCount > this._ItemsPerPage)
                 {

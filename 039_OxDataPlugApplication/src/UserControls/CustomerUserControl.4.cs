@@ -91,7 +91,7 @@ namespace Ox.DataPlug.Application.UserControls
 
 								using (UserCRUDService crudService = new UserCRUDService())
 								{
-									IDataPlugUser user = crudService.NewDataUser(InnerServicesHelper.Identity);
+									WinCRUDServices.IDataPlugUser user = crudService.NewDataUser(InnerServicesHelper.Identity);
 									user.Id = id;
 									Ox.Sys.OxServices.Contracts.IDataResult<int> result = Ox.WinCRUDServices.Helpers.ResetData.DeleteUser(InnerServicesHelper.Identity, user, crudService);
 									if (result.IsError)

@@ -9,14 +9,12 @@ namespace Ox.DataPlug.Application.UserControls
     using DevExpress.XtraGrid.Columns;
     using System;
     using IxdeNia.Sys.Utils;
-    using Ox.Sys.OxServices.UI.Resources;
     using Ox.DataPlug.Application.Properties;
     using Ox.DataPlug.Application.Helper;
     using Ox.DataPlug.Application.Resources;
-    using Ox.DataPlug.Application.Entities;
     using DordeVel.UI.CommonControls;
     using System.Drawing;
-    using DordeVel.UI.Forms;
+    using Ox.InternalConstants.Enum;
     #endregion
 
     public partial class CustomerUserControl : DordeVel.UI.OxViewUserControl

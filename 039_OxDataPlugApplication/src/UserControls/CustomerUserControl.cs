@@ -126,7 +126,7 @@ namespace Ox.DataPlug.Application.UserControls
 		private OxTextBox fiscalCodeTextBox;
 		private OxTextBox titleTextBox;
 		private OxTextBox externalIDTextBox;
-		private OxTextBox oxatislIDTextBox;
+		private OxTextBox valnetiaIDTextBox;
 		private OxTextBox numberIntraCommunityVATTextBox;
 		private OxTextBox companyTextBox;
 		private OxTextBox emailTextBox;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonApplicationServices.Helper;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.DataPlug.Application.Classes;
@@ -27,6 +26,7 @@ using Ox.WinCRUDServices.Helpers;
 using Ox.WinCRUDServices.Services;
 using DordeVel.Helpers;
 using DordeVel.UI;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.DataPlug.Application.UserControls
 {

@@ -64,7 +64,7 @@ namespace Ox.DataPlug.Application.UserControls
                     // pages are loaded when the user picks one in the combo.
                     DataHelper.LoadDataTable(this, STRUtils.Format(cst_ReqPaginated, 0, _ItemsPerPage), this.orderDataSet.Orders,
                         new KeyValuePair<string, object>("AccountID", InnerServicesHelper.Identity.AccountId),
-                        new KeyValuePair<string, object>("DocType", (byte)ITC.Library.Classes.Enumerations.PosDocument.Order));
+                        new KeyValuePair<string, object>("DocType", (byte)Ox.InternalConstants.Enum.OrderDocumentTypeEnum.Booking));
 
                     // Page count is the ceiling of NbItems / _ItemsPerPage: with 250 orders and
                     // 100 per page, 250 / 100 = 2 and the remainder 50 adds a third page, so the
@@ -90,7 +90,7 @@ namespace Ox.DataPlug.Application.UserControls
                 {
                     DataHelper.LoadDataTable(this, cst_Req_Order, this.orderDataSet.Orders,
                         new KeyValuePair<string, object>("AccountID", InnerServicesHelper.Identity.AccountId),
-                        new KeyValuePair<string, object>("DocType", (byte)ITC.Library.Classes.Enumerations.PosDocument.Order));
+                        new KeyValuePair<string, object>("DocType", (byte)Ox.InternalConstants.Enum.OrderDocumentTypeEnum.Booking));
                 }
 
                 #endregion
@@ -125,7 +125,7 @@ namespace Ox.DataPlug.Application.UserControls
                         // tax engine; any other engine version hides it.
                         switch (_DataAccount.TaxEngineVersion)
                         {
-                            case (byte)ITC.Library.Classes.Enumerations.TaxEngine.AdvanceSystem:
+                            case (byte)Ox.InternalConstants.Enum.TaxEngineMode.Complex:
                                 gridTaxColumn.Visible = true;
                                 break;
                             default:

@@ -5,18 +5,15 @@ using System.Windows.Forms;
 using Ox.InternalConstants.WebServiceCRUD;
 using Ox.WinCRUDServices.Services;
 using DordeVel.UI;
+using Ox.InternalConstants.Enum;
 
 namespace Ox.DataPlug.Application.UserControls
 {
-    using IxdeNia.Sys.ITCData.Data.DataAccess;
-    using IxdeNia.Sys.ITCData.DataAccess.Transaction;
     using IxdeNia.Sys.ITCData.Data.Expression;
     using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
     using IxdeNia.Sys.Utils;
     using Ox.Sys.OxServices.Data;
     using Ox.WinApplicationServices.Services;
-    using Ox.WinCRUDServices.WinEntity;
-    using Ox.WinCRUDServices.Services.Common;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraEditors.Controls;
@@ -24,12 +21,9 @@ namespace Ox.DataPlug.Application.UserControls
     using Ox.DataPlug.Application.Helper;
     using Ox.DataPlug.Application.Resources;
     using Ox.DataPlug.Application.UI;
-    using Ox.InternalConstants.OxServices.CRUD;
     using Ox.WinApplicationServices.WinEntity;
     using DordeVel.UI.CommonControls;
-    using Valnetia.Framework.Data;
     using Ox.WinApplicationServices.Helper;
-    using DordeVel.Interfaces;
     using IxdeNia.Sys.ITCData.Data.CIL;
 
 

@@ -1,4 +1,3 @@
-using Ox.DataPlug.Application.UserControls.OrderTabPages;
 using DordeVel.UI.CommonControls;
 
 namespace Ox.DataPlug.Application.UserControls

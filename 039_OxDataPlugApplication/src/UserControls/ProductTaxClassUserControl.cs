@@ -16,12 +16,10 @@ using DevExpress.XtraGrid.Views.Base;
 
 using Ox.Sys.OxServices.Data;
 using DordeVel.UI;
-using Ox.CommonCRUDServices.Contracts.Proxy;
 using Ox.WinCRUDServices.Helpers;
-using Ox.WinApplicationServices.Contract.Proxy;
-using Ox.CommonApplicationServices.Helper.DataApplicationHelper;
 
 using Ox.DataPlug.Application.Helper;
+using Ox.CommonApplicationServices.Helper;
 # endregion
 
 namespace Ox.DataPlug.Application.UserControls
@@ -184,7 +182,7 @@ namespace Ox.DataPlug.Application.UserControls
             // ProductTaxClassBindingSource
             // 
             ProductTaxClassBindingSource.DataMember = "ProductTaxClasses";
-            ProductTaxClassBindingSource.DataSource = ProductTaxClassesDataSetBindingSource;
+            ProductTaxClassBindingSource.DataSource = ProductTaxClassesDataSet;
             // 
             // ProductTaxClassesDataSetBindingSource
             // 

@@ -19,7 +19,7 @@ namespace Ox.DataPlug.Application.UserControls
             this.splitContainer6 = new System.Windows.Forms.SplitContainer();
             this.productDataGridView = new DevExpress.XtraGrid.GridControl();
             this.productsBindingSource = new System.Windows.Forms.BindingSource();
-            this.productDataSet = new DataSet.ProductDataSet();
+            this.productDataSet = new MiroVanSet.ProductDataSet();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAccountsID = new DevExpress.XtraGrid.Columns.GridColumn();

@@ -4,13 +4,10 @@ using System.Windows.Forms;
 using DordeVel.UI;
 using DevExpress.XtraTab;
 using System.Data;
-using Ox.DataPlug.Application.Data;
 using Ox.Sys.OxServices.Data;
 using DordeVel;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Resources;
-using Ox.DataPlug.Application.Data.Local;
-using Ox.DataPlug.Application.BusinessEntity;
 
 namespace Ox.DataPlug.Application.UserControls
 {

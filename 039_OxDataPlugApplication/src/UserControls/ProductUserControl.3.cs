@@ -8,23 +8,17 @@ using DordeVel.Helpers;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinApplicationServices.Services;
 using Ox.WinCRUDServices.Services;
-using Ox.Sys.OxServices.Data.Contracts;
-using Ox.Sys.OxServices.Caching;
 using Ox.Sys.OxServices.Contracts;
 using Ox.DataPlug.Application.Classes;
-using Ox.DataPlug.Application.EnumType;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using WFMessageBoxUtils = DordeVel.Helpers.WFMessageBoxUtils;
-using DordeVelColors = DordeVel.Helpers.DordeVelColors;
-using Ox.DataPlug.Application.Base;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Forms;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.OxDrawing;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DordeVel.Extentions;
 using Ox.WinCRUDServices;
 
 namespace Ox.DataPlug.Application.UserControls

@@ -1,6 +1,5 @@
 namespace Ox.DataPlug.Application.UserControls {
 
-    [System.ComponentModel.ToolboxItem(true)]
     public partial class ProductUserControl : DordeVel.UI.OxViewUserControl {
         private void InitializeComponentPart2() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProductUserControl));

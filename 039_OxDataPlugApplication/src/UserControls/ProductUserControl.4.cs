@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using OxServices.Scheduling;
 using System.IO;
 
 using DevExpress.XtraGrid.Columns;
@@ -22,7 +21,6 @@ using Ox.CommonCRUDServices.Contracts;
 using Ox.WinCRUDServices;
 using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices.Contracts;
-using Ox.CommonTypes;
 
 namespace Ox.DataPlug.Application.UserControls
 {

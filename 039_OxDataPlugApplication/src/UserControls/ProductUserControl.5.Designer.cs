@@ -1,7 +1,5 @@
 namespace Ox.DataPlug.Application.UserControls
 {
-    using Ox.DataPlug.BusinessServices;
-    using Ox.DataPlug.EntityServices;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

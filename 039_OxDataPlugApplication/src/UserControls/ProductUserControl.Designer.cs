@@ -1,6 +1,5 @@
 namespace Ox.DataPlug.Application.UserControls
 {
-    [global::System.ComponentModel.ToolboxItem(true)]
     public partial class ProductUserControl : global::DordeVel.UI.OxViewUserControl
     {
         private global::System.Data.DataTable _productLinkedToItemExistInDB;
@@ -518,7 +517,7 @@ namespace Ox.DataPlug.Application.UserControls
         private global::DevExpress.XtraGrid.Columns.GridColumn colDescriptionWebBlock;
         private global::DevExpress.XtraGrid.Columns.GridColumn colLongDescriptionWebBlock;
         private global::System.Windows.Forms.BindingSource productsBindingSource;
-        private global::Ox.DataPlug.Application.DataSet.ProductDataSet productDataSet;
+        private global::Ox.DataPlug.Application.MiroVanSet.ProductDataSet productDataSet;
         private global::Ox.DataPlug.Application.DataSet.ProductDataSetTableAdapters.ProductsTableAdapter productsTableAdapter;
         private global::DevExpress.XtraGrid.Columns.GridColumn colItemSKU;
         private global::System.Windows.Forms.DataGridViewTextBoxColumn priceIndexDataGridViewTextBoxColumn;

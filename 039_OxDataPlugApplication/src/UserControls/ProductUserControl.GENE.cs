@@ -1,13 +1,8 @@
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Helper;
-using Ox.Service.ServiceFactory;
-using IxdeNia.PlugIn.WinForm.OxPlugIn;
 using Ox.CommonCRUDServices.Contracts;
-using Ox.CommonCRUDServices.Contracts.Extensions;
-using Ox.DataPlug.Entities;
 using Ox.DataPlug.Application.Classes;
-using Ox.DataPlug.Application.Dialogs;
 using Ox.DataPlug.Application.Forms;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Properties;
@@ -16,23 +11,14 @@ using Ox.DataPlug.Application.Services;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
-using IxdeNia.Sys.Services.Entities.Data;
-using IxdeNia.Sys.Services.Entities.Extensions;
-using IxdeNia.Sys.Services.Entities.Interfaces;
-using IxdeNia.Sys.Services.Globalization.Collation;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Utils.Xml;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Services;
-using Ox.Sys.OxServices.Market;
 using Ox.Sys.OxSecurity;
-using Ox.Sys.OxSecurity.Data;
 using Ox.WinApplicationServices.Helpers;
 using OxConnectorEntity;
 using DordeVel.UI;
 using DordeVel.UI.CommonControls;
-using DordeVel.UI.DataGridSupport;
 using DordeVel.Helpers;
 using System;
 using System.Collections.Generic;
@@ -228,7 +214,7 @@ namespace Ox.DataPlug.Application.UserControls
                 // Constraint checks are turned off before the products table is filled, including
                 // with a single page of rows.
                 productDataSet.EnforceConstraints = false;
-                int productCount = WinCRUDServices.Helpers.Misc.ProductsCount(InnerServicesHelper.Identity);
+                int productCount = WinCRUDServices.Helpers.Misc.ProductsCount(InnerServicesHelper.Identity, null);
                 // Paging is used only for a local database with more products than one page holds.
                 // Otherwise the whole table is loaded with cst_Req.
                 if (DataHelper.IsLocalDB && productCount > _ItemsPerPage)
@@ -378,7 +364,7 @@ namespace Ox.DataPlug.Application.UserControls
                     gridView1.DeleteSelectedRows();
                 // When the catalogue is now empty, the hosting ProductListForm is closed. Nothing
                 // happens if the parent is some other control.
-                if (WinCRUDServices.Helpers.Misc.ProductsCount(InnerServicesHelper.Identity) == 0)
+                if (WinCRUDServices.Helpers.Misc.ProductsCount(InnerServicesHelper.Identity, null) == 0)
                 {
                     ProductListForm _productListForm = this.Parent as ProductListForm;
                     if (_productListForm != null)

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DordeVel.UI;
-using DordeVel.UI.CommonFormatter;
-using DordeVel.Formatter;
 using DordeVel.UI.CommonControls;
 using Ox.DataPlug.Application.Resources;
-using IxdeNia.Sys.ITCData.Data.Restriction;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices.Helper;
@@ -38,7 +35,7 @@ namespace Ox.DataPlug.Application.UserControls
         /// </summary>
         public bool _EnableContextMenu = true;
         private bool main = true;
-        private string cst_Req = @"SELECT  *
+        private const string cst_Req = @"SELECT  *
                                    FROM Products INNER JOIN
                                    ProductsExt AS PEXT ON Products.ID = PEXT.PRODUCTID
                                    WHERE        (Products.AccountsID = @AccountID)";
@@ -78,7 +75,7 @@ FROM DISCOUNTRULES  WHERE (AccountsID = @AccountID AND ProductID = @ProductID AN
         private string cst_Req_ProductLinkedItem = @"SELECT Products.ItemSKU as LinkedItemSKU, ProductsExt.OptionValueName1, ProductsExt.OptionValueName2, ProductsExt.OptionValueName3,
                                                             ProductLinkedItems.Compulsory, ProductLinkedItems.Deletable, ProductLinkedItems.Fixed,
                                                             ProductLinkedItems.Offered, ProductLinkedItems.Quantity, ProductLinkedItems.Position,
-                                                            ProductLinkedItems.CREATED, ProductLinkedItems.MODIFIED, ProductLinkedItems.SENTTOOXATIS
+                                                            ProductLinkedItems.CREATED, ProductLinkedItems.MODIFIED, ProductLinkedItems.SENTTOVALNETIA
                                                 FROM        ProductLinkedItems INNER JOIN Products ON ProductLinkedItems.LinkedProductID = Products.ID
                                                             LEFT JOIN ProductsExt ON Products.ID = ProductsExt.PRODUCTID                                                       
                                                 WHERE       (ProductLinkedItems.AccountsID = @AccountID) AND (ProductLinkedItems.ProductID = @ProductID)";

@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.UserControls
             this.colFirstName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colLastName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colPassword = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.colSENTTOOXATIS = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colSENTTOVALNETIA = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colValnetiaID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colID = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colAccountsID = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -130,7 +130,7 @@ namespace Ox.DataPlug.Application.UserControls
             // salesRepBindingSource
             // 
             this.salesRepBindingSource.DataMember = "SalesRep";
-            this.salesRepBindingSource.DataSource = this.salesRepDataSetBindingSource;
+            this.salesRepBindingSource.DataSource = this.salesRepDataSet;
             // 
             // salesRepDataSetBindingSource
             // 
@@ -151,7 +151,7 @@ namespace Ox.DataPlug.Application.UserControls
             this.colFirstName,
             this.colLastName,
             this.colPassword,
-            this.colSENTTOOXATIS,
+            this.colSENTTOVALNETIA,
             this.colValnetiaID,
             this.colID,
             this.colAccountsID});
@@ -208,14 +208,14 @@ namespace Ox.DataPlug.Application.UserControls
             this.colPassword.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem()});
             // 
-            // colSENTTOOXATIS
+            // colSENTTOVALNETIA
             // 
-            resources.ApplyResources(this.colSENTTOOXATIS, "colSENTTOOXATIS");
-            this.colSENTTOOXATIS.DisplayFormat.FormatString = "g";
-            this.colSENTTOOXATIS.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
-            this.colSENTTOOXATIS.FieldName = "SENTTOOXATIS";
-            this.colSENTTOOXATIS.Name = "colSENTTOOXATIS";
-            this.colSENTTOOXATIS.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
+            resources.ApplyResources(this.colSENTTOVALNETIA, "colSENTTOVALNETIA");
+            this.colSENTTOVALNETIA.DisplayFormat.FormatString = "g";
+            this.colSENTTOVALNETIA.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.colSENTTOVALNETIA.FieldName = "SENTTOVALNETIA";
+            this.colSENTTOVALNETIA.Name = "colSENTTOVALNETIA";
+            this.colSENTTOVALNETIA.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
             new DevExpress.XtraGrid.GridColumnSummaryItem()});
             // 
             // colValnetiaID
@@ -331,7 +331,7 @@ namespace Ox.DataPlug.Application.UserControls
         private DevExpress.XtraGrid.Columns.GridColumn colFirstName;
         private DevExpress.XtraGrid.Columns.GridColumn colLastName;
         private DevExpress.XtraGrid.Columns.GridColumn colPassword;
-        private DevExpress.XtraGrid.Columns.GridColumn colSENTTOOXATIS;
+        private DevExpress.XtraGrid.Columns.GridColumn colSENTTOVALNETIA;
         private DevExpress.XtraGrid.Columns.GridColumn colValnetiaID;
         private DevExpress.XtraGrid.Columns.GridColumn colID;
         private DevExpress.XtraGrid.Columns.GridColumn colAccountsID;

@@ -18,6 +18,7 @@ using Ox.WinCRUDServices.Helpers;
 using Ox.WinCRUDServices.Services;
 using DordeVel.Helpers;
 using DordeVel.UI;
+using Ox.CommonCRUDServices.Contracts;
 
 namespace Ox.DataPlug.Application.UserControls
 {

@@ -744,7 +744,7 @@ namespace Ox.DataPlug.Application.UserControls
             // TaxRulesBindingSource
             // 
             this.TaxRulesBindingSource.DataMember = "TaxRules";
-            this.TaxRulesBindingSource.DataSource = this.TaxRulesDataSetBindingSource;
+            this.TaxRulesBindingSource.DataSource = this.TaxRulesDataSet;
             // 
             // TaxRulesDataSetBindingSource
             // 

@@ -85,7 +85,7 @@ namespace Ox.DataPlug.Application.UserControls
             // UserTaxClassBindingSource
             // 
             this.UserTaxClassBindingSource.DataMember = "UserTaxClasses";
-            this.UserTaxClassBindingSource.DataSource = this.UserTaxClassesDataSetBindingSource;
+            this.UserTaxClassBindingSource.DataSource = this.UserTaxClassesDataSet;
             // 
             // UserTaxClassesDataSetBindingSource
             // 

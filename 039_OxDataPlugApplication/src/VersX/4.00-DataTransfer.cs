@@ -1,4 +1,3 @@
-using Ox.Sys.OxObjects;
 using Ox.Sys.OxServices.Data.VerX;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
@@ -11,7 +10,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Metier de la version 4.00 de la creation de la table MappingPaymentMethod
     /// </summary>
-    internal sealed class _4_00_DataMappingPaymentMethodCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_00_DataMappingPaymentMethodCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constante
 
@@ -92,7 +91,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Metier de la version 4.00 de la creation de la table MappingTitle
     /// </summary>
-    internal sealed class _4_00_DataMappingTitleCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_00_DataMappingTitleCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constante
 

@@ -1,4 +1,3 @@
-using Ox.Sys.OxObjects;
 using Ox.Sys.OxServices.Data.VerX;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
@@ -69,7 +68,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Metier de la version 4.01 de la creation de la table AccountingSettings
     /// </summary>
-    internal sealed class _4_01_DataAccountingSettingsCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_01_DataAccountingSettingsCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constante
 
@@ -160,7 +159,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Metier de la version 4.01 de la creation de la table AccountingPaymentSettings
     /// </summary>
-    internal sealed class _4_01_DataAccountingPaymentSettingsCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_01_DataAccountingPaymentSettingsCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constante
 
@@ -236,7 +235,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Metier de la version 4.01 de la creation de la table AccountingItemCategorySettings
     /// </summary>
-    internal sealed class _4_01_DataAccountingItemCategorySettingsCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_01_DataAccountingItemCategorySettingsCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constante
 

@@ -32,7 +32,7 @@ namespace Ox.DataPlug.Application.VersX
         private const string cst_TableExists = "select case when exists((select * from information_schema.tables where table_name = 'CatalogAccessRights')) then 1 else 0 end";
         /// <summary>
         /// ID is an IDENTITY primary key starting at 1 and rising by 1. CREATED and MODIFIED are
-        /// NOT NULL with no default, so every insert must supply them. SENTTOOXATIS stays NULL
+        /// NOT NULL with no default, so every insert must supply them. SENTTOVALNETIA stays NULL
         /// until it is set.
         /// </summary>
         private const string CST_Create_DataCatalogAccessRights = @"CREATE TABLE CatalogAccessRights (
@@ -46,7 +46,7 @@ namespace Ox.DataPlug.Application.VersX
 		                                                                                                            Selected bit NULL,
 		                                                                                                            CREATED datetime NOT NULL,
 		                                                                                                            MODIFIED datetime NOT NULL,
-		                                                                                                            SENTTOOXATIS datetime NULL)";
+		                                                                                                            SENTTOVALNETIA datetime NULL)";
         #endregion
         #region - Constructor(s) -
         /// <summary>

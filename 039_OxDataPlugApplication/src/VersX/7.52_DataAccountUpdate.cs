@@ -92,7 +92,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // A zero count aborts here, before DefaultInstalledConnector is attempted, and
                     // a DataPlugMode column already added is not removed.
-                    if (ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd : cmd) == 0)
+                    if (ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) == 0)
                         return ResultHelper.NewError(ResourcesDataPlug.SR.ErrorUpdatingDatabase);
                 }
             }
@@ -102,7 +102,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 using (var cmd = new ITCDataDExpertSQL.ITCSQLCommande(cst_AlterAddDefaultConnector, System.Data.CommandType.Text, ITCDataDExpertSQL.ITCTypeRequete.SQL))
                 {
-                    if (ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd : cmd) == 0)
+                    if (ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) == 0)
                         return ResultHelper.NewError(ResourcesDataPlug.SR.ErrorUpdatingDatabase);
                 }
 

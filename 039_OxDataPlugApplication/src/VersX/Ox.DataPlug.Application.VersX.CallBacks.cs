@@ -13,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
 		/// The index is only attempted in the same run that adds ProcessID. If ProcessID already
 		/// exists, this index is never created by this step.
 		/// </summary>
-		private const string cst_CreateNewIndex = @"CREATE INDEX IDX_DISCOUNTRULES_ACCOUNTSID_PROCESSID_SENTTOOXATIS ON DISCOUNTRULES(ACCOUNTSID,PROCESSID,SENTTOOXATIS)";
+		private const string cst_CreateNewIndex = @"CREATE INDEX IDX_DISCOUNTRULES_ACCOUNTSID_PROCESSID_SENTTOVALNETIA ON DISCOUNTRULES(ACCOUNTSID,PROCESSID,SENTTOVALNETIA)";
 		private const string cst_AlterProcessID = @"ALTER TABLE DiscountRules ADD ProcessID [nvarchar](50) NULL";
 		/// <summary>
 		/// Counts rows for this table and column name in information_schema. Only a count of

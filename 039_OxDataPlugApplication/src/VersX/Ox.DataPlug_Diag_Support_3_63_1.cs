@@ -16,7 +16,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds a nullable Visible flag to Products. Existing rows get NULL, not
     /// false.
     /// </summary>
-    internal sealed class _3_63_DataProductUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_63_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {           
         #region Variables locales
         

@@ -2,24 +2,13 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Transactions;
-using IxdeNia.Sys.ITCData.Data.AdovalueConnexion;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
-using IxdeNia.Sys.ITCData.Expert.DataTables.Core;
-using Ox.Sys.Expert.ITCData.Expert.DataTables;
-using IxdeNia.Sys.ITCData.Data.SQLGenerator.GeneratedQuery;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData;
-using IxdeNia.Sys.ITCData.Data.SQLGenerator;
-using Ox.Application.Configuration;
 
 using Ox.Sys;
-using Ox.Sys.Kernels.SystemAssemblies;
-using Ox.System.Sys.kernels.Application;
 
-using IxdeNia.Sys.ITCData.Helpers;
-using IxdeNia.Sys.ITCData.Data.SQLViewer;
-using IxdeNia.Sys.ITCData.Data.SQLViewer.Interfaces;
 
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
@@ -34,7 +23,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds ZoomImgFileName to ProductsExt. Names longer than 100 characters do
     /// not fit the column.
     /// </summary>
-    internal sealed class _3_64_DataProductExtUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_64_DataProductExtUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {           
         #region Variables locales
         

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Transactions;
 using Ox.Sys;
-using Ox.Sys.CoreLogger;
 
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
@@ -22,7 +21,7 @@ namespace Ox.DataPlug.Application.VersX
     /// copied to a temporary column, dropped, re-added with the new type, and then filled back from
     /// the copy.
     /// </summary>
-    internal sealed class _3_66_DataProductUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_66_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {           
 
         #region Variables locales        

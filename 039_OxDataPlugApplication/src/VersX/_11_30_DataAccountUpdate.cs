@@ -1,5 +1,4 @@
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCData.Manager;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Helpers;
 using System.Data;

@@ -2,8 +2,6 @@ using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxObject;
-using Ox.Sys.OxObject.Data.SQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using System.Data;

@@ -20,7 +20,7 @@ namespace Ox.DataPlug.Application.VersX
     /// and report success.
     /// </summary>
     [SecurityPermission(SecurityAction.Demand)]
-    internal sealed class _1_50_DataAccountUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _1_50_DataAccountUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         /// <summary>
         /// Requête ajout colonne SageMapPaymentCheck

@@ -1,8 +1,6 @@
 using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using Ox.Sys.OxObject;
-using Ox.Sys.OxObject.Data.SQL;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
@@ -18,7 +16,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Crée la table OrdersDetail.
 	/// (oOo) DataPlug - Aout. 2017 - 
 	/// </summary>
-	internal sealed class _1_50_DataOrdersDetailCreate : OxObject, IOxDbVersXCallBack
+	internal sealed class _1_50_DataOrdersDetailCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
 	{
         #region SQL commands
 

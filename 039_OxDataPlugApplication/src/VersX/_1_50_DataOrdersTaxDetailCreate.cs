@@ -2,8 +2,6 @@ using System.Data;
 using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using Ox.Sys.OxObject;
-using Ox.Sys.OxObject.Data.SQL;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
@@ -19,7 +17,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Crée la table OrdersTaxDetail.
     /// (oOo) DataPlug - Aout. 2017 - 
     /// </summary>
-    internal sealed class _1_50_DataOrdersTaxDetailCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _1_50_DataOrdersTaxDetailCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region SQL commands
 

@@ -1,8 +1,6 @@
 using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using Ox.Sys.OxObject;
-using Ox.Sys.OxObject.Data.SQL;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
@@ -20,7 +18,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Ajoute le colonne ExternalItemID dans la table Products.
     /// Ajoute le colonne ExternalCategoryID dans la table Products.
     /// </summary>
-    internal sealed class _1_50_DataProductUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _1_50_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region SQL commands
         /// <summary>

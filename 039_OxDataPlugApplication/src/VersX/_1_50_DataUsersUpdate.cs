@@ -1,8 +1,6 @@
 using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using Ox.Sys.OxObject;
-using Ox.Sys.OxObject.Data.SQL;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
@@ -19,7 +17,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Class   : _1_50_DataUsersUpdate
     /// Ajoute le colonne ExternalID dans la table des Users.
     /// </summary>
-    internal sealed class _1_50_DataUsersUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _1_50_DataUsersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region SQL commands
         /// <summary>

@@ -20,7 +20,7 @@ namespace Ox.DataPlug.Application.VersX
     /// success.
     /// </summary>
     [SecurityPermission(SecurityAction.Demand)]
-    internal sealed class _1_60_DataOrdersUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _1_60_DataOrdersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         /// <summary>
         /// Requête ajout colonne CurrencyCode

@@ -20,7 +20,7 @@ namespace Ox.DataPlug.Application.VersX
     /// success.
     /// </summary>
     [SecurityPermission(SecurityAction.Demand)]
-    internal sealed class _1_70_DataAccountUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _1_70_DataAccountUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         /// <summary>
         /// Requête ajout colonne SageMapAssignAccount

@@ -9,14 +9,13 @@ namespace Ox.DataPlug.Application.VersX
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Data.VerX;
     using Ox.Sys.OxServices.Helpers;
-    using Ox.Sys.OxServices.Resources;
     using Ox.DataPlug.Application.Resources;
     #endregion
 
     /// <summary>
     /// Colonne SageUpperCaseCustomerData dans la table Accounts
     /// </summary>
-    internal sealed class _2_00_DataAccountUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _2_00_DataAccountUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region IOxDbVersXCallBack Members
         /// <summary>

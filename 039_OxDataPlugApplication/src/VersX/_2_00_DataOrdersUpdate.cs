@@ -10,14 +10,13 @@ namespace Ox.DataPlug.Application.VersX
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Data.VerX;
     using Ox.Sys.OxServices.Helpers;
-    using Ox.Sys.OxServices.Resources;
     using Ox.DataPlug.Application.Resources;
     #endregion
 
     /// <summary>
     /// Version 2.00 : Colonnes ExportDate, Floor, Building, Street, OtherInfo dans la table Orders
     /// </summary>
-    internal sealed class _2_00_DataOrdersUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _2_00_DataOrdersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region IOxDbVersXCallBack Members
         /// <summary>

@@ -10,14 +10,13 @@ namespace Ox.DataPlug.Application.VersX
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Data.VerX;
     using Ox.Sys.OxServices.Helpers;
-    using Ox.Sys.OxServices.Resources;
     using Ox.DataPlug.Application.Resources;
     #endregion
 
     /// <summary>
     /// Version 2.00 : Colonnes Floor, Building, Street, OtherInfo, L1 a L4 dans la table Users
     /// </summary>
-    internal sealed class _2_00_DataUsersUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _2_00_DataUsersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region IOxDbVersXCallBack Members
         /// <summary>

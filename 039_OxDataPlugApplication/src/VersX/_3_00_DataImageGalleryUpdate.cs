@@ -12,7 +12,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Mise à jour de la [Table] ImageGallery
     /// </summary>
-    internal sealed class _3_00_DataImageGalleryUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_00_DataImageGalleryUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Query
 

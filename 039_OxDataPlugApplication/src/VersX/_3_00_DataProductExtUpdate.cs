@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// sets of image, thumbnail and zoom columns. It implements the versioning callback interface,
     /// and only Init changes the database.
     /// </summary>
-    internal sealed class _3_00_DataProductExtUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_00_DataProductExtUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region alter column statements
 

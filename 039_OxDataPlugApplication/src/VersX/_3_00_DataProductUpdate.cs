@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Mise à jour de la [Table] Products
     /// </summary>
-    internal sealed class _3_00_DataProductUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_00_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Query
 

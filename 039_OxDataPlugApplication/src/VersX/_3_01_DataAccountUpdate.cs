@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Mise à jour de la [Table] Accounts
     /// </summary>
-    internal sealed class _3_01_DataAccountUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_01_DataAccountUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Query
 

@@ -1,17 +1,11 @@
-using Ox.Sys.Entity.Forms;
-using Ox.Sys.OxObjects.Requests;
 
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 
 using SR = Ox.DataPlug.Application.Resources.SR;
-using DataPlugContracts = Ox.DataPlug.Application.Contracts;
-using DataPlugObjects = Ox.DataPlug.Application.Entity.Objects;
-using DataPlugTools = Ox.DataPlug.Application.Helpers;
 using Ox.Sys.OxServices.Data.VerX;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
-using IxdeNia.Sys.ITCSystem.Collections.Generics;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using System.Data;
 namespace Ox.DataPlug.Application.VersX

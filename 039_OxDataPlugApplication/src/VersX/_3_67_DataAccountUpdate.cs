@@ -1,6 +1,5 @@
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Data.Helpers;
 using Ox.Sys;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Data.VerX;
@@ -15,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Schema step that adds the shipping-address mapping columns to Accounts; all work happens in
     /// Init, and the other callbacks only report success.
     /// </summary>
-    internal sealed class _3_67_DataAccountUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_67_DataAccountUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constants
         /// <summary>

@@ -1,6 +1,5 @@
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Data.Helpers;
 using Ox.Sys;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Data.VerX;
@@ -14,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     /// Schema step that adds the two order source columns to Orders.
     /// </summary>
-    internal sealed class _3_68_DataOrdersUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_68_DataOrdersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constants
         /// <summary>

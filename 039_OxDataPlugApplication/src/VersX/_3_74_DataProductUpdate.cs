@@ -1,6 +1,5 @@
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Data.Helpers;
 using Ox.Sys;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Data.VerX;
@@ -8,15 +7,13 @@ using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.DataPlug.Application.Resources;
 using System.Data;
-using Ox.Sys.Helpers;
-using Ox.Sys.Data.Helpers;
 
 namespace Ox.DataPlug.Application.VersX
 {
     /// <summary>
     /// Schema step that adds four nullable ntext product-link columns to Products.
     /// </summary>
-    internal sealed class _3_74_DataProductUpdate : OxObject, IOxDbVersXCallBack
+    internal sealed class _3_74_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Constants
         private const string cst_AlterAddRelatedItems = "ALTER TABLE Products ADD RelatedItems [nText] NULL";

@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds a nullable MPN column, up to 32 characters, to Products. The whole
     /// change runs in Init; Execute, Finish and RollBack only report success.
     /// </summary>
-    internal sealed class _3_77_DataProductUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_77_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

@@ -13,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds a nullable nText Comment column to Users. All the work happens in
     /// Init.
     /// </summary>
-    internal sealed class _3_78_DataUsersUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_78_DataUsersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

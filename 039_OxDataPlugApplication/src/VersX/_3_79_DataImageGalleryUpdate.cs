@@ -15,7 +15,7 @@ namespace Ox.DataPlug.Application.VersX
     /// values are copied aside, the column is dropped and added again, and then the values are
     /// copied back.
     /// </summary>
-    internal sealed class _3_79_DataImageGalleryUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_79_DataImageGalleryUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

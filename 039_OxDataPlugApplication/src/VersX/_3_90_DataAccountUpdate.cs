@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds six nullable Sage UK columns to Accounts. Each ALTER runs only if the
     /// one before it returned a nonzero value.
     /// </summary>
-    internal sealed class _3_90_DataAccountUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_90_DataAccountUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

@@ -13,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     ///     Last release : 11.40
     /// </summary>
-    internal sealed class _3_91_DataOrdersUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_91_DataOrdersUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

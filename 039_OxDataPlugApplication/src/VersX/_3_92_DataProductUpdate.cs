@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds Category1NameExt, a nullable nText column, to Products. The work is
     /// done in Init, and the other callbacks only report success.
     /// </summary>
-    internal sealed class _3_92_DataProductUpdate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _3_92_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

@@ -12,7 +12,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     ///     Last release : 11.40
     /// </summary>
-    internal sealed class _4_00_DataMappingCountryCreate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _4_00_DataMappingCountryCreate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

@@ -12,7 +12,7 @@ namespace Ox.DataPlug.Application.VersX
     /// <summary>
     ///     Last release : 11.40
     /// </summary>
-    internal sealed class _4_00_DataMappingLanguageCreate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _4_00_DataMappingLanguageCreate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Field declarations
         // Sql statement

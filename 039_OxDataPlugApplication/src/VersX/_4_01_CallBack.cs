@@ -1,5 +1,4 @@
 using Ox.Sys.OxServices.Data;
-using Ox.Appli.OxConnector.Entity;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Contracts;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
@@ -7,19 +6,8 @@ using Ox.Sys.OxServices.Helpers;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using System.Security;
 using System.Data;
-using IxdeNia.Sys.ITCData.Tools.Extention;
 using Ox.DataPlug.Application.Helper;
-using Ox.Sys.OxServices.Data.Database;
-using Ox.DataPlug.Application.Contract.MapRow;
-using Ox.Appli.OxConnector.Entity.MapRow;
-using Ox.DataPlug.Application.Entity.MapRow;
-using Ox.Sys.OxServices.Data.Schema;
-using Ox.DataPlug.Data;
-using Ox.GlobalManager.FO;
-using IxdeNia.Sys.ITCData.Data.Driver.Impl;
 using Ox.DataPlug.Application.Resources;
-using IxdeNia.System.Helper;
-using Ox.Sys.OxServices.Column;
 
 namespace Ox.DataPlug.Application.VersX
 {

@@ -17,7 +17,7 @@ namespace Ox.DataPlug.Application.VersX
 	/// This step only creates the AccountingJournalEntries table; Execute, Finish and RollBack do
 	/// nothing and always return OK.
 	/// </summary>
-	internal sealed class _4_01_DataAccountingJournalCreate : OxObject, IOxDbVersXCallBack
+	internal sealed class _4_01_DataAccountingJournalCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
 	{
 		/// <summary>
 		/// ID is an identity key starting at 1. AccountName, Const1 to Const5, Transferred and

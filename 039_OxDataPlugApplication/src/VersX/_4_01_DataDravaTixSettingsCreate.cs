@@ -2,13 +2,9 @@ using System.Data;
 
 using Ox.DataPlug.Application.Resources;
 using Ox.DataPlug.Application.Services;
-using Ox.DataPlug.Application.Utils;
-using IxdeNia.Data.Query;
 using IxdeNia.Sys.ITCData;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Query.SQL;
-using IxdeNia.Sys.ITCData.Data.Query.SQLObject.Weak;
-using IxdeNia.Sys.ITCData.ManagerDatabase.Expert;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData.Utils;
 using IxdeNia.Sys.Utils;
@@ -18,12 +14,7 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxService.ServiceContract;
-using Ox.Sys.OxServices.Tools;
-using Ox.Sys.DordeVel;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
-using IxdeNia.Sys.ITCData.ManagerDatabase;
-using Ox.DataPlug.Application.Data;
 
 namespace Ox.DataPlug.Application.VersX
 {

@@ -258,6 +258,8 @@ namespace Ox.DataPlug.Application.VersX
 					#endregion
 
 					((IOxDbVersXArgs)args).ManagerDriver.Transaction_Commit();
+					// The commit closes the connection, which the upgrade goes on using.
+					((IOxDbVersXArgs)args).ManagerDriver.Open();
 				}
 				finally
 				{

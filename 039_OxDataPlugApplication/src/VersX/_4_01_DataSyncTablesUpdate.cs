@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 
-using Ox.DataPlug.Application.Data;
 using Ox.DataPlug.Application.Resources;
 using Ox.DataPlug.Application.Services;
-using Ox.DataPlug.Application.Utils;
-using IxdeNia.Data.Query;
 using IxdeNia.Sys.ITCData;
 using IxdeNia.Sys.ITCData.Data;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
@@ -13,9 +10,6 @@ using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using IxdeNia.Sys.ITCData.Data.Query.Collections;
 using IxdeNia.Sys.ITCData.Data.Query.Configuration;
 using IxdeNia.Sys.ITCData.Data.Query.SQL;
-using IxdeNia.Sys.ITCData.Data.Query.SQLObject.Weak;
-using IxdeNia.Sys.ITCData.ManagerDatabase;
-using IxdeNia.Sys.ITCData.ManagerDatabase.Expert;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using IxdeNia.Sys.ITCData.Utils;
 using IxdeNia.Sys.ITCData.Utils.Classes;
@@ -24,12 +18,9 @@ using Ox.Sys;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxService.ServiceContract;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Tools;
-using Ox.Sys.DordeVel;
 
 namespace Ox.DataPlug.Application.VersX
 {

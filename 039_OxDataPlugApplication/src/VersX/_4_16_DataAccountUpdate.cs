@@ -18,7 +18,7 @@ namespace Ox.DataPlug.Application.VersX
   // #7426 : Add RemoveNonExistentProducts in account.
   //
   internal sealed class _4_16_DataAccountUpdate :
-    OxObject,
+    Ox.Sys.OxObject,
     IOxDbVersXCallBack
   {
     /// <summary>

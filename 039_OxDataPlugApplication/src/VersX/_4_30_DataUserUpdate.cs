@@ -4,17 +4,9 @@ namespace Ox.DataPlug.Application.VersX
     using System.Data;
     using System.Data.SqlClient;
 
-    using Ox.Sys.OxConstantes;
     using Ox.Sys.OxServices.Data.VerX;
     using Ox.Sys.OxServices.Contracts;
-    using Ox.Sys.OxServices.Data.Vx;
-    using Ox.Sys.OxConstantes.Constantes;
-    using Ox.CommonConnectAdmin.Entities;
-    using Ox.Sys.OxSqlConnectorCollections;
-    using Ox.Sys.OxSqlConnectorCollections.Helpers;
-    using Ox.Sys.OxOperation.Systems;
 
-    using OxConnectorEntity.Enums;
     using Ox.Sys.OxServices.Helpers;
     using IxdeNia.Sys.ITCData.Data.ExpertSQL;
     using IxdeNia.Sys.ITCData.ManagerDrivers;

@@ -3,26 +3,18 @@ namespace Ox.DataPlug.Application.VersX
     using System;
     using System.Data;
 
-    using Ox.CommonConnectAdmin.Entities;
     using IxdeNia.Sys.ITCData.Data.ExpertSQL;
     using IxdeNia.Sys.ITCData.ManagerDrivers;
     using Ox.Sys;
-    using OxConnectorEntity.Enums;
-    using Ox.Sys.OxConstantes;
-    using Ox.Sys.OxConstantes.Constantes;
-    using Ox.Sys.OxOperation.Systems;
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Data.VerX;
-    using Ox.Sys.OxServices.Data.Vx;
     using Ox.Sys.OxServices.Helpers;
-    using Ox.Sys.OxSqlConnectorCollections;
-    using Ox.Sys.OxSqlConnectorCollections.Helpers;
 
     /// <summary>
     /// Implements IOxDbVersXCallBack directly instead of deriving from AbstractDbVerXCallBack, so
     /// it defines all four members itself: Init, Execute, Finish and RollBack.
     /// </summary>
-    internal sealed class _4_40_DataDravaTixItemFamilyExcludeCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_40_DataDravaTixItemFamilyExcludeCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Champs et Const
 

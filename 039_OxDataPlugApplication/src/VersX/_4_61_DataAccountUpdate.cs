@@ -1,6 +1,5 @@
 namespace Ox.DataPlug.Application.VersX
 {
-    using IxdeNia.Sys.ITCData.Data.Attributs;
     using IxdeNia.Sys.ITCData.Data.ExpertSQL;
     using IxdeNia.Sys.ITCData.ManagerDrivers;
     using Ox.Sys.OxServices;

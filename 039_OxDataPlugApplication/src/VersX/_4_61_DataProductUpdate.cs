@@ -13,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Upgrade step that adds three nullable category parent columns to Products. All the work
     /// happens in Init; Execute, Finish and RollBack only report success.
     /// </summary>
-    sealed class _4_61_DataProductUpdate : OxObject, IOxDbVersXCallBack
+    sealed class _4_61_DataProductUpdate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         const string cst_AlterColCategoryParentID = "ALTER TABLE Products ADD CategoryParentID [INT] NULL";
         const string cst_AlterColCategoryParentID1 = "ALTER TABLE Products ADD CategoryParentID1 [INT] NULL";

@@ -2,17 +2,14 @@ using IxdeNia.Sys.ITCData;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.Query.SQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.ITCData.ManagerDrivers.Proxy;
 using IxdeNia.Sys.ITCData.Utils;
 using IxdeNia.Sys.Utils;
-using Ox.Sys.OxServices.Connectors.Entity.ServicesWCF;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
 using System;
 using System.Data;
 using Ox.DataPlug.Application.Resources;
-using Ox.Sys.OxServices.Connectors;
 
 namespace Ox.DataPlug.Application.VersX
 {
@@ -313,6 +310,8 @@ namespace Ox.DataPlug.Application.VersX
                         }
 
                         args.ManagerDriver.Transaction_Commit();
+                        // The commit closes the connection, which the upgrade goes on using.
+                        args.ManagerDriver.Open();
                     }
                     catch (Exception ex)
                     {

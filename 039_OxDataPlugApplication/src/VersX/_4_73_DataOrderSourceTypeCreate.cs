@@ -11,7 +11,7 @@ namespace Ox.DataPlug.Application.VersX
     /// Implements IOxDbVersXCallBack directly instead of deriving from AbstractDbVerXCallBack, so
     /// it must supply Init, Execute, Finish and RollBack itself.
     /// </summary>
-    internal sealed class _4_73_DataOrderSourceTypeCreate : OxObject, IOxDbVersXCallBack
+    internal sealed class _4_73_DataOrderSourceTypeCreate : Ox.Sys.OxObject, IOxDbVersXCallBack
     {
         #region Fields
 

@@ -19,7 +19,7 @@ namespace Ox.DataPlug.Application.VersX
     /// InnerClass used to add tables for Bundle configuration
     /// </summary>
     /// <since>2012.12.6</since>
-    internal sealed class _4_88_DataOrdersBundleDetailsCreate : OxObject, IOxDbVersXCallBack, IDisposable
+    internal sealed class _4_88_DataOrdersBundleDetailsCreate : Ox.Sys.OxObject, IOxDbVersXCallBack, IDisposable
     {
         #region Variables
 

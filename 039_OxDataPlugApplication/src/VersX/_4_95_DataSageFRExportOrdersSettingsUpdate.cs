@@ -1,6 +1,5 @@
 #region Usings
 
-using IxdeNia.Data;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;

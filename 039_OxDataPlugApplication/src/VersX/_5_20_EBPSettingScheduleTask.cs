@@ -1,5 +1,3 @@
-using IxdeNia.Corlib.Xml;
-using IxdeNia.Corlib.Xml.Interfaces;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data.VerX;

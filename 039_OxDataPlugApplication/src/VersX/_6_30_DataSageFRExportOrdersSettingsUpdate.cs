@@ -1,14 +1,10 @@
 using System.Data;
-using IxdeNia.Sys.Data;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Interfaces;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
-using IxdeNia.Sys.OxConnector.Contratcs;
-using Ox.Sys.OxServices.Contracts.Data;
-using Ox.Sys.OxServices.Entity.ORM;
 
 namespace Ox.DataPlug.Application.VersX
 {

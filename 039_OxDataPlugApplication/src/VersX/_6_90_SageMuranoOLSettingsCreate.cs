@@ -1,13 +1,10 @@
 using System;
 using System.Linq;
-using IxdeNia.Sys.ITCData.Data.Expert;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Dal;
 using Ox.Sys.OxServices.Data.VerX;
-using Ox.Sys.OxServices.DAL;
 
 namespace Ox.DataPlug.Application.VersX
     {

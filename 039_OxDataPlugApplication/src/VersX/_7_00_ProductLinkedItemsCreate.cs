@@ -1,17 +1,12 @@
 using System;
 using System.Linq;
 using System.Data;
-using IxdeNia.Sys.ITCData.Data.Expert;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.Log;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Dal;
 using Ox.Sys.OxServices.Data.VerX;
-using Ox.Sys.OxServices.DAL;
 using Ox.Sys.OxServices;
-using Ox.Sys.OxServices.References.Log;
 
 namespace Ox.DataPlug.Application.VersX
     {
@@ -43,7 +38,7 @@ namespace Ox.DataPlug.Application.VersX
                                                     ValnetiaID int NULL,
                                                     CREATED datetime NOT NULL,
 		                                            MODIFIED datetime NOT NULL,
-		                                            SENTTOOXATIS datetime NULL)";
+		                                            SENTTOVALNETIA datetime NULL)";
 
         public _7_00_ProductLinkedItemsCreate ()
             {

@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using IxdeNia.Sys.ITCData.Data.Expert;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.Log;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Dal;
 using Ox.Sys.OxServices.Data.VerX;
-using Ox.Sys.OxServices.DAL;
-using Ox.Sys.OxServices.References.Log;
 using Ox.Sys.OxServices;
 using System.IO;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
@@ -82,10 +77,10 @@ namespace Ox.DataPlug.Application.VersX
                 while (to_Reader.Read ())
                     {
                     // The source path is built with a null language and the copy target with
-                    // LanguageEnum.Empty. File.Copy throws if the target file already exists.
+                    // the language name "Empty". File.Copy throws if the target file already exists.
                     string ls_File = Misc.CielProductImportSchemaFileName ((int)to_Reader[0], null);
                     if (File.Exists (ls_File))
-                        File.Copy (ls_File, Misc.CielProductImportSchemaFileName ((int)to_Reader[0], LanguageEnum.Empty.ToString ()));
+                        File.Copy (ls_File, Misc.CielProductImportSchemaFileName ((int)to_Reader[0], "Empty"));
                     }
                 // The reader is closed only when the loop finishes, because an exception inside
                 // the loop skips this line.

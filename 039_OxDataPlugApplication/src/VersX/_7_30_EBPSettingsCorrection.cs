@@ -2,16 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using IxdeNia.Sys.ITCData.Data.Expert;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
-using IxdeNia.Sys.Log;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Dal;
 using Ox.Sys.OxServices.Data.VerX;
-using Ox.Sys.OxServices.DAL;
-using Ox.Sys.OxServices.References.Log;
 using Ox.Sys.OxServices;
 
 namespace Ox.DataPlug.Application.VersX

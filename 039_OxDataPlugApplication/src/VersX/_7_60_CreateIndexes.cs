@@ -29,7 +29,7 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
             
-            // Several tables reuse one index name, such as IDX_ACCOUNTSID_OXATISID. This works
+            // Several tables reuse one index name, such as IDX_ACCOUNTSID_VALNETIAID. This works
             // because SQL Server scopes index names to their table, but a name must not repeat
             // within one table.
             List<string> index_list = new List<string>()
@@ -37,7 +37,7 @@ namespace Ox.DataPlug.Application.VersX
                 #region Products table
 
                 "CREATE INDEX IDX_ACCOUNTSID_ITEMSKU_LANGUAGE               ON PRODUCTS                     (ACCOUNTSID, ITEMSKU, LANGUAGE)",
-                "CREATE INDEX IDX_ACCOUNTSID_OXATISID                       ON PRODUCTS                     (ACCOUNTSID, OXATISID)",
+                "CREATE INDEX IDX_ACCOUNTSID_VALNETIAID                       ON PRODUCTS                     (ACCOUNTSID, VALNETIAID)",
                 "CREATE INDEX IDX_ACCOUNTSID_RELATEDITEMSNEEDTOUPDATE       ON PRODUCTS                     (ACCOUNTSID, RELATEDITEMSNEEDTOUPDATE)",
                 "CREATE INDEX IDX_ACCOUNTSID_RELATEDITEMOFNEEDTOUPDATE      ON PRODUCTS                     (ACCOUNTSID, RELATEDITEMOFNEEDTOUPDATE)",
                 "CREATE INDEX IDX_ACCOUNTSID_HIGHERENDITEMSNEEDTOUPDATE     ON PRODUCTS                     (ACCOUNTSID, HIGHERENDITEMSNEEDTOUPDATE)",
@@ -48,18 +48,18 @@ namespace Ox.DataPlug.Application.VersX
                 #endregion
                 
                 #region Users table
-                "CREATE INDEX IDX_ACCOUNTSID_OXATISID                       ON USERS                        (ACCOUNTSID, OXATISID)",
+                "CREATE INDEX IDX_ACCOUNTSID_VALNETIAID                       ON USERS                        (ACCOUNTSID, VALNETIAID)",
                 #endregion
 
                 #region PRODUCTPACKAGING table
                 "CREATE INDEX IDX_ACCOUNTSID_USERID                         ON PRODUCTPACKAGING             (ACCOUNTSID, USERID)",
-                "CREATE INDEX IDX_ACCOUNTSID_SENTTOOXATIS                   ON PRODUCTPACKAGING             (ACCOUNTSID, SENTTOOXATIS)",
+                "CREATE INDEX IDX_ACCOUNTSID_SENTTOVALNETIA                   ON PRODUCTPACKAGING             (ACCOUNTSID, SENTTOVALNETIA)",
                 "CREATE INDEX IDX_ACCOUNTSID_TODELETE                       ON PRODUCTPACKAGING             (ACCOUNTSID, TODELETE)",
                 #endregion
                 
                 #region USERSADDRESSES table
                 "CREATE INDEX IDX_ACCOUNTSID_USERID_ADDRLABEL               ON USERSADDRESSES               (ACCOUNTSID, USERID, ADDRLABEL)",
-                "CREATE INDEX IDX_ACCOUNTSID_SENTTOOXATIS_USERID            ON USERSADDRESSES               (ACCOUNTSID, SENTTOOXATIS, USERID)",
+                "CREATE INDEX IDX_ACCOUNTSID_SENTTOVALNETIA_USERID            ON USERSADDRESSES               (ACCOUNTSID, SENTTOVALNETIA, USERID)",
                 "CREATE INDEX IDX_ACCOUNTSID_TODELETE                       ON USERSADDRESSES               (ACCOUNTSID, USERID, TODELETE)",
                 #endregion
 
@@ -71,13 +71,13 @@ namespace Ox.DataPlug.Application.VersX
                 "CREATE INDEX IDX_ACCOUNTSID_PRODUCTID_USERID               ON DISCOUNTRULES                (ACCOUNTSID, PRODUCTID, USERID)",
                 "CREATE INDEX IDX_ACCOUNTSID_PRODUCTID_USERID_ACTIVE        ON DISCOUNTRULES                (ACCOUNTSID, PRODUCTID, USERID, ACTIVE)",
                 "CREATE INDEX IDX_ACCOUNTSID_USERID_ACTIVE                  ON DISCOUNTRULES                (ACCOUNTSID, USERID, ACTIVE)",
-                "CREATE INDEX IDX_ACCOUNTSID_SENTTOOXATIS                   ON DISCOUNTRULES                (ACCOUNTSID, SENTTOOXATIS)",
+                "CREATE INDEX IDX_ACCOUNTSID_SENTTOVALNETIA                   ON DISCOUNTRULES                (ACCOUNTSID, SENTTOVALNETIA)",
                 #endregion
 
                 #region PRODUCTLINKEDITEMS table
                 "CREATE INDEX IDX_ACCOUNTSID_PRODUCTID_TODELETE             ON PRODUCTLINKEDITEMS           (ACCOUNTSID, PRODUCTID, TODELETE)",
                 "CREATE INDEX IDX_ACCOUNTSID_PRODUCTID_LINKEDPRODUCTID      ON PRODUCTLINKEDITEMS           (ACCOUNTSID, PRODUCTID, LINKEDPRODUCTID)",
-                "CREATE INDEX IDX_ACCOUNTSID_SENTTOOXATIS                   ON PRODUCTLINKEDITEMS           (ACCOUNTSID, SENTTOOXATIS)",
+                "CREATE INDEX IDX_ACCOUNTSID_SENTTOVALNETIA                   ON PRODUCTLINKEDITEMS           (ACCOUNTSID, SENTTOVALNETIA)",
                 #endregion
 
                 #region ORDERS table
@@ -85,15 +85,15 @@ namespace Ox.DataPlug.Application.VersX
                 #endregion
 
                 #region ORDERPROGRESSSTATESHISTORY table
-                "CREATE INDEX IDX_ACCOUNTSID_SENTTOOXATIS                   ON ORDERPROGRESSSTATESHISTORY   (ACCOUNTSID,SENTTOOXATIS)",
+                "CREATE INDEX IDX_ACCOUNTSID_SENTTOVALNETIA                   ON ORDERPROGRESSSTATESHISTORY   (ACCOUNTSID,SENTTOVALNETIA)",
                 #endregion
 
                 #region ORDERSTAXDETAIL table
-                "CREATE INDEX IDX_ACCOUNTSID_OXATISID                       ON ORDERSTAXDETAIL              (ACCOUNTSID,OXATISID)",
+                "CREATE INDEX IDX_ACCOUNTSID_VALNETIAID                       ON ORDERSTAXDETAIL              (ACCOUNTSID,VALNETIAID)",
                 #endregion
 
                 #region ORDERSDETAIL table
-                "CREATE INDEX IDX_ACCOUNTSID_OXATISID                       ON ORDERSDETAIL                 (ACCOUNTSID,OXATISID)"
+                "CREATE INDEX IDX_ACCOUNTSID_VALNETIAID                       ON ORDERSDETAIL                 (ACCOUNTSID,VALNETIAID)"
                 #endregion
             };
 

@@ -7,7 +7,6 @@ using Ox.DataPlug.Application.Resources;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using System.Security.Principal;
-using Ox.Sys.OxServices.Repositories;
 
 namespace Ox.DataPlug.Application.VersX
 {

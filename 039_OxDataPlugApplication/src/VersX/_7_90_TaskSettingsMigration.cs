@@ -111,7 +111,7 @@ namespace Ox.DataPlug.Application.VersX {
 
         public override IResult Execute(object sender,IOxDbVersXCallBackArgs args) {
             try {
-                using(IDbConnection v_Cn = DataHelper.NewDbConnection()) {
+                using(IDbConnection v_Cn = DataHelper.NewDbConnection(null)) {
                     v_Cn.Open();
                     // Every step below runs in one transaction. A failure in any of them rolls
                     // back the delete, the column change, the inserts and the drops together.
@@ -141,7 +141,7 @@ namespace Ox.DataPlug.Application.VersX {
 
         public override IResult Init(object sender,IOxDbVersXCallBackArgs args) {
             try {
-                using(IDbConnection v_Cn = DataHelper.NewDbConnection()) {
+                using(IDbConnection v_Cn = DataHelper.NewDbConnection(null)) {
                     v_Cn.Open();
                     // Grouping by name means each distinct ConnectorName is queried once, even
                     // though several AppIds may share it.

@@ -10,7 +10,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Services.Log;
 
 namespace Ox.DataPlug.Application.VersX
 {

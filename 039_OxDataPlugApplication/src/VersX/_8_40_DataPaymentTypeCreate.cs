@@ -10,7 +10,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Services.Log;
 
 namespace Ox.DataPlug.Application.VersX
 {
@@ -48,10 +47,10 @@ namespace Ox.DataPlug.Application.VersX
 	                                                            [IsDefault] [bit] NULL)";
       
 		/// <summary>
-		/// The index lists ACCOUNTSID and OXATISID. The column list for PaymentType above has
+		/// The index lists ACCOUNTSID and VALNETIAID. The column list for PaymentType above has
 		/// ValnetiaID but no ValnetiaID.
 		/// </summary>
-		private const string CreateIndexValnetiaID = @"CREATE INDEX IDX_ACCOUNTSID_OXATISID  ON PaymentType  (ACCOUNTSID, OXATISID)";
+		private const string CreateIndexValnetiaID = @"CREATE INDEX IDX_ACCOUNTSID_VALNETIAID  ON PaymentType  (ACCOUNTSID, VALNETIAID)";
 		/// <summary>
 		/// Name is nvarchar(100), so (AccountsID, Name) fits within the index key size limits of
 		/// SQL Server.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Ox.DataPlug.Application.Resources;
-using IxdeNia.Sys.ITCData.Data.Expert;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;

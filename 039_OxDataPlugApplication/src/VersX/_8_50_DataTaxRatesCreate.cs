@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Ox.Sys.OxServices.Contracts;
-using IxdeNia.Sys.ITCData.Data.Expert;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.DataPlug.Application.Resources;

@@ -28,7 +28,7 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         private const string cst_DeleteDuplicates = @"delete from orders where orders.id in 
                                                       (SELECT o1.id FROM orders o1, orders o2 WHERE o1.ValnetiaID = o2.ValnetiaID AND o1.id > o2.id)";
-        private const string cst_CreateIndex = "CREATE UNIQUE INDEX IDX_OXATISID ON ORDERS (OXATISID)";
+        private const string cst_CreateIndex = "CREATE UNIQUE INDEX IDX_VALNETIAID ON ORDERS (VALNETIAID)";
 
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {

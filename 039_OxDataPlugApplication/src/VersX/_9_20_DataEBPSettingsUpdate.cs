@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using IxdeNia.Service.Interface.Contracts;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;

@@ -1,5 +1,4 @@
 using System.Data;
-using IxdeNia.Service.Interface.Contracts;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
 using Ox.Sys.OxServices.Contracts;

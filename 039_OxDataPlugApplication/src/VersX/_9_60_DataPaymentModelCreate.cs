@@ -52,7 +52,7 @@ namespace Ox.DataPlug.Application.VersX
         /// Both index statements run only after the table is created, because they reference
         /// PaymentModel columns.
         /// </summary>
-        private const string CreateIndexValnetiaID = "CREATE INDEX IDX_ACCOUNTSID_OXATISID  ON PaymentModel  (ACCOUNTSID, OXATISID)";
+        private const string CreateIndexValnetiaID = "CREATE INDEX IDX_ACCOUNTSID_VALNETIAID  ON PaymentModel  (ACCOUNTSID, VALNETIAID)";
         private const string CreateIndexName = "CREATE INDEX IDX_ACCOUNTSID_NAME  ON PaymentModel  (ACCOUNTSID, NAME)";
         private const string SQL_Select_PaymentType = @"SELECT * FROM PaymentType";
         /// <summary>
@@ -142,7 +142,7 @@ namespace Ox.DataPlug.Application.VersX
                             {
                                 // Every PaymentType row is loaded into memory in one DataTable
                                 // before any insert runs.
-                                using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.ExecuteReader, SQL_Select_PaymentType))
+                                using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.ExecuteReader, SQL_Select_PaymentType, false))
                                 {
                                     dtResult = sqlCommande1.ExecuteReaderDataTable();
                                 }
@@ -159,7 +159,7 @@ namespace Ox.DataPlug.Application.VersX
                                         Program.SetProcessName(STRUtils.Format(SR.UpdatingPaymentModel, ++iCount, dtResult.Rows.Count));
                                         // A new command is built per row, so each insert gets
                                         // fresh values for the #...# placeholders.
-                                        using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.ExecuteNonQuery, SQL_Update_PaymentModel))
+                                        using (ITCSQLCommandBuilder sqlCommande1 = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.ExecuteNonQuery, SQL_Update_PaymentModel, false))
                                         {
                                             sqlCommande1.AppliedSqlFormat();
                                             sqlCommande1.SetValue("AccountsID", DBUtils.Cast<int>(drCurrent["AccountsID"]));

@@ -12,7 +12,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
 using Ox.DataPlug.Application.Resources;
-using Ox.Sys.OxServices.Data.Helpers.SQLHelpers;
 
 namespace Ox.DataPlug.Application.VersX
 {
@@ -142,7 +141,7 @@ namespace Ox.DataPlug.Application.VersX
         try
         {
           using (ITCSQLCommandBuilder builder = new ITCSQLCommandBuilder(
-              args.ManagerDriver, ITCTypeRequete.tr_Select, SQL_Select_TasksSettings))
+              args.ManagerDriver, ITCTypeRequete.tr_Select, SQL_Select_TasksSettings, false))
           {
             dtTasksSettings = builder.ExecuteReaderDataTable();
           }
@@ -164,7 +163,7 @@ namespace Ox.DataPlug.Application.VersX
               // parameter. Old rows are unique on AccountsID and TaskID, so they stay unique under
               // the new key with InstanceID added.
               using (ITCSQLCommandBuilder insertRowCommand = new ITCSQLCommandBuilder(
-                      args.ManagerDriver, ITCTypeRequete.tr_Insert, SQL_Update_TasksSettingsNew))
+                      args.ManagerDriver, ITCTypeRequete.tr_Insert, SQL_Update_TasksSettingsNew, false))
               {
                 // The nullable casts keep NULL columns as NULL in the copy. The non-null casts
                 // cover the columns declared NOT NULL in the new table.

@@ -11,7 +11,6 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data.VerX;
 using Ox.Sys.OxServices.Helpers;
 using Ox.DataPlug.Application.Resources;
-using Ox.Sys.OxServices.Data.Helpers.SQLHelpers;
 
 namespace Ox.DataPlug.Application.VersX
 {

@@ -35,7 +35,7 @@ namespace Ox.DataPlug.Application.VersX
         /// Create index SQL Command
         /// </summary>
         private const String cst_CreateNewIndex =
-            "CREATE INDEX IDX_PRODUCTS_ACCOUNTSID_PROCESSID_SENTTOOXATIS ON PRODUCTS(ACCOUNTSID,PROCESSID,SENTTOOXATIS)";
+            "CREATE INDEX IDX_PRODUCTS_ACCOUNTSID_PROCESSID_SENTTOVALNETIA ON PRODUCTS(ACCOUNTSID,PROCESSID,SENTTOVALNETIA)";
 
         /// <summary>
         /// Add ProcessID column SQL Command

@@ -19,7 +19,16 @@ namespace DordeVel.Helpers
     {
         None = 0,
         TopMost = 1,
-        ShowInTaskbar = 2
+        ShowInTaskbar = 2,
+        /// <summary>
+        /// Neither top-most nor in the taskbar: the box stays modal to its owner only.
+        /// </summary>
+        Modal = 4,
+        /// <summary>
+        /// Other names the designers give: they show as the default TopMost box, or modal.
+        /// </summary>
+        SimpleMessageBox = TopMost, XtraMessageBox = TopMost, Xtra = TopMost, OK = TopMost, Information = TopMost, Error = TopMost,
+        ApplicationModal = Modal
     }
 
     #endregion

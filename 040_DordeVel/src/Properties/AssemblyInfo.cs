@@ -6,3 +6,6 @@ using System.Runtime.CompilerServices;
 
 // The tests build a context application from start arguments, as OxApplication.Run does.
 [assembly: InternalsVisibleTo("Ox.Tests")]
+
+// The scheduler stop dialogs of Ox.WinApplicationServices build their owner window with WFMessageBoxUtils.NewForm.
+[assembly: InternalsVisibleTo("Ox.WinApplicationServices")]

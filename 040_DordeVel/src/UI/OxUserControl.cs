@@ -12,7 +12,7 @@ namespace DordeVel.UI
     /// disposed and lets subclasses free their resources in ExpliciteDipose.
     /// </summary>
     [ToolboxItem(false)]
-    public class OxUserControl : UserControl, IOxUserControl, IOxControl
+    public class OxUserControl : DevExpress.XtraEditors.XtraUserControl, IOxUserControl, IOxControl
     {
         [NonSerialized]
         private bool _ITCDisposing = false;

@@ -10,6 +10,7 @@ using Ox.WinCRUDServices.Helpers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.WinApplicationServices.Resources;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 
 namespace Ox.WinApplicationServices.Helper
@@ -293,9 +294,9 @@ namespace Ox.WinApplicationServices.Helper
             {
                 PaymentStatusList = new List<PaymentStatus> { 
             
-                      new PaymentStatus() {OrderStatusType = OrderStatusType.ComfirmedPaymentAccepted, Selected = true, Name=SR.PaymentStatus_PaymentConfirmed},
-                      new PaymentStatus() {OrderStatusType = OrderStatusType.OrderComplete, Selected = false, Name = SR.PaymentStatus_PaymentInProgress},
-                      new PaymentStatus() {OrderStatusType = OrderStatusType.PaymentInitiated, Selected = false, Name=SR.PaymentStatus_ContactingPaymentProcessor},
+                      new PaymentStatus() {OrderStatusType = OrderStatusType.PaymentConfirmed, Selected = true, Name=SR.PaymentStatus_PaymentConfirmed},
+                      new PaymentStatus() {OrderStatusType = OrderStatusType.PaymentInProgress, Selected = false, Name = SR.PaymentStatus_PaymentInProgress},
+                      new PaymentStatus() {OrderStatusType = OrderStatusType.ContactingPaymentProcessor, Selected = false, Name=SR.PaymentStatus_ContactingPaymentProcessor},
                       new PaymentStatus() {OrderStatusType = OrderStatusType.PaymentRefused, Selected = false, Name=SR.PaymentStatus_PaymentRefused},
                       new PaymentStatus() {OrderStatusType = OrderStatusType.Canceled, Selected = false, Name=SR.PaymentStatus_Canceled}
                       
@@ -317,7 +318,7 @@ namespace Ox.WinApplicationServices.Helper
         /// </summary>
         public static OrderListEntity CreateOrderList(SettingDownloadOrders settingDownloadOrders, bool CreateOrderForScheduler, string selectedItem = null)
         {
-            OrderListEntity orderListEntity = OrderFactory.NewOrderListEntity();
+            OrderListEntity orderListEntity = (OrderListEntity)OrderFactory.NewOrderListEntity();
             if (settingDownloadOrders.OptionTypeAllSelected)
             {
                 orderListEntity.PaymentStatusDateStart = new DateTime();
@@ -340,11 +341,11 @@ namespace Ox.WinApplicationServices.Helper
 
             // Vérifier que la liste des élements sélectionés existe sur le liste de PaymentStatus
             if (selectedItem == SR.PaymentStatus_Canceled) orderListEntity.PaymentStatusCode = (int)OrderStatusType.Canceled;
-            else if (selectedItem == SR.PaymentStatus_ContactingPaymentProcessor) orderListEntity.PaymentStatusCode = (int)OrderStatusType.PaymentInitiated;
-            else if (selectedItem == SR.PaymentStatus_PaymentInProgress) orderListEntity.PaymentStatusCode = (int)OrderStatusType.OrderComplete;
+            else if (selectedItem == SR.PaymentStatus_ContactingPaymentProcessor) orderListEntity.PaymentStatusCode = (int)OrderStatusType.ContactingPaymentProcessor;
+            else if (selectedItem == SR.PaymentStatus_PaymentInProgress) orderListEntity.PaymentStatusCode = (int)OrderStatusType.PaymentInProgress;
             else if (selectedItem == SR.PaymentStatus_PaymentRefused) orderListEntity.PaymentStatusCode = (int)OrderStatusType.PaymentRefused;
-            else if (selectedItem == SR.PaymentStatus_PaymentConfirmed) orderListEntity.PaymentStatusCode = (int)OrderStatusType.ComfirmedPaymentAccepted;
-            else orderListEntity.PaymentStatusCode = (int)OrderStatusType.ComfirmedPaymentAccepted;
+            else if (selectedItem == SR.PaymentStatus_PaymentConfirmed) orderListEntity.PaymentStatusCode = (int)OrderStatusType.PaymentConfirmed;
+            else orderListEntity.PaymentStatusCode = (int)OrderStatusType.PaymentConfirmed;
 
             return orderListEntity;
         }
@@ -362,9 +363,9 @@ namespace Ox.WinApplicationServices.Helper
                 switch (args.OrderStatusType)
 	                {
 		                case  OrderStatusType.Canceled:  args.Name = SR.PaymentStatus_Canceled; break;
-                        case OrderStatusType.PaymentInitiated:  args.Name = SR.PaymentStatus_ContactingPaymentProcessor; break;
-		                case OrderStatusType.ComfirmedPaymentAccepted:  args.Name = SR.PaymentStatus_PaymentConfirmed; break;
-		                case OrderStatusType.OrderComplete:   args.Name = SR.PaymentStatus_PaymentInProgress; break;
+                        case OrderStatusType.ContactingPaymentProcessor:  args.Name = SR.PaymentStatus_ContactingPaymentProcessor; break;
+		                case OrderStatusType.PaymentConfirmed:  args.Name = SR.PaymentStatus_PaymentConfirmed; break;
+		                case OrderStatusType.PaymentInProgress:   args.Name = SR.PaymentStatus_PaymentInProgress; break;
 		                case OrderStatusType.PaymentRefused:  args.Name = SR.PaymentStatus_PaymentRefused; break;
 	                }
             });

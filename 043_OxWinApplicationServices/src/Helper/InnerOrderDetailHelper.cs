@@ -11,6 +11,7 @@ using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 #endregion
 

@@ -6,6 +6,7 @@ using Ox.CommonCRUDServices.Contracts;
 using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 #endregion
 

@@ -26,7 +26,7 @@ namespace Ox.WinApplicationServices.Helper
             // channel name.
             switch (orderSourceType)
             {
-                case (byte)(OrderSourceType.WEB):
+                case (byte)(OrderSourceType.Web):
                     return SR.Web;
                 case (byte)(OrderSourceType.MOTO):
                     return SR.MOTO;
@@ -36,7 +36,7 @@ namespace Ox.WinApplicationServices.Helper
                     return SR.Zalando;
                 case (byte)(OrderSourceType.Ebay):
                     return SR.Ebay;
-                case (byte)(OrderSourceType.SMARTPOS):
+                case (byte)(OrderSourceType.Mobile):
                     return SR.Mobile;
                 case (byte)(OrderSourceType.Priceminister):
                     return SR.Priceminister;
@@ -58,13 +58,13 @@ namespace Ox.WinApplicationServices.Helper
                     return SR.GaleriesLafayette;
                 case (byte)(OrderSourceType.Glamour):
                     return SR.Glamour;
-                case (byte)(OrderSourceType.NatureEtDecouvertes):
+                case (byte)(OrderSourceType.NatureetDecouvertes):
                     return SR.NatureetDecouvertes;
                 case (byte)(OrderSourceType.ManoMano):
                     return SR.ManoMano;
                 case (byte)(OrderSourceType.Darty):
                     return SR.Darty;
-                case (byte)(OrderSourceType.Macway):
+                case (byte)(OrderSourceType.MacWay):
                     return SR.MacWay;
                 case (byte)(OrderSourceType.Facebook):
                     return SR.Facebook;
@@ -86,7 +86,7 @@ namespace Ox.WinApplicationServices.Helper
                     return SR.Alltricks;
                 case (byte)(OrderSourceType.LeroyMerlin):
                     return SR.LeroyMerlin;
-                case (byte)(OrderSourceType.Rétif):
+                case (byte)(OrderSourceType.Retif):
                     return SR.Retif;
                 default:
                     return null;
@@ -126,7 +126,7 @@ namespace Ox.WinApplicationServices.Helper
             // Only a zero payment ID from a web or unknown source with a processor code is
             // replaced, by the negated code, e.g. code 7 gives -7. A null paymentID never matches
             // and is returned as is.
-            if (paymentID == 0 && (sourceTypeID == (int?)OrderSourceType.WEB || sourceTypeID == null) && PMProcessorCode.HasValue)
+            if (paymentID == 0 && (sourceTypeID == (int?)OrderSourceType.Web || sourceTypeID == null) && PMProcessorCode.HasValue)
                 paymentID = (PMProcessorCode.Value) * -1;
             return paymentID;
         }

@@ -5,6 +5,7 @@ using IxdeNia.Sys.Utils;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonCRUDServices.Contracts;
 
 #endregion

@@ -1,6 +1,7 @@
 #region Using
 
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.WinApplicationServices.WinEntity;

@@ -164,9 +164,9 @@ namespace Ox.WinApplicationServices.Helpers
         {
             try
             {
-                if (FilesUtils.IsValid(Misc.DeskTopQuotationDownloadFormatPathFileName(accountId)))
+                if (FilesUtils.IsValid(Ox.WinCRUDServices.Helpers.Misc.DeskTopQuotationDownloadFormatPathFileName(accountId)))
                 {
-                    var settingDownloadQuotations = SerializationUtils.LoadObjectXML<SettingDownloadQuotations>(Misc.DeskTopQuotationDownloadFormatPathFileName(accountId));
+                    var settingDownloadQuotations = SerializationUtils.LoadObjectXML<SettingDownloadQuotations>(Ox.WinCRUDServices.Helpers.Misc.DeskTopQuotationDownloadFormatPathFileName(accountId));
                     return new DataResultService<SettingDownloadQuotations>(settingDownloadQuotations);
                 }
             }
@@ -185,7 +185,7 @@ namespace Ox.WinApplicationServices.Helpers
         {
             try
             {
-               SerializationUtils.SaveObjectXML(Misc.DeskTopQuotationDownloadFormatPathFileName(accountId), settingDownloadQuotations);
+               SerializationUtils.SaveObjectXML(Ox.WinCRUDServices.Helpers.Misc.DeskTopQuotationDownloadFormatPathFileName(accountId), settingDownloadQuotations);
                 return new ResultService(200);
             }
             catch (Exception e)

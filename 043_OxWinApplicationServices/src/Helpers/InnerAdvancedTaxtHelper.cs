@@ -254,7 +254,7 @@ namespace Ox.WinApplicationServices.Helpers
 
                     using (ITCEqualExpression pathCondition = new ITCEqualExpression("TaxClassName",taxClassName))
                     {
-                        IList<IDataProduct> dataProducts = productApplicationCRUDServices.Select(identity, pathCondition);
+                        IList<IDataProduct> dataProducts = productApplicationCRUDServices.Select(identity, pathCondition, null, null);
                         if (CollectionUtils.IsElementListe(dataProducts))
                         {
                            

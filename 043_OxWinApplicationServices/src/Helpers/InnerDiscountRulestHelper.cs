@@ -74,7 +74,7 @@ namespace Ox.WinApplicationServices.Helpers
 
                         ITCManagerDriver itcManagerApp = myQ.ManagerDriver;
 
-                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(ref itcManagerApp, ITCTypeRequete.tr_Update, requete, false))
+                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(itcManagerApp, ITCTypeRequete.tr_Update, requete, false))
                         {
 
                             command.AppliedSqlFormat();
@@ -85,8 +85,7 @@ namespace Ox.WinApplicationServices.Helpers
                             command.SetValue("SentToValnetia", DateTime.Now);
                             command.SetValue("ProcessID", processID);
 
-                            System.Data.DataTable dtExec = command.ExecuteReaderDataTable();
-                            ClassUtils.FreeAndNull(ref dtExec);
+                            command.ExecuteNonQuery();
                         }
                     }
                 }
@@ -115,16 +114,13 @@ namespace Ox.WinApplicationServices.Helpers
 
                         ITCManagerDriver itcManagerApp = myQ.ManagerDriver;
 
-                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(ref itcManagerApp, ITCTypeRequete.tr_Update, requete, false))
+                        using (ITCSQLCommandBuilder command = new ITCSQLCommandBuilder(itcManagerApp, ITCTypeRequete.tr_Update, requete, false))
                         {
                             command.AppliedSqlFormat();
 
                             command.SetValue("ProcessID", processID);
 
-                            // The update is run through the reader call and the returned table is
-                            // released at once. Only the side effect on the rows matters here.
-                            System.Data.DataTable dtExec = command.ExecuteReaderDataTable();
-                            ClassUtils.FreeAndNull(ref dtExec);
+                            command.ExecuteNonQuery();
                         }
                     }
                 }
@@ -309,7 +305,7 @@ namespace Ox.WinApplicationServices.Helpers
                                                                 case (int)TaskQueueStatus.Failed:
                                                                     data.ProcessStepTxt = SR.Failed;
                                                                     break;
-                                                                case (int)TaskQueueStatus.Error:
+                                                                case (int)TaskQueueStatus.GeneralError:
                                                                     data.ProcessStepTxt = SR.GeneralError;
                                                                     break;
                                                             }
@@ -344,7 +340,7 @@ namespace Ox.WinApplicationServices.Helpers
                                                                         filechoiceName = FilesUtils.ExtractFileNameSansExt(filechoiceName);
 
                                                                     // Create a file to write to.  
-                                                                    System.IO.StreamWriter writer = System.IO.File.CreateText(Misc.DiscountRuleDataCSVLogFileName(identity.AccountId, filechoiceName));
+                                                                    System.IO.StreamWriter writer = System.IO.File.CreateText(WinCRUDServices.Helpers.Misc.DiscountRuleDataCSVLogFileName(identity.AccountId, filechoiceName));
 
                                                                     writer.Write(errLogProduct);
 

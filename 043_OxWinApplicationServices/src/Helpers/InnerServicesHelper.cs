@@ -2,6 +2,7 @@ using System.Net;
 using Ox.Sys.OxServices.Helpers;
 using Ox.WinCRUDServices.Helpers;
 using Ox.WinApplicationServices.Contracts;
+using Ox.WinApplicationServices.Contract;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxSecurity;
 using Ox.WinCRUDServices.Services;

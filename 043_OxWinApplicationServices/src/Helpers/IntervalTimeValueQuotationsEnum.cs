@@ -1,5 +1,6 @@
 using Ox.Sys.OxServices;
 using IxdeNia.Sys.Utils;
+using Ox.WinApplicationServices.Helper;
 
 namespace Ox.WinApplicationServices.Helpers
 {

@@ -12,6 +12,7 @@ using IxdeNia.Sys.ITCData.Data.Query;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Utils.Classes;
 
+using Ox.Sys;
 using Ox.Sys.OxComponentModel;
 
 using Ox.Sys.OxSecurity;
@@ -228,9 +229,9 @@ namespace Ox.WinApplicationServices.Scheduling
                                             // Windows line breaks in the error details are folded
                                             // to a single newline so the body uses one line-ending
                                             // style throughout.
-                                            email.Body = STRUtils.StringReplace(email.Body, "\r\n", "\n",TTypeReplace.Initial);
+                                            email.Body = STRUtils.StringReplace(email.Body, "\r\n", "\n",TTypeReplace.All);
                                             email.Subject = _dataAccount.EmailNotificationSubject;
-                                            email.MessageFormat = EmailMessageFormat.TextHtml;
+                                            email.MessageFormat = EmailMessageFormat.Html;
                                             adminServices.AddToEmailQueue(OxSecurityPrincipal.Principal.Identity, email);
                                         }
                                     }

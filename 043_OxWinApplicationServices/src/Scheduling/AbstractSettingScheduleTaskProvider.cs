@@ -199,7 +199,7 @@ namespace Ox.WinApplicationServices.Scheduling
 								{
 									FromTimeSpan = OxTypeUtils.DateUtils.MinDateTime(DateTime.Now).TimeOfDay,
 									ToTimeSpan = OxTypeUtils.DateUtils.MaxDateTime(DateTime.Now).TimeOfDay,
-									ScheduleTaskType = OxServices.Scheduling.ScheduleType.RunRepeatedly,
+									ScheduleTaskType = OxServices.Scheduling.ScheduleType.INTERVAL,
 									Interval = 30 * 60,
 									Active = false,
 									AccountsId = this.GetAccountsId().AccountId,

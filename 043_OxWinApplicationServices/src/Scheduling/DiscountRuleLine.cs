@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Web;
+using System.Net;
 using Ox.Sys.OxServices.Scheduling;
 
 namespace Ox.WinApplicationServices.Scheduling
@@ -300,7 +300,7 @@ namespace Ox.WinApplicationServices.Scheduling
         {
             // With no seed, Aggregate throws on an empty dictionary; the constructor's keys keep
             // this from happening.
-            return internalFieds.Values.Aggregate((result, next) => result + ";" + HttpUtility.HtmlDecode(next));
+            return internalFieds.Values.Aggregate((result, next) => result + ";" + WebUtility.HtmlDecode(next));
         }
 
         /// <summary>

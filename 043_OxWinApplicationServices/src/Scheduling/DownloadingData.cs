@@ -16,6 +16,7 @@ using Ox.WinCRUDServices;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 using Ox.WinApplicationServices.Resources;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using Ox.WinApplicationServices.Helper;
@@ -310,7 +311,7 @@ namespace Ox.WinApplicationServices.Scheduling
 										// service by ItemOxID.
 										using (ITCEqualExpression critereItemSKUOriginal = new ITCEqualExpression("ItemSKU", orderDetailEntity.ItemSKUOriginal))
 										{
-												IList<IDataProduct> dataProducts = _productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, critereItemSKUOriginal);
+												IList<IDataProduct> dataProducts = _productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, critereItemSKUOriginal, null, null);
 												if (!CollectionUtils.IsElementListe(dataProducts))
 												{
 														using (IProductIdEntity productIdEntity = ProductFactory.NewProductIdEntity())
@@ -428,7 +429,7 @@ namespace Ox.WinApplicationServices.Scheduling
 									// When none is selected, a single request with no status
 									// filter is made.
 									List<PaymentStatus> paymentStatusList = _settingDownloadOrders.PaymentStatusList.FindAll(args => args.Selected);
-									if (CollectionUtils.IsElementListe(paymentStatusList))
+									if (CollectionUtils.IsElementListe<PaymentStatus>(paymentStatusList))
 									{
 										foreach (PaymentStatus paymentStatus in paymentStatusList)
 										{
@@ -543,11 +544,11 @@ namespace Ox.WinApplicationServices.Scheduling
 
 									if (orderByID.IsOk)
 									{
-										IResult checkEmail = InnerOrderHelper.CheckEmail(orderByID.Data.OxId.Value, orderByID.Data.UserEmail, DocType.ORDER);
+										IResult checkEmail = InnerOrderHelper.CheckEmail(orderByID.Data.OxId.Value, orderByID.Data.UserEmail, DocType.Order);
 										if (checkEmail.IsWarning) out_result.Add(checkEmail);
-										checkEmail = InnerOrderHelper.CheckVATNumber(orderByID.Data.OxId.Value, orderByID.Data.ShippingCountryISOCode, orderByID.Data.CompanyVATNumber, DocType.ORDER);
+										checkEmail = InnerOrderHelper.CheckVATNumber(orderByID.Data.OxId.Value, orderByID.Data.ShippingCountryISOCode, orderByID.Data.CompanyVATNumber, DocType.Order);
 										if (checkEmail.IsWarning) out_result.Add(checkEmail);
-										checkEmail = InnerOrderHelper.CheckEmail(orderByID.Data.OxId.Value, orderByID.Data.UserEmail, DocType.ORDER);
+										checkEmail = InnerOrderHelper.CheckEmail(orderByID.Data.OxId.Value, orderByID.Data.UserEmail, DocType.Order);
 										if (checkEmail.IsWarning) out_result.Add(checkEmail);
 									}
 									if (backgroundWorker != null)
@@ -610,10 +611,10 @@ namespace Ox.WinApplicationServices.Scheduling
 													_downloadedOrdersCount += result.Data;
 													_downloadedOrderLinesCount += orderResult.Data.OrderDetails.Length;
 
-													IResult checkEmail = InnerOrderHelper.CheckVATNumber(orderResult.Data.OxId.Value, orderResult.Data.ShippingCountryISOCode, orderResult.Data.CompanyVATNumber, DocType.ORDER);
+													IResult checkEmail = InnerOrderHelper.CheckVATNumber(orderResult.Data.OxId.Value, orderResult.Data.ShippingCountryISOCode, orderResult.Data.CompanyVATNumber, DocType.Order);
 													if (checkEmail.IsWarning) out_result.Add(checkEmail);
 
-													checkEmail = InnerOrderHelper.CheckEmail(orderResult.Data.OxId.Value, orderResult.Data.UserEmail, DocType.ORDER);
+													checkEmail = InnerOrderHelper.CheckEmail(orderResult.Data.OxId.Value, orderResult.Data.UserEmail, DocType.Order);
 													if (checkEmail.IsWarning) out_result.Add(checkEmail);
 												}
 

@@ -1,6 +1,7 @@
 #region
 using Valnetia.Framework;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonApplicationServices.Helper;
 using Ox.CommonCRUDServices.Contracts;
@@ -147,13 +148,13 @@ namespace Ox.WinApplicationServices.Scheduling
                         // Both bounds start at the current time, then the start is moved by the
                         // configured interval. The range ends now.
                         this._settingDownloadQuotations.StartRangeDate = this._settingDownloadQuotations.EndRangeDate = DateTime.Now;
-                        this._settingDownloadQuotations.StartRangeDate = DownloadQuotationsHelper.ComputeDateTime(this._settingDownloadQuotations.IntervalTimeValue, this._settingDownloadQuotations.StartRangeDate);
+                        this._settingDownloadQuotations.StartRangeDate = DownloadQuotationsHelper.ComputeDateTime(this._settingDownloadQuotations.IntervalTimeValue, this._settingDownloadQuotations.StartRangeDate, false);
                     }
                     else this._settingDownloadQuotations = DownloadQuotationsHelper.CreateSettingDownloadQuotations();
                     
                     IList<QuotationListEntity> quotationListList = new List<QuotationListEntity>();
 
-                        quotationListList.Add((QuotationListEntity)DownloadQuotationsHelper.CreateQuotationList(this._settingDownloadQuotations));
+                        quotationListList.Add((QuotationListEntity)DownloadQuotationsHelper.CreateQuotationList(this._settingDownloadQuotations, true));
 
                     List<IResult> lOut = new List<IResult>();
 
@@ -396,7 +397,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 {
                     using (ITCEqualExpression criteriaUsersWithItemSKU = new ITCEqualExpression("ItemSKU", pQuotationbDetailEntity.ItemSKUOriginal))
                     {
-                        IList<IDataProduct> olduserEntityList = this._productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, criteriaUsersWithItemSKU);
+                        IList<IDataProduct> olduserEntityList = this._productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, criteriaUsersWithItemSKU, null, null);
                         // Existing local products are never updated here. The fetch and download
                         // results are not added to the output.
                         if (!CollectionUtils.IsElementListe(olduserEntityList))

@@ -37,10 +37,10 @@ namespace Ox.WinApplicationServices.Scheduling
         /// <summary>
         /// EN Constructor
         /// </summary>
-        /// <param name="index">FR index représente l'index du champ ECM où les propriétés de ce champ seront stockées</param>
-        public SQLFieldIndexSettingTaskGroupeAttribute(int index)
+        /// <param name="indice">FR indice représente l'index du champ ECM où les propriétés de ce champ seront stockées</param>
+        public SQLFieldIndexSettingTaskGroupeAttribute(int indice)
         {
-            this.index = index;
+            this.index = indice;
         }
     }
 }

@@ -20,6 +20,7 @@ using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.Resources;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 #endregion
 
@@ -51,7 +52,7 @@ namespace Ox.WinApplicationServices.Scheduling
                     {
                         // Only flagged products are read, so a product that is cleared in the
                         // store below drops out of the next run.
-                        var productDatas = productService.Select(OxSecurityPrincipal.Principal.Identity, relatedItemsCritere, null);
+                        var productDatas = productService.Select(OxSecurityPrincipal.Principal.Identity, relatedItemsCritere, null, null);
 
                         // An empty or missing selection skips all work, but the finally block
                         // still adds the scheduler summaries.
@@ -127,7 +128,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 // Ajout de ce if suite à constat que les Relateds étaient pas supprimées des produits en base
                                                 // (pas de MAJ OK qd pas un StatusSubCode = 1001)
                                                 if (resultServicebis.StatusSubCode != 1001 &&
-                                                    resultServicebis.IsMaintenanceOrErrorMode())
+                                                    ResultServiceHelper.IsMaintenanceOrErrorMode(resultServicebis))
                                                 {
                                                     // A failed delete ends the whole run with false,
                                                     // whatever continueOnError says.
@@ -219,7 +220,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                                             // A failed add is recorded and marks the product as
                                                             // not OK, but the remaining SKUs are still sent.
-                                                            if (resultService.IsMaintenanceOrErrorMode())
+                                                            if (ResultServiceHelper.IsMaintenanceOrErrorMode(resultService))
                                                             {
                                                                 out_ResultService.Add(resultService);
                                                                 isOk = false;
@@ -336,7 +337,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 {
                     using (var relatedItemsCritere = new ITCEqualExpression("RelatedItemOfNeedToUpdate", true))
                     {
-                        var productDatas = productService.Select(OxSecurityPrincipal.Principal.Identity, relatedItemsCritere, null);
+                        var productDatas = productService.Select(OxSecurityPrincipal.Principal.Identity, relatedItemsCritere, null, null);
 
                         if (productDatas.IsElementListe())
                         {
@@ -379,7 +380,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 // Ajout de ce if suite à constat que les Relateds étaient pas supprimées des produits en base
                                                 // (pas de MAJ OK qd pas un StatusSubCode = 1001) 
                                                 if (resultServicebis.StatusSubCode != 1001 &&
-                                                    resultServicebis.IsMaintenanceOrErrorMode())
+                                                    ResultServiceHelper.IsMaintenanceOrErrorMode(resultServicebis))
                                                 {
                                                     out_ResultService.Add(resultServicebis);
                                                     // A failed delete ends the run here without calling
@@ -455,7 +456,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                             // Ajout de ce if suite à constat que les Relateds étaient pas supprimées des produits en base
                                                             // (pas de MAJ OK qd pas un StatusSubCode = 1001)
                                                             if (resultServicebis.StatusSubCode != 1001 &&
-                                                               resultServicebis.IsMaintenanceOrErrorMode())
+                                                               ResultServiceHelper.IsMaintenanceOrErrorMode(resultServicebis))
                                                             {
                                                                 // A failed delete ends the run with false, after
                                                                 // continuation handling for this product.
@@ -497,7 +498,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                                                 // A failed add marks the product as not OK and the
                                                                 // remaining SKUs are still processed.
-                                                                if (resultService.IsMaintenanceOrErrorMode())
+                                                                if (ResultServiceHelper.IsMaintenanceOrErrorMode(resultService))
                                                                 {
                                                                     out_ResultService.Add(resultService);
                                                                     isOk = false;

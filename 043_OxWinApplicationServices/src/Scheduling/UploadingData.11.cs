@@ -19,11 +19,13 @@ namespace Ox.WinApplicationServices.Scheduling
   using Ox.WinApplicationServices.Resources;
   using Ox.WinCRUDServices;
   using Ox.WinCRUDServices.Services;
+  using OxPrincipal = Ox.Sys.OxSecurity.OxPrincipal;
+  using static Ox.CommonApplicationServices.EntityFactories;
 
   /// <summary>
   /// Datas necessaires au transfert
   /// </summary>
-  public sealed partial class UploadingData : OxObject
+  public sealed partial class UploadingData : Ox.Sys.OxObject
   {
     #region Public Methods
 

@@ -21,6 +21,7 @@ using IxdeNia.Sys.ComposantModel;
 using Ox.CommonCRUDServices.Contracts;
 using System.Linq;
 using OxPrincipal = Ox.Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.WinApplicationServices.Scheduling
 {

@@ -29,6 +29,7 @@ using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Scheduling;
 using System.Windows.Forms;
 using Ox.Sys.OxSecurity;
+using OxPrincipal = Ox.Sys.OxSecurity.OxPrincipal;
 
 #endregion
 
@@ -248,7 +249,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                         dataProductPackagingList.Uploaded = DateTime.Now;
                                                         dataProductPackagingList.ValnetiaId = result.Data;
                                                         int resultUpdateCount = 0;
-                                                        List<IDataResult<int>> listResultUpdate = productPackagingCRUDService.Update(dataProductPackagingList, out resultUpdateCount);
+                                                        List<IDataResult<int>> listResultUpdate = productPackagingCRUDService.Update(dataProductPackagingList, ref resultUpdateCount);
                                                         if (listResultUpdate != null)
                                                         {
                                                             List<IDataResult<int>> errorResults = listResultUpdate.FindAll(delegate(IDataResult<int> result1)

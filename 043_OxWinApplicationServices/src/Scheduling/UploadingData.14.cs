@@ -20,6 +20,7 @@ using Ox.CRUDServices;
 using Ox.CommonApplicationServices.Helper;
 using Ox.Sys.OxServices.Helpers;
 using Ox.CommonCRUDServices.Contracts;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.WinApplicationServices.Scheduling
 {
@@ -36,7 +37,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 using (var linkedProductEntity = LinkedProductsFactory.NewLinkedProductEntity())
                 {
 
-                    _dataToDisplay = String.Format(WinApplicationServices.Resources.SR.DeleteLinkedItemToDisplay, linkedProduct.ItemSKU);
+                    _dataToDisplay = String.Format(Resources.SR.DeleteLinkedItemToDisplay, linkedProduct.ItemSKU);
                     linkedProductEntity.Item.OxId = productID;
                     linkedProductEntity.LinkedItem.OxId = linkedProduct.ValnetiaId;
 
@@ -52,7 +53,7 @@ namespace Ox.WinApplicationServices.Scheduling
                     // database work is not counted.
                     _uploadTime += (endDateTime - startDateTime).TotalSeconds;
                     //we can receive the "not found" error code 1001 as we send the delete twice on the web service. it's normal not to warn about it. 
-                    if ((svceResult.IsError && svceResult.StatusSubCode != (int)ResultService<IDataResult<int>>.StatusSubCode.ErrorNotFound) || ResultServiceHelper.IsMaintenanceMode(svceResult))
+                    if ((svceResult.IsError && svceResult.StatusSubCode != 1001) || ResultServiceHelper.IsMaintenanceMode(svceResult))
                     {
                         out_ResultService.Add(svceResult);
                         wsreturn = false;
@@ -97,7 +98,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
             // The returned result reports whether the quantity has decimals that are not allowed
             // for the linked SKU; the entity fields are set either way.
-            return Helpers.InnerServicesHelper.CheckQtyDecimals(OxSecurityPrincipal.Principal.Identity, linkedProductEntity.LinkedItem.ItemSKU, linkedProductEntity.Quantity, IxdeNia.Sys.Utils.STRUtils.Format(WinApplicationServices.Resources.SR.Item, linkedProductEntity.Item.ItemSKU) + WinApplicationServices.Resources.SR.LinkedtemDecimalQtyUnauthorized);
+            return Helpers.InnerServicesHelper.CheckQtyDecimals(OxSecurityPrincipal.Principal.Identity, linkedProductEntity.LinkedItem.ItemSKU, linkedProductEntity.Quantity, IxdeNia.Sys.Utils.STRUtils.Format(Resources.SR.Item, linkedProductEntity.Item.ItemSKU) + Resources.SR.LinkedtemDecimalQtyUnauthorized);
         }
 
 
@@ -131,19 +132,19 @@ namespace Ox.WinApplicationServices.Scheduling
                         // Picks rules never uploaded that carry a price index, or any inactive
                         // rule whatever its upload state; inactive rules are deleted, the rest are
                         // pushed to the store.
-                        ITCOrJunction cons = new ITCOrJunction(new ITCAndJunction(new ITCNullExpression(DataDiscountRules.FieldNames.Uploaded), new ITCNotNullExpression(DataDiscountRules.FieldNames.PriceIndex)),
-                        new ITCEqualExpression(DataDiscountRules.FieldNames.Active, false));
+                        ITCOrJunction cons = new ITCOrJunction(new ITCAndJunction(new ITCNullExpression("Uploaded"), new ITCNotNullExpression("PriceIndex")),
+                        new ITCEqualExpression("Active", false));
 
 
 
                         // Ordered by the Active field, so inactive rules (false) come first and
                         // their deletions run before the uploads.
-                        IList<IDataDiscountRules> dataDicRules = dicRulesCRUDSvce.Select(OxSecurityPrincipal.Principal.Identity, cons, DataDiscountRules.FieldNames.Active, recordsToProcess);
+                        IList<IDataDiscountRules> dataDicRules = dicRulesCRUDSvce.Select(OxSecurityPrincipal.Principal.Identity, cons, "Active", recordsToProcess);
                         foreach (DataDiscountRules dataDiscountRule in dataDicRules)
                         {
-                            _dataToDisplay = WinApplicationServices.Resources.SR.DiscountRules;
+                            _dataToDisplay = Resources.SR.DiscountRules;
                             if (backgroundWorker != null) backgroundWorker.ReportProgress(progressCount++, (object)dataDiscountRule.GetType());
-                            else if (backgroundWorker == null && Helpers.InnerServicesHelper.ViewEventsService != null && _DisplayRunningTasks) Helpers.InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(WinApplicationServices.Resources.SR.DiscountRules);
+                            else if (backgroundWorker == null && Helpers.InnerServicesHelper.ViewEventsService != null && _DisplayRunningTasks) Helpers.InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(Resources.SR.DiscountRules);
 
                             // A failed delete stops the whole run even when continueOnError is
                             // set; only upload failures go through ProductErrorContinuation.
@@ -198,7 +199,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                         {
                                             using (ProxyDiscountRuleApplicationService dicRuleSvce = new ProxyDiscountRuleApplicationService())
                                             {
-                                                _dataToDisplay = WinApplicationServices.Resources.SR.UploadingDiscountRules + " " + discountRuleLinkToProductPriceEntity.DiscountRuleEntity.Name;
+                                                _dataToDisplay = Resources.SR.UploadingDiscountRules + " " + discountRuleLinkToProductPriceEntity.DiscountRuleEntity.Name;
                                                 // computed application ID depends on the product type
                                                 dicRuleSvce.AppId = GetProductAppId(datatProduct);
                                                 startDateTime = DateTime.Now;
@@ -217,7 +218,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 else
                                                 {
                                                     _uploadedDiscountRuleCount++;
-                                                    if (backgroundWorker == null && Helpers.InnerServicesHelper.ViewEventsService != null && _DisplayRunningTasks) Helpers.InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(WinApplicationServices.Resources.SR.DiscountRules + " " + STRUtils.Format("{0}/{1}", _uploadedDiscountRuleCount, _discountRulesCount));
+                                                    if (backgroundWorker == null && Helpers.InnerServicesHelper.ViewEventsService != null && _DisplayRunningTasks) Helpers.InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(Resources.SR.DiscountRules + " " + STRUtils.Format("{0}/{1}", _uploadedDiscountRuleCount, _discountRulesCount));
                                                     dicRulesCRUDSvce.StartSession(OxSecurityPrincipal.Principal.Identity);
                                                     // Setting Uploaded takes the rule out of the
                                                     // non-uploaded half of the selection, and ValnetiaId
@@ -257,7 +258,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 // check.
                                                 if (backgroundWorker != null && backgroundWorker.CancellationPending)
                                                 {
-                                                    ResultService cancelResult = new ResultService(200, WinApplicationServices.Resources.SR.TaskCanceled);
+                                                    ResultService cancelResult = new ResultService(200, Resources.SR.TaskCanceled);
                                                     out_ResultService.Add(cancelResult);
                                                     return false;
                                                 }
@@ -310,7 +311,7 @@ namespace Ox.WinApplicationServices.Scheduling
                             endDateTime = DateTime.Now;
                             _uploadTime += (endDateTime - startDateTime).TotalSeconds;
                             //we can receive the "attribute does not exist" error code 1001 as we send the delete twice on the web service. it's normal not to warn about it. 
-                            if ((svceResult.IsError && svceResult.StatusSubCode != (int)ResultService<IDataResult<int>>.StatusSubCode.ErrorNotFound)
+                            if ((svceResult.IsError && svceResult.StatusSubCode != 1001)
                                 || ResultServiceHelper.IsMaintenanceMode(svceResult))
                             {
                                 out_ResultService.Add(svceResult);

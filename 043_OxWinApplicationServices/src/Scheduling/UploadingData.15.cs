@@ -32,6 +32,7 @@ namespace Ox.WinApplicationServices.Scheduling
    using Ox.Sys.OxServices.Contracts;
 
    using Ox.ProxyApplicationServices.Services;
+   using static Ox.CommonApplicationServices.EntityFactories;
 
    #endregion
 
@@ -201,7 +202,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                           // Maintenance or error mode counts as a failure even
                                           // when IsError is false. The rule is then neither
                                           // counted nor stamped as uploaded.
-                                          if (result.IsError || result.IsMaintenanceOrErrorMode())
+                                          if (result.IsError || ResultServiceHelper.IsMaintenanceOrErrorMode(result))
                                           {
                                              out_ResultService.Add(result);
                                              UserErrorContinuation(continueOnError, userService, dataUser.Id, out_ResultService);
@@ -305,7 +306,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                        else if (backgroundWorker != null && continueOnError == true)
                                           backgroundWorker.ReportProgress(201);
 
-                                       if (result.IsError || result.IsMaintenanceOrErrorMode())
+                                       if (result.IsError || ResultServiceHelper.IsMaintenanceOrErrorMode(result))
                                        {
                                           out_ResultService.Add(result);
                                           UserErrorContinuation(continueOnError, userService, dataUser.Id, out_ResultService);
@@ -457,7 +458,7 @@ namespace Ox.WinApplicationServices.Scheduling
                      // maintenance or error mode and its sub-code is not 1001. A sub-code of 1001
                      // never blocks the local delete, and neither does any result outside
                      // maintenance or error mode.
-                     if (dataResult.StatusSubCode != 1001 && dataResult.IsMaintenanceOrErrorMode())
+                     if (dataResult.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode(dataResult))
                      {
                         out_ResultService.Add(dataResult);
                         deleteEntity = false;

@@ -30,6 +30,7 @@ using Resource = Ox.WinApplicationServices.Resources.SR;
 
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.ITCData.Data.Expression;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.WinApplicationServices.Scheduling
 {
@@ -366,12 +367,12 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                         imageGalleryEntity.Category.Name = dataImageGallery.CategoryName;
                                                                         using (ProxyImageApplicationService imageService = new ProxyImageApplicationService())
                                                                         {
-                                                                            imageService.AppId = item.AppID;
+                                                                            imageService.AppId = ((Ox.WinCRUDServices.Interfaces.IMiroVanPlugIn)item).AppID;
                                                                             // The local reference path is set before the import
                                                                             // so the entity carries it to the service.
                                                                             imageGalleryEntity.FileName = imageGalleryEntity.FileName;
                                                                             // mettre à jour le nom du fichier local.
-                                                                            imageGalleryEntity.RefPathFileName = Misc.DeskTopDataPathFileName(OxSecurityPrincipal.Principal.Identity);
+                                                                            imageGalleryEntity.RefPathFileName = WinCRUDServices.Helpers.Misc.DeskTopDataPathFileName(OxSecurityPrincipal.Principal.Identity);
                                                                             imageGalleryEntity.DynamicImages = General.IsDynamicImages;
                                                                             // Only the import call itself is timed. File reading
                                                                             // and local updates are not added to _uploadTime.

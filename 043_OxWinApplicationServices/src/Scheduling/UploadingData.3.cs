@@ -26,6 +26,7 @@ using Ox.WinApplicationServices.Services;
 using OxConnectorEntity;
 using Ox.WinApplicationServices.Resources;
 using Ox.CommonCRUDServices.Contracts;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 #endregion
 
@@ -204,7 +205,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                     return ret;
                                                                 }
 
-                                                                if (requestResult.IsMaintenanceOrErrorMode())
+                                                                if (ResultServiceHelper.IsMaintenanceOrErrorMode(requestResult))
                                                                 {
                                                                     out_ResultService.Add(requestResult);
 
@@ -465,7 +466,7 @@ namespace Ox.WinApplicationServices.Scheduling
                             return false;
                         }
 
-                        if (resultService.IsMaintenanceOrErrorMode())
+                        if (ResultServiceHelper.IsMaintenanceOrErrorMode(resultService))
                         {
                             out_ResultService.Add(resultService);
                             // Maintenance and unreachable-service answers are reported but do not
@@ -638,7 +639,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                         #region Test / Processing result webservice
 
-                                        if (serviceResult.IsError || serviceResult.IsMaintenanceOrErrorMode())
+                                        if (serviceResult.IsError || ResultServiceHelper.IsMaintenanceOrErrorMode(serviceResult))
                                         {
                                             out_ResultService.Add(serviceResult);
                                             UserErrorContinuation(continueOnError, userService, dataUser.Id, out_ResultService);

@@ -20,10 +20,11 @@ using Ox.ProxyApplicationServices.Services;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Data;
 using System.Collections;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.WinApplicationServices.Scheduling
 {
-    public sealed partial class UploadingData : OxObject
+    public sealed partial class UploadingData : Ox.Sys.OxObject
     {
         /// <summary>
         /// Copies the local address onto the given entity and returns the same instance. AddressID
@@ -276,7 +277,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                 // Update returns one result per row; any failed row
                                                                 // aborts the session so the Uploaded stamp is not
                                                                 // saved for some rows only.
-                                                                List<IDataResult<int>> listResult = productPackagingCRUDService.Update(dataProductPackagingList, out rowAffected);
+                                                                List<IDataResult<int>> listResult = productPackagingCRUDService.Update(dataProductPackagingList, ref rowAffected);
                                                                 if (listResult != null)
                                                                 {
                                                                     List<IDataResult<int>> list = listResult.FindAll(result => result.IsError);

@@ -120,7 +120,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                 // Each exported file gets its own process id. The same id is used
                                 // in the file name and passed on when the rows are marked.
                                 processID = Guid.NewGuid();
-                                IDataResult<FileStream> dataFile = OxFileUtils.GetFileStream(Misc.ProductDataCSVFileName(OxSecurityPrincipal.Principal.Identity
+                                IDataResult<FileStream> dataFile = OxFileUtils.GetFileStream(WinCRUDServices.Helpers.Misc.ProductDataCSVFileName(OxSecurityPrincipal.Principal.Identity
                                                                             .AccountId, processID.ToString()),
                                                                             FileMode.Create,
                                                                             FileAccess.ReadWrite);
@@ -282,7 +282,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
                     // The CSV path depends only on the account id, so each call overwrites the
                     // file left by the previous call.
-                    string dataFilePath = Misc.DiscountRuleDataCSVFileName(Ox.Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity.AccountId);
+                    string dataFilePath = WinCRUDServices.Helpers.Misc.DiscountRuleDataCSVFileName(Ox.Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity.AccountId);
                     DiscountRuleDataFileHelper drDataFile = new DiscountRuleDataFileHelper(dataFilePath);
                     drDataFile.FillWith(discountRuleLines, true);
 

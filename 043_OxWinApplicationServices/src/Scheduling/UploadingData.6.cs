@@ -26,6 +26,7 @@ using Ox.WinApplicationServices.Resources;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Helpers;
 using Ox.WinCRUDServices.Services;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.WinApplicationServices.Scheduling
 {
@@ -376,7 +377,7 @@ namespace Ox.WinApplicationServices.Scheduling
 			// store. A missing file sends the state without an attachment.
 			if (!STRUtils.IsNullOrEmpty(l_dataOrderProgressStatesHistory.AttachedFileName))
 			{
-				string l_FullFileName = Misc.orderProgressStateCRUDFileName(OxSecurityPrincipal.Principal.Identity, l_dataOrderProgressStatesHistory.AttachedFileName);
+				string l_FullFileName = WinCRUDServices.Helpers.Misc.orderProgressStateCRUDFileName(OxSecurityPrincipal.Principal.Identity, l_dataOrderProgressStatesHistory.AttachedFileName);
 				if (File.Exists(l_FullFileName))
 				{
 					l_OrderProgressStateLogEntity.Attachment = GetBinaryStreamFile(l_FullFileName) as IBinStreamObject;
@@ -445,7 +446,7 @@ namespace Ox.WinApplicationServices.Scheduling
 						{
 							using (ITCEqualExpression criteria = new ITCEqualExpression("ID", productIdEntity.ExternalSourceID))
 							{
-								IList<IDataProduct> dataProductList = productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, criteria);
+								IList<IDataProduct> dataProductList = productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, criteria, null, null);
 								// When no local product has this ExternalSourceID, the entry is
 								// dropped silently. It is not counted and not listed.
 								if (dataProductList.Count > 0)

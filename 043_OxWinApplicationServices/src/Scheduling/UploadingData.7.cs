@@ -27,6 +27,7 @@ using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
 using Ox.WinApplicationServices.Helpers;
 using Ox.WinApplicationServices.WinEntity;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 namespace Ox.WinApplicationServices.Scheduling
 {
@@ -114,7 +115,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                             // Get product from product Service
                                             using (ITCEqualExpression critProduct = new ITCEqualExpression("ID", sync.ValnetiaId))
                                             {
-                                                IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, critProduct);
+                                                IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, critProduct, null, null);
 
                                                 if (CollectionUtils.IsElementListe(productList))
                                                 {
@@ -173,7 +174,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                 newDataPlug.ValnetiaID = dataproduct.ValnetiaId;
 
                                                             // Met a jour la liste des taxes utilisées par le produit
-                                                            UpdateTaxAmountList(newDataPlug);
+                                                            Services.ProductApplicationService.UpdateTaxAmountList(OxSecurityPrincipal.Principal.Identity, newDataPlug);
                                                         }
                                                         catch (Exception ex)
                                                         {
@@ -192,7 +193,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                             if (newDataPlug != null)
                                                             {
                                                                 // Construction de l'appel V2
-                                                                _ProxyProductV2ApplicationService.AppId = sync.AppID;
+                                                                _ProxyProductV2ApplicationService.AppId = ((Ox.WinCRUDServices.Interfaces.IMiroVanPlugIn)sync).AppID;
                                                                 newDataPlug.DynamicImages = General.IsDynamicImages;
                                                                 _dataToDisplay = dataproduct.ItemSKU + " " + newDataPlug.Name;
 
@@ -347,7 +348,7 @@ namespace Ox.WinApplicationServices.Scheduling
                     {
                         using (ITCEqualExpression critCharacteristics = new ITCEqualExpression("FacetsNeedToUpdate", true))
                         {
-                            IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, critCharacteristics);
+                            IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, critCharacteristics, null, null);
                             if (CollectionUtils.IsElementListe(productList))
                             {
                                 try
@@ -476,7 +477,7 @@ namespace Ox.WinApplicationServices.Scheduling
                     using (ITCEqualExpression critTextAttribute = new ITCEqualExpression("TextAttributeNeedToUpdate", true))
                     using (ProxyProductAttributesApplicationService productAttributesService = new ProxyProductAttributesApplicationService())
                     {
-                        IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, critTextAttribute);
+                        IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, critTextAttribute, null, null);
                         if (CollectionUtils.IsElementListe(productList))
                         {
                             #region foreach
@@ -595,7 +596,7 @@ namespace Ox.WinApplicationServices.Scheduling
         {
             // A null valnetiaID is passed as is into the criterion.
             IITCCritere criteria = new ITCEqualExpression("ValnetiaID", valnetiaID);
-            IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, criteria);
+            IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, criteria, null, null);
 
             if (CollectionUtils.IsElementListe(productList))
             {
@@ -619,7 +620,7 @@ namespace Ox.WinApplicationServices.Scheduling
         public IDataResult<int> DeleteProductWithId(ProductCRUDService productService, int? dataplugID)
         {
             IITCCritere criteria = new ITCEqualExpression("ID", dataplugID);
-            IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, criteria);
+            IList<IDataProduct> productList = productService.Select(OxSecurityPrincipal.Principal.Identity, criteria, null, null);
 
             if (CollectionUtils.IsElementListe(productList))
             {

@@ -40,6 +40,7 @@ using Ox.WinApplicationServices.Helpers;
 
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 #endregion
 
@@ -224,7 +225,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                         // Each user tax class is sent under its own AppID. Product
                                         // tax classes set no AppId, so they go out under whatever
                                         // AppId the proxy currently holds.
-                                        proxyAdvancedTaxApplicationService.AppId = itemToUpload.AppID;
+                                        proxyAdvancedTaxApplicationService.AppId = ((Ox.WinCRUDServices.Interfaces.IMiroVanPlugIn)itemToUpload).AppID;
 
                                         #endregion
 
@@ -321,7 +322,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                     // Each tax rate also carries its own AppID. The value stays
                                     // set on the proxy until the next item changes it.
-                                    proxyAdvancedTaxApplicationService.AppId = itemToUpload.AppID;
+                                    proxyAdvancedTaxApplicationService.AppId = ((Ox.WinCRUDServices.Interfaces.IMiroVanPlugIn)itemToUpload).AppID;
 
                                     #endregion
 
@@ -340,7 +341,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                         // filled in, whatever type is chosen.
                                         iDataMethodEntityParameters.ZipCodeFilterType = itemToUpload.ZipCodeIsRange
                                                                                             ? ZipCodeFilter.Range
-                                                                                            : ZipCodeFilter.Code;
+                                                                                            : ZipCodeFilter.Rule;
                                         // These enums are converted through their integer values.
                                         // The local enums and InternalConstants.Enum must keep the
                                         // same numeric values, or the wrong type or zone is sent
@@ -434,7 +435,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                         #region Mise à jour du contexte d'application
 
-                                        proxyAdvancedTaxApplicationService.AppId = itemToUpload.AppID;
+                                        proxyAdvancedTaxApplicationService.AppId = ((Ox.WinCRUDServices.Interfaces.IMiroVanPlugIn)itemToUpload).AppID;
 
                                         #endregion
 

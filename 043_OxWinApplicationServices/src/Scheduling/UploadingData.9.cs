@@ -25,6 +25,7 @@ using System.Text;
 using System.Collections.Generic;
 using System.IO.Compression;
 using System.Linq;
+using static Ox.CommonApplicationServices.EntityFactories;
 
 
 namespace Ox.WinApplicationServices.Scheduling
@@ -122,7 +123,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 {
                                                     using (ITCEqualExpression productCriteria = new ITCEqualExpression("ID", syncTable.ValnetiaId))
                                                     {
-                                                        var products = productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, productCriteria);
+                                                        var products = productCRUDService.Select(OxSecurityPrincipal.Principal.Identity, productCriteria, null, null);
 
                                                         if (CollectionUtils.IsElementListe(products))
                                                         {
@@ -172,7 +173,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                     if (product.ValnetiaId != 0 && !productEntity.ValnetiaID.HasValue)
                                                                         productEntity.ValnetiaID = product.ValnetiaId;
 
-                                                                    UpdateTaxAmountList(productEntity);
+                                                                    Services.ProductApplicationService.UpdateTaxAmountList(OxSecurityPrincipal.Principal.Identity, productEntity);
                                                                 }
                                                                 catch (Exception ex)
                                                                 {
@@ -186,7 +187,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                 {
                                                                     if (productEntity != null)
                                                                     {
-                                                                        _ProxyProductV2ApplicationService.AppId = syncTable.AppID;
+                                                                        _ProxyProductV2ApplicationService.AppId = ((Ox.WinCRUDServices.Interfaces.IMiroVanPlugIn)syncTable).AppID;
                                                                         bool DoNotupdateProduct = false;
 
                                                                         // An error here ends the run even when
@@ -585,7 +586,7 @@ namespace Ox.WinApplicationServices.Scheduling
                             result = UploadDiscountRules(backgroundWorker, out_ResultService, continueOnError);
 
                     if (result || continueOnError)
-                        result = UploadPackages(backgroundWorker, out_ResultService, continueOnError: continueOnError);
+                        result = UploadPackages(backgroundWorker, out_ResultService, null, continueOnError);
 
                     if (result || continueOnError)
                         result = UploadLinkedItems(backgroundWorker, out_ResultService, continueOnError);
@@ -627,5 +628,61 @@ namespace Ox.WinApplicationServices.Scheduling
             }
             return true;
         }
+
+        /// <summary>
+        /// Tells whether the account forbids sending this product: a new one (no shop id yet) when
+        /// DoNotCreateNewProduct is set, a known one when DoNotUpdateProductDataOnWebsite is set.
+        /// A product that is not sent has its sync row deleted, so it is not picked up again; a
+        /// failed delete is added to out_ResultService and given back as the error.
+        /// </summary>
+        private IDataResult<bool> DoNotUpdateProduct(IOxBackgroundWorker backgroundWorker, ProductCRUDService productCRUDService, SyncTablesCRUDService synchroService,
+            IDataSyncTables syncTable, IDataAccount account, DataPlugProductEntity productEntity, DataProduct product, IList<IResult> out_ResultService)
+        {
+            bool doNotUpdate = product.ValnetiaId == 0 ? account.DoNotCreateNewProduct : account.DoNotUpdateProductDataOnWebsite;
+            if (!doNotUpdate)
+                return ResultServiceHelper.NewDataResultOk(false);
+
+            var resultOfDelete = synchroService.Delete(syncTable);
+            if (resultOfDelete != null && resultOfDelete.IsError)
+            {
+                out_ResultService.Add(resultOfDelete);
+                return ResultServiceHelper.NewDataResult(true, resultOfDelete);
+            }
+            return ResultServiceHelper.NewDataResultOk(true);
+        }
+
+        /// <summary>
+        /// Stores what the shop gave back for an imported product (its id, the upload date, the
+        /// stock deltas cleared) and deletes its sync row, both in one session. On an error the
+        /// session is aborted, the error added to out_ResultService, and false returned.
+        /// </summary>
+        private bool UpdateProductData(IOxBackgroundWorker backgroundWorker, IProductIdEntity productId, ProductCRUDService productCRUDService,
+            SyncTablesCRUDService synchroService, IDataSyncTables syncTable, DataProduct product, IList<IResult> out_ResultService)
+        {
+            synchroService.StartSession(OxSecurityPrincipal.Principal.Identity);
+
+            product.Uploaded = DateTime.Now;
+            product.ValnetiaId = productId.OxId.GetValueOrDefault();
+            product.QtyReorderToAppend = product.QtyInStockToAppend = null;
+            var resultOfUpdate = productCRUDService.Update(product);
+            if (resultOfUpdate != null && resultOfUpdate.IsError)
+            {
+                out_ResultService.Add(resultOfUpdate);
+                synchroService.AbortSession(OxSecurityPrincipal.Principal.Identity);
+                return false;
+            }
+
+            var resultOfDelete = synchroService.Delete(syncTable);
+            if (resultOfDelete != null && resultOfDelete.IsError)
+            {
+                out_ResultService.Add(resultOfDelete);
+                synchroService.AbortSession(OxSecurityPrincipal.Principal.Identity);
+                return false;
+            }
+
+            synchroService.EndSession(OxSecurityPrincipal.Principal.Identity);
+            return true;
+        }
+
     }
 }

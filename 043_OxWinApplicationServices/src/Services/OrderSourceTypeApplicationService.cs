@@ -70,7 +70,7 @@ namespace Ox.WinApplicationServices.Services
 	        finally
 	        {
 		        // The service is freed on every path, including exceptions.
-		        service.FreeService();
+		        OxAbstractService.FreeService(service);
 	        }
         }
 
@@ -88,7 +88,7 @@ namespace Ox.WinApplicationServices.Services
             }
             finally
             {
-                service.FreeService();
+                OxAbstractService.FreeService(service);
             }
         }
 
@@ -116,7 +116,7 @@ namespace Ox.WinApplicationServices.Services
             }
             finally
             {
-                service.FreeService();
+                OxAbstractService.FreeService(service);
             }
         }
 
@@ -134,7 +134,7 @@ namespace Ox.WinApplicationServices.Services
             }
             finally
             {
-                service.FreeService();
+                OxAbstractService.FreeService(service);
             }
         }
 
@@ -164,7 +164,7 @@ namespace Ox.WinApplicationServices.Services
             else
                 result.Data = serviceResult.Data;
 
-            service.FreeService();
+            OxAbstractService.FreeService(service);
             return result;
         }
 
@@ -212,7 +212,7 @@ namespace Ox.WinApplicationServices.Services
             }
             finally
             {
-                service.FreeService();
+                OxAbstractService.FreeService(service);
             }
         }
     }

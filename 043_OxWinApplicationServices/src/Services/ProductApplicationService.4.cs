@@ -1,13 +1,7 @@
 using OxSys = global::IxdeNia.Sys;
-using global::IxdeNia.Entities.Services.Exceptions;
 using global::Ox.WinApplicationServices.Contracts;
 using global::Ox.WinCRUDServices;
-using global::IxdeNia.Extended.Services;
-using global::IxdeNia.Entities.Collection;
-using global::IxdeNia.Entities.Common;
-using OxCommon = global::Ox.CommonCRUDServices.Contracts.PlugProduct.Exceptions;
 using OxApp = global::Ox.CommonApplicationServices.Contracts;
-using OxMail = global::Ox.WinApplicationServices.Contracts.MailExceptions;
 
 
 namespace Ox.WinApplicationServices.Services

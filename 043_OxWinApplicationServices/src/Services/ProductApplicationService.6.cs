@@ -21,7 +21,7 @@ using Ox.WinCRUDServices.Services;
 
 namespace Ox.WinApplicationServices.Services
 {
-    public class ProductApplicationService : WinApplicationServices
+    public partial class ProductApplicationService : WinApplicationServices
     {
         /// <summary>
         /// Returns true when a product tied to this one was modified after
@@ -41,7 +41,7 @@ namespace Ox.WinApplicationServices.Services
                     // are ignored here.
                     using (ITCEqualExpression valnetiaPredicates = new ITCEqualExpression("ValnetiaID", productEntity.LinkedItemID.Value))
                     {
-                        IList<IDataProduct> productList = productCRUDService.Select(identity, valnetiaPredicates);
+                        IList<IDataProduct> productList = productCRUDService.Select(identity, valnetiaPredicates, null, null);
 
                         // The Count check keeps the indexer from throwing on an empty result. If
                         // the linked product has not changed, the search goes on to its other
@@ -56,7 +56,7 @@ namespace Ox.WinApplicationServices.Services
                     // may include this product itself.
                     using (ITCEqualExpression predicates = new ITCEqualExpression("LinkedItemID", productEntity.LinkedItemID.Value))
                     {
-                        IList<IDataProduct> productList = productCRUDService.Select(identity, predicates);
+                        IList<IDataProduct> productList = productCRUDService.Select(identity, predicates, null, null);
 
                         foreach (IDataProduct product in productList)
                         {
@@ -73,7 +73,7 @@ namespace Ox.WinApplicationServices.Services
                     // so its own ValnetiaID becomes the LinkedItemID to search for.
                     using (ITCEqualExpression predicates = new ITCEqualExpression("LinkedItemID", productEntity.ValnetiaID))
                     {
-                        IList<IDataProduct> productList = productCRUDService.Select(identity, predicates);
+                        IList<IDataProduct> productList = productCRUDService.Select(identity, predicates, null, null);
 
                         foreach (IDataProduct product in productList)
                         {
@@ -303,7 +303,7 @@ namespace Ox.WinApplicationServices.Services
             {
                 using (ITCEqualExpression predicates = new ITCEqualExpression("ValnetiaID", ValnetiaID))
                 {
-                    IList<IDataProduct> product = productCRUDService.Select(identity, predicates);
+                    IList<IDataProduct> product = productCRUDService.Select(identity, predicates, null, null);
                     if (IxdeNia.Sys.Utils.CollectionUtils.IsElementListe(product))
                     {
                         return Ox.Sys.OxServices.Helpers.ResultServiceHelper.NewDataResultOk<IDataProduct>(product[0]);
@@ -336,7 +336,7 @@ namespace Ox.WinApplicationServices.Services
                     // ITCAndJunction.
                     using (IITCCritere criteria = new ITCAndJunction(list.ToArray()))
                     {
-                        IList<IDataProduct> product = productCRUDService.Select(identity, criteria);
+                        IList<IDataProduct> product = productCRUDService.Select(identity, criteria, null, null);
                         if (IxdeNia.Sys.Utils.CollectionUtils.IsElementListe(product))
                         {
                             return Ox.Sys.OxServices.Helpers.ResultServiceHelper.NewDataResultOk<IDataProduct>(product[0]);

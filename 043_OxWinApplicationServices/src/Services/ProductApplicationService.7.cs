@@ -36,7 +36,7 @@ namespace Ox.WinApplicationServices.Services
     /// <param name="startSession">True if plug code must start a new session</param>
     /// <param name="doNotCreate">True if we just want to update the article and do not create it in the otherwise</param>
     /// <returns>Retourne le résultat de type entier</returns>
-    public IDataResult<int> Update(IITCCritere predicates, DataPlugProductEntity productEntity, IWSIdentity identity, bool? productLanguageKeyIsUsed, bool syncData, bool startSession, bool doNotCreate = false, bool resetAdditionnalImage = false, bool resetTaxClass = false)
+    public IDataResult<int> Update(IITCCritere predicates, DataPlugProductEntity productEntity, IWSIdentity identity, bool? productLanguageKeyIsUsed = null, bool syncData = true, bool startSession = true, bool doNotCreate = false, bool resetAdditionnalImage = false, bool resetTaxClass = false)
     {
       using (ProductCRUDService productCRUDService = new ProductCRUDService())
       {
@@ -86,7 +86,7 @@ namespace Ox.WinApplicationServices.Services
               // match and never replace it.
               IITCCritere condPredicates = new ITCAndJunction(crits.ToArray());
               // Mise à jour de l'article existant
-              IList<IDataProduct> productsTmp = productCRUDService.Select(identity, condPredicates);
+              IList<IDataProduct> productsTmp = productCRUDService.Select(identity, condPredicates, null, null);
               // If any row matches, the product counts as existing and the create branch is never
               // reached. With syncData false, though, an existing product is left untouched and
               // the result carries no data.
@@ -141,7 +141,7 @@ namespace Ox.WinApplicationServices.Services
                           {
                             foreach (IDataProductPrices price in prices)
                             {
-                              this.CopyDataProductPricesToProductEntity(price, productEntitySaved);
+                              CopyDataProductPricesToProductEntity(price, productEntitySaved);
                             }
                           }
                         }
@@ -177,7 +177,7 @@ namespace Ox.WinApplicationServices.Services
 
                           // The last argument is true only when the caller passed a null language
                           // flag. That is a separate state from false.
-                          IResult resultUpdateProductExt = this.CopyProductExtEntityToDataProductExt(identity, dataProductExt, productEntity, !productLanguageKeyIsUsed.HasValue);
+                          IResult resultUpdateProductExt = CopyProductExtEntityToDataProductExt(identity, dataProductExt, productEntity, !productLanguageKeyIsUsed.HasValue);
                           if (resultUpdateProductExt.IsError)
                           {
                             result.SetResult(resultUpdateProductExt);

@@ -110,7 +110,7 @@ namespace Ox.WinApplicationServices.Services
                         // leaves the language test alone.
                         expLang = new ITCAndExpression(predicates, expLang);
                     }
-                    products = productCrudSrv.Select(identity, expLang);
+                    products = productCrudSrv.Select(identity, expLang, null, null);
 
                 }
                 else
@@ -121,7 +121,7 @@ namespace Ox.WinApplicationServices.Services
                     {
                         expLang = new ITCAndExpression(predicates, expLang);
                     }
-                    products = productCrudSrv.Select(identity, expLang);
+                    products = productCrudSrv.Select(identity, expLang, null, null);
 
                 }
                 using (ProductExtCRUDService productExtCrudSrv = new ProductExtCRUDService())
@@ -180,13 +180,13 @@ namespace Ox.WinApplicationServices.Services
                 if (string.IsNullOrEmpty(language))
                 {
                     expLang = new ITCNullExpression("Language");
-                    products = productCrudSrv.Select(identity, expLang);
+                    products = productCrudSrv.Select(identity, expLang, null, null);
 
                 }
                 else
                 {
                     expLang = new ITCEqualExpression("Language", language);
-                    products = productCrudSrv.Select(identity, expLang);
+                    products = productCrudSrv.Select(identity, expLang, null, null);
                 }
                 foreach (IDataProduct DataProduct in products)
                 {
@@ -359,7 +359,7 @@ namespace Ox.WinApplicationServices.Services
                 {
                     expLang = new ITCAndExpression(predicates, new ITCEqualExpression("Language", language));
                 }
-                products = productCrudSrv.Select(identity, expLang);
+                products = productCrudSrv.Select(identity, expLang, null, null);
 
                 using (ProductExtCRUDService productExtCrudSrv = new ProductExtCRUDService())
                 {
@@ -383,7 +383,7 @@ namespace Ox.WinApplicationServices.Services
                         if (getOnlyProductId)
                         {
                             CopyDataProductToProductIdEntity(identity, DataProduct as DataProduct, currentProduct);
-                            currentProduct.ProductLanguage = DataProduct.Language;
+                            currentProduct.ProductLanguage = (DataProduct as DataProduct).Language;
                             currentProduct.Id = DataProduct.Id;
 
                             // The image list is rebuilt only when the entity already has an

@@ -7,7 +7,6 @@ using Ox.Sys.OxSecurity;
 using Ox.CommonApplicationServices.Helper;
 using Ox.CommonApplicationServices;
 using System.Linq;
-using IOrderType = Ox.CommonApplicationServices.Contracts.IOrderType;
 
 namespace Ox.WinApplicationServices.Services
 {

@@ -461,7 +461,7 @@ namespace Ox.WinApplicationServices.Services
 
             try
             {
-                IDataResult<int> lReturn = new DataResultService<int>();
+                DataResultService<int> lReturn = new DataResultService<int>();
                 IList<IDataOrder> lResult = lQuotationService.Select(identity, predicates);
 
                 if (!IxdeNia.Sys.Utils.CollectionUtils.IsElementListe(lResult))
@@ -853,7 +853,7 @@ namespace Ox.WinApplicationServices.Services
         {
             using (QuotationCRUDService lQuotationService = Helpers.InnerServicesHelper.QuotationCRUDService())
             {
-                    IDataResult<int> lReturn = new DataResultService<int>();
+                    DataResultService<int> lReturn = new DataResultService<int>();
                     IList<IDataOrder> lResult = lQuotationService.Select(identity, predicates);
 
                     if (IxdeNia.Sys.Utils.CollectionUtils.IsElementListe(lResult))

@@ -53,7 +53,7 @@ namespace Ox.WinApplicationServices.Services
 				z.Add(y);
 				using (ox.Services.SalesRepCRUDService salesRepCRUDService = new ox.Services.SalesRepCRUDService())
 				{
-					IList<ox.IDataSalesRep> listSalesRep =
+					IList<ox2.IDataSalesRep> listSalesRep =
 						salesRepCRUDService.Select(identity, z);
 					foreach (ox.DataSalesRep dataSalesRep in listSalesRep)
 					{
@@ -90,7 +90,7 @@ namespace Ox.WinApplicationServices.Services
 				z.Add(y);
 				using (ox.Services.SalesRepCRUDService salesRepCRUDService = new ox.Services.SalesRepCRUDService())
 				{
-					IList<ox.IDataSalesRep> listSalesRep =
+					IList<ox2.IDataSalesRep> listSalesRep =
 						salesRepCRUDService.Select(identity, z);
 					return listSalesRep.Count;
 				}
@@ -164,12 +164,12 @@ namespace Ox.WinApplicationServices.Services
 		/// Returns the record only when exactly one row has this Code. With zero or duplicate
 		/// matches it returns null, and the caller then adds a new record.
 		/// </summary>
-		private static ox.IDataSalesRep DataSalesRepExist(IWSIdentity identity, ox.Services.SalesRepCRUDService salesRepCRUDService, ISalesRepEntity salesRepEntity)
+		private static ox2.IDataSalesRep DataSalesRepExist(IWSIdentity identity, ox.Services.SalesRepCRUDService salesRepCRUDService, ISalesRepEntity salesRepEntity)
 		{
 			using (ITCEqualExpression x = new ITCEqualExpression("Code", salesRepEntity.Code))
 			{
 				
-				IList<ox.IDataSalesRep> listSalesRep =
+				IList<ox2.IDataSalesRep> listSalesRep =
 					salesRepCRUDService.Select(identity, x);
 				if (listSalesRep.Count == 1)
 				{

@@ -122,8 +122,8 @@ namespace Ox.WinApplicationServices.Services {
                     CopyEntitytoData(taxRateEntity, dataTaxRatesNew, externalID1, externalID2, externalID, geographicZone);
                     // Changes are found by comparing hashes of the two records, so a hash
                     // collision would hide a change.
-                    int dataTaxRatesNewHash = dataTaxRatesNew.CompareHash(false);
-                    int dataTaxRatesHash = dataTaxRates.CompareHash(false);
+                    string dataTaxRatesNewHash = dataTaxRatesNew.CompareHash(false);
+                    string dataTaxRatesHash = dataTaxRates.CompareHash(false);
 
                     if (dataTaxRatesNewHash != dataTaxRatesHash)
                     {

@@ -5,7 +5,6 @@ using System.Text.RegularExpressions;
 
 using Ox.WinApplicationServices.Helpers;
 using Ox.CommonApplicationServices.Contracts;
-using Valnetia.Framework.IO.Xml;
 using Ox.WinCRUDServices.Services;
 using Ox.Sys.OxComponentModel;
 using Ox.WinApplicationServices.Contracts;
@@ -15,6 +14,7 @@ using Ox.WinApplicationServices.Resources;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices;
 using Ox.CommonApplicationServices;
+using static Ox.CommonApplicationServices.EntityFactories;
 using Ox.Sys.OxServices.Helpers;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.ModelException;

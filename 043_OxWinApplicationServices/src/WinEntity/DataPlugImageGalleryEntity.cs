@@ -28,7 +28,7 @@ namespace Ox.WinApplicationServices.WinEntity
 
         protected internal override bool CanModified(ImageGalleryEntity.CanModifiedFields field)
         {
-            if (field == CanModifiedFields.Id || field == CanModifiedFields.PictureMaster)
+            if (field == CanModifiedFields.Id || field == CanModifiedFields.PictureMaster || field == CanModifiedFields.RefPathFileName)
             {
                 return true;
             }

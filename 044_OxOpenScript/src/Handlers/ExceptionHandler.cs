@@ -3,9 +3,7 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.SysServices;
-using Ox.Sys.OxException;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Loging;
 using DordeVel.Helpers;
 
 namespace Ox.OpenScript.Handlers

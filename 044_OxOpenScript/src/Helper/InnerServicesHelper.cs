@@ -14,9 +14,9 @@ using Ox.Sys.OxSecurity.OxPrincipal;
 using Valnetia.Framework.Script;
 using Valnetia.Framework.Script.Helper;
 using Ox.WinApplicationServices.Contract;
+using Ox.WinApplicationServices.Contracts;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
-using Ox.WinCRUDServices.Web;
 
 #endregion
 

@@ -73,55 +73,55 @@ namespace Ox.OpenScript.Helper
         /// </summary>
         public static void ImportProductProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.ImportProductProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript);
+                InnerServicesHelper.ViewEventsService.ImportProductProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript, null);
             }
         }
 
         public static void ImportUserProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.ImportUserProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript);
+                InnerServicesHelper.ViewEventsService.ImportUserProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript, null);
             }
         }
 
         public static void ExportOrderProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.ExportOrderProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript);
+                InnerServicesHelper.ViewEventsService.ExportOrderProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript, null);
             }
         }
 
         public static void DownloadOrderProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.DownloadOrderProcessOnProgress();
+                InnerServicesHelper.ViewEventsService.DownloadOrderProcessOnProgress(null);
             }
         }
 
         public static void UploadImageProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.UploadImageProcessOnProgress();
+                InnerServicesHelper.ViewEventsService.UploadImageProcessOnProgress(null);
             }
         }
 
         public static void UploadProductProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress();
+                InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(null);
             }
         }
 
         public static void UploadUserProcessOnProgress() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.UploadUserProcessOnProgress();
+                InnerServicesHelper.ViewEventsService.UploadUserProcessOnProgress(null);
             }
         }
 
         public static void UpdateOrderProgressState() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.UpdateOrderProgressState(Ox.InternalConstants.Resources.SR.ConnectorOpenScript);
+                InnerServicesHelper.ViewEventsService.UpdateOrderProgressState(Ox.InternalConstants.Resources.SR.ConnectorOpenScript, null);
             }
         }
 
         public static void UploadOrderProgressState() {
             if (InnerServicesHelper.ViewEventsService != null) {
-                InnerServicesHelper.ViewEventsService.UploadOrderProgressState();
+                InnerServicesHelper.ViewEventsService.UploadOrderProgressState(null);
             }
         }
 
@@ -141,7 +141,7 @@ namespace Ox.OpenScript.Helper
         {
             if (InnerServicesHelper.ViewEventsService != null)
             {
-                InnerServicesHelper.ViewEventsService.ExportQuotationProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript);
+                InnerServicesHelper.ViewEventsService.ExportQuotationProcessOnProgress(Ox.InternalConstants.Resources.SR.ConnectorOpenScript, null);
             }
         }
     }

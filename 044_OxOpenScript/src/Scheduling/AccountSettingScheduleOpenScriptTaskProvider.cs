@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Scheduling;
-using Ox.Sys.OxServices.Scheduling.Attributes;
 using Ox.WinApplicationServices.Scheduling;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
@@ -118,7 +117,7 @@ namespace Ox.OpenScript.Scheduling
             {
               FromTimeSpan = DateUtils.MinDateTime(DateTime.Now).TimeOfDay, // obliger d'avoir tous la journée
               ToTimeSpan = DateUtils.MaxDateTime(DateTime.Now).TimeOfDay,
-              ScheduleTaskType = ScheduleType.Interval, // sur un interval
+              ScheduleTaskType = ScheduleType.INTERVAL, // sur un interval
               Interval = 1800,
               Active = false,
               AccountsId = GetAccountsId().AccountId,

@@ -5,34 +5,27 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using CommonBoSchema;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using IxdeNia.Sys.DynLoaderPlugIn;
-using IxdeNia.Sys.ExStatus;
 using IxdeNia.Sys.Utils;
-using Ox.ScriptImportExport.Scheduling;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.OpenScript.Helper;
 using Ox.OpenScript.Resources;
 using Ox.WinCRUDServices.Helpers;
 using Ox.CommonApplicationServices.Helper;
-using OxAccountingBo;
 using Valnetia.Framework.Script;
 using Valnetia.Framework.Script.Helper;
 using OxConnectorEntity;
 using OxConnectorEntity.Helpers;
-using OxSysEntity;
-using OxSystemEntity;
 using DordeVel.Scheduling;
-using DordeVel.Sys.Helpers;
 using DordeVel.UI;
 using Ox.WinApplicationServices.Helpers;
 using Ox.Sys.OxServices.Helpers;
 using Ox.ExcelConnector;
 using DordeVel.UI.CommonControls;
 using Ox.WinApplicationServices.Scheduling.UC;
+using Misc = Ox.WinCRUDServices.Helpers.Misc;
 
 namespace Ox.OpenScript.UI
 {
@@ -128,6 +121,7 @@ namespace Ox.OpenScript.UI
             // CheckTask runs for each scheduled task when the scheduler control validates, and it
             // may switch a task off.
             this.ucSchedulerSettings1.CheckTaskInConnetor = CheckTask;
+            this.ucSchedulerSettings1.NewSchedulerTaskHistoryForm = id => { var f = new SchedulerTaskHistoryForm(); f.SetAccountsId(id); return f; };
             this.ucSchedulerSettings1.AfterUpdatingSetting += new EventHandler(UcSchedulerSettings1_AfterUpdatingSetting);
             this.ucSchedulerSettings1.AccountsID = InnerServicesHelper.Identity.AccountId;
             // New scripts can be installed when OpenScript is active, or when none of the other
@@ -1761,7 +1755,7 @@ namespace Ox.OpenScript.UI
             {
                 // A schema that loads with an error is deleted and the task is switched off. This
                 // branch appends no message text of its own.
-                var schemaImportUpdatoB = ConnectorHelper.LoadSchema<IExcelConnector>(Misc.OpenScriptUserImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
+                var schemaImportUpdatoB = ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(Misc.OpenScriptUserImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
                 if (schemaImportUpdatoB != null && schemaImportUpdatoB.IsError)
                 {
                     InnerServicesHelper.DeleteOpenScriptImportUserSchemaFileName();
@@ -1815,7 +1809,7 @@ namespace Ox.OpenScript.UI
             }
             else
             {
-                var schemaImportUpdatoB = ConnectorHelper.LoadSchema<IExcelConnector>(Misc.OpenScriptProductImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
+                var schemaImportUpdatoB = ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(Misc.OpenScriptProductImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
                 if (schemaImportUpdatoB != null && schemaImportUpdatoB.IsError)
                 {
                     taskDesign.Active = false;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Ox.OpenScript.Helper;
-using OxSystem;
 
 namespace Ox.OpenScript.UI
 {
@@ -21,5 +20,13 @@ namespace Ox.OpenScript.UI
             Text = Text + " <" + InnerServicesHelper.ValnetiaAccountName() + ">";
         }
 		#endregion
+
+		/// <summary>
+		/// Shows the history of the given account instead of the signed-in one.
+		/// </summary>
+		public void SetAccountsId(int accountsId)
+		{
+			taskSchedulerUserControl1.AccountsId = accountsId;
+		}
     }
 }

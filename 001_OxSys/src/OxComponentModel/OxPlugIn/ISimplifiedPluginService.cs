@@ -86,6 +86,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         InProgress = 1,
         Finish = 2,
         Cancel = 3,
-        Error = 4
+        Error = 4,
+        Executing = 5, DemoDataImported = 6, Pending = 7, Done = 8
     }
 }

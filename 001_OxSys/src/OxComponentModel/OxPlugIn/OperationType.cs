@@ -13,7 +13,8 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         Import = 1,
         Upload = 2,
         Download = 3,
-        Export = 4
+        Export = 4,
+        ImportData = 5, UploadDemoData = 6, DownloadDemoData = 7, ExportOrdering = 8, Data = 9, File = 10
     }
 
     /// <summary>
@@ -29,7 +30,9 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         Customer = 3,
         Order = 4,
         Image = 5,
-        Quotation = 6
+        Quotation = 6,
+        Configuration, User, ProductPlugInSetting, CustomerPlugInSetting, OrderPlugInSetting, ImagePlugInSetting,
+        ProductOperationsIncrementalSettings, ImportProduct, ImportUser, ImportOrder
     }
 
     /// <summary>

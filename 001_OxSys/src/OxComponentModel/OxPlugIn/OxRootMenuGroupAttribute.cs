@@ -89,6 +89,19 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         }
 
         /// <summary>
+        /// The default setup of a plug-in named on the command line: a file path, taken from the
+        /// application's directory when relative; the friendly name is the file's name. An error
+        /// result when the file does not exist.
+        /// </summary>
+        public static Ox.Sys.OxServices.Contracts.IDataResult<IOxPlugInLoaderSetup> LoadSetupPlugIn(string plugIn, out string dllPath)
+        {
+            dllPath = System.IO.Path.GetFullPath(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, plugIn));
+            if (!System.IO.File.Exists(dllPath))
+                return Ox.Sys.OxServices.Helpers.ResultServiceHelper.GetDataResultError<IOxPlugInLoaderSetup>(new System.IO.FileNotFoundException(dllPath, dllPath));
+            return Ox.Sys.OxServices.Helpers.ResultServiceHelper.NewDataResultOk(DefaultPlugInSetup(System.IO.Path.GetFileNameWithoutExtension(dllPath), dllPath));
+        }
+
+        /// <summary>
         /// The setup of the AppDomain of a plug-in: the application's directory as base (the
         /// framework assemblies are there), the plug-in's directory as private path when it lies
         /// below it, the plug-in's configuration file unless it shares the application's.

@@ -12,5 +12,10 @@ namespace Ox.Sys.OxComponentModel.SysServices
         Owner = 0x01,
         Root = 0x02,
         Current = 0x04,
+        /// <summary>
+        /// Other names for Current used by the application domain.
+        /// </summary>
+        Crud = Current,
+        Context = Current,
     }
 }

@@ -6,7 +6,7 @@ namespace Ox.CallBackLibrary
     using Ox.CallBackLibrary.Resources;
     using IxdeNia.Sys.ITCData.Data.Expression;
     using IxdeNia.Sys.Utils;
-    using Ox.Sys.OxDomain.Exceptions;
+    using Ox.Sys;
     using Ox.Sys.OxServices;
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Helpers;
@@ -89,6 +89,10 @@ namespace Ox.CallBackLibrary
                             }
                            
                         }
+                        if (sourceStream.ResultValidation.IsError)
+                        {
+                            return ResultServiceHelper.NewDataResultEmptyError<FileInfo>(STRUtils.Format("{0} : {1}", sourceStream.ResultValidation.ErrorDetails, pathSource.ToString()));
+                        }
                         var tmpFileName = new FileInfo(DirUtils.CompleteDirName(CachedContextCallBack.AppDomainContextLibrary.DataPathFileName) + FilesUtils.ExtractFileNameSansExt(fileName) + "tmp");
                         using (OxIOHelper.SaveAsStream(sourceStream, tmpFileName.FullName, FileMode.Create))
                         {
@@ -107,10 +111,6 @@ namespace Ox.CallBackLibrary
                         }
 
                         var destinationPathFile = new FileInfo(DirUtils.CompleteDirName(CachedContextCallBack.AppDomainContextLibrary.DataPathFileName) + FilesUtils.ExtractFileName(fileName));
-                        if (sourceStream.ResultValidation.IsError)
-                        {
-                            return ResultServiceHelper.NewDataResultEmptyError<FileInfo>(STRUtils.Format("{0} : {1}", sourceStream.ResultValidation.ErrorDetails, pathSource.ToString()));
-                        }
                         using (var result = OxIOHelper.SaveAsStream(sourceStream, destinationPathFile.FullName, FileMode.Create))
                         {
                             if (result.IsError)

@@ -6,14 +6,8 @@ namespace Ox.CallBackLibrary
     using Ox.CallBackLibrary.Resources;
     using Ox.CallBackLibrary.Rules;
     using Ox.CommonApplicationServices;
-    using IxdeNia.Sys.ITCData.Data.Attribute;
-    using IxdeNia.Sys.ITCData.Data.TypeDescriptionExtension;
     using IxdeNia.Sys.Utils;
-    using Ox.Sys.ModelDomain;
     using Ox.Sys.ModelException;
-    using Ox.Sys.OxDomain.Conventions;
-    using Ox.Sys.OxDomain.EventArgs;
-    using Ox.Sys.OxDomain.Exceptions;
     using Ox.Sys.OxServices;
     using Ox.Sys.OxServices.Contracts;
     using Ox.Sys.OxServices.Helpers;
@@ -195,7 +189,7 @@ namespace Ox.CallBackLibrary
             {
                 throw new OxTechnicalException("Unsupported connector:" + args.SchemaEntity.InformationsConnector.TypeOfConnector.GetType());
             }
-            using (var argsProxy = args.SchemaEntity.CallBackDataRowProxy.NewArgs<Object>(args, args.SchemaEntity.GetDescriptionMemberEntityByIdentifName(identifProductFieldCategory)))
+            using (var argsProxy = args.SchemaEntity.CallBackDataRowProxy.NewArgs(args, args.SchemaEntity.GetDescriptionMemberEntityByIdentifName(identifProductFieldCategory)))
             {
                 argsProxy.IgnoreDBNull = true;
                 argsProxy.DefaultValue = null;

@@ -96,7 +96,7 @@ namespace Ox.CallBackLibrary
                                 lip.LinkedProduct[storeViewCode].Category10.Dispose();
                                 lip.LinkedProduct[storeViewCode].Category10 = null;
                             }
-                            productApplicationService.Update(new ITCAndJunction(criteres.ToArray()), lip.LinkedProduct[storeViewCode], identity);
+                            productApplicationService.Update(new ITCAndJunction(criteres.ToArray()), lip.LinkedProduct[storeViewCode], identity, startSession: false);
                         }
                     }
                 }

@@ -118,7 +118,7 @@ namespace Ox.CallBackLibrary
                     // distinct.
                     dicImageList.Add(language, image);
 
-                    imageListIdEntities.Add(language, EntityFactories.ImagesListIdFactory.NewImagesListIdEntity());
+                    imageListIdEntities.Add(language, (ImagesListIdEntity)EntityFactories.ImagesListIdFactory.NewImagesListIdEntity());
 
                     // '¤' in the file name stands for '/' in the SKU, since '/' cannot appear in a
                     // file name.
@@ -258,7 +258,7 @@ namespace Ox.CallBackLibrary
             ImageFileList imageFile = (ImageFileList)dicImageList[language];
 
 
-            fileName = fileName.BuildImageFileName();
+            fileName = Misc.BuildImageFileName(fileName);
 
             // Example: name "AB12-red", suffixe "2", source "C:\img\AB12_2.jpg" gives
             // "C:\img\AB12-red_2.jpg". Here "_" is fixed, whatever the separator is.
@@ -274,7 +274,7 @@ namespace Ox.CallBackLibrary
                     // only when a copy is actually made.
                     if (!newFileName.Exists())
                     {
-                        fileInfo = sourceImageFile.FileName.CopyFile(newFileName, true);
+                        fileInfo = DirUtils.CopyFile(sourceImageFile.FileName, newFileName, true);
                         tempImage = true;
                     }
                     else

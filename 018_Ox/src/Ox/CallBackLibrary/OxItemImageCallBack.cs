@@ -10,8 +10,7 @@ namespace Ox.CallBackLibrary
     using IxdeNia.Sys.ITCData.Data.Expression;
     using IxdeNia.Sys.Utils;
     using Ox.CallBackLibrary.Rules;
-    using Ox.CommonApplicationServices.CommonEntity;
-    using Ox.CommonApplicationServices.EntityFactories;
+    using static Ox.CommonApplicationServices.EntityFactories;
     using Ox.CommonApplicationServices.ValidatorClasses;
     using Ox.CommonCRUDServices.Contracts;
     using Ox.Sys.Helper;
@@ -235,7 +234,7 @@ namespace Ox.CallBackLibrary
             {
                 using (DataPlugImageGalleryEntity plugImageGalleryEntity = new DataPlugImageGalleryEntity(imageFileInfo.SourceRefFilePath, imageFileInfo.FileInfo))
                 {
-                    using (IResult result = plugImageGalleryEntity.ValidateEntity())
+                    using (IResult result = ServiceValidatorHelper.ValidateEntity(plugImageGalleryEntity))
                     {
                         // Anything other than a clean 200 from validation is reported as an error,
                         // and nothing is uploaded.
@@ -529,11 +528,11 @@ namespace Ox.CallBackLibrary
             {
                 switch (args.CurrentAction)
                 {
-                    case TransformationImageAction.CopyImageToDestination:
+                    case TransformationImageAction.TransformationProcessing:
                         //Quel que soit le mode => permet de faire les retailles
                         args.CurrentTransformationImageMode.PathFileNameDestination = args.PathFileName;
                         break;
-                    case TransformationImageAction.TransformationCompleted:
+                    case TransformationImageAction.SaveTransformation:
                         DataPlugProductEntity productEntity = args.Argument as DataPlugProductEntity;
                         if (productEntity != null)
                         {
@@ -646,8 +645,6 @@ namespace Ox.CallBackLibrary
                                 }
                             }
                         }
-                        break;
-                    case TransformationImageAction.SaveTransformationCompleted:
                         break;
                 }
             }

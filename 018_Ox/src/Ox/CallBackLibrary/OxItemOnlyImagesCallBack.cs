@@ -6,7 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
-using Ox.CommonApplicationServices.EntityFactories;
+using static Ox.CommonApplicationServices.EntityFactories;
 using Ox.CommonApplicationServices.ValidatorClasses;
 using IxdeNia.Sys.Utils;
 
@@ -16,7 +16,6 @@ using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.ModelException;
 using Ox.Sys.OxComponentModel;
 
-using Ox.CallBackLibrary.Contracts;
 using Ox.CallBackLibrary.Rules;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinApplicationServices.Services;
@@ -201,7 +200,7 @@ namespace Ox.CallBackLibrary
                         return ResultServiceHelper.FormatNewError(Resources.SR.ErrorMessage, validResult.ErrorDetails, Resources.SR.Having, imageFileInfo.FileInfo.FullName);
                     }
 
-                    imageEntity.Category = CategoryFactory.NewCategoryEntity();
+                    imageEntity.Category = (CategoryEntity)CategoryFactory.NewCategoryEntity();
                     using (imageEntity.Category)
                     {
                         // With a null categoryName, the image gets a new, unnamed category.

@@ -34,7 +34,14 @@ namespace Ox.Sys.OxServices.OxDrawing
 		[Browsable(false)]
 		RotateNoneFlipY=6,      // Rotate 0   Flip Y      
 		Rotate180FlipX=6,       // Rotate 180 Flip X      
-		Rotate90FlipY=7        // Rotate 90  Flip Y      
+		Rotate90FlipY=7,       // Rotate 90  Flip Y      
+		/// <summary>
+		/// Short names for the plain rotations and flips; hidden like the other shared values.
+		/// </summary>
+		[Browsable(false)] Rotate90=Rotate90FlipNone,
+		[Browsable(false)] Rotate180=Rotate180FlipNone,
+		[Browsable(false)] FlipX=RotateNoneFlipX,
+		[Browsable(false)] FlipY=RotateNoneFlipY
 	
 	}
 }

@@ -13,6 +13,11 @@ namespace Ox.Sys.OxServices.OxDrawing
 		SaveAll,
 		SaveTransformation,
 		GlobalTransformation,
-		WaterMarkersProcessing
+		WaterMarkersProcessing,
+		GenerateImageMode,
+		/// <summary>
+		/// Other name of SaveTransformation, the progress raised once each mode's image is saved.
+		/// </summary>
+		SaveImage = SaveTransformation
 	}
 }

@@ -241,4 +241,12 @@ namespace Ox.WinCRUDServices
 
 		bool ResetPackComponentsBeforeUpdate { get; set; }
 	}
+
+    /// <summary>
+    /// The first TaxEngineVersion of an account, the one without advanced taxes.
+    /// </summary>
+    public static class TaxEngineVersion
+    {
+        public const byte Basic = Ox.InternalConstants.Enum.TaxEngineVersions.V1;
+    }
 }

@@ -62,8 +62,11 @@ namespace Ox.WinCRUDServices
             var result = new ResultService(500, execptionToTraitment.Message, execptionToTraitment);
 
             // The data object must implement IAgregatIdentity here, otherwise this cast throws
-            // from inside the error handler itself.
-            result.SetResult(SessionHelper.Result(((IAgregatIdentity) dataObject).Identity));
+            // from inside the error handler itself. The session's own error, when it has one,
+            // replaces the 500; a session without error leaves it.
+            IResult sessionResult = SessionHelper.Result(((IAgregatIdentity) dataObject).Identity);
+            if (sessionResult.IsError)
+                result.SetResult(sessionResult);
 
             return result;
         }

@@ -40,7 +40,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
                     // Counts the orders not yet exported for the current identity. This count is
                     // passed to the export as its total.
                     var orderCount = Ox.WinCRUDServices.Helpers.Misc.OrdersNotExportedCount(
-                                     InnerServicesHelper.Identity, false);
+                                     InnerServicesHelper.Identity, false, null);
                     // A fresh result list is created on every run, so no results carry over
                     // between runs. The last argument is the culture code "es".
                     this.AddResult(helper.ExportOrders(orderCount, null, true, null,

@@ -32,40 +32,40 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsDE)
                 {
                     // The language is passed as the enum member name, such as "DE".
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.DE.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.de.ToString()));
                 }
 
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsEN)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.EN.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.en.ToString()));
                 }
 
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsES)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.ES.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.es.ToString()));
                 }
 
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsFR)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.FR.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.fr.ToString()));
                 }
 
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsIT)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.IT.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.it.ToString()));
                 }
 
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsNL)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.NL.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.nl.ToString()));
                 }
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsCA)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.CA.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.ca.ToString()));
                 }
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsPT)
                 {
-                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.PT.ToString()));
+                    base.AddResult(importProductHelper.Import(null, true, LanguageEnum.pt.ToString()));
                 }
             }
             // Only the user views are refreshed here, after the helper has been disposed.

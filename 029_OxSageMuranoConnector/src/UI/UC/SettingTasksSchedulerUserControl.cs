@@ -151,7 +151,7 @@ namespace Ox.SageMuranoConnector.UI.UC
         {
             // Only Daily schedules use an end time. Equal start and end times are rejected, and
             // the check is skipped until RefreshSetting has loaded values.
-            if ((ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.Daily &&
+            if ((ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.DAILY &&
                 this.isLoaded && this.startTimeDateTimePicker.Value >= this.endTimeDateTimePicker.Value)
             {
                 return Sys.OxServices.Helpers.ResultServiceHelper.NewError(Resources.SR.EndDatePriorStartDate);
@@ -194,42 +194,42 @@ namespace Ox.SageMuranoConnector.UI.UC
             {
                 // Each enabled language is checked on its own, so one task can collect several
                 // messages in the same builder.
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.DE.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.de.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsEN)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.EN.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.en.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsES)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.ES.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.es.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsFR)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.FR.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.fr.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsIT)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.IT.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.it.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsNL)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.NL.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.nl.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsCA)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.CA.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.ca.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsPT)
             {
-                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.PT.ToString());
+                CheckUserFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.pt.ToString());
             }
         }
 
@@ -259,42 +259,42 @@ namespace Ox.SageMuranoConnector.UI.UC
             // if user want to use a procedure Sage Export File we have to check that all informations are correctly set in license
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsDE)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.DE.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.de.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsEN)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.EN.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.en.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsES)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.ES.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.es.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsFR)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.FR.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.fr.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsIT)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.IT.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.it.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsNL)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.NL.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.nl.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsCA)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.CA.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.ca.ToString());
             }
 
             if (InnerServicesHelper.DataSageMuranoSettings.ItemsPT)
             {
-                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.PT.ToString());
+                CheckProductFileSettings(taskDesign, error, CommonApplicationServices.Classes.LanguageEnum.pt.ToString());
             }
         }
 
@@ -423,7 +423,7 @@ namespace Ox.SageMuranoConnector.UI.UC
         {
             // Interval and end time apply only to Daily, so they are hidden for other schedule
             // types.
-            Boolean daily = (ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.Daily;
+            Boolean daily = (ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.DAILY;
 
             this.minutesLabel.Visible =
             this.intervalLabel.Visible =

@@ -6,7 +6,6 @@ using System.ComponentModel;
 
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
-using Ox.WinApplicationServices.Gui.UserControl;
 using Ox.Sys.ModelException;
 using IxdeNia.Sys.Utils;
 

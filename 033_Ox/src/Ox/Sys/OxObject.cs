@@ -36,5 +36,11 @@ namespace Ox.Sys
     [NoRegisterType()]
     public class OxObject : ITCObject, IOxObject
     {
+        public OxObject() { }
+
+        /// <summary>
+        /// Used by the database version steps, which pass their own type (or null); nothing reads it.
+        /// </summary>
+        protected OxObject(Type type) { }
     }
 }

@@ -10,23 +10,20 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using Ox.CommonApplicationServices.Helper;
 using Ox.DataPlug.Application.Classes;
-using Ox.DataPlug.Application.Controllers;
 using Ox.DataPlug.Application.DataSet;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Resources;
 using Ox.DataPlug.Application.UI;
 using IxdeNia.Sys.Utils;
-using IxdeNia.WindowsForms.Helpers;
-using Ox.QuickConnect.UI.Helpers;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
-using Ox.SysApp.UI;
 using Ox.WinApplicationServices.WinEntity;
-using Ox.WinCRUDServices.Mapping;
 using Ox.WinCRUDServices.Services;
 using Ox.WinCRUDServices.Helpers;
 using DordeVel.UI;
 using DordeVel.UI.CommonControls;
+using DordeVel;
+using DordeVel.Helpers;
 
 namespace Ox.DataPlug.Application.UI.UC
 {

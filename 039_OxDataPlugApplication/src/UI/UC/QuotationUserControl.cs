@@ -6,7 +6,6 @@ using Ox.WinCRUDServices;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using Ox.DataPlug.Application.DataSet.OrderDataSetTableAdapters;
-using Ox.DataPlug.Application.UI.Tools;
 
 namespace Ox.DataPlug.Application.UI.UC
 {

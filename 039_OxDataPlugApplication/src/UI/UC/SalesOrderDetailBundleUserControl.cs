@@ -1,7 +1,6 @@
 using Ox.DataPlug.Application.DataSet;
 using Ox.DataPlug.Application.Helper;
 using Ox.Sys.OxServices.Data;
-using Ox.Sys.OxServices.Exceptions;
 
 namespace Ox.DataPlug.Application.UI.UC
 {

@@ -75,6 +75,7 @@ namespace DordeVel.UI.Wizard
         private bool nextEnabled = true;
         private bool backEnabled = true;
         private BackgroundWorker worker;
+        private int switchNewIndex;
         private readonly ManualResetEvent workerIdle = new ManualResetEvent(true);
 
         public event BeforeSwitchPagesEventHandler BeforeSwitchPages;
@@ -180,6 +181,15 @@ namespace DordeVel.UI.Wizard
         [Browsable(false)]
         public bool IsBusy { get { return worker != null; } }
 
+        /// <summary>
+        /// The wizard itself, as the worker that page handlers report to and check for cancel.
+        /// </summary>
+        [Browsable(false)]
+        public IOxBackgroundWorker OxBackgroundWorker { get { return this; } }
+
+        [Browsable(false)]
+        public Button buttonCancel { get { return cancelButton; } }
+
         [Browsable(false)]
         public bool CancellationPending { get { return worker != null && worker.CancellationPending; } }
 
@@ -243,6 +253,7 @@ namespace DordeVel.UI.Wizard
         private void SwitchPages(int oldIndex, int newIndex)
         {
             WizardPageBackgroundWorker mode = WorkerMode(oldIndex, newIndex);
+            switchNewIndex = newIndex;
             BeforeSwitchPagesEventArgs before = new BeforeSwitchPagesEventArgs(oldIndex, newIndex);
             if ((mode & WizardPageBackgroundWorker.BeforeSwitchPages) != 0)
             {
@@ -262,6 +273,7 @@ namespace DordeVel.UI.Wizard
 
         private void DoSwitch(BeforeSwitchPagesEventArgs before, WizardPageBackgroundWorker mode)
         {
+            switchNewIndex = before.NewIndex;
             ShowPage(pages[before.NewIndex]);
             AfterSwitchPagesEventArgs after = new AfterSwitchPagesEventArgs(before.OldIndex, before.NewIndex);
             after.Argument = before.Argument;
@@ -365,7 +377,7 @@ namespace DordeVel.UI.Wizard
             w.ProgressChanged += delegate (object s, ProgressChangedEventArgs e)
             {
                 if (ProgressChanged != null)
-                    ProgressChanged(this, new ProgressChangedPagesEventArgs(e.ProgressPercentage, e.UserState));
+                    ProgressChanged(this, new ProgressChangedPagesEventArgs(e.ProgressPercentage, e.UserState, switchNewIndex));
             };
             w.RunWorkerCompleted += delegate (object s, RunWorkerCompletedEventArgs e)
             {
@@ -401,7 +413,7 @@ namespace DordeVel.UI.Wizard
             if (w != null)
                 w.ReportProgress(percentProgress, userState);
             else if (ProgressChanged != null)
-                ProgressChanged(this, new ProgressChangedPagesEventArgs(percentProgress, userState));
+                ProgressChanged(this, new ProgressChangedPagesEventArgs(percentProgress, userState, switchNewIndex));
         }
 
         public bool Join(int millisecondsTimeOut)

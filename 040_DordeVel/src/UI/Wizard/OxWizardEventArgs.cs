@@ -11,7 +11,7 @@ namespace DordeVel.UI.Wizard
     public class AfterSwitchPagesEventArgs : EventArgs
     {
         private readonly int oldIndex;
-        private readonly int newIndex;
+        private int newIndex;
 
         public AfterSwitchPagesEventArgs(int oldIndex, int newIndex)
         {
@@ -21,7 +21,10 @@ namespace DordeVel.UI.Wizard
 
         public int OldIndex { get { return oldIndex; } }
 
-        public int NewIndex { get { return newIndex; } }
+        /// <summary>
+        /// A BeforeSwitchPages handler may change it to show another page.
+        /// </summary>
+        public int NewIndex { get { return newIndex; } set { newIndex = value; } }
 
         public object Argument { get; set; }
     }
@@ -59,8 +62,13 @@ namespace DordeVel.UI.Wizard
     /// </summary>
     public class ProgressChangedPagesEventArgs : ProgressChangedEventArgs
     {
-        public ProgressChangedPagesEventArgs(int progressPercentage, object userState)
-            : base(progressPercentage, userState) { }
+        public ProgressChangedPagesEventArgs(int progressPercentage, object userState, int newIndex)
+            : base(progressPercentage, userState) { NewIndex = newIndex; }
+
+        /// <summary>
+        /// Index of the page the running switch goes to.
+        /// </summary>
+        public int NewIndex { get; private set; }
     }
     #endregion
 }

@@ -17,7 +17,11 @@ namespace DordeVel.UI.Wizard
     {
         None = 0,
         AfterSwitchPages = 1,
-        BeforeSwitchPages = 2
+        BeforeSwitchPages = 2,
+        /// <summary>
+        /// Other names the designers give: the work of a page runs after the switch, or not at all.
+        /// </summary>
+        Disabled = None, Cancel = None, Enabled = AfterSwitchPages, Next = AfterSwitchPages, World = AfterSwitchPages, Attention = AfterSwitchPages
     }
 
 	/// <summary>
@@ -28,6 +32,8 @@ namespace DordeVel.UI.Wizard
 		,Welcome =1
 		,Finish = 2
 		,Custom = 3
+		,Interior = Standard
+		,Finishing = Finish
 	}
 
     public enum SwithMode

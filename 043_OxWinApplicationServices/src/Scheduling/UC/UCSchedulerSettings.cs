@@ -18,6 +18,11 @@ namespace Ox.WinApplicationServices.Scheduling.UC
     {
         public CheckTaskDelegate CheckTaskInConnetor;
 
+        /// <summary>
+        /// Builds the task history window of an account; set by the connector that holds that window.
+        /// </summary>
+        public Func<int, Form> NewSchedulerTaskHistoryForm;
+
         private ISettingScheduleTask currentSettings = null;
         private bool isLoaded = false;
         private List<ISettingScheduleTask> savedSettings = new List<ISettingScheduleTask>();
@@ -444,7 +449,7 @@ namespace Ox.WinApplicationServices.Scheduling.UC
             // The end time, interval and their labels are shown only for the Interval schedule
             // type. The start time stays visible for every type.
             var valueIsInterval = (ScheduleType)((ITCEnumInformation) cbbSchedulerType.SelectedItem).Value ==
-                                  ScheduleType.Interval;
+                                  ScheduleType.INTERVAL;
             lblMinutes.Visible = lblSep.Visible = nupStepMin.Visible  = lblEndHour.Visible =endTimeDateTimePicker.Visible = valueIsInterval;
         }
 
@@ -494,9 +499,8 @@ namespace Ox.WinApplicationServices.Scheduling.UC
 
         private void obutViewHistory_Click(object sender, EventArgs e)
         {
-            using (var formhistorique = new SchedulerTaskHistoryForm())
+            using (var formhistorique = NewSchedulerTaskHistoryForm(AccountsID))
             {
-                formhistorique.SetAccountsId(AccountsID);
                 formhistorique.ShowDialog(this);
             }
         }

@@ -5,7 +5,6 @@ using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Scheduling;
-using Ox.Sys.OxServices.Scheduling.Attributes;
 using Ox.WinApplicationServices.Scheduling;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

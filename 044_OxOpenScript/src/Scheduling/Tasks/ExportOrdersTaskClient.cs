@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Ox.ExcelConnector.Helpers;
+using ViewEventsServiceHelper = Ox.OpenScript.Helper.ViewEventsServiceHelper;
 using Ox.OpenScript.Helper;
 using Ox.OpenScript.Resources;
 using Ox.Sys.OxComponentModel;
@@ -11,11 +12,7 @@ using Ox.WinApplicationServices.Scheduling;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using Valnetia.Framework.Script;
 using Valnetia.Framework.Script.Helper;
-using Ox.Sys.OxServices.Scheduling.Attributes;
-using Ox.Sys.OxComponentModel.Custom;
-using Ox.Sys.OxException;
 using Ox.Sys.OxSecurity;
-using IxdeNia.Sys.Interfaces.Composants;
 
 namespace Ox.OpenScript.Scheduling.Tasks
 {

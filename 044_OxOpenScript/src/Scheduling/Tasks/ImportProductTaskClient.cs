@@ -1,12 +1,12 @@
 using Ox.ExcelConnector.Helpers;
+using ViewEventsServiceHelper = Ox.OpenScript.Helper.ViewEventsServiceHelper;
+using InnerServicesHelper = Ox.OpenScript.Helper.InnerServicesHelper;
 using Ox.OpenScript.Helper;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
-using Ox.Sys.OxServices.Helpers.SqlDbHelper;
-using Ox.Sys.OxServices.Models.Scheduling;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.WinApplicationServices.Scheduling;
 using System;

@@ -1,8 +1,6 @@
 using Ox.ExcelConnector.Helpers;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
-using Ox.Sys.OxServices.Helpers.SqlDbHelper;
-using Ox.Sys.OxServices.Models.Scheduling;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.WinApplicationServices.Scheduling;
 using System.Collections.Generic;

@@ -7,8 +7,6 @@ namespace Ox.OpenScript.UI.UC
 	using DordeVel.UI.CommonControls;
 	using IxdeNia.Sys.Utils;
 	using DordeVel.UI;
-	using DordeVel.UI.EditorUITypeEditor;
-	using DordeVel.UI.EditorUITypeEditor.CommonEditor;
 
 	partial class SettingTasksSchedulerUserControl
 	{

@@ -171,7 +171,7 @@ namespace Ox.OpenScript.UI.UC
 					else
 					{
 						var schemaEntity =
-							OxConnectorEntity.Helpers.ConnectorHelper.LoadSchema<Ox.ExcelConnector.IExcelConnector>(
+							OxConnectorEntity.Helpers.ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(
 								Ox.WinCRUDServices.Helpers.Misc.OpenScriptUserImportSchemaFileName(settingLine.SchemaFileName, Helper.InnerServicesHelper.DataAccount.Id));
 						// A schema that loads with an error is deleted, and the task is switched
 						// off. A null schema leaves the task active.
@@ -229,7 +229,7 @@ namespace Ox.OpenScript.UI.UC
 					else
 					{
 						var schemaEntity =
-							OxConnectorEntity.Helpers.ConnectorHelper.LoadSchema<Ox.ExcelConnector.IExcelConnector>(
+							OxConnectorEntity.Helpers.ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(
 								Ox.WinCRUDServices.Helpers.Misc.OpenScriptProductImportSchemaFileName(settingLine.SchemaFileName, Helper.InnerServicesHelper.DataAccount.Id));
 						if (schemaEntity != null)
 							if (schemaEntity.IsError)
@@ -291,7 +291,7 @@ namespace Ox.OpenScript.UI.UC
 		/// </summary>
 		public IResult CheckValue()
 		{
-			if ((ScheduleType)((IxdeNia.Sys.Utils.ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.IntervalTain && isLoaded == true)
+			if ((ScheduleType)((IxdeNia.Sys.Utils.ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.INTERVAL && isLoaded == true)
 			{
 				if (startTime1DateTimePicker.Value >= endTime1DateTimePicker.Value)
 				{
@@ -391,7 +391,7 @@ namespace Ox.OpenScript.UI.UC
 		{
 			// The end time and interval apply only to the interval type, so they are hidden for
 			// the other types.
-			if (((ScheduleType)((IxdeNia.Sys.Utils.ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value) == ScheduleType.IntervalTain)
+			if (((ScheduleType)((IxdeNia.Sys.Utils.ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value) == ScheduleType.INTERVAL)
 			{
 				endTimeLabel.Visible = intervalLabel.Visible = intervalNumericUpDown.Visible = minutesLabel.Visible = endTime1DateTimePicker.Visible = true;
 			}

@@ -45,8 +45,8 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
 
         /// <summary>
         /// Shared setup for every constructor. It rejects empty or whitespace SQL, and it accepts
-        /// only Select, Update, Insert and Scalar in CommandType.Text; every other combination
-        /// throws ITCNotImplementedException.
+        /// only Select, Update, Insert, Scalar, ExecuteReader and ExecuteNonQuery in
+        /// CommandType.Text; every other combination throws ITCNotImplementedException.
         /// </summary>
         private void InitSQLCommandBuilder(_IITCSQLCommandManager SQLCommandManager, ITCTypeRequete queryType, CommandType commandType, String commandText)
         {
@@ -68,6 +68,8 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
                 case ITCTypeRequete.tr_Update:
                 case ITCTypeRequete.tr_Insert:
                 case ITCTypeRequete.tr_Scalar:
+                case ITCTypeRequete.ExecuteReader:
+                case ITCTypeRequete.ExecuteNonQuery:
                     // Stored procedures are refused here, so commandType always ends up as Text.
                     switch (commandType)
                     {
@@ -731,9 +733,10 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
         /// <returns>Résultat de la connexion</returns>
         public IDataReader ExecuteReader(IITCManagerDriver context)
         {
-            // Only Select and StoredProcedure produce a reader; any other type throws before
-            // anything runs.
+            // Only Select, ExecuteReader and StoredProcedure produce a reader; any other type
+            // throws before anything runs.
             if (this.command.TypeRequete == ITCTypeRequete.tr_Select
+                  || this.command.TypeRequete == ITCTypeRequete.ExecuteReader
                   || this.command.TypeRequete == ITCTypeRequete.tr_StoredProcedure)
             {
                 // With "as", a result that is not an IDataReader comes back as null, and
@@ -772,12 +775,17 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
         public object ExecuteCommand(IITCManagerDriver context)
         {
             // The context is cast to ITCManagerDriver, so any other IITCManagerDriver
-            // implementation throws InvalidCastException.
+            // implementation throws InvalidCastException. A driver handed over closed (an
+            // ITCOMQuery's, say) is opened here; freeing it closes it.
+            if (!((ITCManagerDriver)context).IsOpen)
+                ((ITCManagerDriver)context).Open();
             switch (this.command.TypeRequete)
             {
                 case ITCTypeRequete.tr_Select:
+                case ITCTypeRequete.ExecuteReader:
                 case ITCTypeRequete.tr_StoredProcedure:
                     return ITCManagerDriver.ExecuteReader((ITCManagerDriver)context, this.command);
+                case ITCTypeRequete.ExecuteNonQuery:
                 case ITCTypeRequete.tr_Update:
                 case ITCTypeRequete.tr_Insert:
                 case ITCTypeRequete.tr_Delete:

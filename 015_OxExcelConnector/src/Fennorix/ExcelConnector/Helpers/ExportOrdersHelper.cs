@@ -6,7 +6,6 @@ using System.Linq;
 using OxConnectorEntity;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Helper;
-using Ox.CommonApplicationServices.Interface;
 using Ox.CommonCRUDServices.Contracts;
 using IxdeNia.Sys.ComposantModel;
 using IxdeNia.Sys.ITCData.Data.Expression;
@@ -22,12 +21,13 @@ using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Helpers;
 using Ox.SqlMapping;
-using Ox.WinApplicationServices.Interface;
+using Ox.WinApplicationServices;
 using Ox.WinApplicationServices.Services;
 using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
 using Valnetia.Framework.IO;
+using Valnetia.Framework.Script;
 using Valnetia.Framework.Script.Helper;
 using Ox.InternalConstants.Resources;
 
@@ -547,7 +547,7 @@ namespace Ox.ExcelConnector.Helpers
             // and UserId used below. Rows are sorted by product, not grouped by order.
             ExportSQLCommand.OrderBy = "dProduct, dVariation1, dVariation2";
 
-            using (IDataReader dataReader = ITCManagerDriver.ExecuteReader(DataHelper.NewITCManagerDriver(), ExportSQLCommand))
+            using (IDataReader dataReader = ITCManagerDriver.ExecuteReader(DataHelper.NewITCManagerDriver(null), ExportSQLCommand))
             {
                 DataTable table = new DataTable();
                 int totalRecords = 0;
@@ -590,13 +590,13 @@ namespace Ox.ExcelConnector.Helpers
                                 // rejected yet have already stamped it.
                                 ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.tr_Update);
                                 ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", row["ValnetiaId"]);
-                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(), ExportSQLCommande);
+                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
 
                                 // The ordering user is flagged with EXTERNALID -1 for each
                                 // exported row.
                                 ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.tr_Update);
                                 ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]);
-                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(), ExportSQLCommande);
+                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
 
                                 // Orders are counted on a change of ValnetiaId from the previous
                                 // row. Because the rows are sorted by product, the rows of one

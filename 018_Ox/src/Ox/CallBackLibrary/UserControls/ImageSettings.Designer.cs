@@ -79,7 +79,7 @@ namespace Ox.CallBackLibrary.UserControls
             this.imagesPropertyGrid.BackColor = System.Drawing.Color.White;
             this.imagesPropertyGrid.CategoryForeColor = System.Drawing.Color.CornflowerBlue;
             this.imagesPropertyGrid.CommandsDisabledLinkColor = System.Drawing.Color.Gainsboro;
-            this.imagesPropertyGrid.ItemsBehavior = DordeVel.UI.CommonControls.GridItemsBehavior.BehaviorA;
+            this.imagesPropertyGrid.ItemsBehavior = DordeVel.UI.CommonControls.GridItemsBehavior.UnFoldAll;
             resources.ApplyResources(this.imagesPropertyGrid, "imagesPropertyGrid");
             this.imagesPropertyGrid.Name = "imagesPropertyGrid";
             this.imagesPropertyGrid.PropertySort = System.Windows.Forms.PropertySort.Categorized;

@@ -9,22 +9,18 @@ using System.Linq;
 using System.Windows.Forms;
 using Ox.Sys;
 using IxdeNia.Sys.Utils;
-using IxdeNia.Sys.Utils.Drawings;
 using Ox.Sys.Helper;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.OxDrawing;
 using Ox.Sys.OxSecurity.OxPrincipal;
-using Ox.Sys.OxServices.LoggerServices;
-using Ox.Sys.Utils.Drawings;
 using Ox.WinApplicationServices;
 using Ox.WinCRUDServices.Helpers;
 using Ox.WinCRUDServices.Interfaces;
 using DordeVel.UI;
 using DordeVel.UI.UIInterfaces;
 using DordeVel.UI.CommonControls;
-using DordeVel.UI.Contracts;
 using IxdeNia.Sys.Interfaces;
 
 namespace Ox.CallBackLibrary.UserControls

@@ -11,7 +11,9 @@ namespace Ox.Sys.OxServices.Data.VerX
 	public enum OxDbVerXContext : int
 	{
 		MajApp = 0,
-		RestoreDB = 1
+		RestoreDB = 1,
+		/// <summary>Other name of MajApp, the upgrade of the product's database.</summary>
+		ProductVersX = MajApp
 	}
 	#endregion
 

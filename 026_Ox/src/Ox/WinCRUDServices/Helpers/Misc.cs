@@ -20,7 +20,7 @@ namespace Ox.WinCRUDServices.Helpers
     /// class also counts records waiting for upload and reads and writes the script version
     /// configuration.
     /// </summary>
-    public class Misc
+    public static class Misc
     {
         /// <summary>
         /// These numbers identify each ERP, so existing values must not be renumbered.
@@ -33,7 +33,9 @@ namespace Ox.WinCRUDServices.Helpers
             TSReviso = 4,
             TSAlyante = 5,
             TSFattureInCloud = 6,
-            TSMetodo = 7
+            TSMetodo = 7,
+            /// <summary>Other names of SageOne, FacturaPlus and DataPlug (the default scheduled pack).</summary>
+            SageActivKB = SageOne, SageFacturaPlus = FacturaPlus, ExcelScheduled = DataPlug, SageExcelScheduled = DataPlug
         };
 
         private const string cst_DirectoryNameTaskLog = "TasksLogs";
@@ -857,7 +859,7 @@ namespace Ox.WinCRUDServices.Helpers
         /// Returns the dynamic settings file when dynamic images are on, otherwise
         /// GeneralSettingsV2.
         /// </summary>
-        public static string ImagesTransformationSettingsPathFileName(int AccountId)
+        public static string ImagesTransformationSettingsPathFileName(this int AccountId)
         {
             // When dynamic images are enabled, this and every other global-settings getter that
             // checks IsDynamicImages return the same DynamicImagesSettings file, so connectors

@@ -99,7 +99,7 @@ namespace Ox.WinCRUDServices.Services
             }
         }
 
-        public IList<IDataOrder> Select(IWSIdentity identity, IITCCritere predicate)
+        public IList<IDataOrder> Select(IWSIdentity identity, IITCCritere predicate = null)
         {
             // The caller's criteria are always combined with the DocType filter, so other document
             // types never appear in the list.

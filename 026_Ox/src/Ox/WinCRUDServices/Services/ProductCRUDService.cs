@@ -107,7 +107,7 @@ namespace Ox.WinCRUDServices.Services
         /// <param name="orderBy">nom de la prioritŽ pour trier.</param>   
         /// <param name="topN">nombre de l'enregistrement maxi Žtre lu.</param>                                     
         /// <returns>DataProduct slectionnes suivant les criteres.</returns>         
-        public IList<IDataProduct> Select(IWSIdentity identity, IITCCritere predicate, string orderBy, int? topN)
+        public IList<IDataProduct> Select(IWSIdentity identity, IITCCritere predicate = null, string orderBy = null, int? topN = null)
         {
             // cration d'un liste
             using (MiroVanList<DataProduct, IDataProduct> list = new MiroVanList<DataProduct, IDataProduct>(identity))

@@ -87,7 +87,7 @@ namespace Ox.WinCRUDServices.Services {
         /// <summary>
         /// Always filtered to quotations; a null predicate returns all of them.
         /// </summary>
-        public IList<IDataOrder> Select(IWSIdentity identity, IITCCritere predicate) {
+        public IList<IDataOrder> Select(IWSIdentity identity, IITCCritere predicate = null) {
             IITCCritere innerPredicate = BuildPredicate(predicate);
                 using (MiroVanList<DataOrder, IDataOrder> inner = new MiroVanList<DataOrder, IDataOrder>(identity)) {
                     inner.NewInstanceCallBack = new NewDataObjectHandler<IDataOrder>(NewInstanceDataCILHandler);

@@ -142,7 +142,7 @@ namespace Ox.WinCRUDServices.Services
          /// <param name="orderBy">nom de la prioritŽ pour trier.</param>   
          /// <param name="topN">nombre de l'enregistrement maxi Žtre lu.</param>                                  
          /// <returns>Utilisateurs slectionnes suivant les criteres.</returns>      
-        public IList<IDataPlugUser> Select(IWSIdentity identity, IITCCritere predicate, string orderBy = null, int? topN = null)
+        public IList<IDataPlugUser> Select(IWSIdentity identity, IITCCritere predicate = null, string orderBy = null, int? topN = null)
         {
             // cration d'un liste
             using (MiroVanList<DataUser, IDataPlugUser> list = new MiroVanList<DataUser, IDataPlugUser>(identity))

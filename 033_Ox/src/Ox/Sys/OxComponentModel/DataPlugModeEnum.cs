@@ -11,6 +11,7 @@ namespace Ox.Sys.OxComponentModel {
     /// <summary>
     /// No plug-in mode: a plug-in component must then declare its forms.
     /// </summary>
-    Disabled
+    Disabled,
+    File, ValnetiaDataPlug, Connector, NoSoftwareOffered, Connected, SyncCloudCloud, PrivateQuickConnect, Normal, Test, SyncCloudLocal
   }
 }

@@ -37,7 +37,14 @@ namespace Ox.CommonApplicationServices.Contracts
         /// </summary>
         SingleLineRequired = 257,
 
-        MultipleLineRequired = 258
+        MultipleLineRequired = 258,
+
+        /// <summary>
+        /// Whose text a product's text attribute holds: the product's own or an attribute's.
+        /// </summary>
+        Product = 3,
+
+        Attribute = 4
     }
 
     [System.Serializable]

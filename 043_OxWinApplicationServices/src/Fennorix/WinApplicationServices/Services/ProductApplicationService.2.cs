@@ -41,13 +41,13 @@ namespace Ox.WinApplicationServices.Services
                 // enabled, 4096 otherwise. For example, a 5000-character description is stored
                 // whole when PowerBoutique is enabled and cut to its first 4096 characters when it
                 // is not.
-                maxSizeField = (Helper.DataApplicationHelper.IsPowerBoutiqueEnabled()? 16000 : 4096);
+                maxSizeField = (CommonApplicationServices.Helper.DataApplicationHelper.IsPowerBoutiqueEnabled()? 16000 : 4096);
 
                 // Invalid XML characters are removed from the product itself before the length
                 // check. This keeps the later XML round trip from failing on them and means the
                 // cut is measured on the cleaned text. The cleaned text also stays on the product
                 // and ends up in the serialized XML, which is never truncated.
-                product.Description = Helper.MiscHelper.RemoveInvalidXmlChars(product.Description);
+                product.Description = CommonApplicationServices.Helper.MiscHelper.RemoveInvalidXmlChars(product.Description);
 
                 if (product.Description.Length > maxSizeField)
                     dataProductExt.Description = product.Description.Substring(0, maxSizeField);
@@ -59,9 +59,9 @@ namespace Ox.WinApplicationServices.Services
                 // The long description limit is 50000 characters with PowerBoutique enabled and
                 // 16384 otherwise. It follows the same clean-then-truncate order as the short
                 // description.
-                maxSizeField = (Helper.DataApplicationHelper.IsPowerBoutiqueEnabled() ? 50000 : 16384);
+                maxSizeField = (CommonApplicationServices.Helper.DataApplicationHelper.IsPowerBoutiqueEnabled() ? 50000 : 16384);
 
-                product.LongDescription = Helper.MiscHelper.RemoveInvalidXmlChars(product.LongDescription);
+                product.LongDescription = CommonApplicationServices.Helper.MiscHelper.RemoveInvalidXmlChars(product.LongDescription);
 
                 if (product.LongDescription.Length > maxSizeField)
                     dataProductExt.LongDescription = product.LongDescription.Substring(0, maxSizeField);

@@ -70,13 +70,13 @@ namespace Ox.QuickConnect.UI.Sage100cv7
 
             // Get settings
             var simpleSettings = Ox.Sys.OxComponentModel.OxPlugIn.PluginServicesHost.Instance.LoadSimpleSettings(ConnectorName,
-                                      (int)Ox.Sys.OxComponentModel.OxPlugIn.SettingType.OperationsSettings, true);
+                                      (int)Ox.Sys.OxComponentModel.OxPlugIn.SettingType.Product, true);
             // With nothing stored for this connector, start from an empty operations settings
             // object so the rest of the load can run unchanged.
             if (simpleSettings == null)
             {
                 simpleSettings =
-                    new Ox.Sys.OxComponentModel.OxPlugIn.SharedSettings { Type = Ox.Sys.OxComponentModel.OxPlugIn.SettingType.OperationsSettings };
+                    new Ox.Sys.OxComponentModel.OxPlugIn.SharedSettings { Type = Ox.Sys.OxComponentModel.OxPlugIn.SettingType.Product };
             }
 
             if (simpleSettings.SharedOperationsSettings == null)

@@ -1,0 +1,35 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Ox.SageMuranoConnector.Handlers;
+using Ox.SageMuranoConnector.Scheduling;
+using Ox.SageMuranoConnector.Scheduling.Tasks;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.OxPlugIn;
+using Ox.Sys.OxServices.Scheduling;
+
+// A plug-in: 039's LoadPlugIn_SageES_Murano_Handler loads SageES\200c\Ox.SageMuranoConnector.dll
+// into its own application domain, sharing the program's identity; the domain is known as loaded
+// by this assembly's Guid (ModulesInfos.SageMuranoPlugin).
+[assembly: OxPlugInAssembly]
+[assembly: Guid("7a1808ac-b6fe-498d-9a62-38d4d321f29f")]
+[assembly: AssemblyFileVersion("1.0.0.0")]
+
+// The handlers of the plug-in's domain: identity changes read the settings and start the
+// scheduler, errors are saved.
+[assembly: OxAppDomainAuthorizedHandler(true)]
+[assembly: OxAppDomainHandlerRegistry(typeof(IdentityEventsHandler))]
+[assembly: OxAppDomainHandlerRegistry(typeof(ExceptionHandler))]
+
+// The scheduled tasks of the connector, whose settings share one row per account; the scheduler
+// stays off until the identity handler enables it.
+[assembly: SettingSchedulerTasks(MaxThread = 1, Enabled = false, DefaultSettingScheduleTaskProviderType = typeof(AccountSettingScheduleSageTaskProvider))]
+[assembly: RegisterScheduleTaskClient(typeof(DownLoadOrdersTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ExportOrdersTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ImportProductTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ImportUserTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadingProductsTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadingUsersTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadingImagesTaskClient))]
+
+[assembly: InternalsVisibleTo("Ox.Tests")]

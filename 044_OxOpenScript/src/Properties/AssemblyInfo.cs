@@ -1,0 +1,47 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Ox.OpenScript;
+using Ox.OpenScript.Handlers;
+using Ox.OpenScript.Scheduling;
+using Ox.OpenScript.Scheduling.Tasks;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.OxPlugIn;
+using Ox.Sys.OxServices.Scheduling;
+
+// A plug-in: 039's LoadPlugIn_OpenScript_Handler loads OpenScript\Ox.OpenScriptConnector.dll into
+// its own application domain, sharing the program's identity; the domain is known as loaded by
+// this assembly's Guid (ModulesInfos.OpenScriptPlugin).
+[assembly: OxPlugInAssembly]
+[assembly: Guid("059bb7ef-64b9-4ae4-80a3-4d20f053a2f0")]
+[assembly: AssemblyFileVersion("1.0.0.0")]
+
+// The handlers of the plug-in's domain: identity changes start and enable the scheduler, errors
+// are saved, and the licence context is set.
+[assembly: OxAppDomainAuthorizedHandler(true)]
+[assembly: OxAppDomainHandlerRegistry(typeof(IdentityEventsHandler))]
+[assembly: OxAppDomainHandlerRegistry(typeof(ExceptionHandler))]
+[assembly: OxAppDomainHandlerRegistry(typeof(LicenceManagerHandler))]
+
+// The plug-in's service, handed to the program's host under the name the script helpers use
+// ("Open Script", looked up in lower or upper case).
+[assembly: OxServicePlugInType("open script", typeof(PluginServicesOpenScriptConnector))]
+
+// The scheduled tasks of the connector, with their settings per account; the scheduler stays off
+// until the identity handler enables it. The order-progress tasks are left out while the open
+// script module is inactive.
+[assembly: SettingSchedulerTasks(MaxThread = 1, Enabled = false, DefaultSettingScheduleTaskProviderType = typeof(AccountSettingScheduleOpenScriptTaskProvider))]
+[assembly: RegisterScheduleTaskClient(typeof(DownLoadOrdersTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ExportOrdersTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(DownLoadQuotationsTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ExportQuotationsTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ImportProductTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(ImportUserTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadingProductsTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadingUsersTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadingImagesTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UploadDiscountRulesTaskClient))]
+[assembly: RegisterScheduleTaskClient(typeof(UpdateOrderProgressStateTaskClient), true)]
+[assembly: RegisterScheduleTaskClient(typeof(UploadOrderProgressStateLogTaskClient), true)]
+
+[assembly: InternalsVisibleTo("Ox.Tests")]

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using OxConnectorEntity;
+using OxConnectorEntity.Helpers;
+using Ox.ExcelConnector.Helpers;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Tests.OxServicesData;
+using Ox.Tests.WinApplicationServices;
+using Ox.WinApplicationServices;
+using Ox.WinApplicationServices.WinEntity;
+using Ox.WinCRUDServices.Helpers;
+
+namespace Ox.Tests.ExcelConnector
+{
+    /// <summary>The shop stand-in and the program's side of the Excel connector (see ExcelSession).</summary>
+    public sealed class ExcelShop : ShopDomain<ExcelSession>
+    {
+        private readonly string data;
+
+        public ExcelShop() : this(Path.Combine(Path.GetTempPath(), "OxTests015_" + Guid.NewGuid().ToString("N")))
+        {
+        }
+
+        private ExcelShop(string data) : base(data)
+        {
+            this.data = data;
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            try { Directory.Delete(data, true); } catch (IOException) { }
+        }
+    }
+
+    /// <summary>
+    /// The program's side: files imported and exported through 015's helpers as the main window
+    /// (039's Main) and the scheduled tasks (044's task clients) call them, on the local database
+    /// of tests/020_OxSys.
+    /// </summary>
+    public sealed class ExcelSession : ShopDomainSession
+    {
+        private const int AccountId = 1501;
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "OxTests015Files_" + Guid.NewGuid().ToString("N"));
+
+        protected override int Account { get { return AccountId; } }
+
+        public override void Connect(int port)
+        {
+            base.Connect(port);
+            Directory.CreateDirectory(dir);
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, TaxEngineVersion) VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, 0)",
+                new KeyValuePair<string, object>("ID", AccountId));
+        }
+
+        private static string[] Texts(IEnumerable<IResult> results)
+        {
+            return results.Select(r => r.StatusCode + ":" + r.ErrorDetails).ToArray();
+        }
+
+        public string WriteFile(string name, string text)
+        {
+            string fileName = Path.Combine(dir, name);
+            File.WriteAllText(fileName, text, Encoding.Default);
+            return fileName;
+        }
+
+        /// <summary>
+        /// The import format the mapping step saves for a file (columns named as the entity's
+        /// members), under the name 039's Main looks it up by.
+        /// </summary>
+        public string SaveFormat(string fileName)
+        {
+            var setting = new SettingConnectorExcel { GetColumnName = true };
+            string schemaFile = Misc.FormatProductImportSchemaFileName(Path.GetFileNameWithoutExtension(fileName));
+            using (var connector = (IExcelConnector)ExcelConnectorHelper.GetExcelConnector(setting, fileName, string.Empty))
+            using (ISchemaEntity schema = connector.GetSchemaEntity<DataPlugProductEntity>(connector.GetDataTable()))
+                schema.SaveAs(schemaFile);
+            return schemaFile;
+        }
+
+        /// <summary>039's Main.ExcelImportItems: the saved format loaded, the file imported, the summary.</summary>
+        public string[] ImportProducts(string fileName)
+        {
+            SignIn();
+            using (ISchemaEntity schema = ConnectorHelper.LoadSchema<IExcelConnector>(Misc.FormatProductImportSchemaFileName(Path.GetFileNameWithoutExtension(fileName))))
+            {
+                var helper = new ImportProductHelper();
+                IList<IResult> results = helper.Import(null, schema, fileName, null, false);
+                return Texts(results).Concat(new[] { "created " + helper.ImportedProductsCount, "updated " + helper.UpdatedProductsCount, helper.FormatResult() }).ToArray();
+            }
+        }
+
+        /// <summary>ImportProductHelper.Import with the names of the format file and of the file to import.</summary>
+        public string[] ImportProducts(string schemaFile, string fileName)
+        {
+            SignIn();
+            return Texts(new ImportProductHelper().Import(null, schemaFile, fileName, null));
+        }
+
+        /// <summary>An order downloaded from the shop: its row and one line per SKU (with the SKU's first option when given).</summary>
+        public void Order(int oxId, string email, params string[] skuAndOption)
+        {
+            var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
+            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, Created, Modified) VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000));
+            for (int i = 0; i < skuAndOption.Length; i += 2)
+                DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemSKU, OptionValue1, Quantity, NetPrice, Created, Modified) VALUES (@A, 0, @V, @S, " +
+                    (skuAndOption[i + 1] == null ? "NULL" : "@O") + ", 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                    P("A", AccountId), P("V", oxId), P("S", skuAndOption[i]), P("O", skuAndOption[i + 1] ?? string.Empty));
+        }
+
+        /// <summary>044's ExportOrdersTaskClient: the orders not yet exported written to a file.</summary>
+        public string[] ExportOrders(string fileName)
+        {
+            SignIn();
+            return Texts(ExportOrdersHelper.Export(fileName, null, null, false, null, false, new List<IResult>(), true));
+        }
+
+        /// <summary>
+        /// 039's Main.ExportOrders: the accounting export through the order mapping, which the
+        /// connector writes when the program runs in Spanish.
+        /// </summary>
+        public string[] ExportOrdersForAccounting(string fileName)
+        {
+            SignIn();
+            CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("es");
+            try
+            {
+                if (!InnerServicesHelper.SageFacturaPlusIsActive)
+                    return new[] { "not active" };
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentUICulture = culture;
+            }
+            return Texts(ExportOrdersHelper.Export(fileName, null, false, null)).Concat(new[] { ExportOrdersHelper.FormatResult() }).ToArray();
+        }
+
+        public bool Exported(int oxId)
+        {
+            return SchedulerTestContext.Rows("SELECT ExportDate FROM Orders WHERE AccountsId = @A AND ValnetiaID = @V",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("V", oxId))[0][0] is DateTime;
+        }
+
+        public string Text(string fileName)
+        {
+            return File.Exists(fileName) ? File.ReadAllText(fileName, Encoding.Default) : null;
+        }
+
+        public bool Exists(string fileName)
+        {
+            return File.Exists(fileName);
+        }
+
+        public string FilePath(string name)
+        {
+            return Path.Combine(dir, name);
+        }
+
+        /// <summary>The stored product of that SKU: name and stock, null when none.</summary>
+        public object[] Product(string sku)
+        {
+            return SchedulerTestContext.Rows("SELECT e.Name, p.QuantityInStock FROM Products p INNER JOIN ProductsExt e ON e.ProductID = p.ID WHERE p.AccountsId = @A AND p.ItemSKU = @S",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using DordeVel.Scheduling;
+using Ox.Sys.OxServices.Scheduling;
+using Ox.Tests.OxSys;
+using Ox.Tests.Scheduling;
+using Xunit;
+
+namespace Ox.Tests.DordeVel
+{
+    public class SyncScheduleTaskTests
+    {
+        private readonly WizardTests.QueueContext posted = new WizardTests.QueueContext();
+
+        private void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 10000)
+            {
+                posted.RunPosted();
+                Application.DoEvents();
+            }
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void Screen_HaltsTheRunningTasksWhileOpenAndRestartsTheSchedulerOnClose()
+        {
+            Assert.NotNull(TestAppDomainContext.Current);
+            // A task of the scheduler (tests/035_OxSys) at work when the screen opens.
+            HaltableTaskClient.Started.Reset();
+            HaltableTaskClient.HaltedFor = null;
+            TestSettingProvider.ActiveClient = typeof(HaltableTaskClient);
+            OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
+            OxRuntimeScheduler.SetEnableWithTaskHistory(true);
+            Assert.True(HaltableTaskClient.Started.Wait(5000));
+            try
+            {
+                using (Form form = new Form())
+                using (Timer answer = new Timer { Interval = 100 })
+                {
+                    // Set up as the program's screens do in their InitializeComponent.
+                    SyncScheduleTaskComponent sync = new SyncScheduleTaskComponent();
+                    ((ISupportInitialize)sync).BeginInit();
+                    sync.Caption = "Information";
+                    sync.Message = "Stopping the tasks";
+                    sync.Owner = form;
+                    sync.SyncType = SyncScheduleTaskType.StopAll;
+                    ((ISupportInitialize)sync).EndInit();
+                    SyncScheduleTaskCompleted completed = null;
+                    sync.SyncScheduleTaskCompleted += (s, e) => completed = e;
+                    // The workers report back through the thread's context (see WizardTests); the
+                    // notice's loop runs them too, and OK is pressed on the notice.
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
+                    answer.Tick += (s, e) =>
+                    {
+                        posted.RunPosted();
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                            foreach (Button b in f.Controls.OfType<Button>().Where(b => b.Text.Replace("&", "") == "OK"))
+                                b.PerformClick();
+                    };
+                    answer.Start();
+
+                    form.Show();
+                    WaitFor(() => HaltableTaskClient.HaltedFor != null);
+                    // The tasks are halted and the notice is gone. Its owner window, which the
+                    // component closes while the notice is up, is left open by Mono (it ignores a
+                    // close of a window a modal box disables); Windows closes it then: so here.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                        f.Close();
+                    WaitFor(() => completed != null);
+
+                    Assert.False(completed.IsCancel);
+                    Assert.True(form.Enabled);
+                    Assert.Equal(HaltTaskReason.HaltByUserReturn, HaltableTaskClient.HaltedFor);
+                    Assert.False(OxRuntimeScheduler.Enabled);
+                    WaitFor(() => OxRuntimeScheduler.ProcessCount == 0);
+
+                    // On close the scheduler is on again, the halted task due at its next time.
+                    form.Close();
+                    Assert.True(OxRuntimeScheduler.Enabled);
+                    IOxScheduleTask task = OxRuntimeScheduler.GetTask(typeof(HaltableTaskClient));
+                    Assert.True(task.Enabled);
+                    Assert.InRange(task.NextStart, DateTime.Now, DateTime.Now.AddSeconds(61));
+                }
+            }
+            finally
+            {
+                OxRuntimeScheduler.Enabled = false;
+                OxRuntimeScheduler.HaltTasks(HaltTaskReason.UserHalt);
+            }
+        }
+    }
+}
