@@ -56,6 +56,8 @@ namespace SqlServer
         private static readonly Regex UpdateTop = new Regex(@"^\s*UPDATE\s+TOP\s*\(\s*(\d+)\s*\)\s+(\S+)\s+SET\s+(.*?)(?:\s+WHERE\s+(.*))?$", Options);
         private static readonly Regex DeleteTop = new Regex(@"^\s*DELETE\s+TOP\s*\(\s*(\d+)\s*\)\s+(?:FROM\s+)?(\S+)(?:\s+WHERE\s+(.*))?$", Options);
         private static readonly Regex Rename = new Regex(@"^\s*(?:EXEC(?:UTE)?\s+)?sp_rename\s+N?'([^'.]+)(?:\.([^']+))?'\s*,\s*N?'([^']+)'(?:\s*,\s*N?'(\w+)')?\s*$", Options);
+        private static readonly Regex ColumnsManaged = new Regex(@"^\s*EXEC(?:UTE)?\s+sys_sp_columns_managed\s+(@\w+)\s*,\s*(@\w+)\s*,\s*(@\w+)\s*,\s*(@\w+)\s*,\s*\d+\s*$", Options);
+        private static readonly Regex ConvertGuid = new Regex(@"\bCONVERT\s*\(\s*uniqueidentifier\s*,\s*('[^']*')\s*\)", Options);
         private static readonly Regex AlterAdd = new Regex(@"^\s*ALTER\s+TABLE\s+(\S+)\s+ADD\s+(?!CONSTRAINT\b)(.*)$", Options);
         private static readonly Regex AddConstraint = new Regex(@"^\s*ALTER\s+TABLE\s+\S+\s+(ADD|DROP)\s+CONSTRAINT\b", Options);
         private static readonly Regex DropIndexOn = new Regex(@"^\s*DROP\s+INDEX\s+(\[?\w+\]?)\s+ON\s+\S+\s*$", Options);
@@ -138,8 +140,18 @@ namespace SqlServer
             s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", Options);
             s = Regex.Replace(s, @"\bisnull\s*\(", "ifnull(", Options);
             s = Regex.Replace(s, @"\blen\s*\(", "length(", Options);
+            s = ConvertGuid.Replace(s, "$1");
 
             Match m;
+            // SqlConnection.GetSchema("Columns") of a server of version 10 or more: the columns
+            // of INFORMATION_SCHEMA.COLUMNS, picked by catalogue, schema, table and column (null: any).
+            if ((m = ColumnsManaged.Match(s)).Success)
+            {
+                return new[] { SqlCeTranslator.Translate(string.Format(
+                    "SELECT * FROM INFORMATION_SCHEMA.COLUMNS WHERE ({0} IS NULL OR TABLE_CATALOG = {0}) AND ({1} IS NULL OR TABLE_SCHEMA = {1}) " +
+                    "AND ({2} IS NULL OR TABLE_NAME = {2}) AND ({3} IS NULL OR COLUMN_NAME = {3}) ORDER BY TABLE_NAME, ORDINAL_POSITION",
+                    m.Groups[1].Value, m.Groups[2].Value, m.Groups[3].Value, m.Groups[4].Value)) };
+            }
             if ((m = Rename.Match(s)).Success)
             {
                 return new[] { m.Groups[2].Success

@@ -1,6 +1,7 @@
 using System;
 using System.Data.SqlClient;
 using System.IO;
+using System.Linq;
 using Ox.ExtendSageConnector.Helper;
 using Ox.SageConnector;
 using Ox.SageConnector.SCConverter;
@@ -131,6 +132,22 @@ INSERT INTO F_DOCENTETE VALUES (1, 0, 'BC00500', 10)";
                 Assert.True(readOnly.IsReadOnly);
                 Assert.Throws<OxTechnicalException>(() => readOnly.ExecuteNonQuery("DELETE FROM F_COMPTET"));
                 Assert.Throws<OxTechnicalException>(() => readOnly.DocNouvPiece(6, 0));
+            }
+        }
+
+        [Fact]
+        public void ATableIsReadThroughTheDatabaseSchemaWithItsFilter()
+        {
+            using (ISageConnector connector = Connector())
+            {
+                Assert.Contains(connector.Tables, t => t.TableName == "F_COMPTET");
+                Assert.Contains(connector.GetColumns("F_COMPTET"), c => c.FieldName == "CT_EMAIL");
+
+                IDataResult<System.Data.DataTable> customers = connector.ExecuteReq("F_COMPTET",
+                    new IxdeNia.Sys.ITCData.Data.Expression.Builder.ITCEqualExpressionBuilder("F_COMPTET", "CT_NUM", "CMARTIN"));
+
+                Assert.False(customers.IsError, customers.ErrorDetails);
+                Assert.Equal("martin@example.com", Assert.Single(customers.Data.Rows.Cast<System.Data.DataRow>())["CT_EMAIL"]);
             }
         }
 

@@ -77,12 +77,81 @@ namespace Ox.Tests.ExcelConnector
         /// </summary>
         public string SaveFormat(string fileName)
         {
+            return SaveFormat<DataPlugProductEntity>(Misc.FormatProductImportSchemaFileName(Path.GetFileNameWithoutExtension(fileName)), fileName);
+        }
+
+        private static string SaveFormat<T>(string schemaFile, string fileName) where T : Ox.Sys.OxServices.Entity.IEntity
+        {
             var setting = new SettingConnectorExcel { GetColumnName = true };
-            string schemaFile = Misc.FormatProductImportSchemaFileName(Path.GetFileNameWithoutExtension(fileName));
             using (var connector = (IExcelConnector)ExcelConnectorHelper.GetExcelConnector(setting, fileName, string.Empty))
-            using (ISchemaEntity schema = connector.GetSchemaEntity<DataPlugProductEntity>(connector.GetDataTable()))
+            using (ISchemaEntity schema = connector.GetSchemaEntity<T>(connector.GetDataTable()))
                 schema.SaveAs(schemaFile);
             return schemaFile;
+        }
+
+        /// <summary>
+        /// The import format of a file whose column BigImgFileName names each product's picture,
+        /// with 018's image callback on that column, as the mapping step saves it.
+        /// </summary>
+        public void SaveFormatWithImages(string fileName)
+        {
+            // The callbacks' context of the connector, which 015's helpers register as they start
+            // (044's plug-in starts them as it loads).
+            Xunit.Assert.NotNull(InnerServicesHelper.NewFileFormatCst);
+            var setting = new SettingConnectorExcel { GetColumnName = true };
+            using (var connector = (IExcelConnector)ExcelConnectorHelper.GetExcelConnector(setting, fileName, string.Empty))
+            using (ISchemaEntity schema = connector.GetSchemaEntity<DataPlugProductEntity>(connector.GetDataTable()))
+            {
+                schema.Add(new Ox.CallBackLibrary.OxItemImageCallBack(true, false, "BigImgFileName", null, null, null, null, false, false));
+                schema.SaveAs(Misc.FormatProductImportSchemaFileName(Path.GetFileNameWithoutExtension(fileName)));
+            }
+        }
+
+        /// <summary>The pictures of the local image gallery: name and original file name of each.</summary>
+        public string[] Images()
+        {
+            return SchedulerTestContext.Rows("SELECT Name, OrgFileName FROM ImageGallery").Select(r => r[0] + ":" + r[1]).ToArray();
+        }
+
+        /// <summary>
+        /// 039's Main.ExcelImportUsers, after the mapping step saved the file's user format: the
+        /// file imported, the summary.
+        /// </summary>
+        public string[] ImportUsers(string fileName)
+        {
+            SignIn();
+            string schemaFile = SaveFormat<DataPlugUserEntity>(Misc.FormatUserImportSchemaFileName(Path.GetFileNameWithoutExtension(fileName)), fileName);
+            using (ISchemaEntity schema = ConnectorHelper.LoadSchema<IExcelConnector>(schemaFile))
+            {
+                var helper = new ImportUserHelper();
+                IList<IResult> results = helper.Import(null, schema, fileName, null, false);
+                return Texts(results).Concat(new[] { "created " + helper.ImportedUsersCount, "updated " + helper.UpdatedUsersCount }).ToArray();
+            }
+        }
+
+        /// <summary>A workbook file of one sheet, the first row the column names.</summary>
+        public string WriteWorkbook(string name, params string[][] rows)
+        {
+            var table = new System.Data.DataTable();
+            foreach (string column in rows[0])
+                table.Columns.Add(column);
+            foreach (string[] row in rows.Skip(1))
+                table.Rows.Add(row);
+            string fileName = Path.Combine(dir, name);
+            using (var book = new SmartXLS.WorkBook())
+            using (var stream = File.Create(fileName))
+            {
+                book.ImportDataTable(table, true, 0, 0, rows.Length, rows[0].Length);
+                book.writeXLSX(stream);
+            }
+            return fileName;
+        }
+
+        /// <summary>The stored user of that email: first and last name, null when none.</summary>
+        public object[] User(string email)
+        {
+            return SchedulerTestContext.Rows("SELECT FirstName, LastName FROM Users WHERE AccountsId = @A AND Email = @E",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("E", email)).FirstOrDefault();
         }
 
         /// <summary>039's Main.ExcelImportItems: the saved format loaded, the file imported, the summary.</summary>
@@ -142,6 +211,23 @@ namespace Ox.Tests.ExcelConnector
                 Thread.CurrentThread.CurrentUICulture = culture;
             }
             return Texts(ExportOrdersHelper.Export(fileName, null, false, null)).Concat(new[] { ExportOrdersHelper.FormatResult() }).ToArray();
+        }
+
+        /// <summary>A quotation downloaded from the shop, with one line.</summary>
+        public void Quotation(int oxId, string email, string sku)
+        {
+            var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
+            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, Created, Modified) VALUES (@A, 1, @V, '2026-03-01 10:00:00', @E, @U, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000));
+            DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemSKU, Quantity, NetPrice, Created, Modified) VALUES (@A, 1, @V, @S, 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("S", sku));
+        }
+
+        /// <summary>044's ExportQuotationsTaskClient: the quotations not yet exported written to a file.</summary>
+        public string[] ExportQuotations(string fileName)
+        {
+            SignIn();
+            return Texts(ExportQuotationsHelper.Export(fileName, null, null, false, null, false, new List<IResult>(), true));
         }
 
         public bool Exported(int oxId)

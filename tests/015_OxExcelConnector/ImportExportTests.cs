@@ -4,8 +4,8 @@ using Xunit;
 namespace Ox.Tests.ExcelConnector
 {
     /// <summary>
-    /// Products imported from a CSV file into the local database and orders exported to a file,
-    /// through 015's helpers as the program calls them.
+    /// Products and users imported from CSV and workbook files into the local database, orders and
+    /// quotations exported to a file, through 015's helpers as the program calls them.
     /// </summary>
     public sealed class ImportExportTests : IClassFixture<ExcelShop>
     {
@@ -71,6 +71,47 @@ namespace Ox.Tests.ExcelConnector
             Assert.Contains("created 1", results);
             Assert.Null(session.Product("SKU-1504"));
             Assert.NotNull(session.Product("SKU-1505"));
+        }
+
+        [Fact]
+        public void UsersOfACsvFileAreCreatedThenUpdated()
+        {
+            string file = session.WriteFile("users1501.csv", "Email;FirstName;LastName\r\nann1501@example.com;Ann;Lee\r\n");
+
+            Assert.Contains("created 1", session.ImportUsers(file));
+            Assert.Equal(new object[] { "Ann", "Lee" }, session.User("ann1501@example.com"));
+
+            session.WriteFile("users1501.csv", "Email;FirstName;LastName\r\nann1501@example.com;Anna;Lee\r\n");
+            Assert.Contains("updated 1", session.ImportUsers(file));
+            Assert.Equal("Anna", session.User("ann1501@example.com")[0]);
+        }
+
+        [Fact]
+        public void UsersOfAWorkbookAreImported()
+        {
+            string file = session.WriteWorkbook("users1502.xlsx", new[] { "Email", "FirstName", "LastName" }, new[] { "bob1502@example.com", "Bob", "Ray" });
+
+            string[] results = session.ImportUsers(file);
+
+            Assert.Contains("created 1", results);
+            Assert.Equal(new object[] { "Bob", "Ray" }, session.User("bob1502@example.com"));
+        }
+
+        [Fact]
+        public void QuotationsNotYetExportedAreWrittenToTheFileOnce()
+        {
+            session.Quotation(150301, "buyer1504@example.com", "SKU-1531");
+            string file = session.FilePath("quotations1.csv");
+
+            string[] results = session.ExportQuotations(file);
+
+            Assert.DoesNotContain(results, r => r.StartsWith("5"));
+            Assert.Contains("SKU-1531", session.Text(file));
+            Assert.True(session.Exported(150301));
+
+            string again = session.FilePath("quotations2.csv");
+            session.ExportQuotations(again);
+            Assert.DoesNotContain("SKU-1531", session.Text(again) ?? string.Empty);
         }
 
         [Fact]

@@ -12,7 +12,11 @@ using Ox.DataPlug.Application.Handler;
 using Ox.OpenScript.Scheduling.Tasks;
 using Ox.OpenScript.UI;
 using Ox.ProxyApplicationServices.Services;
+using IxdeNia.Sys.Utils;
 using Ox.Sys.Network;
+using Ox.Sys.OxServices.Scheduling;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Tests.OxServicesData;
@@ -21,6 +25,11 @@ using Ox.WinApplicationServices.Scheduling;
 using Valnetia.Framework.Script;
 using Valnetia.Framework.Script.Helper;
 using Xunit;
+using OxConnectorEntity;
+using Ox.ExcelConnector.Helpers;
+using Ox.WinApplicationServices;
+using Ox.WinApplicationServices.WinEntity;
+using Ox.WinCRUDServices.Helpers;
 using ApplicationHelper = Ox.DataPlug.Application.Helper.InnerServicesHelper;
 
 namespace Ox.Tests.OpenScript
@@ -78,13 +87,31 @@ namespace Ox.Tests.OpenScript
             public override string SecurityKey { get { return "key"; } }
         }
 
+        private sealed class PlugInEntryAssemblyProvider : AbstractAssemblyProvider
+        {
+            public override Assembly Load(string assemblyName) { return File.Exists(assemblyName) ? Assembly.LoadFrom(assemblyName) : Assembly.Load(assemblyName); }
+            public override Assembly Load(AssemblyName assemblyName) { return Assembly.Load(assemblyName); }
+            public override AssemblyName GetAssemblyName(string assemblyName) { return new AssemblyName(assemblyName); }
+            public override Assembly GetEntryAssembly() { return typeof(ExportOrdersTaskClient).Assembly; }
+            public override Assembly[] GetAssemblies() { return AppDomain.CurrentDomain.GetAssemblies(); }
+        }
+
         public override void Connect(int port)
         {
             base.Connect(port);
-            // The run's history, as the program's upgrade steps create its table (tests/043).
+            // The run's history and the tasks' settings, as the program's upgrade steps create their tables (tests/043).
             DataPlugTestContext.Execute("CREATE TABLE [SchedulerTaskHistory]([Id] [int] IDENTITY(1,1) PRIMARY KEY NOT NULL, [TaskName] [nvarchar](255) NULL, " +
                 "[Libelle] [nvarchar](255) NULL, [AccountsId] [int] NOT NULL, [StartDate] [datetime] NULL, [EndDate] [datetime] NULL, [Succeeded] [bit] NULL, " +
                 "[StatusCode] [int] NULL, [FileName] [nvarchar](1000) NULL, [AppID] nvarchar(50) NULL, [ConnectorName] nvarchar(100) NULL)");
+            DataPlugTestContext.Execute("CREATE TABLE TasksSettings([AccountsID] [int] NOT NULL, [TaskID] [int] NOT NULL, [InstanceID] [int] NOT NULL, " +
+                "[TaskName] [nvarchar](100) NOT NULL, [Priority] [int] NULL, [ScheduleTaskType] [int] NULL, [SchedulerNumber] [int] NULL, [Interval] [int] NULL, " +
+                "[Active] [bit] NOT NULL, [IsEnabledSunday] [bit] NOT NULL, [IsEnabledMonday] [bit] NOT NULL, [IsEnabledTuesday] [bit] NOT NULL, " +
+                "[IsEnabledWednesday] [bit] NOT NULL, [IsEnabledThursday] [bit] NOT NULL, [IsEnabledFriday] [bit] NOT NULL, [IsEnabledSaturday] [bit] NOT NULL, " +
+                "[FromTime] [datetime] NULL, [ToTime] [datetime] NULL, [AdvancedMode] [bit] NULL, [AppId] [nchar](32) NULL, PRIMARY KEY (AccountsID, TaskID, InstanceID))");
+            // The connector's assembly stands first in its domain, as the plug-in loader makes it:
+            // the scheduler of the domain runs the connector's tasks.
+            AssemblyUtils.Provider = new PlugInEntryAssemblyProvider();
+            OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
             Directory.CreateDirectory(dir);
             DataPlugTestContext.Execute("INSERT INTO Accounts (ID, Name, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
                 "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, TaxEngineVersion) VALUES (@ID, 'Shop 4401', 0, 0, 0, 0, 0, 0, 0, 0)",
@@ -123,19 +150,25 @@ namespace Ox.Tests.OpenScript
                     new ScriptSettingArguments { Parameter = "#0#", ParameterEdited = exportFile, ScriptType = ScriptType.File, ScriptDirection = ScriptDirection.Input }
                 }
             });
-            Directory.CreateDirectory(Path.GetDirectoryName(Ox.WinCRUDServices.Helpers.Misc.OpenScriptSettingsFileName(AccountId)));
+            Directory.CreateDirectory(Path.GetDirectoryName(Misc.OpenScriptSettingsFileName(AccountId)));
             ScriptHelper.OpenScriptSetting = settings;
 
-            var task = new TestScheduleTask("ExportOrdersTaskClient", typeof(ExportOrdersTaskClient), new SettingScheduleTask { SavedHistory = true });
+            return Run(typeof(ExportOrdersTaskClient));
+        }
+
+        /// <summary>The task client run as the scheduler runs it; the status code of its run in the history.</summary>
+        private static int Run(Type client)
+        {
+            var task = new TestScheduleTask(client.Name, client, new SettingScheduleTask { SavedHistory = true });
             SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);
             try
             {
-                using (var client = new ExportOrdersTaskClient())
+                using (var worker = (AbstractDataplugSchedulerClient)Activator.CreateInstance(client))
                 using (var completed = new ManualResetEventSlim())
                 {
-                    client.WorkCompleted += (sender, args) => completed.Set();
-                    client.DoWork(task);
+                    worker.WorkCompleted += (sender, args) => completed.Set();
+                    worker.DoWork(task);
                     Assert.True(completed.Wait(30000));
                 }
             }
@@ -143,9 +176,163 @@ namespace Ox.Tests.OpenScript
             {
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
-            List<object[]> history = SchedulerTestContext.Rows("SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = 'ExportOrdersTaskClient'",
-                SchedulerTestContext.P("A", AccountId));
+            List<object[]> history = SchedulerTestContext.Rows("SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = @T",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("T", client.Name));
             return Convert.ToInt32(history[history.Count - 1][0]);
+        }
+
+        /// <summary>
+        /// The account's product script (a shell script writing <paramref name="rows"/> to the
+        /// file it is given), with the import format saved for its file; then the product import
+        /// task run by the scheduler. The run's status code.
+        /// </summary>
+        public int RunImportProductsTask(string rows)
+        {
+            SignIn();
+            string output = dir + "items.csv";
+            File.WriteAllText(dir + "items.sh", "#!/bin/sh\nprintf '" + rows.Replace("\r\n", "\\r\\n") + "' > \"$1\"\n");
+            Process.Start("chmod", "+x " + dir + "items.sh").WaitForExit();
+            // The format the mapping step saves for the script's file, columns named as the entity's members.
+            File.WriteAllText(dir + "sample.csv", rows);
+            var excel = new SettingConnectorExcel { GetColumnName = true };
+            using (var connector = (IExcelConnector)ExcelConnectorHelper.GetExcelConnector(excel, dir + "sample.csv", string.Empty))
+            using (ISchemaEntity schema = connector.GetSchemaEntity<DataPlugProductEntity>(connector.GetDataTable()))
+                schema.SaveAs(Misc.OpenScriptProductImportSchemaFileName("items", AccountId));
+            var settings = new ScriptsSettings(AccountId);
+            settings.TargetSettings.Add(new ScriptSettings
+            {
+                InternalName = "Import_Products",
+                Active = true,
+                Target = ScriptTarget.Products,
+                WorkingDirectory = dir,
+                ExecutableFileName = dir + "items.sh",
+                SchemaFileName = "items",
+                ScriptArguments = new List<ScriptSettingArguments>
+                {
+                    new ScriptSettingArguments { Parameter = "#0#", ParameterEdited = output, ScriptType = ScriptType.File, ScriptDirection = ScriptDirection.Output }
+                }
+            });
+            Directory.CreateDirectory(Path.GetDirectoryName(Misc.OpenScriptSettingsFileName(AccountId)));
+            ScriptHelper.OpenScriptSetting = settings;
+            return RunOnScheduler(typeof(ImportProductTaskClient));
+        }
+
+        /// <summary>
+        /// The task switched on every day, all day, in the account's settings as the scheduler
+        /// settings save it; then the domain's scheduler started, until it has run the task once.
+        /// The status code of that run.
+        /// </summary>
+        private static int RunOnScheduler(Type client)
+        {
+            IOxScheduleTask task = OxRuntimeScheduler.GetTask(client);
+            var provider = (IOxSettingScheduleTaskProvider)Activator.CreateInstance(task.SettingScheduleTaskProviderType, true);
+            task.Setting.Active = true;
+            foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
+                task.Setting.SetWeekDay(day, true);
+            using (IResult saved = provider.UpdateSetting(task))
+                Assert.False(saved.IsError, saved.ErrorDetails);
+            string sql = "SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = @T AND EndDate IS NOT NULL";
+            Func<List<object[]>> runs = () => SchedulerTestContext.Rows(sql, SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("T", client.Name));
+            int before = runs().Count;
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
+                OxRuntimeScheduler.SetEnableWithTaskHistory(true);
+                Stopwatch watch = Stopwatch.StartNew();
+                while (runs().Count == before && watch.ElapsedMilliseconds < 30000)
+                    Thread.Sleep(100);
+            }
+            finally
+            {
+                OxRuntimeScheduler.Enabled = false;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            List<object[]> history = runs();
+            Assert.True(history.Count > before);
+            return Convert.ToInt32(history[history.Count - 1][0]);
+        }
+
+        /// <summary>
+        /// A zip of one product script installed for the account as 039's handler of the connector
+        /// installs it, the account having no script yet. Whether the script is then in the
+        /// account's folder and active for products.
+        /// </summary>
+        public bool InstallScripts()
+        {
+            SignIn();
+            File.Delete(Misc.OpenScriptSettingsFileNameExist(AccountId));
+            ScriptHelper.OpenScriptSetting = null;
+            string pack = dir + "pack" + Path.DirectorySeparatorChar + "Import_Products" + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(pack);
+            File.WriteAllText(pack + "import.xml", "<?xml version=\"1.0\"?>\n<Script Target=\"Products\">\n  <ExecutableFileName>import.sh</ExecutableFileName>\n" +
+                "  <Version>1.0</Version>\n  <Arguments>\n    <ScriptArgument ScriptType=\"File\" Index=\"0\" ScriptDirection=\"Output\">\n      <Parameter>#0#</Parameter>\n" +
+                "    </ScriptArgument>\n  </Arguments>\n</Script>\n");
+            File.WriteAllText(pack + "import.sh", "exit 0\n");
+            string zip = dir + "scripts4401.zip";
+            Assert.True(new Valnetia.Framework.Compression.Compression().CompressDirectory(dir + "pack" + Path.DirectorySeparatorChar, zip).IsOk);
+
+            using (IDataResult<bool> result = ScriptHelper.InstallScripts(zip, Misc.OpenScriptSettingsDirectory(AccountId), AccountId))
+                if (!result.Data)
+                    throw new InvalidOperationException(result.ErrorDetails);
+
+            return File.Exists(Path.Combine(Misc.OpenScriptSettingsDirectory(AccountId), "Import_Products", "import.sh"))
+                && ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.Products, AccountId);
+        }
+
+        /// <summary>
+        /// The account with an active product script; then each command of the connector's menu
+        /// processed as its menu item does (the plug-in made from its component's declaration),
+        /// the window it opens closed at once. The class names of the windows opened.
+        /// </summary>
+        public string[] FormsOpenedBy(params string[] commands)
+        {
+            SignIn();
+            var settings = new ScriptsSettings(AccountId);
+            settings.TargetSettings.Add(new ScriptSettings { InternalName = "Import_Products", Active = true, Target = ScriptTarget.Products, ScriptArguments = new List<ScriptSettingArguments>() });
+            Directory.CreateDirectory(Path.GetDirectoryName(Misc.OpenScriptSettingsFileName(AccountId)));
+            ScriptHelper.OpenScriptSetting = settings;
+
+            // The language the program sets at start-up.
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr");
+            IOxPlugInServices services = OxPlugInHelper.PlugInServices;
+            Type component = typeof(GeneralSettingsForm).Assembly.GetType("Ox.OpenScript.UI.ShowDialogComponent");
+            IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services,
+                services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
+            IOxPlugIn plugIn = info.NewInstancePlugIn();
+            plugIn.Initialization(OxAppDomainManager.CurrentIdentity);
+            var opened = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        opened.Add(form.GetType().Name);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    foreach (string command in commands)
+                        plugIn.Processor.Processing(info.Actions.Single(a => a.CommandId.Id == new Guid(command)));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentUICulture = culture;
+                }
+            }
+            return opened.ToArray();
+        }
+
+        /// <summary>The stored product of that SKU: name and stock, null when none.</summary>
+        public object[] Product(string sku)
+        {
+            return SchedulerTestContext.Rows("SELECT e.Name, p.QuantityInStock FROM Products p INNER JOIN ProductsExt e ON e.ProductID = p.ID WHERE p.AccountsId = @A AND p.ItemSKU = @S",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
         }
 
         /// <summary>

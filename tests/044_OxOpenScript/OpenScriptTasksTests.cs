@@ -3,9 +3,10 @@ using Xunit;
 namespace Ox.Tests.OpenScript
 {
     /// <summary>
-    /// The connector's jobs: a scheduled task exporting the orders and handing the file to the
-    /// account's script, the history of the account's runs, and the account's licence read from the
-    /// shop before the connector loads.
+    /// The connector's jobs: a zip of scripts installed, the scheduled tasks running the account's
+    /// scripts (the product import on the scheduler), the menu commands opening their windows, the
+    /// history of the account's runs, and the account's licence read from the shop before the
+    /// connector loads.
     /// </summary>
     public sealed class OpenScriptTasksTests : IClassFixture<OpenScriptShop>
     {
@@ -29,6 +30,29 @@ namespace Ox.Tests.OpenScript
             Assert.Contains("SKU-4401", session.Text(file));
             Assert.Equal(session.Text(file), session.Text(copy));
             Assert.True(session.Exported(440101));
+        }
+
+        [Fact]
+        public void ProductImportTaskRunsTheScriptThenImportsTheFileItWrote()
+        {
+            int status = session.RunImportProductsTask("ItemSKU;Name;QtyInStock\r\nSKU-4411;Lamp;3\r\n");
+
+            Assert.Equal(200, status);
+            Assert.Equal(new object[] { "Lamp", 3.0 }, session.Product("SKU-4411"));
+        }
+
+        [Fact]
+        public void FirstZipOfScriptsIsInstalledAndActiveForTheAccount()
+        {
+            Assert.True(session.InstallScripts());
+        }
+
+        [Fact]
+        public void MenuCommandsOpenTheSettingsWindowAndTheWizards()
+        {
+            string[] forms = session.FormsOpenedBy("{1684c813-51f0-4aa2-bbf9-71dcd2729872}", "{edd8c5d7-719b-454f-a678-9541381b9bb0}");
+
+            Assert.Equal(new[] { "GeneralSettingsForm", "ImportProductWizardForm" }, forms);
         }
 
         [Fact]

@@ -400,15 +400,15 @@ namespace Ox.SageMuranoConnector.Helper
                           if (dataResultProduct.Data.OptionValues1 != null && !STRUtils.IsNullOrEmpty(dataResultProduct.Data.OptionValues1.Code))
                           {
                             predicates.Add(new ITCOrJunction(
-                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.SageMuranoOption1Code),
-                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.OptionValues1.Code)));
+                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.SageMuranoOption1Code, 1),
+                              new ITCEqualExpression("OptionValueCode1", dataResultProduct.Data.OptionValues1.Code, 2)));
                           }
 
                           if (dataResultProduct.Data.OptionValues2 != null && !STRUtils.IsNullOrEmpty(dataResultProduct.Data.OptionValues2.Code))
                           {
                             predicates.Add(new ITCOrJunction(
-                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.SageMuranoOption2Code),
-                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.OptionValues2.Code)));
+                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.SageMuranoOption2Code, 3),
+                              new ITCEqualExpression("OptionValueCode2", dataResultProduct.Data.OptionValues2.Code, 4)));
                           }
                         }
 

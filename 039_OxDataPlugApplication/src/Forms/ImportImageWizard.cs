@@ -636,10 +636,9 @@ namespace Ox.DataPlug.Application.Forms
 					}
 				}
 				// This handler may run off the UI thread, so the radio button is read through
-				// BeginInvoke/EndInvoke. The matching call at the end of this method invokes the
-				// delegate directly.
-				var iar = BeginInvoke(getRdbImageOnlyValue);
-				if ((bool)EndInvoke(iar))
+				// Invoke, which runs the delegate at once when already on the UI thread. The
+				// matching call at the end of this method invokes the delegate directly.
+				if ((bool)Invoke(getRdbImageOnlyValue))
 				{
 					// Raising NewIndex by one skips the Product page.
 					++e.NewIndex;
@@ -727,8 +726,7 @@ namespace Ox.DataPlug.Application.Forms
 				}
 				else
 				{
-					var iar = BeginInvoke(getRdbImageOnlyValue);
-					if ((bool)EndInvoke(iar))
+					if ((bool)Invoke(getRdbImageOnlyValue))
 					{
 						--e.NewIndex;
 					}

@@ -113,7 +113,7 @@ namespace Ox.DataPlug.Application.UserControls
             // accountsBindingSource1
             // 
             this.accountsBindingSource1.DataMember = "Accounts";
-            this.accountsBindingSource1.DataSource = this.accountsDataSetBindingSource;
+            this.accountsBindingSource1.DataSource = this.accountsDataSet;
             // 
             // accountsDataSetBindingSource
             // 

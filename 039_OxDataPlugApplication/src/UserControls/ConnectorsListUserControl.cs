@@ -62,7 +62,7 @@ namespace Ox.DataPlug.Application.UserControls
           loadingConnectorsGroupControl.Dock = DockStyle.Fill;
         }
         // ConnectorHandlerInstalled contains AbstractPlugInIdentityHandler
-        _connectorHandlerInstalled = InnerServicesHelperQuickConnect.ConnectorsInstalled;
+        _connectorHandlerInstalled = InnerServicesHelperQuickConnect.ConnectorsInstalled ?? new List<AbstractPlugInIdentityEventsHandler>();
         sage100ConnectorToCheckList = InnerServicesHelperQuickConnect.SageOM100ToCheckList(_connectorHandlerInstalled);
         if (CollectionUtils.IsElementListe(_connectorHandlerInstalled))
         {

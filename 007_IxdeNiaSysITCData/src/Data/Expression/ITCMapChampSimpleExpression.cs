@@ -38,6 +38,14 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
             _Val = in_Valeur;
         }
 
+        /// <param name="in_NameForP">Nom du champs ou de la propriété dans la classe mappée</param>
+        /// <param name="in_Valeur">Valeur comparée</param>
+        /// <param name="id">un nom de paramètre unique au sein de l'expression pour une classe</param>
+        protected ITCMapChampSimpleExpression(string in_NameForP, object in_Valeur, int? id) : base(in_NameForP, id)
+        {
+            _Val = in_Valeur;
+        }
+
         /// <param name="in_TypeMap">Type de la classe à utiliser dans l'expression</param>
         /// <param name="in_NameForP">Nom du champs ou de la propriété dans la classe mappée</param>
         /// <param name="in_Valeur">Valeur comparée</param>

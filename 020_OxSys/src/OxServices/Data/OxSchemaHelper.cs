@@ -80,14 +80,14 @@ namespace Ox.Sys.OxServices.Data
             // builder must supply it, or a ProviderBuilderDbSchemaException is thrown.
             if (builder is IInternaltProviderBuilderDbSchema)
             {
-                t_Length = row.Table.Columns.Contains(builder.ColumnMap_Schema_Length) ? row[builder.ColumnMap_Schema_Length].Cast<int>() : (-1);
+                t_Length = row.Table.Columns.Contains(builder.ColumnMap_Schema_Length) && !row.IsNull(builder.ColumnMap_Schema_Length) ? row[builder.ColumnMap_Schema_Length].Cast<int>() : (-1);
             }
             else
             {
                 if (!row.Table.Columns.Contains(builder.ColumnMap_Schema_Length)) throw new ProviderBuilderDbSchemaException("ColumnMap_Schema_Length not Found : " + builder.ColumnMap_Schema_Length);
-                // The mapping was already checked above, so at this point the -1 branch is never
-                // taken.
-                t_Length = row.Table.Columns.Contains(builder.ColumnMap_Schema_Length) ? row[builder.ColumnMap_Schema_Length].Cast<int>() : (-1);
+                // The mapping was already checked above: -1 is left for a NULL length (a column
+                // that is not text).
+                t_Length = row.Table.Columns.Contains(builder.ColumnMap_Schema_Length) && !row.IsNull(builder.ColumnMap_Schema_Length) ? row[builder.ColumnMap_Schema_Length].Cast<int>() : (-1);
             }
 
             OxDbColumn t_OxDbColumn = new OxDbColumn(dbTable, t_ColumnName, t_TypeName, t_Length, builder);
