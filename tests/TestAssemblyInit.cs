@@ -20,6 +20,10 @@ namespace Ox.Tests
         internal static void Start()
         {
             if (System.AppDomain.CurrentDomain.GetData(NoStart) != null) return;
+            // The program's exe is loaded before its start, so the registry finds it among the
+            // loaded assemblies. Mono raises no AssemblyLoad in a domain for an assembly that
+            // another domain (DatabaseFromNothingTests' and the like) loaded first.
+            System.Reflection.Assembly.Load("Ox.DataPlug.Application");
             Ox.Tests.Sys.SysTestContext.Init();
         }
     }

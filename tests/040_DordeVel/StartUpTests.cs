@@ -57,6 +57,10 @@ namespace Ox.Tests.DordeVel
                 app.OnStarted += (s, e) =>
                 {
                     raised.Add("OnStarted");
+                    // The test process holds the program's assembly, so its main window is made;
+                    // it is left out of the loop, these domains having no database for its counters.
+                    ApplicationContext context = (ApplicationContext)app.ContextApplication;
+                    if (context.MainForm != null) { context.MainForm.Dispose(); context.MainForm = null; }
                     // No main form in the tests: the message loop is ended once it runs.
                     Timer timer = new Timer { Interval = 50 };
                     timer.Tick += (t, a) => { timer.Stop(); raised.Add("Loop"); Application.ExitThread(); };

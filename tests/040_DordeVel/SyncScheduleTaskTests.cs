@@ -53,8 +53,10 @@ namespace Ox.Tests.DordeVel
                     SyncScheduleTaskCompleted completed = null;
                     sync.SyncScheduleTaskCompleted += (s, e) => completed = e;
                     // The workers report back through the thread's context (see WizardTests); the
-                    // notice's loop runs them too, and OK is pressed on the notice.
+                    // notice's loop runs them too, and OK is pressed on the notice. Mono puts its own
+                    // back in each new control (the notice's owner window made on Load): not here.
                     System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
                     answer.Tick += (s, e) =>
                     {
                         posted.RunPosted();
@@ -89,6 +91,7 @@ namespace Ox.Tests.DordeVel
             }
             finally
             {
+                WindowsFormsSynchronizationContext.AutoInstall = true;
                 OxRuntimeScheduler.Enabled = false;
                 OxRuntimeScheduler.HaltTasks(HaltTaskReason.UserHalt);
             }

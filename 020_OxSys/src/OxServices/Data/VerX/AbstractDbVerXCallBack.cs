@@ -18,7 +18,7 @@ namespace Ox.Sys.OxServices.Data.VerX
         {
             try
             {
-                initCMD.Dispose();
+                initCMD?.Dispose();
                 initCMD = null;
             }
             finally

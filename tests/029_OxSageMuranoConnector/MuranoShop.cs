@@ -1,0 +1,251 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ox.SageMuranoConnector;
+using Ox.SageMuranoConnector.Data;
+using Ox.SageMuranoConnector.Helper;
+using Ox.SageMuranoConnector.Scheduling.Tasks;
+using Ox.SageMuranoConnector.UI;
+using Ox.WinApplicationServices.Scheduling;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Tests.OxServicesData;
+using Ox.Tests.SQLServerDriver;
+using Ox.Tests.WinApplicationServices;
+using Ox.WinApplicationServices.WinEntity;
+using Ox.WinCRUDServices.Helpers;
+using Xunit;
+
+namespace Ox.Tests.SageMurano
+{
+    /// <summary>
+    /// The shop stand-in, the SQL Server stand-in holding the ERP's database, and the program's
+    /// side of the connector (see MuranoSession).
+    /// </summary>
+    public sealed class MuranoShop : ShopDomain<MuranoSession>
+    {
+        public readonly SqlServerStandIn Erp;
+
+        public MuranoShop() : this(new SqlServerStandIn())
+        {
+        }
+
+        private MuranoShop(SqlServerStandIn erp) : base(Path.Combine(Path.GetTempPath(), "OxTests029_" + Guid.NewGuid().ToString("N")))
+        {
+            Erp = erp;
+            Session.UseErp(erp.Port);
+            Session.Erp(SageMurano.Erp.Products);
+            Session.Erp(SageMurano.Erp.Orders);
+            Session.Erp(SageMurano.Erp.Articles);
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            Erp.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The program's side: the connector's settings of the account (the ERP's database on the SQL
+    /// Server stand-in, company 1, Spanish), read as the connector's identity handler reads them,
+    /// on the local database of tests/020_OxSys; the jobs run through 029's helpers as its
+    /// scheduled tasks run them.
+    /// </summary>
+    public sealed class MuranoSession : ShopDomainSession
+    {
+        private const int AccountId = 2901;
+        private string erp;
+
+        protected override int Account { get { return AccountId; } }
+
+        public override void Connect(int port)
+        {
+            base.Connect(port);
+            foreach (string create in CreateTables(typeof(DataSageMuranoSettings).Assembly))
+                DataPlugTestContext.Execute(create);
+            // The runs' history, as the program's upgrade steps create it (tests/043).
+            DataPlugTestContext.Execute("CREATE TABLE [SchedulerTaskHistory]([Id] [int] IDENTITY(1,1) PRIMARY KEY NOT NULL, [TaskName] [nvarchar](255) NULL, " +
+                "[Libelle] [nvarchar](255) NULL, [AccountsId] [int] NOT NULL, [StartDate] [datetime] NULL, [EndDate] [datetime] NULL, [Succeeded] [bit] NULL, " +
+                "[StatusCode] [int] NULL, [FileName] [nvarchar](1000) NULL, [AppID] nvarchar(50) NULL, [ConnectorName] nvarchar(100) NULL)");
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, TaxEngineVersion) VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, 0)",
+                SchedulerTestContext.P("ID", AccountId));
+        }
+
+        /// <summary>The account's settings name the ERP's database on the stand-in of that port.</summary>
+        public void UseErp(int sqlPort)
+        {
+            erp = "Data Source=127.0.0.1," + sqlPort + ";Initial Catalog=Murano" + AccountId + ";User ID=sa;Password=x";
+            DataPlugTestContext.Execute("INSERT INTO SageMuranoSettings (AccountsId, CompanyNo, ActiveScheduler, SQLServerName, SQLAuthType, SQLDatabase, SQLLogin, SQLPassword, ItemsES) " +
+                "VALUES (@A, 1, 0, @S, 1, @D, 'sa', 'x', 1)",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", "127.0.0.1," + sqlPort), SchedulerTestContext.P("D", "Murano" + AccountId));
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+        }
+
+        /// <summary>Runs batches on the ERP's database.</summary>
+        public void Erp(params string[] sql)
+        {
+            using (var connection = new SqlConnection(erp))
+            {
+                connection.Open();
+                foreach (string batch in sql)
+                    using (var command = new SqlCommand(batch, connection))
+                        command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The rows of a query on the ERP's database, each as its column values.</summary>
+        public List<object[]> ErpRows(string sql)
+        {
+            var rows = new List<object[]>();
+            using (var connection = new SqlConnection(erp))
+            {
+                connection.Open();
+                using (var command = new SqlCommand(sql, connection))
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        var row = new object[reader.FieldCount];
+                        reader.GetValues(row);
+                        rows.Add(row);
+                    }
+            }
+            return rows;
+        }
+
+        private static string[] Texts(IEnumerable<IResult> results)
+        {
+            return results.Select(r => r.StatusCode + ":" + r.ErrorDetails).ToArray();
+        }
+
+        /// <summary>
+        /// The product import format of the account for a language, as the program's mapping step
+        /// saves it: the connector's own schema of the ERP's products, filtered on the company.
+        /// </summary>
+        public void SaveProductFormat(string language)
+        {
+            SignIn();
+            ISageMuranoConnector connector = SageMuranoConnectorHelper.GetConnector(InnerServicesHelper.DataSageMuranoSettings).Data;
+            ((ISageMuranoSettingConnector)connector.Setting).AddPredicate(InternalInitializerSage.ProductsTableName,
+                new IxdeNia.Sys.ITCData.Data.Expression.Builder.ITCEqualExpressionBuilder(InternalInitializerSage.ProductsTableName, "CodigoEmpresa", (short)1));
+            // The columns of the ERP's products, each mapped to the entity's member of its name.
+            using (OxConnectorEntity.ISchemaEntity unmapped = connector.GetSchemaEntity<SageMuranoProductEntity>())
+            using (System.Data.DataTable columns = ((Ox.SageMuranoConnector.SageMuranoConnector)connector).BuildSchemaEntity(unmapped))
+            using (OxConnectorEntity.ISchemaEntity schema = OxConnectorEntity.Helpers.ConnectorHelper.GetSchemaEntity<Ox.SageMuranoConnector.SageMuranoConnector>(
+                typeof(SageMuranoProductEntity), columns, System.Globalization.NumberFormatInfo.InvariantInfo))
+                connector.SaveAs(schema, Misc.SageMuranoProductImportSchemaFileName(AccountId, language));
+        }
+
+        /// <summary>The scheduled product import of a language (ImportProductTaskClient).</summary>
+        public string[] ImportProducts(string language)
+        {
+            SignIn();
+            using (var helper = new ImportProductHelper())
+                return Texts(helper.Import(null, true, language)).Concat(new[] { helper.FormatResult() }).ToArray();
+        }
+
+        /// <summary>
+        /// The connector's settings window opened on the account's settings, the password typed
+        /// in, company 1 picked and OK pressed: the stored settings' password, scheduler flag and
+        /// company.
+        /// </summary>
+        public object[] SaveSettingsInTheirWindow(string password)
+        {
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+            using (var form = new GeneralSettingsForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((TextBox)typeof(GeneralSettingsForm).GetField("passwordTextBox", flags).GetValue(form)).Text = password;
+                // Under Mono the window's load leaves the company unselected: the user picks it.
+                ((ComboBox)typeof(GeneralSettingsForm).GetField("companyComboBox", flags).GetValue(form)).SelectedValue = (short)1;
+                typeof(GeneralSettingsForm).GetMethod("butOK_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            return SchedulerTestContext.Rows("SELECT SQLPassword, ActiveScheduler, CompanyNo FROM SageMuranoSettings WHERE AccountsId = @A",
+                SchedulerTestContext.P("A", AccountId)).Single();
+        }
+
+        /// <summary>
+        /// The scheduled product import (ImportProductTaskClient) run as the scheduler runs it: the
+        /// status code of its run in the history.
+        /// </summary>
+        public int RunImportProductTask()
+        {
+            SignIn();
+            var task = new TestScheduleTask(typeof(ImportProductTaskClient).Name, typeof(ImportProductTaskClient), new SettingScheduleTask { SavedHistory = true });
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                using (var worker = new ImportProductTaskClient())
+                using (var completed = new ManualResetEventSlim())
+                {
+                    worker.WorkCompleted += (sender, args) => completed.Set();
+                    worker.DoWork(task);
+                    Assert.True(completed.Wait(30000));
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            List<object[]> history = SchedulerTestContext.Rows("SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = @T",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("T", task.Name));
+            return Convert.ToInt32(history[history.Count - 1][0]);
+        }
+
+        /// <summary>The stored product of that SKU: its SKU and stock, null when none.</summary>
+        public object[] Product(string sku)
+        {
+            return SchedulerTestContext.Rows("SELECT ItemSKU, QuantityInStock FROM Products WHERE AccountsId = @A AND ItemSKU = @S",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The order export settings of a language (payment types, shipping and fees items of the
+        /// ERP), a customer of the shop known in the ERP, and one order of it downloaded from the
+        /// shop: one line of that SKU.
+        /// </summary>
+        public void Order(string language, int oxId, string email, string customer, string sku)
+        {
+            var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
+            DataPlugTestContext.Execute("INSERT INTO SageMuranoExportOrdersSettings (AccountsId, Language, MapPaymentCheck, MapPaymentCC, MapPaymentMisc, MapPaymentWireTransfer, " +
+                "MapPaymentPayPal, ItemShipping, ItemPaymentFees, ItemComment, MapCustomerCentralAccount, CreateInvoice, LocalSalesTransactionTypeID, CanarySalesTransactionTypeID, " +
+                "CeutaAndMelillaTransactionTypeID, EUVATIncSalesTransactionTypeID, EUVATExcSalesTransactionTypeID, ExportSalesTransactionTypeID, Created, Modified) " +
+                "VALUES (@A, @L, 1, 2, 3, 4, 5, 'PORTES', 'GASTOS', 'COMENT', 0, 0, 1, 1, 1, 1, 1, 1, '2026-03-01 10:00:00', '2026-03-01 10:00:00')", P("A", AccountId), P("L", language));
+            DataPlugTestContext.Execute("INSERT INTO Users (AccountsId, ValnetiaID, Email, ExternalID, Created, Modified) VALUES (@A, @U, @E, @C, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("U", oxId + 100000), P("E", email), P("C", customer));
+            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, VATIncluded, PMProcessorCode, BillingLastName, BillingFirstName, " +
+                "BillingAddressStreet, BillingZipCode, BillingCity, BillingCountryISOCode, Created, Modified) " +
+                "VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, 0, 30, 'Garcia', 'Ana', 'Calle Mayor 1', '28013', 'Madrid', 'ES', '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000));
+            DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemOxID, ItemSKU, ItemName, Quantity, NetPrice, Created, Modified) " +
+                "VALUES (@A, 0, @V, 990001, @S, 'Silla', 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("S", sku));
+        }
+
+        /// <summary>The scheduled order export (ExportOrdersTaskClient), with the orders not exported yet.</summary>
+        public string[] ExportOrders(string language)
+        {
+            SignIn();
+            IDataResult<ISageMuranoConnector> connector = SageMuranoConnectorHelper.GetConnector(InnerServicesHelper.DataSageMuranoSettings);
+            using (var helper = new ExportOrdersHelper((Ox.SageMuranoConnector.SageMuranoConnector)connector.Data))
+                return Texts(helper.ExportOrders(Misc.OrdersNotExportedCount(InnerServicesHelper.Identity, false, null), null, true, null, new List<IResult>(), language));
+        }
+
+        /// <summary>What the stand-in of the ERP's process runner was asked to run.</summary>
+        public string[] ProcessesRun()
+        {
+            lock (LogicControlOEM.OEM_EjecutaOEM.Executed)
+                return LogicControlOEM.OEM_EjecutaOEM.Executed.ToArray();
+        }
+    }
+}

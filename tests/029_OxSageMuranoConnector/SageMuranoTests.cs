@@ -1,0 +1,68 @@
+using Xunit;
+
+namespace Ox.Tests.SageMurano
+{
+    /// <summary>
+    /// The connector to the ERP's SQL Server database: products read into the local database, an
+    /// order written to the ERP's import tables, through 029's helpers as its scheduled tasks call
+    /// them.
+    /// </summary>
+    public sealed class SageMuranoTests : IClassFixture<MuranoShop>
+    {
+        private readonly MuranoSession session;
+
+        public SageMuranoTests(MuranoShop shop)
+        {
+            session = shop.Session;
+        }
+
+        [Fact]
+        public void ProductsOfTheErpAreImportedIntoTheLocalDatabase()
+        {
+            session.SaveProductFormat("es");
+
+            string[] results = session.ImportProducts("es");
+
+            Assert.True(session.Product("MUR-1") != null, string.Join(" | ", results));
+            Assert.Null(session.Product("OTHER-1"));
+        }
+
+        [Fact]
+        public void SettingsTypedInTheirWindowAreSaved()
+        {
+            object[] saved = session.SaveSettingsInTheirWindow("y");
+
+            Assert.Equal("y", saved[0]);
+            Assert.True(System.Convert.ToBoolean(saved[1]));
+            Assert.Equal(1, System.Convert.ToInt32(saved[2]));
+        }
+
+        [Fact]
+        public void TheProductImportTaskImportsTheErpsProducts()
+        {
+            session.Erp("INSERT INTO Articulos (CodigoEmpresa, CodigoArticulo, DescripcionArticulo, GrupoIVA, GrupoTalla_, FormulaLote, PrecioVenta, PrecioVentasinIVA1, TipoArticulo) " +
+                "VALUES (1, 'MUR-2', 'Mesa', 1, 0, 0, 30, 30, 'M')");
+            session.SaveProductFormat("es");
+
+            Assert.Equal(200, session.RunImportProductTask());
+            Assert.NotNull(session.Product("MUR-2"));
+        }
+
+        [Fact]
+        public void AnOrderIsWrittenToTheErpsImportTables()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300001', '6F9619FF-8B86-D011-B42D-00C04FC964FF', 'G')");
+            session.Order("es", 2901, "buyer@example.com", "4300001", "MUR-1");
+
+            string[] results = session.ExportOrders("es");
+
+            var header = session.ErpRows("SELECT CodigoCliente, SuPedidoWeb, IdProcesoIME FROM TmpIME_CabeceraDocumento");
+            Assert.True(header.Count == 1, string.Join(" | ", results));
+            Assert.Equal("4300001", header[0][0]);
+            Assert.Equal("2901", header[0][1].ToString());
+            var line = session.ErpRows("SELECT CodigoArticulo, Unidades FROM TmpIME_LineasDocumento");
+            Assert.Equal(new object[] { "MUR-1", 2.0 }, line[0]);
+            Assert.Contains(session.ProcessesRun(), p => p.Contains(header[0][2].ToString()));
+        }
+    }
+}

@@ -1,0 +1,178 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DordeVel.UI.Wizard;
+using Ox.CommonCRUDServices.Contracts;
+using Ox.CRUDServices.Helpers;
+using Ox.DataPlug.Application.Forms;
+using Ox.Sys.OxSecurity.OxPrincipal;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Tests.CRUDServices;
+using Ox.Tests.OxServicesData;
+using Ox.WinCRUDServices;
+using Ox.WinCRUDServices.Services;
+using Xunit;
+
+namespace Ox.Tests.DataPlugApplication
+{
+    /// <summary>
+    /// The forms of the program on the tests' local database (tests/020_OxSys), opened under Xvfb.
+    /// </summary>
+    public sealed class FormsTests
+    {
+        private sealed class QueueContext : System.Threading.SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> queue = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+            public override void Post(System.Threading.SendOrPostCallback d, object state) { queue.Enqueue(() => d(state)); }
+            public void RunPosted() { Action a; while (queue.TryDequeue(out a)) a(); }
+        }
+
+        private readonly QueueContext posted = new QueueContext();
+
+        private void WaitFor(Func<bool> done)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 20000)
+            {
+                posted.RunPosted();
+                Application.DoEvents();
+            }
+            Assert.True(done(), "the wizard did not reach its last page");
+        }
+
+        private static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Shows the wizard form, fills its file box and runs its one step to the finish page,
+        /// as a user does; the worker reports back through this thread's own queue (see
+        /// tests/040_DordeVel/WizardTests.cs). Returns what the finish page says; finishing
+        /// closes the form.
+        /// </summary>
+        private string RunWizard(Form form, string wizardName, string fileBoxName, string fileName, string resultName)
+        {
+            form.Show();
+            System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
+            try
+            {
+                Find<TextBox>(form, fileBoxName).Text = fileName;
+                OxWizard wizard = Find<OxWizard>(form, wizardName);
+                wizard.Next();
+                WaitFor(() => !wizard.IsBusy && wizard.SelectedPage == wizard.Pages[wizard.Pages.Count - 1]);
+                string result = Find<Control>(form, resultName).Text;
+                wizard.Next();
+                return result;
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+            }
+        }
+
+        [Fact]
+        public void BackupWizardArchivesTheDatabaseAndRestoreWizardPutsItBack()
+        {
+            // The tests' database folder itself: the program's connection follows its one file.
+            DataPlugTestContext.InitDataBase();
+            string archive = DataPlugTestContext.Root + "backup039" + DataHelper.BackupDataPlugExt;
+            DataPlugTestContext.Execute("CREATE TABLE Backup039 (ID int NOT NULL PRIMARY KEY, Value nvarchar(50) NULL)");
+            try
+            {
+                DataPlugTestContext.Execute("INSERT INTO Backup039 (ID, Value) VALUES (1, 'saved')");
+                OxSecurityPrincipal.SetIdentity(new TestIdentity(3901));
+
+                using (BackupDataWizard backup = new BackupDataWizard())
+                {
+                    string result = RunWizard(backup, "backupWizardCtrl", "destinationTextBox", archive, "resultLabel");
+                    Assert.True(backup.DialogResult == DialogResult.OK, "backup: " + result);
+                }
+                Assert.True(File.Exists(archive));
+
+                DataPlugTestContext.Execute("UPDATE Backup039 SET Value = 'changed'");
+                // The restore unpacks into DATA_TMP beside the data folder and makes it through
+                // DirUtils.CreateDirectory, which sets Windows ACLs for an administrator: Mono
+                // cannot as root, so the folder is made here beforehand.
+                Directory.CreateDirectory(DataPlugTestContext.Root + "DATA_TMP");
+                using (RestoreDataWizard restore = new RestoreDataWizard())
+                {
+                    string result = RunWizard(restore, "restoreWizardCtrl", "sourceTextBox", archive, "resultLabel");
+                    Assert.True(restore.dataBaseRestored, "restore: " + result);
+                }
+                Assert.Equal(new[] { "saved" }, DataPlugTestContext.Select("SELECT Value FROM Backup039"));
+                Assert.False(Directory.Exists(DataPlugTestContext.Root + "DATA_BKP"));
+            }
+            finally
+            {
+                DataPlugTestContext.Execute("DROP TABLE Backup039");
+            }
+        }
+
+        [Fact]
+        public void RestoreWizardLeavesTheDatabaseInPlaceWhenTheArchiveIsNoBackup()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "OxTests039_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            string dataDir = root + "DATA" + Path.DirectorySeparatorChar;
+            string archive = root + "broken" + DataHelper.BackupDataPlugExt;
+            Directory.CreateDirectory(dataDir);
+            File.WriteAllText(dataDir + DataHelper.cst_DataPlugFileData, "data");
+            File.WriteAllText(archive, "not an archive");
+            DataPlugTestContext.InitConfig();
+            try
+            {
+                DataHelper.SetDataBasePath(dataDir);
+                using (RestoreDataWizard restore = new RestoreDataWizard())
+                {
+                    RunWizard(restore, "restoreWizardCtrl", "sourceTextBox", archive, "resultLabel");
+                    Assert.False(restore.dataBaseRestored);
+                    Assert.Equal(DialogResult.Abort, restore.DialogResult);
+                }
+                Assert.Equal("data", File.ReadAllText(dataDir + DataHelper.cst_DataPlugFileData));
+            }
+            finally
+            {
+                DataPlugTestContext.InitConfig();
+            }
+        }
+
+        [Fact]
+        public void OrderListShowsTheLocalOrdersOfTheAccount()
+        {
+            new Ox.Tests.WinCRUDServices.WinCRUDServicesTests();
+            TestIdentity identity = new TestIdentity(3902);
+            OxSecurityPrincipal.SetIdentity(identity);
+            using (OrderCRUDService orders = new OrderCRUDService())
+            {
+                IDataOrder order = orders.NewDataOrder(identity);
+                order.ValnetiaId = 3902;
+                ((DataOrder)order).Email = "list@example.com";
+                SessionHelper.StartSession(identity);
+                IDataResult<int> added = orders.Add(order);
+                SessionHelper.EndSession(identity);
+                Assert.False(added.IsError, added.ErrorDetails);
+                try
+                {
+                    using (OrderListForm form = new OrderListForm(true, false))
+                    {
+                        form.Show();
+                        Application.DoEvents();
+                        // The rows the list is bound to (which columns show is the layout's business).
+                        BindingSource rows = (BindingSource)Find<GridControl>(form, "orderDataGridView").DataSource;
+                        Assert.Equal(1, rows.Count);
+                        Assert.Equal("list@example.com", ((System.Data.DataRowView)rows[0])["EMail"]);
+                    }
+                }
+                finally
+                {
+                    orders.Delete(order);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DordeVel;
+using DordeVel.UI.Wizard;
+using IxdeNia.Sys.Utils;
+using Ox.DataPlug.Application;
+using Ox.DataPlug.Application.Forms;
+using Ox.DataPlug.Application.Helper;
+using Ox.DataPlug.Application.Resources;
+using Ox.DataPlug.Application.UI;
+using Ox.ProxyApplicationServices.Configuration;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.SysServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Data.VerX;
+using Ox.Tests.OxServicesData;
+using Ox.Tests.ProxyApplicationServices;
+using Xunit;
+
+namespace Ox.Tests.DataPlugApplication
+{
+    /// <summary>
+    /// The program's start on the shop stand-in, in a domain of its own whose entry assembly is the
+    /// program's exe: the first start makes the local database and signs in through the welcome
+    /// wizard; a later start signs in with the token the wizard saved.
+    /// </summary>
+    public class StartTests : IDisposable
+    {
+        private readonly ShopStandIn shop = new ShopStandIn();
+        private readonly StartRunner runner;
+
+        public StartTests()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugStart", null, AppDomain.CurrentDomain.SetupInformation);
+            runner = (StartRunner)domain.CreateInstanceAndUnwrap(typeof(StartRunner).Assembly.FullName, typeof(StartRunner).FullName);
+        }
+
+        public void Dispose() { shop.Dispose(); }
+
+        [Fact]
+        public void FirstStartMakesTheDatabaseAndTheWizardSignsInAndCreatesTheAccount()
+        {
+            Assert.Equal("OK 1 shop.valnetia.com token", runner.FirstStart(shop.Port));
+        }
+
+        [Fact]
+        public void LaterStartSignsInWithTheSavedToken_AndAWrongPasswordIsRefused()
+        {
+            runner.FirstStart(shop.Port);
+            Assert.Equal("OK no window", runner.LaterStart());
+            Assert.Equal(SR.WrongPassword, runner.SignInWithPassword("secret", "wrong"));
+        }
+    }
+
+    public sealed class StartRunner : MarshalByRefObject
+    {
+        /// <summary>
+        /// As Program's first start: the embedded database copied and upgraded, then InitAccount
+        /// with no account, whose welcome wizard is driven as a user does: Next opens the shop's
+        /// sign-in page, Next takes the token, Next shows the Excel/ERP choice, Finish keeps Excel.
+        /// </summary>
+        public string FirstStart(int shopPort)
+        {
+            AssemblyUtils.Provider = new ProgramEntryAssemblyProvider();
+            // The application's context with its settings read (its start's first step).
+            var application = new OxContextApplication(ConfigurationUtils.DefautConfigManager, new string[0]);
+            typeof(OxApplication).GetProperty("ContextApplication").SetValue(OxApplication.CurrentApplication, application);
+            application.BeginInit();
+            AppDomain.CurrentDomain.Load("ZalteRix");
+            DataPlugTestContext.InitConfig();
+            IOxAppDomainContext context = OxAppDomainManager.CurrentAppDomainContext;
+            ((IOxSetServiceProvider)((IOxProxyServiceProvider)context).GetServiceProvider()).SetService(new _OxVersXService(), context.IdentityAppDomain);
+            ContextUrl.SetArgsContext = new[] { "NOSCHEDULER", "URL=http://127.0.0.1:" + shopPort + "/shop" };
+
+            using (IDataResult<bool> copy = DataHelper.CopyBDD(FilesResources.MiroVanPlug, DataHelper.GetDataBasePathFile()))
+                if (!copy.Data) return copy.ErrorDetails;
+            IResult upgrade = DataHelper.MajDataBase();
+            if (!upgrade.IsOk) return upgrade.ErrorDetails;
+
+            int step = 0;
+            IResult result = WithOpenForms(() => InnerServicesHelper.InitAccount(InnerServicesHelper.CountAccountData(), false, string.Empty), form =>
+            {
+                OxWizard wizard = (OxWizard)form.Controls.Find("WelcomeWizard", true).Single();
+                if (step++ < 3) wizard.Next();
+                else wizard.buttonCancel.PerformClick();
+            });
+            return (result.IsOk ? "OK " : result.ErrorDetails + " ") + InnerServicesHelper.CountAccountData() + " "
+                + InnerServicesHelper.DataAccount.Name + (STRUtils.IsNullOrEmpty(InnerServicesHelper.DataAccount.Token) ? "" : " token");
+        }
+
+        /// <summary>InitAccount with the one saved account: no window opens.</summary>
+        public string LaterStart()
+        {
+            string opened = "no window";
+            IResult result = WithOpenForms(() => InnerServicesHelper.InitAccount(InnerServicesHelper.CountAccountData(), false, string.Empty),
+                form => { opened = form.Name; form.Close(); });
+            return (result.IsOk ? "OK " : result.ErrorDetails + " ") + opened;
+        }
+
+        /// <summary>The account protected by password: the sign-in asks it and takes typed.</summary>
+        public string SignInWithPassword(string password, string typed)
+        {
+            InnerServicesHelper.DataAccount.Password = password;
+            InnerServicesHelper.SaveAccountData(true, false);
+            IResult result = WithOpenForms(() => InnerServicesHelper.TokenIsValid(null), form =>
+            {
+                form.Controls.Find("passwordTextBox", true).Single().Text = typed;
+                ((IButtonControl)form.Controls.Find("okButton", true).Single()).PerformClick();
+            });
+            return result.IsOk ? "OK" : result.ErrorDetails;
+        }
+
+        /// <summary>Runs start, acting on each window it opens (a dialog, from its own loop).</summary>
+        private static IResult WithOpenForms(Func<IResult> start, Action<Form> act)
+        {
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is WelcomeWizardForm || f is PasswordForm));
+                    if (form != null) act(form);
+                };
+                timer.Start();
+                return start();
+            }
+        }
+
+        private sealed class ProgramEntryAssemblyProvider : AbstractAssemblyProvider
+        {
+            public override Assembly Load(string assemblyName) { return Assembly.Load(assemblyName); }
+            public override Assembly Load(AssemblyName assemblyName) { return Assembly.Load(assemblyName); }
+            public override AssemblyName GetAssemblyName(string assemblyName) { return new AssemblyName(assemblyName); }
+            public override Assembly GetEntryAssembly() { return typeof(FilesResources).Assembly; }
+            public override Assembly[] GetAssemblies() { return AppDomain.CurrentDomain.GetAssemblies(); }
+        }
+    }
+}
