@@ -12,6 +12,8 @@ using Ox.SageMuranoConnector.Helper;
 using Ox.SageMuranoConnector.Scheduling.Tasks;
 using Ox.SageMuranoConnector.UI;
 using Ox.WinApplicationServices.Scheduling;
+using Ox.Sys.OxServices.Scheduling;
+using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Tests.OxServicesData;
 using Ox.Tests.SQLServerDriver;
@@ -63,6 +65,15 @@ namespace Ox.Tests.SageMurano
 
         protected override int Account { get { return AccountId; } }
 
+        private sealed class PlugInEntryAssemblyProvider : IxdeNia.Sys.Utils.AbstractAssemblyProvider
+        {
+            public override Assembly Load(string assemblyName) { return File.Exists(assemblyName) ? Assembly.LoadFrom(assemblyName) : Assembly.Load(assemblyName); }
+            public override Assembly Load(AssemblyName assemblyName) { return Assembly.Load(assemblyName); }
+            public override AssemblyName GetAssemblyName(string assemblyName) { return new AssemblyName(assemblyName); }
+            public override Assembly GetEntryAssembly() { return typeof(ImportProductTaskClient).Assembly; }
+            public override Assembly[] GetAssemblies() { return AppDomain.CurrentDomain.GetAssemblies(); }
+        }
+
         public override void Connect(int port)
         {
             base.Connect(port);
@@ -72,6 +83,10 @@ namespace Ox.Tests.SageMurano
             DataPlugTestContext.Execute("CREATE TABLE [SchedulerTaskHistory]([Id] [int] IDENTITY(1,1) PRIMARY KEY NOT NULL, [TaskName] [nvarchar](255) NULL, " +
                 "[Libelle] [nvarchar](255) NULL, [AccountsId] [int] NOT NULL, [StartDate] [datetime] NULL, [EndDate] [datetime] NULL, [Succeeded] [bit] NULL, " +
                 "[StatusCode] [int] NULL, [FileName] [nvarchar](1000) NULL, [AppID] nvarchar(50) NULL, [ConnectorName] nvarchar(100) NULL)");
+            // The connector's assembly stands first in its domain, as the plug-in loader makes it:
+            // the scheduler of the domain runs the connector's tasks.
+            IxdeNia.Sys.Utils.AssemblyUtils.Provider = new PlugInEntryAssemblyProvider();
+            OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
             DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
                 "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, TaxEngineVersion) VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, 0)",
                 SchedulerTestContext.P("ID", AccountId));
@@ -174,32 +189,84 @@ namespace Ox.Tests.SageMurano
         }
 
         /// <summary>
-        /// The scheduled product import (ImportProductTaskClient) run as the scheduler runs it: the
-        /// status code of its run in the history.
+        /// The scheduled product import (ImportProductTaskClient) switched on every day, all day,
+        /// in the account's settings as 029's settings provider saves it; then the domain's
+        /// scheduler started, until it has run the task once. The status code of that run.
         /// </summary>
         public int RunImportProductTask()
         {
             SignIn();
-            var task = new TestScheduleTask(typeof(ImportProductTaskClient).Name, typeof(ImportProductTaskClient), new SettingScheduleTask { SavedHistory = true });
+            IOxScheduleTask task = OxRuntimeScheduler.GetTask(typeof(ImportProductTaskClient));
+            var provider = (IOxSettingScheduleTaskProvider)Activator.CreateInstance(task.SettingScheduleTaskProviderType, true);
+            task.Setting.Active = true;
+            foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
+                task.Setting.SetWeekDay(day, true);
+            using (IResult saved = provider.UpdateSetting(task))
+                Assert.False(saved.IsError, saved.ErrorDetails);
+            string sql = "SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = @T AND EndDate IS NOT NULL";
+            Func<List<object[]>> runs = () => SchedulerTestContext.Rows(sql, SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("T", typeof(ImportProductTaskClient).Name));
+            int before = runs().Count;
             SynchronizationContext previous = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(null);
             try
             {
-                using (var worker = new ImportProductTaskClient())
-                using (var completed = new ManualResetEventSlim())
-                {
-                    worker.WorkCompleted += (sender, args) => completed.Set();
-                    worker.DoWork(task);
-                    Assert.True(completed.Wait(30000));
-                }
+                OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
+                OxRuntimeScheduler.SetEnableWithTaskHistory(true);
+                System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+                while (runs().Count == before && watch.ElapsedMilliseconds < 30000)
+                    Thread.Sleep(100);
             }
             finally
             {
+                OxRuntimeScheduler.Enabled = false;
                 SynchronizationContext.SetSynchronizationContext(previous);
             }
-            List<object[]> history = SchedulerTestContext.Rows("SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = @T",
-                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("T", task.Name));
+            List<object[]> history = runs();
+            Assert.True(history.Count > before);
             return Convert.ToInt32(history[history.Count - 1][0]);
+        }
+
+        /// <summary>
+        /// Each command of the connector's menu processed as its menu item does (the plug-in made
+        /// from its component's declaration), the window it opens closed at once. The class names
+        /// of the windows opened.
+        /// </summary>
+        public string[] FormsOpenedBy(params string[] commands)
+        {
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+            // The language the program sets at start-up.
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("es");
+            IOxPlugInServices services = OxPlugInHelper.PlugInServices;
+            Type component = typeof(GeneralSettingsForm).Assembly.GetType("Ox.SageMuranoConnector.UI.ShowDialogComponent");
+            IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services,
+                services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
+            IOxPlugIn plugIn = info.NewInstancePlugIn();
+            plugIn.Initialization(Ox.Sys.OxComponentModel.OxAppDomainManager.CurrentIdentity);
+            var opened = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        opened.Add(form.GetType().Name);
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    foreach (string command in commands)
+                        plugIn.Processor.Processing(info.Actions.Single(a => a.CommandId.Id == new Guid(command)));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentUICulture = culture;
+                }
+            }
+            return opened.ToArray();
         }
 
         /// <summary>The stored product of that SKU: its SKU and stock, null when none.</summary>

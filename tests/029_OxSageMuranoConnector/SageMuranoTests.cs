@@ -49,6 +49,15 @@ namespace Ox.Tests.SageMurano
         }
 
         [Fact]
+        public void MenuCommandsOpenTheSettingsWindowAndTheWizards()
+        {
+            string[] forms = session.FormsOpenedBy("75FA9C17-8221-4784-A335-B245A6640894", "4E9215A7-D89B-49F6-B64E-2768A4835B8A",
+                "371E6F28-227B-44ED-96E9-253891C1B18C", "C55D788D-E999-4D7D-9723-4D11FFD0AE58");
+
+            Assert.Equal(new[] { "GeneralSettingsForm", "ImportProductWizardForm", "ImportUserWizardForm", "ExportOrdersWizard" }, forms);
+        }
+
+        [Fact]
         public void AnOrderIsWrittenToTheErpsImportTables()
         {
             session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300001', '6F9619FF-8B86-D011-B42D-00C04FC964FF', 'G')");

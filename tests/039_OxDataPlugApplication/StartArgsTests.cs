@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DordeVel;
+using IxdeNia.Sys.Utils;
+using Ox.DataPlug.Application;
+using Ox.DataPlug.Application.Helper;
+using Ox.DataPlug.Application.Properties;
+using Ox.DataPlug.Application.UI;
+using Ox.ProxyApplicationServices.Configuration;
+using Ox.Tests.ProxyApplicationServices;
+using Xunit;
+
+namespace Ox.Tests.DataPlugApplication
+{
+    /// <summary>
+    /// The start arguments, read by the program's own end of initialization (Program's
+    /// EndInitBehavior handler) on a later start against the shop stand-in: NOSCHEDULER leaves the
+    /// scheduler off, AUTOCONNECT=site signs in to that account without the account list, and
+    /// SERVICEMODE shows no window, an account it can't pick being an error.
+    /// </summary>
+    public class StartArgsTests : IDisposable
+    {
+        private readonly ShopStandIn shop = new ShopStandIn();
+        private readonly StartArgsRunner runner;
+
+        public StartArgsTests()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugStartArgs", null, AppDomain.CurrentDomain.SetupInformation);
+            runner = (StartArgsRunner)domain.CreateInstanceAndUnwrap(typeof(StartArgsRunner).Assembly.FullName, typeof(StartArgsRunner).FullName);
+        }
+
+        public void Dispose() { shop.Dispose(); }
+
+        [Fact]
+        public void NoScheduler_StartsWithTheSchedulerOff()
+        {
+            Assert.Equal("OK, scheduler True", runner.Start(shop.Port, false));
+            Assert.Equal("OK, scheduler False", runner.Start(shop.Port, false, "NOSCHEDULER"));
+        }
+
+        [Fact]
+        public void AutoConnect_SignsInToThatAccountWithoutTheAccountList()
+        {
+            // The account has a password: without AUTOCONNECT the account list opens.
+            Assert.Equal("OK PasswordForm, scheduler True, shop.valnetia.com",
+                runner.Start(shop.Port, true, "AUTOCONNECT=shop.valnetia.com") + ", " + runner.AccountName());
+        }
+
+        [Fact]
+        public void ServiceMode_OpensNoWindow_AnAccountItCannotPickIsAnError()
+        {
+            Assert.Equal("Account: 'other.site' can not be initialized..., scheduler True",
+                runner.Start(shop.Port, true, "SERVICEMODE", "AUTOCONNECT=other.site"));
+        }
+    }
+
+    public sealed class StartArgsRunner : MarshalByRefObject
+    {
+        private bool firstStarted;
+        // The contexts replaced stay held: a context collected would clear the application's.
+        private readonly List<object> contexts = new List<object>();
+
+        /// <summary>
+        /// After the first start (protect: the account then gets a password), runs Program's
+        /// EndInitBehavior with the given arguments and the shop's URL. A password asked is typed,
+        /// any other dialog is closed. Returns the shutdown reason or OK, the dialogs opened and
+        /// whether the application starts its scheduler.
+        /// </summary>
+        public string Start(int shopPort, bool protect, params string[] startArgs)
+        {
+            if (!firstStarted) new StartRunner().FirstStart(shopPort);
+            firstStarted = true;
+            if (protect)
+            {
+                InnerServicesHelper.DataAccount.Password = "secret";
+                InnerServicesHelper.SaveAccountData(true, false);
+            }
+            Settings.Default.FirstStart = false;
+            contexts.Add(OxApplication.CurrentApplication.ContextApplication);
+            var application = new OxContextApplication(ConfigurationUtils.DefautConfigManager,
+                startArgs.Concat(new[] { "URL=http://127.0.0.1:" + shopPort + "/shop" }).ToArray());
+            typeof(OxApplication).GetProperty("ContextApplication").SetValue(OxApplication.CurrentApplication, application);
+            var args = new OxApplicationArgs();
+
+            List<string> opened = new List<string>();
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    if (form == null) return;
+                    opened.Add(form.GetType().Name);
+                    if (form is PasswordForm)
+                    {
+                        form.Controls.Find("passwordTextBox", true).Single().Text = "secret";
+                        ((IButtonControl)form.Controls.Find("okButton", true).Single()).PerformClick();
+                    }
+                    else form.Close();
+                };
+                timer.Start();
+                typeof(FilesResources).Assembly.GetType("Ox.DataPlug.Application.Program")
+                    .GetMethod("CurrentApplication_EndInitBehavior", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { this, args });
+            }
+            return (args.ForceShutdown ? args.GetShutdownReason().ErrorDetails : "OK") + (opened.Count > 0 ? " " : "")
+                + string.Join(",", opened) + ", scheduler " + application.StartScheduler;
+        }
+
+        public string AccountName() { return InnerServicesHelper.DataAccount.Name; }
+    }
+}
