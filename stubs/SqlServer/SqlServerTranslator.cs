@@ -137,7 +137,6 @@ namespace SqlServer
             s = Dbo.Replace(s, string.Empty);
             s = SysView.Replace(s, "sys_$1");
             s = Regex.Replace(s, @"\bscope_identity\s*\(\s*\)", "last_insert_rowid()", Options);
-            s = Regex.Replace(s, @"\bgetdate\s*\(\s*\)", "datetime('now','localtime')", Options);
             s = Regex.Replace(s, @"\bisnull\s*\(", "ifnull(", Options);
             s = Regex.Replace(s, @"\blen\s*\(", "length(", Options);
             s = ConvertGuid.Replace(s, "$1");

@@ -6,10 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using IxdeNia.Sys.ITCData.Data.Expression;
-using IxdeNia.Sys.ITCData.Data.GMap.Attributs;
 using Ox.CallBackLibrary;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxServices.Contracts;
@@ -178,7 +176,7 @@ namespace Ox.Tests.CallBackLibrary
         {
             Ox.Tests.Sys.SysTestContext.Init();
             DataPlugTestContext.InitDataBase();
-            foreach (string create in CreateTables(typeof(DataProduct).Assembly))
+            foreach (string create in Ox.Tests.WinApplicationServices.ShopDomainSession.CreateTables(typeof(DataProduct).Assembly))
                 DataPlugTestContext.Execute(create);
             DataPlugTestContext.Execute("INSERT INTO Accounts (ID) VALUES (1810)");
             Directory.CreateDirectory(folder);
@@ -222,51 +220,6 @@ namespace Ox.Tests.CallBackLibrary
             links.Save(identity, false);
             using (var service = new ProductApplicationService())
                 return service.GetProducts(identity, null, new ITCEqualExpression("ItemSKU", link.LinkedProduct[string.Empty].ItemSKU), false).Single().BigImgFileName;
-        }
-
-        /// <summary>One CREATE TABLE a table that the assembly's row classes map, as tests/043 makes them.</summary>
-        private static IEnumerable<string> CreateTables(Assembly assembly)
-        {
-            var tables = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
-            foreach (Type type in assembly.GetTypes())
-            {
-                var map = (MapInfosORAttribute)System.Attribute.GetCustomAttribute(type, typeof(MapInfosORAttribute), false);
-                if (map == null || map.TableName == "DataVersion")
-                    continue;
-                Dictionary<string, string> columns;
-                if (!tables.TryGetValue(map.TableName, out columns))
-                    tables[map.TableName] = columns = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                for (Type t = type; t != null; t = t.BaseType)
-                    foreach (MemberInfo member in t.GetMembers(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                        foreach (FieldMappingAttribute mapping in member.GetCustomAttributes(typeof(FieldMappingAttribute), false))
-                        {
-                            string name = mapping.NomChamp ?? member.Name;
-                            Type memberType = member is FieldInfo ? ((FieldInfo)member).FieldType : ((PropertyInfo)member).PropertyType;
-                            if (!columns.ContainsKey(name))
-                                columns[name] = SqlType(memberType) + (mapping.PrimaryKey ? (mapping.AutoPK ? " IDENTITY(1,1)" : "") + " NOT NULL PRIMARY KEY" : " NULL");
-                        }
-            }
-            return tables.Select(table => "CREATE TABLE " + table.Key + " (" + string.Join(", ", table.Value.Select(c => c.Key + " " + c.Value)) + ")");
-        }
-
-        private static string SqlType(Type type)
-        {
-            type = Nullable.GetUnderlyingType(type) ?? type;
-            if (type.IsEnum)
-                type = Enum.GetUnderlyingType(type);
-            switch (Type.GetTypeCode(type))
-            {
-                case TypeCode.Boolean: return "bit";
-                case TypeCode.Byte: return "tinyint";
-                case TypeCode.Int16: return "smallint";
-                case TypeCode.Int32: return "int";
-                case TypeCode.Int64: return "bigint";
-                case TypeCode.Single: return "real";
-                case TypeCode.Double: return "float";
-                case TypeCode.Decimal: return "money";
-                case TypeCode.DateTime: return "datetime";
-                default: return type == typeof(byte[]) ? "image" : "ntext";
-            }
         }
     }
 }

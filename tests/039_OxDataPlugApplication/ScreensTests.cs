@@ -275,9 +275,8 @@ namespace Ox.Tests.DataPlugApplication
         public ScreensFixture()
         {
             SchedulerTestContext.InitDataBase();
-            var create = typeof(ShopDomainSession).GetMethod("CreateTables", BindingFlags.NonPublic | BindingFlags.Static);
             // Every table the program maps; those made already get the columns they lack.
-            foreach (string sql in (IEnumerable<string>)create.Invoke(null, new object[] { typeof(DataProduct).Assembly }))
+            foreach (string sql in ShopDomainSession.CreateTables(typeof(DataProduct).Assembly))
             {
                 try { DataPlugTestContext.Execute(sql); }
                 catch (Exception)

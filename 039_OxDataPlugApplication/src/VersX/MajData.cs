@@ -117,7 +117,6 @@ namespace Ox.DataPlug.Application.VersX
                 // upgrade that called it.
                 using (ITCManagerDriver oDrv = DataHelper.NewITCManagerDriver(null))
                 {
-                    oDrv.Open();
                     using (ITCSQLCommande cmdtest = new ITCSQLCommande("SELECT CURRENCYCODE FROM ORDERS", System.Data.CommandType.Text, ITCTypeRequete.esqDynamique))
                     {
                         try

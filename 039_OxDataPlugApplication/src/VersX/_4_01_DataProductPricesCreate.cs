@@ -299,8 +299,6 @@ namespace Ox.DataPlug.Application.VersX
 
                     // Commits only after every ProductsExt row has been handled.
                     args.ManagerDriver.Transaction_Commit();
-                    // The commit closes the connection, which the upgrade goes on using.
-                    args.ManagerDriver.Open();
                 }
                 finally
                 {

@@ -258,8 +258,6 @@ namespace Ox.DataPlug.Application.VersX
 					#endregion
 
 					((IOxDbVersXArgs)args).ManagerDriver.Transaction_Commit();
-					// The commit closes the connection, which the upgrade goes on using.
-					((IOxDbVersXArgs)args).ManagerDriver.Open();
 				}
 				finally
 				{

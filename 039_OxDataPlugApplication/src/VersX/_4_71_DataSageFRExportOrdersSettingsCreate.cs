@@ -310,8 +310,6 @@ namespace Ox.DataPlug.Application.VersX
                         }
 
                         args.ManagerDriver.Transaction_Commit();
-                        // The commit closes the connection, which the upgrade goes on using.
-                        args.ManagerDriver.Open();
                     }
                     catch (Exception ex)
                     {

@@ -776,9 +776,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.SQL
         {
             // The context is cast to ITCManagerDriver, so any other IITCManagerDriver
             // implementation throws InvalidCastException. A driver handed over closed (an
-            // ITCOMQuery's, say) is opened here; freeing it closes it.
-            if (!((ITCManagerDriver)context).IsOpen)
-                ((ITCManagerDriver)context).Open();
+            // ITCOMQuery's, say) is opened by ITCManagerDriver's Execute methods.
             switch (this.command.TypeRequete)
             {
                 case ITCTypeRequete.tr_Select:
