@@ -193,6 +193,13 @@ namespace Ox.Tests.DataPlugApplication
                         if (wizard.Pages.IndexOf(wizard.SelectedPage) == page)
                             return "stayed on page " + page;
                     }
+                    // The last page may start work of its own: it ends before the form goes.
+                    for (Stopwatch watch = Stopwatch.StartNew(); wizard.IsBusy && watch.ElapsedMilliseconds < 20000; )
+                    {
+                        posted.RunPosted();
+                        Application.DoEvents();
+                    }
+                    posted.RunPosted();
                     return Find<Control>(form, resultName).Text;
                 }
                 finally
