@@ -140,6 +140,8 @@ namespace DevExpress.XtraGrid
         {
             if (updateCount > 0) return;
             var cv = mainView as ColumnView;
+            if (mainView is GridView gv && gv.OptionsBehavior.AutoPopulateColumns && gv.Columns.Count == 0 && dataSource != null)
+                PopulateColumns(gv);
             cv?.ApplyColumns(grid);
             try
             {
@@ -154,6 +156,20 @@ namespace DevExpress.XtraGrid
             }
             cv?.ApplyOptions(grid);
             cv?.OnDataBound();
+        }
+
+        /// <summary>A view with no column gets one a field of the data source, a check box for a boolean field.</summary>
+        void PopulateColumns(GridView view)
+        {
+            updateCount++;
+            try
+            {
+                foreach (PropertyDescriptor pd in ((CurrencyManager)BindingContext[dataSource, dataMember]).GetItemProperties())
+                    if (pd.IsBrowsable)
+                        view.Columns.AddVisible(pd.Name).ColumnEdit = pd.PropertyType == typeof(bool) ? new RepositoryItemCheckEdit() : null;
+            }
+            catch (ArgumentException) { }
+            finally { updateCount--; }
         }
 
         public void ShowPrintPreview() { }

@@ -33,7 +33,8 @@ namespace ShopServices
         private delegate ResultService Method(XElement[] data);
 
         private static readonly object sync = new object();
-        private static readonly HashSet<string> tokens = new HashSet<string>();
+        private static readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
+        private static readonly List<string> accounts = new List<string>();
         private static readonly Dictionary<string, Method> methods = new Dictionary<string, Method>();
         private static Store store = new Store(null);
 
@@ -93,9 +94,13 @@ namespace ShopServices
             string token = form["Token"];
             string[] data = form.GetValues("Data") ?? new string[0];
 
-            // A token handed out is checked as the shop does: the answer names the account, "id;name".
-            if (method == "TokenServices" && token != null && tokens.Contains(token))
-                return Xml(new DataResultService<string>("1;shop"));
+            // A token handed out is checked as the shop does: the answer names its account, "id;name",
+            // the accounts numbered as they first sign in ("1;shop", then "2;shop2", ...).
+            if (method == "TokenServices" && token != null && tokens.ContainsKey(token))
+            {
+                int id = accounts.IndexOf(tokens[token]) + 1;
+                return Xml(new DataResultService<string>(id + ";shop" + (id > 1 ? id.ToString() : "")));
+            }
             // Sign-in: any account is taken, and gets a token the other methods accept.
             if (method == "GetToken")
             {
@@ -103,10 +108,12 @@ namespace ShopServices
                 if (string.IsNullOrEmpty(account))
                     return Xml(new ResultService((int)AuthenticationStatusCode.Unauthorized, "No account"));
                 string issued = "T" + Guid.NewGuid().ToString("N");
-                tokens.Add(issued);
+                tokens.Add(issued, account);
+                if (!accounts.Contains(account))
+                    accounts.Add(account);
                 return Xml(new DataResultService<string>(issued));
             }
-            if (token == null || !tokens.Contains(token))
+            if (token == null || !tokens.ContainsKey(token))
                 // Refused as the shop refuses an identity: AuthenticationStatusCode.Unauthorized.
                 return Xml(new ResultService((int)AuthenticationStatusCode.Unauthorized, "Invalid token"));
 

@@ -1,13 +1,18 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DordeVel.UI.Wizard;
+using IxdeNia.Sys.ITCData.Data.Expression;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices.Helpers;
 using Ox.DataPlug.Application.Forms;
+using Ox.DataPlug.Application.Helper;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
@@ -22,7 +27,7 @@ namespace Ox.Tests.DataPlugApplication
     /// <summary>
     /// The forms of the program on the tests' local database (tests/020_OxSys), opened under Xvfb.
     /// </summary>
-    public sealed class FormsTests
+    public sealed class FormsTests : IClassFixture<ScreensFixture>
     {
         private sealed class QueueContext : System.Threading.SynchronizationContext
         {
@@ -139,6 +144,54 @@ namespace Ox.Tests.DataPlugApplication
             {
                 DataPlugTestContext.InitConfig();
             }
+        }
+
+        /// <summary>
+        /// The import-images wizard, as its menu entry opens it, lists the JPEG of the account's
+        /// image folder, ticked; Next to the end imports it: each image mode of the account's
+        /// default settings (main, large and thumbnail image) is made, copied into the account's
+        /// data folder and entered in the gallery.
+        /// </summary>
+        [Fact]
+        public void ImportImageWizardImportsTheImagesOfTheAccountsFolder()
+        {
+            const int account = 3903;
+            string folder = Path.Combine(Path.GetTempPath(), "OxTests039Import_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (Bitmap bitmap = new Bitmap(600, 450))
+                bitmap.Save(Path.Combine(folder, "chair.jpg"), ImageFormat.Jpeg);
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, FirstSourceImagesPath, FirstSourceImagesRefPath, FirstSourceImageJPG) " +
+                "VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, @Folder, @Folder, 1)", new KeyValuePair<string, object>("ID", account), new KeyValuePair<string, object>("Folder", folder));
+            OxSecurityPrincipal.SetIdentity(new TestIdentity(account));
+            using (AccountCRUDService accounts = new AccountCRUDService())
+            using (ITCEqualExpression id = new ITCEqualExpression("ID", account))
+                InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
+
+            using (ImportImageWizard form = new ImportImageWizard())
+            {
+                form.Show();
+                Find<RadioButton>(form, "rdbImageOnly").Checked = true;
+                System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
+                try
+                {
+                    OxWizard wizard = Find<OxWizard>(form, "imageWizardCtrl");
+                    for (int page = 0; page < wizard.Pages.Count && wizard.SelectedPage != wizard.Pages[wizard.Pages.Count - 1]; page++)
+                    {
+                        wizard.Next();
+                        WaitFor(() => !wizard.IsBusy);
+                    }
+                }
+                finally
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+                }
+            }
+            Assert.Equal(new[] { "chair", "chair_large", "chair_thumb" }, DataPlugTestContext.Select("SELECT Name FROM ImageGallery WHERE AccountsId = " + account).OrderBy(n => n));
+            string thumbnail = Directory.GetFiles(Ox.WinCRUDServices.Helpers.Misc.DeskTopDataPathFileName(InnerServicesHelper.Identity), "chair_thumb.*.jpg").Single();
+            using (Image image = Image.FromFile(thumbnail))
+                Assert.True(image.Width < 600 && image.Height < 450, image.Size.ToString());
         }
 
         [Fact]

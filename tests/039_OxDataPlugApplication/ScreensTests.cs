@@ -153,6 +153,32 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// Opens the product list signed in on the account, clicks the product's row and, from the
+        /// menu of its first additional image (whose file is in the account's image folder),
+        /// chooses that image as the main picture.
+        /// </summary>
+        public void SetFirstAdditionalImageAsMainPicture(int account, string fileName)
+        {
+            OxSecurityPrincipal.SetIdentity(new TestIdentity(account));
+            using (var gallery = new ImageGalleryApplicationService())
+            using (var bitmap = new System.Drawing.Bitmap(8, 8))
+            {
+                string path = gallery.ImageFromProduct(OxSecurityPrincipal.Principal.Identity, fileName);
+                System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
+                bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            using (var form = new ProductListForm(true))
+            {
+                form.Show();
+                Application.DoEvents();
+                GridView view = (GridView)Find<GridControl>(form, "productDataGridView").MainView;
+                view.ClearSelection();
+                view.FocusedRowHandle = 0;
+                Find<Control>(form, "image1PictureBox").ContextMenuStrip.Items["image1SetAsMainPictureToolStripMenuItem"].PerformClick();
+            }
+        }
+
+        /// <summary>
         /// Opens a wizard window as its menu entry does, ticks the named boxes, fills the named
         /// text boxes, then presses Next up to the finish page (the workers report back through
         /// this thread's queue). Gives back the finish page's result text, or the page the wizard
@@ -347,6 +373,18 @@ namespace Ox.Tests.DataPlugApplication
             string[] shown;
             Assert.Equal(new[] { "SKU-3971" }, screens.ListRows("Forms.ProductListForm", account, "productDataGridView", "ItemSKU", out shown));
             Assert.Contains("ItemSKU", shown);
+        }
+
+        /// <summary>An additional image chosen as main picture in the product list is saved in the product's row.</summary>
+        [Fact]
+        public void ProductListSavesTheChosenMainPicture()
+        {
+            const int account = 3972;
+            DataPlugTestContext.Execute("INSERT INTO Products (AccountsId, ValnetiaID, ItemSKU) VALUES (@Account, 19, 'SKU-3972')", P("Account", account));
+            DataPlugTestContext.Execute("INSERT INTO ProductsExt (PRODUCTID, AccountsId, Name, BigImgFileName, AdditionalImageImgFileName1, AdditionalImageThumbnailImgFileName1) " +
+                "SELECT ID, AccountsId, 'Chair', 'old3972.png', 'side3972.png', 'side3972_t.png' FROM Products WHERE ItemSKU = 'SKU-3972'");
+            screens.SetFirstAdditionalImageAsMainPicture(account, "side3972.png");
+            Assert.Equal(new object[] { "side3972.png", "side3972_t.png" }, SchedulerTestContext.Rows("SELECT BigImgFileName, SmallImgFileName FROM ProductsExt INNER JOIN Products ON Products.ID = ProductsExt.PRODUCTID WHERE ItemSKU = 'SKU-3972'").Single());
         }
 
         /// <summary>An order placed on the shop comes into the order list through the download wizard.</summary>

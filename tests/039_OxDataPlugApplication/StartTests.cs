@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DordeVel;
+using DordeVel.UI;
 using DordeVel.UI.Wizard;
 using IxdeNia.Sys.Utils;
 using Ox.DataPlug.Application;
@@ -11,6 +12,7 @@ using Ox.DataPlug.Application.Forms;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Resources;
 using Ox.DataPlug.Application.UI;
+using Ox.DataPlug.Application.UserControls;
 using Ox.ProxyApplicationServices.Configuration;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.SysServices;
@@ -54,6 +56,13 @@ namespace Ox.Tests.DataPlugApplication
             Assert.Equal("OK no window", runner.LaterStart());
             Assert.Equal(SR.WrongPassword, runner.SignInWithPassword("secret", "wrong"));
         }
+
+        [Fact]
+        public void AccountsMenuSignsInToTheAccountPickedInTheList()
+        {
+            runner.FirstStart(shop.Port);
+            Assert.Equal("shop2.valnetia.com -> shop.valnetia.com, identity 1, title - shop", runner.SwitchAccount());
+        }
     }
 
     public sealed class StartRunner : MarshalByRefObject
@@ -81,15 +90,33 @@ namespace Ox.Tests.DataPlugApplication
             IResult upgrade = DataHelper.MajDataBase();
             if (!upgrade.IsOk) return upgrade.ErrorDetails;
 
-            int step = 0;
-            IResult result = WithOpenForms(() => InnerServicesHelper.InitAccount(InnerServicesHelper.CountAccountData(), false, string.Empty), form =>
-            {
-                OxWizard wizard = (OxWizard)form.Controls.Find("WelcomeWizard", true).Single();
-                if (step++ < 3) wizard.Next();
-                else wizard.buttonCancel.PerformClick();
-            });
+            IResult result = WithOpenForms(() => InnerServicesHelper.InitAccount(InnerServicesHelper.CountAccountData(), false, string.Empty), WelcomeWizardKeepingExcel());
             return (result.IsOk ? "OK " : result.ErrorDetails + " ") + InnerServicesHelper.CountAccountData() + " "
                 + InnerServicesHelper.DataAccount.Name + (STRUtils.IsNullOrEmpty(InnerServicesHelper.DataAccount.Token) ? "" : " token");
+        }
+
+        /// <summary>
+        /// After the first start, a second account made with the account list's New (the welcome
+        /// wizard driven as in FirstStart) is the one signed in. The application's init then ends,
+        /// opening the main window, whose Accounts menu opens the list: the first account picked
+        /// and OK signs in to it again.
+        /// </summary>
+        public string SwitchAccount()
+        {
+            using (var list = new AccountListForm(true))
+                WithOpenForms(() => { list.newButton_Click(list, EventArgs.Empty); return null; }, WelcomeWizardKeepingExcel());
+            string before = InnerServicesHelper.DataAccount.Name;
+            OxApplication.CurrentApplication.ContextApplication.EndInit();
+            Form main = OxApplication.CurrentApplication.ContextApplication.MainForm;
+            main.Show();
+            WithOpenForms(() => { ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems[0].PerformClick(); return null; }, form =>
+            {
+                ((AccountUserControl)form.Controls.Find("accountUserControl", true).Single()).SelectAccount(1);
+                ((IButtonControl)form.Controls.Find("oKButton", true).Single()).PerformClick();
+            });
+            using (main)
+                return before + " -> " + InnerServicesHelper.DataAccount.Name + ", identity " + InnerServicesHelper.Identity.AccountId
+                    + ", title" + main.Text.Substring(OxForm.TitleApplication.Length);
         }
 
         /// <summary>InitAccount with the one saved account: no window opens.</summary>
@@ -114,6 +141,18 @@ namespace Ox.Tests.DataPlugApplication
             return result.IsOk ? "OK" : result.ErrorDetails;
         }
 
+        /// <summary>Next opens the shop's sign-in page, Next takes the token, Next shows the Excel/ERP choice, Finish keeps Excel.</summary>
+        private static Action<Form> WelcomeWizardKeepingExcel()
+        {
+            int step = 0;
+            return form =>
+            {
+                OxWizard wizard = (OxWizard)form.Controls.Find("WelcomeWizard", true).Single();
+                if (step++ < 3) wizard.Next();
+                else wizard.buttonCancel.PerformClick();
+            };
+        }
+
         /// <summary>Runs start, acting on each window it opens (a dialog, from its own loop).</summary>
         private static IResult WithOpenForms(Func<IResult> start, Action<Form> act)
         {
@@ -121,7 +160,7 @@ namespace Ox.Tests.DataPlugApplication
             {
                 timer.Tick += (s, e) =>
                 {
-                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is WelcomeWizardForm || f is PasswordForm));
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && (f is WelcomeWizardForm || f is PasswordForm || f is AccountListForm));
                     if (form != null) act(form);
                 };
                 timer.Start();

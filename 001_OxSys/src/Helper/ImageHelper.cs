@@ -34,7 +34,7 @@ namespace Ox.Sys.Helper
 
     // e.g. : "?Ø??" 
 
-    private static string cst_HeaderPng = Encoding.Default.GetString( new byte[]{ 0x89, 0x50, 0x4e, 0x47 } );
+    private static string cst_HeaderPng = Encoding.GetEncoding( 28591 ).GetString( new byte[]{ 0x89, 0x50, 0x4e, 0x47 } );
 
     // e.g. : "‰PNG" 
 
@@ -421,9 +421,9 @@ namespace Ox.Sys.Helper
         imgStream.Read( ArrayHeader, 0, ArrayHeader.Length );
         imgStream.Position = _temPosition;
 
-        // The four bytes are decoded with the system default encoding, the same one used for the
-        // PNG constant, so the comparison matches.
-        string strHeader = STRUtils.ByteToString( ArrayHeader, Encoding.Default );
+        // The four bytes are decoded as Latin-1, one character a byte (the JPEG constant's "ÿØ"),
+        // as the PNG constant is, so the comparison matches whatever the system's encoding.
+        string strHeader = STRUtils.ByteToString( ArrayHeader, Encoding.GetEncoding( 28591 ) );
 
         // Headers are tried in array order and the loop stops at the first prefix match.
         for( int i = 0; !isImg && i < ImageHelper.imageHeaders.Length; i++ )

@@ -168,7 +168,7 @@ namespace Ox.DataPlug.Application.Forms
 			// Requis pour la prise en charge du Concepteur Windows Forms
 			//
 			InitializeComponent();
-			AutoScaleDimensions = new System.Drawing.SizeF(714f, 487f);
+			ClientSize = new System.Drawing.Size(714, 487);
 		}
 
 		public bool ControlFiles

@@ -39,6 +39,10 @@ namespace Ox.DataPlug.Application.UserControls
             {
                 // Skipped in the designer so the form can open without a database.
                 DataHelper.LoadDataTable(this, cst_Req, accountsDataSet.Accounts);
+                // The grid's source is set before its binding source gets the table: set again,
+                // the grid binds its columns to the table's and shows the rows' values.
+                AccountDataGridView.DataSource = null;
+                AccountDataGridView.DataSource = accountsBindingSource1;
             }
             
             // Without delete rights, both the menu item and the context menu are hidden.

@@ -34,18 +34,23 @@ namespace DordeVel.UI
         public void RefreshBinding()
         {
             ClearBindings(this);
+            // A control off the tree (on a tab page taken out) keeps its binding: the fields reach it.
+            foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+            {
+                Control control = field.GetValue(this) as Control;
+                if (control != null && control.Parent == null)
+                    ClearBindings(control);
+            }
             OnBindindControls(new EntityViewEventArgs(bindingSourceEntity));
         }
 
-        private void ClearBindings(Control parent)
+        private void ClearBindings(Control control)
         {
-            foreach (Control c in parent.Controls)
-            {
-                for (int i = c.DataBindings.Count - 1; i >= 0; i--)
-                    if (c.DataBindings[i].DataSource == bindingSourceEntity)
-                        c.DataBindings.RemoveAt(i);
+            for (int i = control.DataBindings.Count - 1; i >= 0; i--)
+                if (control.DataBindings[i].DataSource == bindingSourceEntity)
+                    control.DataBindings.RemoveAt(i);
+            foreach (Control c in control.Controls)
                 ClearBindings(c);
-            }
         }
 
         protected virtual object OnNewEntity(EventArgs e)

@@ -357,7 +357,13 @@ namespace Ox.Sys.OxServices.OxDrawing
         private static void LoadAndSetImage(OxAImage aImage, IDataResult<Stream> _AImageFileStreamResult)
         {
             if (!_AImageFileStreamResult.IsError)
+            {
                 aImage.img = System.Drawing.Image.FromStream(_AImageFileStreamResult.Data, false);
+                // A file that states no resolution (a JPEG giving only an aspect ratio) has GDI+'s
+                // 96 dpi; libgdiplus leaves it 0, which the resizes' SetResolution refuses.
+                if (aImage.img.HorizontalResolution <= 0 && aImage.img is Bitmap)
+                    ((Bitmap)aImage.img).SetResolution(96f, 96f);
+            }
             aImage.StreamResult = _AImageFileStreamResult;
         }
 

@@ -14,7 +14,11 @@ namespace Ox.Sys.OxServices.OxDrawing
 		SaveTransformation,
 		GlobalTransformation,
 		WaterMarkersProcessing,
-		GenerateImageMode,
+		/// <summary>
+		/// Other name of TransformationProcessing, the progress raised once each mode's image is
+		/// made, before it is saved (its handler may set the mode's destination).
+		/// </summary>
+		GenerateImageMode = TransformationProcessing,
 		/// <summary>
 		/// Other name of SaveTransformation, the progress raised once each mode's image is saved.
 		/// </summary>
