@@ -38,26 +38,6 @@ namespace Ox.Tests.DataPlugApplication
     /// </summary>
     public sealed class ScreensDomain : MarshalByRefObject
     {
-        private sealed class ShopIdentity : AbstractWSIdentity
-        {
-            private readonly string token;
-            private readonly int account;
-            public ShopIdentity(string token, int account) { this.token = token; this.account = account; }
-            public override string SiteName { get { return "test"; } }
-            public override string Token { get { return token; } }
-            public override int InstanceID { get; set; }
-            public override AuthenticationStatusCode Status { get { return default(AuthenticationStatusCode); } }
-            public override int AccountId { get { return account; } protected set { } }
-            public override int LangId { get { return 1; } }
-            public override string IsoLang { get { return "fr"; } }
-            public override string CountryISOCode { get { return "FR"; } }
-            public override string Email { get { return "user@example.com"; } }
-            public override bool IsAdmin { get { return false; } }
-            public override int CurrencyCode { get { return 978; } }
-            public override bool IsOpenEntreprise { get { return false; } }
-            public override string SecurityKey { get { return "key"; } }
-        }
-
         private sealed class QueueContext : SynchronizationContext
         {
             private readonly ConcurrentQueue<Action> queue = new ConcurrentQueue<Action>();
@@ -104,7 +84,7 @@ namespace Ox.Tests.DataPlugApplication
         /// </summary>
         public string DownloadOrdersWithTheWizard(int account)
         {
-            OxSecurityPrincipal.SetIdentity(new ShopIdentity(token, account));
+            OxSecurityPrincipal.SetIdentity(new ShopDomainSession.ShopIdentity(token, account));
             var posted = new QueueContext();
             using (var form = new DownloadingOrdersWizard())
             {
@@ -186,7 +166,7 @@ namespace Ox.Tests.DataPlugApplication
         /// </summary>
         public string RunWizard(string formType, string wizardName, int account, string[] ticked, string[] texts, string resultName)
         {
-            OxSecurityPrincipal.SetIdentity(new ShopIdentity(token, account));
+            OxSecurityPrincipal.SetIdentity(new ShopDomainSession.ShopIdentity(token, account));
             var posted = new QueueContext();
             Type t = typeof(Ox.DataPlug.Application.Main).Assembly.GetType("Ox.DataPlug.Application." + formType, true);
             using (Form form = (Form)Activator.CreateInstance(t))
@@ -241,7 +221,7 @@ namespace Ox.Tests.DataPlugApplication
         /// </summary>
         public string EnterImage(int account, string fileName, string category)
         {
-            OxSecurityPrincipal.SetIdentity(new ShopIdentity(token, account));
+            OxSecurityPrincipal.SetIdentity(new ShopDomainSession.ShopIdentity(token, account));
             string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OxTests039Images_" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(folder);
             var file = new System.IO.FileInfo(System.IO.Path.Combine(folder, fileName));
@@ -263,7 +243,7 @@ namespace Ox.Tests.DataPlugApplication
         /// </summary>
         public void SaveGeneralSettings(int account, string subject)
         {
-            OxSecurityPrincipal.SetIdentity(new ShopIdentity(token, account));
+            OxSecurityPrincipal.SetIdentity(new ShopDomainSession.ShopIdentity(token, account));
             using (var accounts = new AccountCRUDService())
             using (var id = new ITCEqualExpression("ID", account))
                 Ox.DataPlug.Application.Helper.InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
@@ -284,7 +264,7 @@ namespace Ox.Tests.DataPlugApplication
         /// </summary>
         public void ChangeProductsLanguage(int account, string source, string target)
         {
-            OxSecurityPrincipal.SetIdentity(new ShopIdentity(token, account));
+            OxSecurityPrincipal.SetIdentity(new ShopDomainSession.ShopIdentity(token, account));
             using (var form = new ChangeLanguageForm())
             {
                 form.Show();

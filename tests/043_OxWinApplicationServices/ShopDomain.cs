@@ -59,7 +59,7 @@ namespace Ox.Tests.WinApplicationServices
     /// </summary>
     public abstract class ShopDomainSession : MarshalByRefObject
     {
-        private sealed class ShopIdentity : AbstractWSIdentity
+        internal sealed class ShopIdentity : AbstractWSIdentity
         {
             private readonly string token;
             private readonly int account;
