@@ -24,7 +24,8 @@ namespace ShopServices
     /// One HttpListener on 127.0.0.1:port. Posts to any path: the form's Method picks the answer
     /// from the table below; a path ending in /checkVatService is the VAT check. The stand-in's own
     /// calls, for a test or a person: /test/placeOrder and /test/placeQuotation (body: the entity's
-    /// XML, answer: its new OxID), /test/addValidVat, and /test/set&lt;Name&gt; (body: the XML or
+    /// XML, answer: its new OxID), /test/newAccount (later sign-ins are a new account's, answer:
+    /// its number), /test/addValidVat, and /test/set&lt;Name&gt; (body: the XML or
     /// value that the getter of that name answers: Modules, ProgressStates, CatalogAccessTypes,
     /// TaxRates, OptionValues, AccountProperties, IsDecimalQtyEnabled, IsDynamicImagesEnabled).
     /// </summary>
@@ -33,8 +34,8 @@ namespace ShopServices
         private delegate ResultService Method(XElement[] data);
 
         private static readonly object sync = new object();
-        private static readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
-        private static readonly List<string> accounts = new List<string>();
+        private static readonly Dictionary<string, int> tokens = new Dictionary<string, int>();
+        private static int signInAccount = 1;
         private static readonly Dictionary<string, Method> methods = new Dictionary<string, Method>();
         private static Store store = new Store(null);
 
@@ -94,23 +95,22 @@ namespace ShopServices
             string token = form["Token"];
             string[] data = form.GetValues("Data") ?? new string[0];
 
-            // A token handed out is checked as the shop does: the answer names its account, "id;name",
-            // the accounts numbered as they first sign in ("1;shop", then "2;shop2", ...).
+            // A token handed out is checked as the shop does: the answer names its account, "id;name"
+            // ("1;shop", after /test/newAccount "2;shop2", ...).
             if (method == "TokenServices" && token != null && tokens.ContainsKey(token))
             {
-                int id = accounts.IndexOf(tokens[token]) + 1;
+                int id = tokens[token];
                 return Xml(new DataResultService<string>(id + ";shop" + (id > 1 ? id.ToString() : "")));
             }
-            // Sign-in: any account is taken, and gets a token the other methods accept.
+            // Sign-in: any key is taken, and gets a token of the account signing in now, which the
+            // other methods accept.
             if (method == "GetToken")
             {
                 string account = data.FirstOrDefault();
                 if (string.IsNullOrEmpty(account))
                     return Xml(new ResultService((int)AuthenticationStatusCode.Unauthorized, "No account"));
                 string issued = "T" + Guid.NewGuid().ToString("N");
-                tokens.Add(issued, account);
-                if (!accounts.Contains(account))
-                    accounts.Add(account);
+                tokens.Add(issued, signInAccount);
                 return Xml(new DataResultService<string>(issued));
             }
             if (token == null || !tokens.ContainsKey(token))
@@ -129,6 +129,8 @@ namespace ShopServices
                 return store.Put("orders", XElement.Parse(body), null, Root).ToString();
             if (name.Equals("placeQuotation", StringComparison.OrdinalIgnoreCase))
                 return store.Put("quotations", XElement.Parse(body), null, Root).ToString();
+            if (name.Equals("newAccount", StringComparison.OrdinalIgnoreCase))
+                return (++signInAccount).ToString();
             if (name.Equals("addValidVat", StringComparison.OrdinalIgnoreCase))
                 store.Set("ValidVat", store.Get("ValidVat") + body.Trim() + "\n");
             else if (name.StartsWith("set", StringComparison.OrdinalIgnoreCase))

@@ -61,6 +61,8 @@ namespace Ox.Tests.DataPlugApplication
         public void AccountsMenuSignsInToTheAccountPickedInTheList()
         {
             runner.FirstStart(shop.Port);
+            using (var client = new System.Net.WebClient())
+                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/newAccount", "");
             Assert.Equal("shop2.valnetia.com -> shop.valnetia.com, identity 1, title - shop", runner.SwitchAccount());
         }
     }
