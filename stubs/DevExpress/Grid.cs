@@ -114,7 +114,30 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; RefreshGrid(); }
+            set
+            {
+                if (dataSource is IBindingList old) old.ListChanged -= OnSourceReset;
+                dataSource = value;
+                if (dataSource is IBindingList list) list.ListChanged += OnSourceReset;
+                RefreshGrid();
+            }
+        }
+
+        /// <summary>
+        /// Mono's DataGridView binds its columns to the fields its source has when it is given that
+        /// source: a source whose fields come later (a BindingSource given its list) is given again.
+        /// </summary>
+        void OnSourceReset(object sender, ListChangedEventArgs e)
+        {
+            if (updateCount > 0) return;
+            PropertyDescriptorCollection fields;
+            try { fields = ((CurrencyManager)BindingContext[dataSource, dataMember]).GetItemProperties(); }
+            catch (ArgumentException) { return; }
+            if (!grid.Columns.Cast<DataGridViewColumn>().Any(c => !c.IsDataBound && fields.Find(c.DataPropertyName ?? "", true) != null))
+                return;
+            grid.DataSource = null;
+            grid.DataSource = dataSource;
+            if (!string.IsNullOrEmpty(dataMember)) grid.DataMember = dataMember;
         }
 
         public string DataMember

@@ -126,9 +126,12 @@ namespace Ox.Tests.DataPlugApplication
             {
                 form.Show();
                 Application.DoEvents();
-                GridView view = (GridView)((GridControl)form.Controls.Find(gridName, true).Single()).MainView;
-                shown = view.Columns.Where(c => c.Visible).Select(c => c.FieldName).ToArray();
-                return Enumerable.Range(0, view.RowCount).Select(i => Convert.ToString(view.GetRowCellValue(i, field))).ToArray();
+                GridControl grid = (GridControl)form.Controls.Find(gridName, true).Single();
+                shown = ((GridView)grid.MainView).Columns.Where(c => c.Visible).Select(c => c.FieldName).ToArray();
+                // The text the rows show in the field's column, as on screen.
+                DataGridView cells = grid.Controls.OfType<DataGridView>().Single();
+                int column = cells.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == field).Index;
+                return cells.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[column].FormattedValue)).ToArray();
             }
         }
 
