@@ -76,7 +76,7 @@ namespace Ox.DataPlug.Application.Forms
             this.Controls.Add(this.orderUserControl);
             this.Name = "OrderListForm";
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = SR.SalesOrders;
             this.FormClosed += new FormClosedEventHandler(this.OrderListForm_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
