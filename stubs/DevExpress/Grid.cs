@@ -130,14 +130,32 @@ namespace DevExpress.XtraGrid
         void OnSourceReset(object sender, ListChangedEventArgs e)
         {
             if (updateCount > 0) return;
-            PropertyDescriptorCollection fields;
-            try { fields = ((CurrencyManager)BindingContext[dataSource, dataMember]).GetItemProperties(); }
-            catch (ArgumentException) { return; }
-            if (!grid.Columns.Cast<DataGridViewColumn>().Any(c => !c.IsDataBound && fields.Find(c.DataPropertyName ?? "", true) != null))
-                return;
-            grid.DataSource = null;
-            grid.DataSource = dataSource;
-            if (!string.IsNullOrEmpty(dataMember)) grid.DataMember = dataMember;
+            PropertyDescriptorCollection fields = SourceFields();
+            if (fields != null && grid.Columns.Cast<DataGridViewColumn>().Any(c => !c.IsDataBound && fields.Find(c.DataPropertyName ?? "", true) != null))
+                Rebind();
+        }
+
+        /// <summary>The fields of the source's rows, null where the source gives none.</summary>
+        PropertyDescriptorCollection SourceFields()
+        {
+            try { return ((CurrencyManager)BindingContext[dataSource, dataMember]).GetItemProperties(); }
+            catch (ArgumentException) { return null; }
+        }
+
+        /// <summary>Gives the DataGridView its source again.</summary>
+        void Rebind()
+        {
+            try
+            {
+                grid.DataSource = null;
+                grid.DataMember = "";
+                grid.DataSource = dataSource;
+                if (dataSource != null && !string.IsNullOrEmpty(dataMember)) grid.DataMember = dataMember;
+            }
+            catch (ArgumentException)
+            {
+                grid.DataMember = "";
+            }
         }
 
         public string DataMember
@@ -166,17 +184,7 @@ namespace DevExpress.XtraGrid
             if (mainView is GridView gv && gv.OptionsBehavior.AutoPopulateColumns && gv.Columns.Count == 0 && dataSource != null)
                 PopulateColumns(gv);
             cv?.ApplyColumns(grid);
-            try
-            {
-                grid.DataSource = null;
-                grid.DataMember = "";
-                grid.DataSource = dataSource;
-                if (dataSource != null && !string.IsNullOrEmpty(dataMember)) grid.DataMember = dataMember;
-            }
-            catch (ArgumentException)
-            {
-                grid.DataMember = "";
-            }
+            Rebind();
             cv?.ApplyOptions(grid);
             cv?.OnDataBound();
         }
@@ -187,11 +195,10 @@ namespace DevExpress.XtraGrid
             updateCount++;
             try
             {
-                foreach (PropertyDescriptor pd in ((CurrencyManager)BindingContext[dataSource, dataMember]).GetItemProperties())
+                foreach (PropertyDescriptor pd in SourceFields() ?? PropertyDescriptorCollection.Empty)
                     if (pd.IsBrowsable)
                         view.Columns.AddVisible(pd.Name).ColumnEdit = pd.PropertyType == typeof(bool) ? new RepositoryItemCheckEdit() : null;
             }
-            catch (ArgumentException) { }
             finally { updateCount--; }
         }
 

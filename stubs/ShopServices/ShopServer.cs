@@ -106,8 +106,7 @@ namespace ShopServices
             // other methods accept.
             if (method == "GetToken")
             {
-                string account = data.FirstOrDefault();
-                if (string.IsNullOrEmpty(account))
+                if (string.IsNullOrEmpty(data.FirstOrDefault()))
                     return Xml(new ResultService((int)AuthenticationStatusCode.Unauthorized, "No account"));
                 string issued = "T" + Guid.NewGuid().ToString("N");
                 tokens.Add(issued, signInAccount);

@@ -235,38 +235,8 @@ namespace Ox.Tests.SageMurano
         {
             SignIn();
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
-            // The language the program sets at start-up.
-            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("es");
-            IOxPlugInServices services = OxPlugInHelper.PlugInServices;
-            Type component = typeof(GeneralSettingsForm).Assembly.GetType("Ox.SageMuranoConnector.UI.ShowDialogComponent");
-            IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services,
-                services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
-            IOxPlugIn plugIn = info.NewInstancePlugIn();
-            plugIn.Initialization(Ox.Sys.OxComponentModel.OxAppDomainManager.CurrentIdentity);
-            var opened = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
-            {
-                timer.Tick += (sender, args) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        opened.Add(form.GetType().Name);
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                try
-                {
-                    foreach (string command in commands)
-                        plugIn.Processor.Processing(info.Actions.Single(a => a.CommandId.Id == new Guid(command)));
-                }
-                finally
-                {
-                    Thread.CurrentThread.CurrentUICulture = culture;
-                }
-            }
-            return opened.ToArray();
+            // In the language the program sets at start-up.
+            return OpenScript.OpenScriptSession.OpenedByMenuCommands(typeof(GeneralSettingsForm).Assembly.GetType("Ox.SageMuranoConnector.UI.ShowDialogComponent"), "es", commands);
         }
 
         /// <summary>The stored product of that SKU: its SKU and stock, null when none.</summary>

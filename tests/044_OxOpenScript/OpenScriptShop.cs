@@ -294,11 +294,19 @@ namespace Ox.Tests.OpenScript
             Directory.CreateDirectory(Path.GetDirectoryName(Misc.OpenScriptSettingsFileName(AccountId)));
             ScriptHelper.OpenScriptSetting = settings;
 
-            // The language the program sets at start-up.
+            return OpenedByMenuCommands(typeof(GeneralSettingsForm).Assembly.GetType("Ox.OpenScript.UI.ShowDialogComponent"), "fr", commands);
+        }
+
+        /// <summary>
+        /// Each command processed as the connector's menu item does (the plug-in made from its
+        /// component's declaration) in the language the program sets at start-up, the window it
+        /// opens closed at once. The class names of the windows opened.
+        /// </summary>
+        internal static string[] OpenedByMenuCommands(Type component, string language, string[] commands)
+        {
             System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
-            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr");
+            Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo(language);
             IOxPlugInServices services = OxPlugInHelper.PlugInServices;
-            Type component = typeof(GeneralSettingsForm).Assembly.GetType("Ox.OpenScript.UI.ShowDialogComponent");
             IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services,
                 services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
             IOxPlugIn plugIn = info.NewInstancePlugIn();

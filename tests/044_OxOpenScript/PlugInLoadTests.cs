@@ -20,11 +20,17 @@ namespace Ox.Tests.OpenScript
         [Fact]
         public void PlugInIsLoadedFromItsFolderIntoItsOwnDomain()
         {
+            LoadsFromItsFolderIntoItsOwnDomain(typeof(LoadPlugIn_OpenScript_Handler));
+        }
+
+        /// <summary>Loads and unloads the plug-in of the handler type as the handler does.</summary>
+        internal static void LoadsFromItsFolderIntoItsOwnDomain(Type handlerType)
+        {
             Assert.NotNull(TestAppDomainContext.Current);
             OxRegisterMessages.StartRecording(TestAppDomainContext.Current);
             // Not constructed: a handler made here would stay subscribed to the identity changes of
             // the other tests.
-            var handler = (LoadPlugIn_OpenScript_Handler)FormatterServices.GetUninitializedObject(typeof(LoadPlugIn_OpenScript_Handler));
+            var handler = (AbstractPlugInIdentityEventsHandler)FormatterServices.GetUninitializedObject(handlerType);
             // The program's base directory ends with a separator, the tests' one does not.
             string pluginFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, handler.FriendlyName, handler.AssemblyFileName);
             IOxPlugInLoaderSetup setup = OxPlugInLoaderHelper.DefaultPlugInSetup(handler.FriendlyName, pluginFile);
