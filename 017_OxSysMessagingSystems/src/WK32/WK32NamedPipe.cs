@@ -188,13 +188,15 @@ namespace Ox.WK32
         }
 
         /// <summary>
-        /// Reads straight from the pipe; keeps what is written until Flush, which writes it in
-        /// one piece. Closing it closes the pipe.
+        /// Keeps what is written until Flush, which sends it as one message (its length, then its
+        /// bytes); a read returns the next message, or what is left of it, as a message-mode pipe
+        /// does over the byte stream. Closing it closes the pipe.
         /// </summary>
         private sealed class PipeMessageStream : Stream
         {
             private readonly PipeStream pipe;
             private readonly MemoryStream pending = new MemoryStream();
+            private int left;
 
             internal PipeMessageStream(PipeStream pipe)
             {
@@ -209,7 +211,24 @@ namespace Ox.WK32
 
             public override int Read(byte[] buffer, int offset, int count)
             {
-                return pipe.Read(buffer, offset, count);
+                if (left == 0)
+                {
+                    byte[] length = new byte[4];
+                    if (ReadAll(length, 0, 4) < 4)
+                        return 0;
+                    left = BitConverter.ToInt32(length, 0);
+                }
+                int read = ReadAll(buffer, offset, Math.Min(count, left));
+                left -= read;
+                return read;
+            }
+
+            private int ReadAll(byte[] buffer, int offset, int count)
+            {
+                int done = 0, read;
+                while (done < count && (read = pipe.Read(buffer, offset + done, count - done)) > 0)
+                    done += read;
+                return done;
             }
 
             public override void Write(byte[] buffer, int offset, int count)
@@ -223,6 +242,7 @@ namespace Ox.WK32
                     return;
                 byte[] data = pending.ToArray();
                 pending.SetLength(0);
+                pipe.Write(BitConverter.GetBytes(data.Length), 0, 4);
                 pipe.Write(data, 0, data.Length);
                 pipe.Flush();
             }
