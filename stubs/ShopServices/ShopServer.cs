@@ -72,11 +72,19 @@ namespace ShopServices
                     reply = err.Message;
                 }
                 byte[] bytes = Encoding.UTF8.GetBytes(reply ?? "");
-                context.Response.StatusCode = status;
-                context.Response.ContentType = "text/xml; charset=utf-8";
-                context.Response.ContentLength64 = bytes.Length;
-                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                context.Response.Close();
+                try
+                {
+                    context.Response.StatusCode = status;
+                    context.Response.ContentType = "text/xml; charset=utf-8";
+                    context.Response.ContentLength64 = bytes.Length;
+                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                    context.Response.Close();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // Mono's listener has answered the request itself (411 to a POST with no
+                    // length) and closed its response before handing it on.
+                }
             }
         }
 
