@@ -45,6 +45,8 @@ namespace Ox.Tests.DataPlugApplication
             context.DataPlugMode = DataPlugModeEnum.AdvancedMode;
             Assert.Same(typeof(Main), context.InfosMainForm.TypeClass);
 
+            // No backup made yet: the window asks for a first one.
+            Ox.DataPlug.Application.Properties.Settings.Default.BackupDate = new System.DateTime(1, 1, 1);
             Main main = (Main)context.InfosMainForm.NewInstance();
             bool closed = false;
             main.FormClosed += (s, e) => closed = true;
@@ -67,6 +69,10 @@ namespace Ox.Tests.DataPlugApplication
                 Assert.EndsWith(": 1", counters[0]);
                 Assert.All(counters.Skip(1), c => Assert.EndsWith(": 0", c));
                 Assert.Equal(1, main.ProductsToUpdateCout);
+                // Each counter shows whole on the status bar of the window as it opens.
+                StatusStrip status = main.Controls.OfType<StatusStrip>().Single();
+                Assert.All(status.Items.Cast<ToolStripItem>(), i => Assert.True(i.Placement == ToolStripItemPlacement.Main && status.ClientRectangle.Contains(i.Bounds), i.Text + " " + i.Bounds));
+                Assert.Contains(main.Controls.OfType<Label>(), l => l.Visible && l.Text == Ox.DataPlug.Application.Resources.SR.BackupIsNecessary);
 
                 new ExternalService().RequestClose();
                 Application.DoEvents();
@@ -77,6 +83,19 @@ namespace Ox.Tests.DataPlugApplication
                 OxApplication.ExitApp = false;
                 main.Dispose();
             }
+        }
+
+        /// <summary>
+        /// An error of the application's domain is logged into the folder that the configuration's
+        /// "LogError" names, which is made when missing.
+        /// </summary>
+        [Fact]
+        public void ErrorLog_IsSavedIntoItsFolder()
+        {
+            string folder = IxdeNia.Sys.OxIO.IOEnvironnementUtils.GetDirInfo("LogError").DirFullName;
+            if (System.IO.Directory.Exists(folder)) System.IO.Directory.Delete(folder, true);
+            new Ox.DataPlug.Application.Services._LogErrorAppDomainService().Save(OxAppDomainManager.CurrentAppDomainContext.IdentityAppDomain, "log line 039");
+            Assert.Contains("log line 039", System.IO.File.ReadAllText(Assert.Single(System.IO.Directory.GetFiles(folder))));
         }
     }
 }

@@ -34,6 +34,7 @@ namespace Ox.DataPlug.Application
         private readonly ToolStripStatusLabel ordersToExportLabel = new ToolStripStatusLabel();
         private readonly ToolStripStatusLabel ordersProgressStatesLabel = new ToolStripStatusLabel();
         private readonly ToolStripStatusLabel quotationsToExportLabel = new ToolStripStatusLabel();
+        private readonly Label backupLabel = new Label { Dock = DockStyle.Top, Height = 32, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Visible = false };
         private readonly ToolStripMenuItem excelToolStripMenuItem = new ToolStripMenuItem();
         private readonly OxToolStripPlugin toolStripPlugin = new OxToolStripPlugin();
         private readonly OxPlugInComponent plugInLoader = new OxPlugInComponent();
@@ -114,7 +115,11 @@ namespace Ox.DataPlug.Application
 
             this.menuStrip.Items.AddRange(new ToolStripItem[] { fileMenu, dataMenu, this.ConnectorsToolStripMenuItem, this.TechnicalMenu });
             this.statusStrip.Items.AddRange(new ToolStripItem[] { this.productsToUpdateLabel, this.usersToUpdateLabel, this.ordersToExportLabel, this.ordersProgressStatesLabel, this.quotationsToExportLabel });
+            // The counters go on as many lines as the window's width needs.
+            this.statusStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
             this.MainMenuStrip = this.menuStrip;
+            // The backup reminder (InnerServicesHelper.CheckBackupDate), under the menus.
+            this.Controls.Add(this.backupLabel);
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.menuStrip);
 
@@ -339,6 +344,7 @@ namespace Ox.DataPlug.Application
                 if (settings.ShowDialog(this) == DialogResult.OK && OnReLoadAllPluginHandler != null)
                     OnReLoadAllPluginHandler(this, EventArgs.Empty);
             }
+            InnerServicesHelper.CheckBackupDate(backupLabel);
         }
         #endregion
 
@@ -349,6 +355,7 @@ namespace Ox.DataPlug.Application
             Program.CloseSplashForm();
             Text = OxForm.TitleApplication + " - " + InnerServicesHelper.AccountName;
             RefreshCounters();
+            InnerServicesHelper.CheckBackupDate(backupLabel);
             InnerServicesHelper.CheckTaskLogVolume(this);
         }
 

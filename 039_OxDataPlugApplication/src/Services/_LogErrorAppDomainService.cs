@@ -85,6 +85,7 @@ namespace Ox.DataPlug.Application.Services
                 IITCDirInfo rep;
 
                 rep = IOEnvironnementUtils.GetDirInfo("LogError");
+                System.IO.Directory.CreateDirectory(rep.DirFullName);
                 stringErreur.SaveToFile(rep.DirFullName + DateUtils.NowTemplateDateTimeFileLong() + "_" + nameFile + ".OxLog.txt");
                 stringErreur.Dispose();
                 stringErreur = null;
