@@ -63,7 +63,7 @@ namespace Ox.Tests.DataPlugApplication
             runner.FirstStart(shop.Port);
             using (var client = new System.Net.WebClient())
                 client.UploadString("http://127.0.0.1:" + shop.Port + "/test/newAccount", "");
-            Assert.Equal("shop2.valnetia.com -> shop.valnetia.com, identity 1, title - shop", runner.SwitchAccount());
+            Assert.Equal("shop2.valnetia.com -> shop.valnetia.com, identity 1, title - shop, columns ID Name Token", runner.SwitchAccount());
         }
     }
 
@@ -101,10 +101,11 @@ namespace Ox.Tests.DataPlugApplication
         /// After the first start, a second account made with the account list's New (the welcome
         /// wizard driven as in FirstStart) is the one signed in. The application's init then ends,
         /// opening the main window, whose Accounts menu opens the list: the first account picked
-        /// and OK signs in to it again.
+        /// and OK signs in to it again. The list shows no password.
         /// </summary>
         public string SwitchAccount()
         {
+            string columns = null;
             using (var list = new AccountListForm(true))
                 WithOpenForms(() => { list.newButton_Click(list, EventArgs.Empty); return null; }, WelcomeWizardKeepingExcel());
             string before = InnerServicesHelper.DataAccount.Name;
@@ -113,12 +114,13 @@ namespace Ox.Tests.DataPlugApplication
             main.Show();
             WithOpenForms(() => { ((ToolStripMenuItem)main.MainMenuStrip.Items[0]).DropDownItems[0].PerformClick(); return null; }, form =>
             {
+                columns = string.Join(" ", ((DataGridView)form.Controls.Find("AccountDataGridView", true).Single()).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.DataPropertyName));
                 ((AccountUserControl)form.Controls.Find("accountUserControl", true).Single()).SelectAccount(1);
                 ((IButtonControl)form.Controls.Find("oKButton", true).Single()).PerformClick();
             });
             using (main)
                 return before + " -> " + InnerServicesHelper.DataAccount.Name + ", identity " + InnerServicesHelper.Identity.AccountId
-                    + ", title" + main.Text.Substring(OxForm.TitleApplication.Length);
+                    + ", title" + main.Text.Substring(OxForm.TitleApplication.Length) + ", columns " + columns;
         }
 
         /// <summary>InitAccount with the one saved account: no window opens.</summary>
