@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Linq;
 using System.Windows.Forms;
 using DordeVel.UI.Wizard;
 using Xunit;
@@ -79,6 +80,8 @@ namespace Ox.Tests.DordeVel
                 Assert.Equal(new[] { 50 }, progress.ToArray());
                 Assert.Equal(new[] { "before 0>1", "before 0>1", "after 0>1", "before 1>0", "after 1>0",
                     "before 0>1", "after 0>1", "before 1>2", "after 1>2" }, events.ToArray());
+                // On the last page Next finishes, and says so beside Cancel.
+                Assert.Equal(new[] { "< Back", "Terminer", "Cancel" }, wizard.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Select(b => b.Text).ToArray());
 
                 wizard.Next();
                 Assert.True(finished);

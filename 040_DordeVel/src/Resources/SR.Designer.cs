@@ -790,7 +790,7 @@ namespace DordeVel.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Cancel.
+        ///   Looks up a localized string similar to Terminer.
         /// </summary>
         internal static string Wizard_Finish {
             get {
