@@ -188,6 +188,20 @@ namespace Ox.Tests.CRUDServices
                 Assert.Equal(new[] { "ended" }, Ox.Tests.OxServicesData.DataPlugTestContext.Select("SELECT Value FROM Marker"));
             }
         }
+        [Fact]
+        public void WriteFailingInTheSessionIsTheSessionsErrorWithItsMessage()
+        {
+            Ox.Tests.OxServicesData.DataPlugTestContext.InitDataBase();
+            using (TestIdentity identity = new TestIdentity(9))
+            {
+                SessionHelper.StartSession(identity);
+                ITCManagerDriver session = BaseService.GetQuerySession(new Caller { Identity = identity }).ContextSession;
+                Assert.ThrowsAny<Exception>(() => ITCManagerDriver.ExecuteNonQuery(session, new ITCSQLCommande("INSERT INTO Marker (ID, Value) VALUES (1, 'twice')", CommandType.Text, ITCTypeRequete.ExecuteNonQuery)));
+                Assert.True(SessionHelper.IsError(identity));
+                Assert.Contains("constraint", SessionHelper.Result(identity).ErrorDetails);
+                SessionHelper.EndSession(identity);
+            }
+        }
     }
 
     /// <summary>The "OxEnvironmentInfos" section of a production server (the CRUD services mail only there).</summary>

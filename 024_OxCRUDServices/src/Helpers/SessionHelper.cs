@@ -67,8 +67,8 @@ namespace Ox.CRUDServices.Helpers
 			}
 
 			/// <summary>
-			/// Copies the driver's error state so it survives the driver being freed; a null tag is
-			/// replaced by an empty result.
+			/// Copies the driver's error state so it survives the driver being freed; without a tag
+			/// (a failed SQL command) the result is the driver's error.
 			/// </summary>
 			private void GetErrorContext()
 			{
@@ -79,7 +79,7 @@ namespace Ox.CRUDServices.Helpers
 					this.errorTag = (this.contextSession.ErrorTag as IResult);
 					if (this.errorTag == null)
 					{
-						this.errorTag = new ResultService();
+						this.errorTag = new ResultService(500, this.error.Message, this.error);
 					}
 				}
 				else
@@ -138,6 +138,11 @@ namespace Ox.CRUDServices.Helpers
 			{
 				get
 				{
+					// While the driver is held, a write that failed in the session is its error.
+					if (this.contextSession != null)
+					{
+						this.GetErrorContext();
+					}
 					return this.isError;
 				}
 			}
