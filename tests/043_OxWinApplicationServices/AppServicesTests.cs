@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
+using Ox.CRUDServices.Helpers;
+using Ox.Sys.OxServices.Contracts;
 using Ox.Tests.CRUDServices;
 using Ox.Tests.OxServicesData;
 using Ox.WinApplicationServices.Services;
@@ -130,6 +132,21 @@ namespace Ox.Tests.WinApplicationServices
                 Assert.Equal("MOTO (fr)", entity.Name);
                 // Type 5 with "fr": 5 + 'f' * 1000 + 'r'.
                 Assert.Equal(102119, entity.OxId);
+            }
+        }
+
+        /// <summary>026's write in a session that the database refuses (Name is NOT NULL).</summary>
+        [Fact]
+        public void AddThatTheDatabaseRefusesIsAnErrorWithItsMessage()
+        {
+            using (TestIdentity identity = new TestIdentity(4316))
+            using (OrderSourceTypeCRUDService crud = new OrderSourceTypeCRUDService())
+            {
+                SessionHelper.StartSession(identity);
+                IDataResult<int> added = crud.Add(crud.NewDataOrderSourceType(identity));
+                SessionHelper.AbortSession(identity);
+                Assert.True(added.IsError);
+                Assert.Contains("OrderSourceType.Name", added.ErrorDetails);
             }
         }
     }

@@ -146,7 +146,8 @@ namespace Ox.WinCRUDServices
 					result.Data = itcComQuery.Insert( dataObject, iTCManagerConnect );
 
 					// Some failures are reported by the driver through IsError and ErrorTag
-					// instead of an exception, so both paths must be checked.
+					// instead of an exception, so both paths must be checked; a failed SQL
+					// command leaves no tag, only the driver's error.
 					if ( iTCManagerConnect != null && iTCManagerConnect.IsError )
 					{
 						// The partial result is disposed and replaced, so no inserted data is
@@ -155,7 +156,7 @@ namespace Ox.WinCRUDServices
 
 						result = new DataResultService<object>();
 
-						result.SetResult( (IResult) iTCManagerConnect.ErrorTag );
+						result.SetResult( (IResult) iTCManagerConnect.ErrorTag ?? new ResultService( 500, iTCManagerConnect.Error.Message, iTCManagerConnect.Error ) );
 					}
 				}
 				catch ( Exception ex )
