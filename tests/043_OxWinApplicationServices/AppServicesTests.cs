@@ -135,6 +135,21 @@ namespace Ox.Tests.WinApplicationServices
             }
         }
 
+        [Fact]
+        public void WebOrderSourceIsStoredUnderWebsName()
+        {
+            using (TestIdentity identity = new TestIdentity(4315))
+            using (OrderSourceTypeApplicationService service = new OrderSourceTypeApplicationService())
+            using (OrderSourceTypeCRUDService crud = new OrderSourceTypeCRUDService())
+            {
+                // Web is 0, which the entity reads as no source.
+                Assert.Equal(1, service.UpdateFromOrderEntity(identity, Order(null, null)).Data);
+                IDataOrderSourceType row = Assert.Single(crud.Select(identity, null));
+                Assert.Equal(0, row.ValnetiaId);
+                Assert.Equal("Web", ((DataOrderSourceType)row).Name);
+            }
+        }
+
         /// <summary>026's write in a session that the database refuses (Name is NOT NULL).</summary>
         [Fact]
         public void AddThatTheDatabaseRefusesIsAnErrorWithItsMessage()

@@ -31,9 +31,10 @@ namespace Ox.WinApplicationServices.Services
 
         public void CopyOrderEntityToDataOrderSourceType(DataOrderSourceType dataOrderSourceType, IOrderV2Entity orderEntity, int sourceOrderID)
         {
-            // A missing source type gives an identifier of zero.
+            // A missing source type (the entity reads Web, 0, as none) gives an identifier of zero
+            // and Web's name.
             dataOrderSourceType.ValnetiaId = orderEntity.SourceTypeID.HasValue ? orderEntity.SourceTypeID.Value : 0;
-            dataOrderSourceType.Name = InnerOrderHelper.GetSourceTypeName(orderEntity.SourceTypeID);
+            dataOrderSourceType.Name = InnerOrderHelper.GetSourceTypeName(orderEntity.SourceTypeID.GetValueOrDefault());
 
             // With a language, the name gets a suffix, so "Web" with "FR" becomes "Web (FR)", and
             // the caller's identifier replaces the source type, giving one row per type and
