@@ -24,7 +24,7 @@ namespace ShopServices
     /// One HttpListener on 127.0.0.1:port. Posts to any path: the form's Method picks the answer
     /// from the table below; a path ending in /checkVatService is the VAT check. The stand-in's own
     /// calls, for a test or a person: /test/placeOrder and /test/placeQuotation (body: the entity's
-    /// XML, answer: its new OxID), /test/newAccount (later sign-ins are a new account's, answer:
+    /// XML, answer: its new OxID; the buyer and the products become the shop's), /test/newAccount (later sign-ins are a new account's, answer:
     /// its number), /test/addValidVat, and /test/set&lt;Name&gt; (body: the XML or
     /// value that the getter of that name answers: Modules, ProgressStates, CatalogAccessTypes,
     /// TaxRates, OptionValues, AccountProperties, IsDecimalQtyEnabled, IsDynamicImagesEnabled).
@@ -133,9 +133,9 @@ namespace ShopServices
         private static string TestCall(string name, string body)
         {
             if (name.Equals("placeOrder", StringComparison.OrdinalIgnoreCase))
-                return store.Put("orders", XElement.Parse(body), null, Root).ToString();
+                return store.Put("orders", Placed(XElement.Parse(body)), null, Root).ToString();
             if (name.Equals("placeQuotation", StringComparison.OrdinalIgnoreCase))
-                return store.Put("quotations", XElement.Parse(body), null, Root).ToString();
+                return store.Put("quotations", Placed(XElement.Parse(body)), null, Root).ToString();
             if (name.Equals("newAccount", StringComparison.OrdinalIgnoreCase))
                 return (++signInAccount).ToString();
             if (name.Equals("addValidVat", StringComparison.OrdinalIgnoreCase))
@@ -143,6 +143,31 @@ namespace ShopServices
             else if (name.StartsWith("set", StringComparison.OrdinalIgnoreCase))
                 store.Set(name.Substring(3), body);
             return "";
+        }
+
+        /// <summary>
+        /// An order or quotation placed by a shopper, as the shop keeps it: from a user of the shop
+        /// (the one of its UserEmail, else a new one with its billing names), each line of a product
+        /// of the shop (the one of its ItemSKU, else a new one with its name).
+        /// </summary>
+        private static XElement Placed(XElement placed)
+        {
+            string email = Child(placed, "UserEmail");
+            if (email != null && Child(placed, "UserOxID") == null)
+                SetChild(placed, "UserOxID", Row("users", "Email", email, new XElement("User", new XElement("Email", email),
+                    new XElement("FirstName", Child(placed, "BillingFirstName")), new XElement("LastName", Child(placed, "BillingLastName")))).ToString());
+            foreach (XElement line in placed.Elements().Where(e => e.Name.LocalName.EndsWith("Items")).SelectMany(e => e.Elements()))
+                if (Child(line, "ItemSKU") != null && Child(line, "ItemOxID") == null)
+                    SetChild(line, "ItemOxID", Row("products", "ItemSKU", Child(line, "ItemSKU"), new XElement("Product",
+                        new XElement("ItemSKU", Child(line, "ItemSKU")), new XElement("Name", Child(line, "ItemName")))).ToString());
+            return placed;
+        }
+
+        /// <summary>The id of the row of the table whose key is value, else of the new row made.</summary>
+        private static int Row(string table, string key, string value, XElement made)
+        {
+            int id = store[table].Where(r => Child(r.Value, key) == value).Select(r => r.Key).FirstOrDefault();
+            return id != 0 ? id : store.Put(table, made, null, Root);
         }
 
         #region the methods

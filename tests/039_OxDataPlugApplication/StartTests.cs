@@ -65,10 +65,66 @@ namespace Ox.Tests.DataPlugApplication
                 client.UploadString("http://127.0.0.1:" + shop.Port + "/test/newAccount", "");
             Assert.Equal("shop2.valnetia.com -> shop.valnetia.com, identity 1, title - shop, columns ID Name Token", runner.SwitchAccount());
         }
+
+        [Fact]
+        public void OrderPlacedOnTheShopIsDownloadedByTheWizardAndListedWithItsCustomer()
+        {
+            runner.FirstStart(shop.Port);
+            using (var client = new System.Net.WebClient())
+                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/placeOrder", "<Order><Date>" + DateTime.Now.ToString("s") + "</Date><UserEmail>buyer3950@example.com</UserEmail>"
+                    + "<BillingLastName>Buyer</BillingLastName><OrderItems><Item><ItemSKU>SKU-3950</ItemSKU><Quantity>2</Quantity></Item></OrderItems></Order>");
+            Assert.Equal("Downloaded orders: 1/1 | buyer3950@example.com | Buyer", runner.DownloadOrders());
+        }
     }
 
     public sealed class StartRunner : MarshalByRefObject
     {
+        /// <summary>
+        /// Technique > Récuperation des commandes: the wizard driven as a user does (Next, Next);
+        /// then, the download ended, Données > Commandes and Utilisateurs: what the last page says,
+        /// and the email of each row of the order list and the name of each row of the customer list.
+        /// </summary>
+        public string DownloadOrders()
+        {
+            var posted = new Ox.Tests.DordeVel.WizardTests.QueueContext();
+            System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
+            string shown;
+            try
+            {
+                using (var form = new DownloadingOrdersWizard())
+                {
+                    form.Show();
+                    OxWizard wizard = (OxWizard)form.Controls.Find("orderWizardCtrl", true).Single();
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    while (wizard.SelectedPage != wizard.Pages[wizard.Pages.Count - 1] && watch.ElapsedMilliseconds < 30000)
+                    {
+                        if (!wizard.IsBusy) wizard.Next();
+                        posted.RunPosted();
+                        Application.DoEvents();
+                    }
+                    shown = form.Controls.Find("resultsLabel", true).Single().Text.Split('\r')[0];
+                }
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            return shown + " | " + string.Join(" ", ListRows(new OrderListForm(true, false), "orderDataGridView", "EMail"))
+                + " | " + string.Join(" ", ListRows(new CustomerListForm(true), "userDataGridView", "LastName"));
+        }
+
+        private static IEnumerable<object> ListRows(Form list, string grid, string column)
+        {
+            using (list)
+            {
+                list.Show();
+                Application.DoEvents();
+                var rows = (BindingSource)((DevExpress.XtraGrid.GridControl)list.Controls.Find(grid, true).Single()).DataSource;
+                return rows.Cast<System.Data.DataRowView>().Select(row => row[column]).ToList();
+            }
+        }
+
         /// <summary>
         /// As Program's first start: the embedded database copied and upgraded, then InitAccount
         /// with no account, whose welcome wizard is driven as a user does: Next opens the shop's
