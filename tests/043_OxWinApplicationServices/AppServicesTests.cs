@@ -150,18 +150,23 @@ namespace Ox.Tests.WinApplicationServices
             }
         }
 
-        /// <summary>026's write in a session that the database refuses (Name is NOT NULL).</summary>
+        /// <summary>026's write in a session that the database refuses (a second source of the same id).</summary>
         [Fact]
         public void AddThatTheDatabaseRefusesIsAnErrorWithItsMessage()
         {
+            // The table may be another class's, made without constraints: this account's ids are made unique.
+            DataPlugTestContext.Execute("CREATE UNIQUE INDEX IX_OrderSourceType4316 ON OrderSourceType (ValnetiaID) WHERE AccountsID = 4316");
             using (TestIdentity identity = new TestIdentity(4316))
             using (OrderSourceTypeCRUDService crud = new OrderSourceTypeCRUDService())
             {
+                IDataOrderSourceType first = crud.NewDataOrderSourceType(identity), second = crud.NewDataOrderSourceType(identity);
+                ((DataOrderSourceType)first).Name = ((DataOrderSourceType)second).Name = "Web";
                 SessionHelper.StartSession(identity);
-                IDataResult<int> added = crud.Add(crud.NewDataOrderSourceType(identity));
+                crud.Add(first);
+                IDataResult<int> added = crud.Add(second);
                 SessionHelper.AbortSession(identity);
                 Assert.True(added.IsError);
-                Assert.Contains("OrderSourceType.Name", added.ErrorDetails);
+                Assert.Contains("UNIQUE constraint failed", added.ErrorDetails);
             }
         }
     }
