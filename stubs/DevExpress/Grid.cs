@@ -142,6 +142,12 @@ namespace DevExpress.XtraGrid
             catch (ArgumentException) { return null; }
         }
 
+        internal int FieldIndex(string fieldName)
+        {
+            PropertyDescriptorCollection fields = SourceFields();
+            return fields == null ? -1 : fields.IndexOf(fields.Find(fieldName, true));
+        }
+
         /// <summary>Gives the DataGridView its source again.</summary>
         void Rebind()
         {
@@ -319,7 +325,8 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get { return width; } set { width = value; Changed(); } }
         public int MinWidth { get; set; }
         public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
-        public int ColumnHandle => AbsoluteIndex;
+        /// <summary>The index of its field among the fields of the grid's source (a row's ItemArray index), -1 when unbound.</summary>
+        public int ColumnHandle => View?.GridControl == null ? -1 : View.GridControl.FieldIndex(FieldName);
         public int GroupIndex { get; set; } = -1;
         public ColumnSortOrder SortOrder { get; set; }
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
@@ -675,8 +682,10 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var g = Grid;
             if (g == null) return new int[0];
-            var rows = g.SelectedRows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Index).ToList();
-            if (rows.Count == 0 && g.CurrentCell != null && !g.Rows[g.CurrentCell.RowIndex].IsNewRow) rows.Add(g.CurrentCell.RowIndex);
+            // Rows of a row of the source only: while the source refills, the grid keeps rows it no longer has.
+            Func<DataGridViewRow, bool> ofSource = r => !r.IsNewRow && (g.DataSource == null || r.DataBoundItem != null);
+            var rows = g.SelectedRows.Cast<DataGridViewRow>().Where(ofSource).Select(r => r.Index).ToList();
+            if (rows.Count == 0 && g.CurrentCell != null && ofSource(g.Rows[g.CurrentCell.RowIndex])) rows.Add(g.CurrentCell.RowIndex);
             rows.Sort();
             return rows.ToArray();
         }

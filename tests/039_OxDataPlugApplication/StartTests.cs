@@ -73,7 +73,7 @@ namespace Ox.Tests.DataPlugApplication
             using (var client = new System.Net.WebClient())
                 client.UploadString("http://127.0.0.1:" + shop.Port + "/test/placeOrder", "<Order><Date>" + DateTime.Now.ToString("s") + "</Date><UserEmail>buyer3950@example.com</UserEmail>"
                     + "<BillingLastName>Buyer</BillingLastName><OrderItems><Item><ItemSKU>SKU-3950</ItemSKU><Quantity>2</Quantity></Item></OrderItems></Order>");
-            Assert.Equal("Downloaded orders: 1/1 | buyer3950@example.com | Buyer", runner.DownloadOrders());
+            Assert.Equal("Downloaded orders: 1/1 | buyer3950@example.com (SKU-3950) | Buyer", runner.DownloadOrders());
         }
     }
 
@@ -110,19 +110,29 @@ namespace Ox.Tests.DataPlugApplication
             {
                 System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
             }
-            return shown + " | " + string.Join(" ", ListRows(new OrderListForm(true, false), "orderDataGridView", "EMail"))
-                + " | " + string.Join(" ", ListRows(new CustomerListForm(true), "userDataGridView", "LastName"));
+            return shown + " | " + ListRows(new OrderListForm(true, false), "orderDataGridView", "EMail", "orderDetailDataGridView", "ItemSKU")
+                + " | " + ListRows(new CustomerListForm(true), "userDataGridView", "LastName");
         }
 
-        private static IEnumerable<object> ListRows(Form list, string grid, string column)
+        /// <summary>The list opened as its menu opens it, its first row clicked: that column of each row, and of the rows of the detail grid.</summary>
+        private static string ListRows(Form list, string grid, string column, string detailGrid = null, string detailColumn = null)
         {
             using (list)
             {
                 list.Show();
                 Application.DoEvents();
-                var rows = (BindingSource)((DevExpress.XtraGrid.GridControl)list.Controls.Find(grid, true).Single()).DataSource;
-                return rows.Cast<System.Data.DataRowView>().Select(row => row[column]).ToList();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)((DevExpress.XtraGrid.GridControl)list.Controls.Find(grid, true).Single()).MainView;
+                view.FocusedRowHandle = 0;
+                Application.DoEvents();
+                string shown = string.Join(" ", Column(list, grid, column));
+                return detailGrid == null ? shown : shown + " (" + string.Join(" ", Column(list, detailGrid, detailColumn)) + ")";
             }
+        }
+
+        private static IEnumerable<object> Column(Form list, string grid, string column)
+        {
+            var rows = (BindingSource)((DevExpress.XtraGrid.GridControl)list.Controls.Find(grid, true).Single()).DataSource;
+            return rows.Cast<System.Data.DataRowView>().Select(row => row[column]);
         }
 
         /// <summary>
