@@ -71,9 +71,10 @@ namespace Ox.Tests.DataPlugApplication
         {
             runner.FirstStart(shop.Port);
             using (var client = new System.Net.WebClient())
-                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/placeOrder", "<Order><Date>" + DateTime.Now.ToString("s") + "</Date><UserEmail>buyer3950@example.com</UserEmail>"
+                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/placeOrder", "<Order><Date>" + DateTime.Now.ToString("s") + "</Date><UserEmail>buyer3950.example.com</UserEmail>"
                     + "<BillingLastName>Buyer</BillingLastName><OrderItems><Item><ItemSKU>SKU-3950</ItemSKU><Quantity>2</Quantity></Item></OrderItems></Order>");
-            Assert.Equal("Downloaded orders: 1/1 | buyer3950@example.com (SKU-3950) | Buyer", runner.DownloadOrders());
+            Assert.Equal("Downloaded orders: 1/1, Sales order 1: the e-mail address buyer3950.example.com is not valid., copy button | buyer3950.example.com (SKU-3950) | Buyer",
+                runner.DownloadOrders());
         }
     }
 
@@ -81,8 +82,9 @@ namespace Ox.Tests.DataPlugApplication
     {
         /// <summary>
         /// Technique > Récuperation des commandes: the wizard driven as a user does (Next, Next);
-        /// then, the download ended, Données > Commandes and Utilisateurs: what the last page says,
-        /// and the email of each row of the order list and the name of each row of the customer list.
+        /// then, the download ended, Données > Commandes and Utilisateurs: what the last page shows
+        /// (its text, its result list, its copy button), the email of each row of the order list
+        /// with the lines of the first, and the name of each row of the customer list.
         /// </summary>
         public string DownloadOrders()
         {
@@ -104,6 +106,14 @@ namespace Ox.Tests.DataPlugApplication
                         Application.DoEvents();
                     }
                     shown = form.Controls.Find("resultsLabel", true).Single().Text.Split('\r')[0];
+                    // Each result of the list, "(cut)" where its column is narrower than its text.
+                    var results = (DataGridView)form.Controls.Find("resultDataGridView", true).Single();
+                    foreach (DataGridViewRow row in results.Rows)
+                    {
+                        DataGridViewCell cell = row.Cells["errorDetailsDataGridViewTextBoxColumn"];
+                        shown += ", " + cell.Value + (TextRenderer.MeasureText((string)cell.Value, results.Font).Width <= cell.OwningColumn.Width ? "" : " (cut)");
+                    }
+                    shown += form.Controls.Find("copyToClipBoardButton", true).Single().Visible ? ", copy button" : "";
                 }
             }
             finally
