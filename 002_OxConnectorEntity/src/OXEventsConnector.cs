@@ -19,20 +19,6 @@ namespace OxConnectorEntity
         Extra,
         UpdateOrderProgressState,
         ExportQuotation,
-        // Other spellings the connectors and the main window use for the members above.
-        ConfigureMappingDataPlug = Configure,
-        GeneralSettings = Configure,
-        ImportProductWizard = ImportProduct,
-        ImportUserWizard = ImportUser,
-        ExportOrders = ExportOrder,
-        ExportOrdersWizard = ExportOrder,
-        ExportQuotationsWizard = ExportQuotation,
-        UpdateOrderProgressStateWizard = UpdateOrderProgressState,
-        SchedulerProcessForm = OngoingTask,
-        RestartScheduler = RestartTask,
-        AutoConnectRun = RestartTask,
-        StopScheduler = StopTask,
-        AutoConnectStop = StopTask,
     }
     /// <summary>
     /// Numbering starts at 1, so a zero value matches no state.

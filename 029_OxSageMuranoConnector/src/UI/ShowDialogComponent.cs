@@ -19,17 +19,17 @@ namespace Ox.SageMuranoConnector.UI
     /// </summary>
     [OxPlugInInfo(Ignore = true, AutoLoad = true)]
     [OxSRPlugInActionInfo(typeof(SRProvider), "75FA9C17-8221-4784-A335-B245A6640894", "GeneralSettings", "", "",
-        MenuGroup = "9578285E-7C6B-4A5D-B46A-86180D90F10B", Key = ConnectorActionEnum.GeneralSettings)]
+        MenuGroup = "9578285E-7C6B-4A5D-B46A-86180D90F10B", Key = ConnectorActionEnum.Configure)]
     [OxSRPlugInActionInfo(typeof(SRProvider), "4E9215A7-D89B-49F6-B64E-2768A4835B8A", "ImportProductWizard", "", "",
         MenuGroup = "9578285E-7C6B-4A5D-B46A-86180D90F10B", Key = ConnectorActionEnum.ImportProduct)]
     [OxSRPlugInActionInfo(typeof(SRProvider), "371E6F28-227B-44ED-96E9-253891C1B18C", "ImportUserWizard", "", "",
         MenuGroup = "9578285E-7C6B-4A5D-B46A-86180D90F10B", Key = ConnectorActionEnum.ImportUser)]
     [OxSRPlugInActionInfo(typeof(SRProvider), "C55D788D-E999-4D7D-9723-4D11FFD0AE58", "ExportOrdersWizard", "", "",
-        MenuGroup = "9578285E-7C6B-4A5D-B46A-86180D90F10B", Key = ConnectorActionEnum.ExportOrders)]
+        MenuGroup = "9578285E-7C6B-4A5D-B46A-86180D90F10B", Key = ConnectorActionEnum.ExportOrder)]
     [OxSRPlugInActionInfo(typeof(SRProvider), "28E42D55-0F85-48B3-BED5-15ED66704827", "SchedulerProcessForm", "", "",
-        MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D", Key = ConnectorActionEnum.SchedulerProcessForm)]
+        MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D", Key = ConnectorActionEnum.OngoingTask)]
     [OxSRPlugInActionInfo(typeof(SRProvider), "7730F079-A4B9-4701-AB0A-AF74A53250E5", "SchedulerTaskHistoryForm", "", "",
-    MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D", Key = (int)ConnectorActionEnum.SchedulerProcessForm)]
+    MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D", Key = (int)ConnectorActionEnum.OngoingTask)]
     [ToolboxItem(false)]
     [Guid("E884BFC1-90EA-4C82-B03E-CAF8DAD5B80B")]
     sealed class ShowDialogComponent : AbstractShowDialogComponent

@@ -46,7 +46,7 @@ namespace Ox.DataPlug.Application.Classes
             // Every key is seeded with null first so GetAction never throws for a known action,
             // even one not passed in.
             _defaultCapabilities.ForEach(c => this._actionDictionnary.Add(c, null));
-            this._actionDictionnary[ConnectorActionEnum.ConfigureMappingDataPlug] = configure;
+            this._actionDictionnary[ConnectorActionEnum.Configure] = configure;
             this._actionDictionnary[ConnectorActionEnum.ImportProduct] = importProduct;
             this._actionDictionnary[ConnectorActionEnum.ImportUser] = importUser;
             this._actionDictionnary[ConnectorActionEnum.ExportOrder] = exportOrder;

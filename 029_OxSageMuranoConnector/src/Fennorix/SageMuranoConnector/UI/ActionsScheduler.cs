@@ -17,8 +17,8 @@ namespace Ox.SageMuranoConnector.UI
     [ToolboxItem(false)]
     [OxSRPlugInInfo(typeof (SRProvider), "ActionsScheduler", Ignore = false)]
     [Guid("00C9AD2D-1FA1-45B0-90F6-68300A362A5D")]
-    [OxSRPlugInActionInfo(typeof(SRProvider), "7B5B56DE-F09B-4C55-8506-8B563A2D178F", "RestartScheduler", "", "", Key = ConnectorActionEnum.AutoConnectRun, MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D")]
-    [OxSRPlugInActionInfo(typeof(SRProvider), "929B1F44-D315-47F7-8502-5B64E433D383", "StopScheduler", "", "", Key = ConnectorActionEnum.AutoConnectStop, MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D")]
+    [OxSRPlugInActionInfo(typeof(SRProvider), "7B5B56DE-F09B-4C55-8506-8B563A2D178F", "RestartScheduler", "", "", Key = ConnectorActionEnum.RestartTask, MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D")]
+    [OxSRPlugInActionInfo(typeof(SRProvider), "929B1F44-D315-47F7-8502-5B64E433D383", "StopScheduler", "", "", Key = ConnectorActionEnum.StopTask, MenuGroup = "00C9AD2D-1FA1-45B0-90F6-68300A362A5D")]
     [OxPlugInActionInfo("8C632195-0ED2-4820-B31B-B7E9859C03BC", "Scheduler.Enabled=true", Key = 3, Ignore=true)]
     internal sealed class ActionsScheduler : ITCComponent, IOxPlugInProcessorHandler 
     {
