@@ -610,6 +610,14 @@ namespace Ox.DataPlug.Application
             Form ContextMainForm = OxApplication.CurrentApplication != null && OxApplication.CurrentApplication.ContextApplication != null ? OxApplication.CurrentApplication.ContextApplication.MainForm : null;
             Form ModalForm = ContextMainForm;
             bool SplashVisible = false;
+            // Raised as AsyncOnError, on a pool thread: the splash and the dialog belong to the UI
+            // thread (hiding the splash from here deadlocks with it under Mono's X11 driver).
+            Form UIForm = splashForm ?? ContextMainForm;
+            if (UIForm != null && UIForm.InvokeRequired)
+            {
+                UIForm.Invoke(new OxAppDomainErrorHandler(CurrentApplication_OnError), sender, args);
+                return;
+            }
             try
             {
                 // The splash is hidden so the error dialog is not covered, and restored
