@@ -193,7 +193,7 @@ namespace Ox.Tests.ExcelConnector
         }
 
         /// <summary>
-        /// 039's Main.ExportOrders: the accounting export through the order mapping, which the
+        /// 015's accounting export (ExportOrdersHelper.Export by file name only) through the order mapping, which the
         /// connector writes when the program runs in Spanish.
         /// </summary>
         public string[] ExportOrdersForAccounting(string fileName)

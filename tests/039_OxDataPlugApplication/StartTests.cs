@@ -222,7 +222,7 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>Next opens the shop's sign-in page, Next takes the token, Next shows the Excel/ERP choice, Finish keeps Excel.</summary>
-        private static Action<Form> WelcomeWizardKeepingExcel()
+        internal static Action<Form> WelcomeWizardKeepingExcel()
         {
             int step = 0;
             return form =>
@@ -248,7 +248,7 @@ namespace Ox.Tests.DataPlugApplication
             }
         }
 
-        private sealed class ProgramEntryAssemblyProvider : AbstractAssemblyProvider
+        internal sealed class ProgramEntryAssemblyProvider : AbstractAssemblyProvider
         {
             public override Assembly Load(string assemblyName) { return Assembly.Load(assemblyName); }
             public override Assembly Load(AssemblyName assemblyName) { return Assembly.Load(assemblyName); }

@@ -268,13 +268,13 @@ namespace Ox.DataPlug.Application
 
         public void ExportOrders()
         {
-            ExcelExport(file => ExcelHelpers.ExportOrdersHelper.Export(file, null, false, null), ExcelHelpers.ExportOrdersHelper.FormatResult);
+            ExcelExport(file => ExcelHelpers.ExportOrdersHelper.Export(file, null, null, false, null, false, new System.Collections.Generic.List<IResult>(), true), ExcelHelpers.ExportOrdersHelper.FormatResult);
             OrdersToExport();
         }
 
         public void ExportQuotations()
         {
-            ExcelExport(file => ExcelHelpers.ExportQuotationsHelper.Export(file, null, false, null), ExcelHelpers.ExportQuotationsHelper.FormatResult);
+            ExcelExport(file => ExcelHelpers.ExportQuotationsHelper.Export(file, null, null, false, null, false, new System.Collections.Generic.List<IResult>(), true), ExcelHelpers.ExportQuotationsHelper.FormatResult);
             QuotationsToExport();
         }
 
