@@ -194,6 +194,62 @@ namespace Ox.Tests.DataPlugApplication
                 Assert.True(image.Width < 600 && image.Height < 450, image.Size.ToString());
         }
 
+        /// <summary>
+        /// The same wizard, linking to products (its default): an image named after the SKU of a
+        /// product the program stored (as a connector's import enters it) becomes that product's
+        /// images, as the product services read them back.
+        /// </summary>
+        [Fact]
+        public void ImportImageWizardLinksTheImageToTheProductOfItsName()
+        {
+            const int account = 3904;
+            string folder = Path.Combine(Path.GetTempPath(), "OxTests039Link_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (Bitmap bitmap = new Bitmap(600, 450))
+                bitmap.Save(Path.Combine(folder, "LAMP-3904.jpg"), ImageFormat.Jpeg);
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, FirstSourceImagesPath, FirstSourceImagesRefPath, FirstSourceImageJPG) " +
+                "VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, @Folder, @Folder, 1)", new KeyValuePair<string, object>("ID", account), new KeyValuePair<string, object>("Folder", folder));
+            TestIdentity identity = new TestIdentity(account);
+            OxSecurityPrincipal.SetIdentity(identity);
+            using (AccountCRUDService accounts = new AccountCRUDService())
+            using (ITCEqualExpression id = new ITCEqualExpression("ID", account))
+                InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
+            using (var products = new Ox.WinApplicationServices.Services.ProductApplicationService())
+            {
+                var product = new Ox.WinApplicationServices.WinEntity.DataPlugProductEntity();
+                product.ItemSKU = "LAMP-3904";
+                product.Name = "Lampe";
+                Assert.False(products.Update(new ITCEqualExpression("ItemSKU", "LAMP-3904"), product, identity, false, true, true).IsError);
+            }
+
+            using (ImportImageWizard form = new ImportImageWizard())
+            {
+                form.Show();
+                Find<RadioButton>(form, "rdbImageProduct").Checked = true;
+                System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
+                try
+                {
+                    OxWizard wizard = Find<OxWizard>(form, "imageWizardCtrl");
+                    for (int page = 0; page < wizard.Pages.Count && wizard.SelectedPage != wizard.Pages[wizard.Pages.Count - 1]; page++)
+                    {
+                        wizard.Next();
+                        WaitFor(() => !wizard.IsBusy);
+                    }
+                }
+                finally
+                {
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
+                }
+            }
+            using (var products = new Ox.WinApplicationServices.Services.ProductApplicationService())
+            {
+                var product = products.GetProducts(identity, null, new ITCEqualExpression("ItemSKU", "LAMP-3904"), false).Single();
+                Assert.Equal("LAMP-3904.jpg LAMP-3904_thumb.jpg", product.BigImgFileName + " " + product.SmallImgFileName);
+            }
+        }
+
         [Fact]
         public void OrderListShowsTheLocalOrdersOfTheAccount()
         {

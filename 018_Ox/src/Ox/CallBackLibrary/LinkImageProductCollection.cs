@@ -115,7 +115,9 @@ namespace Ox.CallBackLibrary
             bool exist = false;
             LinkedImageProduct existingLip = item;
 
-            var enumFixed = item.LinkedProduct.Keys.GetEnumerator();
+            // Held as the interface, so the Reset below rewinds this enumerator and not a boxed copy
+            // of the struct.
+            IEnumerator<string> enumFixed = item.LinkedProduct.Keys.GetEnumerator();
 
             // An item with no linked product leaves Current undefined, but the Count check below
             // then skips every comparison.
