@@ -214,7 +214,7 @@ namespace Ox.Tests.CallBackLibrary
         public string LinkAndSave(string fileName, string imageName)
         {
             LinkedImageProduct link = NewLink(fileName);
-            link.LinkedProduct[string.Empty].BigImgFileName = imageName;
+            link.ImageListEntities[string.Empty].ImgFileName = imageName;
             LinkImageProductCollection links = new LinkImageProductCollection();
             links.Add(link);
             links.Save(identity, false);
