@@ -27,9 +27,9 @@ namespace Ox.WinApplicationServices.Services
                 return string.Empty;
 
             IDataImageGallery dataImageGallery = SelectByOrgFileName(identity, imgFileName, null);
-            if (dataImageGallery != null)
-                return ImageGalleryHelper.ImageCRUDFileName(identity, dataImageGallery);
-            return Misc.DeskTopDataPathFileName(identity) + imgFileName;
+            string fileName = dataImageGallery != null ? ImageGalleryHelper.ImageCRUDFileName(identity, dataImageGallery) : Misc.DeskTopDataPathFileName(identity) + imgFileName;
+            // The data folder is named with '', which GDI+ (Image.FromFile) takes as it is.
+            return fileName.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         /// <summary>
