@@ -76,10 +76,39 @@ namespace Ox.Tests.DataPlugApplication
             Assert.Equal("Downloaded orders: 1/1, Sales order 1: the e-mail address buyer3950.example.com is not valid., copy button | buyer3950.example.com (SKU-3950) | Buyer",
                 runner.DownloadOrders());
         }
+
+        [Fact]
+        public void ProductPictureInTheDataFolderIsReadAsTheProductScreenReadsIt()
+        {
+            runner.FirstStart(shop.Port);
+            Assert.Equal("640", runner.ProductPicture());
+        }
     }
 
     public sealed class StartRunner : MarshalByRefObject
     {
+        /// <summary>
+        /// The data folder named with '\' as the program names it (DataHelper.cst_DataPlugRootDirBdd),
+        /// a product's picture there, read as the product screen reads it: by the name
+        /// ImageFromProduct gives, through GDI+.
+        /// </summary>
+        public string ProductPicture()
+        {
+            DataHelper.SetDataBasePath(DataPlugTestContext.Root + "DATA\\");
+            using (var gallery = new Ox.WinApplicationServices.Services.ImageGalleryApplicationService())
+            {
+                string file = gallery.ImageFromProduct(InnerServicesHelper.Identity, "picture3951.jpg");
+                using (var bitmap = new System.Drawing.Bitmap(640, 480))
+                using (var stream = new System.IO.MemoryStream())
+                {
+                    bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                    System.IO.File.WriteAllBytes(file, stream.ToArray());
+                }
+                using (System.Drawing.Image picture = System.Drawing.Image.FromFile(file))
+                    return picture.Width.ToString();
+            }
+        }
+
         /// <summary>
         /// Technique > Récuperation des commandes: the wizard driven as a user does (Next, Next);
         /// then, the download ended, Données > Commandes and Utilisateurs: what the last page shows
