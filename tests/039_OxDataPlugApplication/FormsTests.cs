@@ -156,38 +156,8 @@ namespace Ox.Tests.DataPlugApplication
         public void ImportImageWizardImportsTheImagesOfTheAccountsFolder()
         {
             const int account = 3903;
-            string folder = Path.Combine(Path.GetTempPath(), "OxTests039Import_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            using (Bitmap bitmap = new Bitmap(600, 450))
-                bitmap.Save(Path.Combine(folder, "chair.jpg"), ImageFormat.Jpeg);
-            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
-                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, FirstSourceImagesPath, FirstSourceImagesRefPath, FirstSourceImageJPG) " +
-                "VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, @Folder, @Folder, 1)", new KeyValuePair<string, object>("ID", account), new KeyValuePair<string, object>("Folder", folder));
-            OxSecurityPrincipal.SetIdentity(new TestIdentity(account));
-            using (AccountCRUDService accounts = new AccountCRUDService())
-            using (ITCEqualExpression id = new ITCEqualExpression("ID", account))
-                InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
-
-            using (ImportImageWizard form = new ImportImageWizard())
-            {
-                form.Show();
-                Find<RadioButton>(form, "rdbImageOnly").Checked = true;
-                System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
-                System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
-                try
-                {
-                    OxWizard wizard = Find<OxWizard>(form, "imageWizardCtrl");
-                    for (int page = 0; page < wizard.Pages.Count && wizard.SelectedPage != wizard.Pages[wizard.Pages.Count - 1]; page++)
-                    {
-                        wizard.Next();
-                        WaitFor(() => !wizard.IsBusy);
-                    }
-                }
-                finally
-                {
-                    System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
-                }
-            }
+            ImageFolderAccount(account, "chair.jpg");
+            RunImportImageWizard("rdbImageOnly");
             Assert.Equal(new[] { "chair", "chair_large", "chair_thumb" }, DataPlugTestContext.Select("SELECT Name FROM ImageGallery WHERE AccountsId = " + account).OrderBy(n => n));
             string thumbnail = Directory.GetFiles(Ox.WinCRUDServices.Helpers.Misc.DeskTopDataPathFileName(InnerServicesHelper.Identity), "chair_thumb.*.jpg").Single();
             using (Image image = Image.FromFile(thumbnail))
@@ -202,19 +172,7 @@ namespace Ox.Tests.DataPlugApplication
         [Fact]
         public void ImportImageWizardLinksTheImageToTheProductOfItsName()
         {
-            const int account = 3904;
-            string folder = Path.Combine(Path.GetTempPath(), "OxTests039Link_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            using (Bitmap bitmap = new Bitmap(600, 450))
-                bitmap.Save(Path.Combine(folder, "LAMP-3904.jpg"), ImageFormat.Jpeg);
-            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
-                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, FirstSourceImagesPath, FirstSourceImagesRefPath, FirstSourceImageJPG) " +
-                "VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, @Folder, @Folder, 1)", new KeyValuePair<string, object>("ID", account), new KeyValuePair<string, object>("Folder", folder));
-            TestIdentity identity = new TestIdentity(account);
-            OxSecurityPrincipal.SetIdentity(identity);
-            using (AccountCRUDService accounts = new AccountCRUDService())
-            using (ITCEqualExpression id = new ITCEqualExpression("ID", account))
-                InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
+            TestIdentity identity = ImageFolderAccount(3904, "LAMP-3904.jpg");
             using (var products = new Ox.WinApplicationServices.Services.ProductApplicationService())
             {
                 var product = new Ox.WinApplicationServices.WinEntity.DataPlugProductEntity();
@@ -223,10 +181,41 @@ namespace Ox.Tests.DataPlugApplication
                 Assert.False(products.Update(new ITCEqualExpression("ItemSKU", "LAMP-3904"), product, identity, false, true, true).IsError);
             }
 
+            RunImportImageWizard("rdbImageProduct");
+            using (var products = new Ox.WinApplicationServices.Services.ProductApplicationService())
+            {
+                var product = products.GetProducts(identity, null, new ITCEqualExpression("ItemSKU", "LAMP-3904"), false).Single();
+                Assert.Equal("LAMP-3904.jpg LAMP-3904_thumb.jpg", product.BigImgFileName + " " + product.SmallImgFileName);
+            }
+        }
+
+        /// <summary>
+        /// An account whose image folder holds one 600 x 450 JPEG, signed in as the program does.
+        /// </summary>
+        private static TestIdentity ImageFolderAccount(int account, string image)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "OxTests039Images_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (Bitmap bitmap = new Bitmap(600, 450))
+                bitmap.Save(Path.Combine(folder, image), ImageFormat.Jpeg);
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, FirstSourceImagesPath, FirstSourceImagesRefPath, FirstSourceImageJPG) " +
+                "VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, @Folder, @Folder, 1)", new KeyValuePair<string, object>("ID", account), new KeyValuePair<string, object>("Folder", folder));
+            TestIdentity identity = new TestIdentity(account);
+            OxSecurityPrincipal.SetIdentity(identity);
+            using (AccountCRUDService accounts = new AccountCRUDService())
+            using (ITCEqualExpression id = new ITCEqualExpression("ID", account))
+                InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
+            return identity;
+        }
+
+        /// <summary>The import-images wizard in the given mode, Next to its last page.</summary>
+        private void RunImportImageWizard(string mode)
+        {
             using (ImportImageWizard form = new ImportImageWizard())
             {
                 form.Show();
-                Find<RadioButton>(form, "rdbImageProduct").Checked = true;
+                Find<RadioButton>(form, mode).Checked = true;
                 System.Threading.SynchronizationContext previous = System.Threading.SynchronizationContext.Current;
                 System.Threading.SynchronizationContext.SetSynchronizationContext(posted);
                 try
@@ -242,11 +231,6 @@ namespace Ox.Tests.DataPlugApplication
                 {
                     System.Threading.SynchronizationContext.SetSynchronizationContext(previous);
                 }
-            }
-            using (var products = new Ox.WinApplicationServices.Services.ProductApplicationService())
-            {
-                var product = products.GetProducts(identity, null, new ITCEqualExpression("ItemSKU", "LAMP-3904"), false).Single();
-                Assert.Equal("LAMP-3904.jpg LAMP-3904_thumb.jpg", product.BigImgFileName + " " + product.SmallImgFileName);
             }
         }
 
