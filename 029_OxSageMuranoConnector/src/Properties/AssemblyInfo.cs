@@ -11,9 +11,10 @@ using Ox.Sys.OxServices.Scheduling;
 // A plug-in: 039's LoadPlugIn_SageES_Murano_Handler loads SageES\200c\Ox.SageMuranoConnector.dll
 // into its own application domain, sharing the program's identity; the domain is known as loaded
 // by this assembly's Guid (ModulesInfos.SageMuranoPlugin).
-[assembly: OxPlugInAssembly]
+[assembly: OxPlugInAssembly(ConfFileMode = OxPlugInConfFileMode.PriorityRootApp)]
 [assembly: Guid("7a1808ac-b6fe-498d-9a62-38d4d321f29f")]
-[assembly: AssemblyFileVersion("1.0.0.0")]
+[assembly: AssemblyVersion("11.30.0.0")]
+[assembly: AssemblyFileVersion("11.30.0.0")]
 
 // The handlers of the plug-in's domain: identity changes read the settings and start the
 // scheduler, errors are saved.

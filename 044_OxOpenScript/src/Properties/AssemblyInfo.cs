@@ -12,9 +12,10 @@ using Ox.Sys.OxServices.Scheduling;
 // A plug-in: 039's LoadPlugIn_OpenScript_Handler loads OpenScript\Ox.OpenScriptConnector.dll into
 // its own application domain, sharing the program's identity; the domain is known as loaded by
 // this assembly's Guid (ModulesInfos.OpenScriptPlugin).
-[assembly: OxPlugInAssembly]
+[assembly: OxPlugInAssembly(ConfFileMode = OxPlugInConfFileMode.PriorityRootApp)]
 [assembly: Guid("059bb7ef-64b9-4ae4-80a3-4d20f053a2f0")]
-[assembly: AssemblyFileVersion("1.0.0.0")]
+[assembly: AssemblyVersion("11.30.0.0")]
+[assembly: AssemblyFileVersion("11.30.0.0")]
 
 // The handlers of the plug-in's domain: identity changes start and enable the scheduler, errors
 // are saved, and the licence context is set.
