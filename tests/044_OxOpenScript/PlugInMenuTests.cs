@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using DordeVel;
+using IxdeNia.Sys.Utils;
+using Ox.DataPlug.Application;
+using Ox.DataPlug.Application.Classes;
+using Ox.DataPlug.Application.Forms;
+using Ox.DataPlug.Application.Helper;
+using Ox.Tests.DataPlugApplication;
+using Ox.Tests.OxServicesData;
+using Ox.Tests.ProxyApplicationServices;
+using Xunit;
+
+namespace Ox.Tests.OpenScript
+{
+    /// <summary>
+    /// The program run by its own Main on an account whose module list holds "[SCHEDULER]" and
+    /// "[TALEND]": the welcome wizard keeps Excel/CSV, the main window opens, and the connector's
+    /// handler loads the plug-in as it shows (version check, own domain); what the window then
+    /// shows under Connecteurs is noted (OpenScriptStartRunner).
+    /// </summary>
+    public sealed class OpenScriptStart : IDisposable
+    {
+        private readonly ShopStandIn shop = new ShopStandIn();
+        public readonly Dictionary<string, string> Seen;
+
+        public OpenScriptStart()
+        {
+            using (var client = new WebClient())
+                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/setModules", "<AccountModules><Modules><Module><Code>[SCHEDULER]</Code></Module><Module><Code>[TALEND]</Code></Module></Modules></AccountModules>");
+            // The program's base directory ends with a separator (the handler adds the connector's folder to it), the tests' one does not.
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ApplicationBase = setup.ApplicationBase.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
+            AppDomain domain = AppDomain.CreateDomain("DataPlugOpenScript", null, setup);
+            domain.SetData(TestAssemblyInit.NoStart, true);
+            var runner = (OpenScriptStartRunner)domain.CreateInstanceAndUnwrap(typeof(OpenScriptStartRunner).Assembly.FullName, typeof(OpenScriptStartRunner).FullName);
+            Seen = runner.Run(shop.Port).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
+        }
+
+        public void Dispose() { shop.Dispose(); }
+    }
+
+    public class PlugInMenuTests : IClassFixture<OpenScriptStart>
+    {
+        private readonly Dictionary<string, string> seen;
+
+        public PlugInMenuTests(OpenScriptStart start)
+        {
+            seen = start.Seen;
+        }
+
+        private string Seen(string key)
+        {
+            string value;
+            Assert.True(seen.TryGetValue(key, out value), key + " not reached: " + string.Join(" | ", seen.Select(p => p.Key + "=" + p.Value)));
+            return value;
+        }
+
+        /// <summary>The handler's version check lets the plug-in in, into its own domain.</summary>
+        [Fact]
+        public void PlugInIsLoadedByItsHandlerAfterItsVersionCheck()
+        {
+            Assert.Equal("True", Seen("plug-in loaded"));
+        }
+
+        /// <summary>
+        /// Connecteurs > Open Script holds the connector's commands, which the connector's link takes
+        /// as its actions; the scheduler's commands come in a menu of their own.
+        /// </summary>
+        [Fact]
+        public void OpenScriptMenuHoldsTheConnectorCommands()
+        {
+            Assert.Equal("Paramètres généraux|Export de commandes|Export des devis|Import des produits|Import des utilisateurs|Mise à jour des états de progression des commandes", Seen("menu Open Script"));
+            Assert.Equal("Configure ImportProduct ImportUser ExportOrder UpdateOrderProgressState ExportQuotation", Seen("link Open Script"));
+            Assert.Equal("Running Customizing Scheduler Card|Customizing Scheduler History Card|Redémarrer le Scheduler|Stopper le Scheduler", Seen("menu Scheduler"));
+        }
+    }
+
+    public sealed class OpenScriptStartRunner : MarshalByRefObject
+    {
+        private readonly List<string> seen = new List<string>();
+
+        /// <summary>
+        /// Program.Main with the shop's URL; the welcome wizard keeps Excel/CSV; once the main
+        /// window shows its Open Script entry (or a minute passes), the connector entries shown are
+        /// noted with their commands, then the window is closed. Every other dialog is noted and
+        /// closed. Gives back what was seen, "name\tvalue" a line.
+        /// </summary>
+        public string[] Run(int shopPort)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr-FR");
+            AssemblyUtils.Provider = new StartRunner.ProgramEntryAssemblyProvider();
+            DataPlugTestContext.InitConfig();
+            AppDomain.CurrentDomain.Load("ZalteRix");
+            Action<Form> welcome = StartRunner.WelcomeWizardKeepingExcel();
+            Stopwatch watch = Stopwatch.StartNew();
+            bool done = false;
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    var main = OxApplication.CurrentApplication.ContextApplication == null ? null : OxApplication.CurrentApplication.ContextApplication.MainForm as Main;
+                    if (dialog is WelcomeWizardForm)
+                        welcome(dialog);
+                    else if (dialog != null)
+                    {
+                        Note("dialog", dialog.Text);
+                        dialog.Close();
+                    }
+                    else if (!done && main != null && main.Visible && (main.OpenScriptToolStripMenuItem.Available || watch.ElapsedMilliseconds > 60000))
+                    {
+                        done = true;
+                        Note("plug-in loaded", InnerServicesHelper.OpenScripyIsLoaded());
+                        foreach (ToolStripMenuItem item in main.ConnectorsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Available))
+                            Note("menu " + item.Text, string.Join("|", item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)));
+                        foreach (ConnectorLink link in ConnectorManager.ConnectorLinkDictionnary.Values)
+                            Note("link " + link.Name, string.Join(" ", link.Capabilities));
+                        main.Close();
+                    }
+                    else if (watch.ElapsedMilliseconds > 120000)
+                        Application.ExitThread();
+                };
+                timer.Start();
+                typeof(FilesResources).Assembly.GetType("Ox.DataPlug.Application.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { new[] { "NOSCHEDULER", "URL=http://127.0.0.1:" + shopPort + "/shop" } });
+            }
+            return seen.ToArray();
+        }
+
+        private void Note(string name, object value)
+        {
+            seen.Add(name + "\t" + Convert.ToString(value).Replace("\t", " "));
+        }
+    }
+}
