@@ -47,6 +47,11 @@ namespace DordeVel.OxPlugIn
         private void ItemOnClick(object sender, EventArgs e)
         {
             Cursor oldCursor = Cursor.Current;
+            // The menus close before the action runs: a window the action opens in the plug-in's
+            // own domain gets no input while the menus of this domain stay open.
+            for (ToolStripDropDown menu = this.ContainerNode.Owner as ToolStripDropDown; menu != null; menu = menu.OwnerItem == null ? null : menu.OwnerItem.Owner as ToolStripDropDown)
+                menu.Close();
+            Application.DoEvents();
             try
             {
                 Cursor.Current = Cursors.WaitCursor;

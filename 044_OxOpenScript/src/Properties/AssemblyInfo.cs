@@ -8,12 +8,15 @@ using Ox.OpenScript.Scheduling.Tasks;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxServices.Scheduling;
+using Ox.Sys.OxSecurity;
 
 // A plug-in: 039's LoadPlugIn_OpenScript_Handler loads OpenScript\Ox.OpenScriptConnector.dll into
 // its own application domain, sharing the program's identity; the domain is known as loaded by
 // this assembly's Guid (ModulesInfos.OpenScriptPlugin).
 [assembly: OxPlugInAssembly(ConfFileMode = OxPlugInConfFileMode.PriorityRootApp)]
 [assembly: Guid("059bb7ef-64b9-4ae4-80a3-4d20f053a2f0")]
+// The connector's application id (the domain's OxAppIdProvider.GetUAppID: its name in the task settings and history).
+[assembly: OxISVAppId(Ox.InternalConstants.DataPlug.ModulesInfos.cst_AppID_OpenScript)]
 [assembly: AssemblyVersion("11.30.0.0")]
 [assembly: AssemblyFileVersion("11.30.0.0")]
 

@@ -1655,7 +1655,8 @@ namespace Ox.OpenScript.UI
         /// </summary>
         private void UcSchedulerSettings1_AfterUpdatingSetting(object sender, EventArgs e)
         {
-            this._settings = ScriptHelper.OpenScriptSetting;
+            // An account with no script settings yet gets them, as butOK_Click makes them.
+            this._settings = ScriptHelper.OpenScriptSetting ?? new ScriptsSettings(InnerServicesHelper.Identity.AccountId);
             this._settings.ActiveScheduler = false;
 
             foreach (IOxScheduleTask t in this.ucSchedulerSettings1.Provider.AllTasks)
