@@ -11,6 +11,7 @@ using Ox.DataPlug.Application;
 using Ox.DataPlug.Application.Classes;
 using Ox.DataPlug.Application.Forms;
 using Ox.DataPlug.Application.Helper;
+using Ox.Sys.ApplicationDomain;
 using Ox.Tests.DataPlugApplication;
 using Ox.Tests.OxServicesData;
 using Ox.Tests.ProxyApplicationServices;
@@ -79,6 +80,16 @@ namespace Ox.Tests.OpenScript
             Assert.Equal("Configure ImportProduct ImportUser ExportOrder UpdateOrderProgressState ExportQuotation", Seen("link Open Script"));
             Assert.Equal("Running Customizing Scheduler Card|Customizing Scheduler History Card|Redémarrer le Scheduler|Stopper le Scheduler", Seen("menu Scheduler"));
         }
+
+        /// <summary>
+        /// Paramètres généraux opens its window; the scheduler settings changed there (Monday),
+        /// applied and saved with OK show again when the window is opened anew.
+        /// </summary>
+        [Fact]
+        public void GeneralSettingsAreSavedAndReadBack()
+        {
+            Assert.Equal("True", Seen("settings Monday"));
+        }
     }
 
     public sealed class OpenScriptStartRunner : MarshalByRefObject
@@ -121,6 +132,9 @@ namespace Ox.Tests.OpenScript
                             Note("menu " + item.Text, string.Join("|", item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)));
                         foreach (ConnectorLink link in ConnectorManager.ConnectorLinkDictionnary.Values)
                             Note("link " + link.Name, string.Join(" ", link.Capabilities));
+                        if (main.OpenScriptToolStripMenuItem.HasDropDownItems)
+                            try { SettingsJob(main.OpenScriptToolStripMenuItem.DropDownItems[0]); }
+                            catch (Exception error) { Note("error settings", error); }
                         main.Close();
                     }
                     else if (watch.ElapsedMilliseconds > 120000)
@@ -133,7 +147,58 @@ namespace Ox.Tests.OpenScript
             return seen.ToArray();
         }
 
-        private void Note(string name, object value)
+        /// <summary>
+        /// Paramètres généraux chosen twice, its window (in the plug-in's domain) driven there
+        /// (SettingsDriver): Monday ticked in the scheduler settings, Apply, OK; then opened again,
+        /// where Monday is read back.
+        /// </summary>
+        private void SettingsJob(ToolStripItem settings)
+        {
+            object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
+            var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
+            plugInDomain.DoCallBack(new SettingsDriver { Runner = this, DataDir = DataPlugTestContext.DataDir }.Start);
+            settings.PerformClick();
+            settings.PerformClick();
+        }
+
+        [Serializable]
+        private sealed class SettingsDriver
+        {
+            public OpenScriptStartRunner Runner;
+            public string DataDir;
+
+            public void Start()
+            {
+                // The local database (its driver, which the exe's own configuration loads, and the tests' file), in the plug-in's domain too.
+                AppDomain.CurrentDomain.Load("ZalteRix");
+                Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
+                var timer = new Timer { Interval = 300 };
+                int step = 0;
+                timer.Tick += (s, e) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.Name == "GeneralSettingsForm");
+                    if (form == null || !form.IsHandleCreated) return;
+                    var monday = (CheckBox)form.Controls.Find("ckbMonday", true).Single();
+                    switch (step++)
+                    {
+                        case 0: case 2: ((TabControl)form.Controls.Find("generalTabPage", true).Single()).SelectedIndex = 1; break;
+                        case 1:
+                            monday.Checked = true;
+                            ((Button)form.Controls.Find("obutApplySettings", true).Single()).PerformClick();
+                            ((Button)form.Controls.Find("butOK", true).Single()).PerformClick();
+                            break;
+                        default:
+                            Runner.Note("settings Monday", monday.Checked);
+                            timer.Stop();
+                            form.Close();
+                            break;
+                    }
+                };
+                timer.Start();
+            }
+        }
+
+        internal void Note(string name, object value)
         {
             seen.Add(name + "\t" + Convert.ToString(value).Replace("\t", " "));
         }
