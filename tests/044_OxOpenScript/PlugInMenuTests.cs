@@ -170,7 +170,9 @@ namespace Ox.Tests.OpenScript
             public void Start()
             {
                 // The local database (its driver, which the exe's own configuration loads, and the tests' file), in the plug-in's domain too.
-                AppDomain.CurrentDomain.Load("ZalteRix");
+                // Mono raises no AssemblyLoad in a domain for an assembly that another domain loaded first: the class registry gets it as the event would give it.
+                typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
                 Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
                 var timer = new Timer { Interval = 300 };
                 int step = 0;
