@@ -86,6 +86,8 @@ namespace Ox.Tests.SageMurano
             // The connector's assembly stands first in its domain, as the plug-in loader makes it:
             // the scheduler of the domain runs the connector's tasks.
             IxdeNia.Sys.Utils.AssemblyUtils.Provider = new PlugInEntryAssemblyProvider();
+            // The id sent to the shop is the entry assembly's, the connector's in its domain.
+            Ox.Sys.OxSecurity.OxWSInformations.RefreshAppId();
             OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
             DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
                 "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode, TaxEngineVersion) VALUES (@ID, 0, 0, 0, 0, 0, 0, 0, 0)",

@@ -15,6 +15,8 @@ using Ox.Sys.OxServices.Scheduling;
 [assembly: Guid("7a1808ac-b6fe-498d-9a62-38d4d321f29f")]
 [assembly: AssemblyVersion("11.30.0.0")]
 [assembly: AssemblyFileVersion("11.30.0.0")]
+// The connector's id, sent as AppId with each call to the shop's web services from its domain.
+[assembly: Ox.Sys.OxSecurity.OxISVAppId(Ox.InternalConstants.DataPlug.ModulesInfos.cst_AppID_ES_Sage_Murano)]
 
 // The handlers of the plug-in's domain: identity changes read the settings and start the
 // scheduler, errors are saved.
