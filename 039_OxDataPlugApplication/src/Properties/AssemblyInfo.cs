@@ -465,13 +465,15 @@ using Ox.DataPlug.Application.VersX;
 [assembly: OxAppDomainHandlerRegistry(typeof(LoadPlugIn_SageES_Murano_Handler))]
 
 // The services of the program's application domain: its own (error log, account modules,
-// scheduler and view events), and the system ones of the framework (error-log proxy, remote
-// registration, local database version and upgrade), all installed from this entry assembly.
+// scheduler and view events, the shop's server context that the connector domains take), and
+// the system ones of the framework (error-log proxy, remote registration, local database version
+// and upgrade), all installed from this entry assembly.
 [assembly: OxAutoInstallService]
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._LogErrorAppDomainService))]
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._ModulesService))]
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._SchedulerTaskEventsService))]
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._ViewEventsService))]
+[assembly: OxInstallService(typeof(Ox.ProxyApplicationServices.RuntimeServices._InnerProxyService))]
 [assembly: OxInstallSysService]
 [assembly: Ox.Sys.OxComponentModel.SysServices.OxProxyLogErrorInstaller]
 [assembly: Ox.Sys.OxComponentModel.SysServices.OxRemoteRegistrationServiceInstaller]
