@@ -27,6 +27,10 @@ using Ox.Sys.OxServices.Scheduling;
 // The plug-in's service, handed to the program's host under the name the script helpers use
 // ("Open Script", looked up in lower or upper case).
 [assembly: OxServicePlugInType("open script", typeof(PluginServicesOpenScriptConnector))]
+// The menu commands of the connector (Connecteurs > Open Script, and its scheduler's commands),
+// read by the domain's plug-in loader.
+[assembly: OxComponentPlugInType(typeof(Ox.OpenScript.UI.ShowDialogComponent))]
+[assembly: OxComponentPlugInType(typeof(Ox.OpenScript.UI.ActionsScheduler))]
 
 // The scheduled tasks of the connector, with their settings per account; the scheduler stays off
 // until the identity handler enables it. The order-progress tasks are left out while the open

@@ -18,7 +18,7 @@ namespace Ox.OpenScript.UI
     /// Each action GUID here must match the string compared in Processing, or the menu item does
     /// nothing.
     /// </summary>
-    [OxSRPlugInInfoAttribute(typeof(SRProvider), "ActionsScheduler", Ignore = false)]
+    [OxSRPlugInInfoAttribute(typeof(SRProvider), "ActionsScheduler", "", "", Ignore = false)]
     [OxSRPlugInActionInfoAttribute(typeof(SRProvider), "{A07F02BF-F0CC-48CC-9817-FCE0BEFB35A5}", "RestartScheduler", "", "", MenuGroup = "01BC4981-4BD0-4FF3-928B-2A84F95AD348", Key = ConnectorActionEnum.RestartTask)]
     [OxSRPlugInActionInfoAttribute(typeof(SRProvider), "{896E4ECA-3A09-4312-8F0A-6C4B9D2B3431}", "StopScheduler", "", "", MenuGroup = "01BC4981-4BD0-4FF3-928B-2A84F95AD348", Key = ConnectorActionEnum.StopTask)]
     [OxPlugInActionInfoAttribute("{8F27041D-F619-401B-B465-F8F4003933CC}", "Scheduler.Enabled=true", Ignore = true, Key = 3)]

@@ -458,6 +458,17 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
     }
 
     /// <summary>
+    /// Declares on its assembly a component plug-in (an IOxPlugInProcessorHandler type), known by
+    /// the type's Guid; the plug-in loader of the domain reads these declarations.
+    /// </summary>
+    public sealed class OxComponentPlugInTypeAttribute : OxAbstractPlugInTypeAttribute
+    {
+        public OxComponentPlugInTypeAttribute(Type typeOfPlugIn) : base(typeOfPlugIn) { }
+
+        protected override bool AutorisedEmptyUid { get { return false; } }
+    }
+
+    /// <summary>
     /// Classe de base pour la définition d'uid à l'aide d'attribut
     /// </summary>
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct, Inherited = false, AllowMultiple = false)]
