@@ -24,6 +24,10 @@ using Ox.Sys.OxServices.Scheduling;
 [assembly: OxAppDomainHandlerRegistry(typeof(IdentityEventsHandler))]
 [assembly: OxAppDomainHandlerRegistry(typeof(ExceptionHandler))]
 
+// The menu commands of the connector (Connecteurs > Sage Murano), read by the domain's plug-in
+// loader.
+[assembly: OxComponentPlugInType(typeof(Ox.SageMuranoConnector.UI.ShowDialogComponent))]
+
 // The scheduled tasks of the connector, whose settings share one row per account; the scheduler
 // stays off until the identity handler enables it.
 [assembly: SettingSchedulerTasks(MaxThread = 1, Enabled = false, DefaultSettingScheduleTaskProviderType = typeof(AccountSettingScheduleSageTaskProvider))]
