@@ -31,11 +31,15 @@ namespace Ox.Tests.SageMurano
             "CREATE TABLE periodos (CodigoEmpresa smallint NOT NULL, Ejercicio smallint NOT NULL, Periodo smallint NOT NULL, FechaInicio datetime NULL)",
         };
 
-        /// <summary>What an order export reads (customers, settings) and the import tables it writes.</summary>
+        /// <summary>What a customer import and an order export read (customers, contacts, settings) and the import tables it writes.</summary>
         public static readonly string[] Orders =
         {
             "CREATE TABLE Clientes (CodigoEmpresa smallint NOT NULL, CodigoCliente nvarchar(15) NOT NULL, IdCliente uniqueidentifier NULL, IndicadorIva nvarchar(1) NULL, " +
                 "RazonSocial nvarchar(40) NULL, Email1 nvarchar(50) NULL, Email2 nvarchar(50) NULL, SiglaNacion nvarchar(2) NULL, TarifaPrecio smallint NULL, DomicilioEnvio smallint NULL)",
+            "CREATE TABLE Tarifas (CodigoEmpresa smallint NOT NULL, Tarifa smallint NOT NULL, DescripcionTarifa nvarchar(25) NULL)",
+            "CREATE TABLE LcClienteContactos (CodigoEmpresa smallint NOT NULL, CodigoCliente nvarchar(15) NOT NULL, Email1 nvarchar(50) NULL, Email2 nvarchar(50) NULL, " +
+                "CodigoCortesiaLc nvarchar(2) NULL, TelefonoContactoLc nvarchar(15) NULL, Telefono2ContactoLc nvarchar(15) NULL, FaxContactoLc nvarchar(15) NULL, " +
+                "NombreContactoLc nvarchar(40) NULL, Nombre nvarchar(35) NULL, Apellido1 nvarchar(25) NULL)",
             "CREATE TABLE Domicilios (CodigoEmpresa smallint NOT NULL, CodigoCliente nvarchar(15) NOT NULL, TipoDomicilio nvarchar(1) NULL, NumeroDomicilio smallint NULL)",
             "CREATE TABLE Naciones (CodigoNacion smallint NOT NULL, Nacion nvarchar(25) NULL, SiglaNacion nvarchar(2) NULL)",
             "CREATE TABLE Provincias (CodigoProvincia nvarchar(5) NOT NULL, Provincia nvarchar(25) NULL)",

@@ -141,30 +141,20 @@ namespace Ox.Tests.SageMurano
             return results.Select(r => r.StatusCode + ":" + r.ErrorDetails).ToArray();
         }
 
-        /// <summary>
-        /// The product import format of the account for a language, as the program's mapping step
-        /// saves it: the connector's own schema of the ERP's products, filtered on the company.
-        /// </summary>
-        public void SaveProductFormat(string language)
-        {
-            SignIn();
-            ISageMuranoConnector connector = SageMuranoConnectorHelper.GetConnector(InnerServicesHelper.DataSageMuranoSettings).Data;
-            ((ISageMuranoSettingConnector)connector.Setting).AddPredicate(InternalInitializerSage.ProductsTableName,
-                new IxdeNia.Sys.ITCData.Data.Expression.Builder.ITCEqualExpressionBuilder(InternalInitializerSage.ProductsTableName, "CodigoEmpresa", (short)1));
-            // The columns of the ERP's products, each mapped to the entity's member of its name.
-            using (OxConnectorEntity.ISchemaEntity unmapped = connector.GetSchemaEntity<SageMuranoProductEntity>())
-            using (System.Data.DataTable columns = ((Ox.SageMuranoConnector.SageMuranoConnector)connector).BuildSchemaEntity(unmapped))
-            using (OxConnectorEntity.ISchemaEntity schema = OxConnectorEntity.Helpers.ConnectorHelper.GetSchemaEntity<Ox.SageMuranoConnector.SageMuranoConnector>(
-                typeof(SageMuranoProductEntity), columns, System.Globalization.NumberFormatInfo.InvariantInfo))
-                connector.SaveAs(schema, Misc.SageMuranoProductImportSchemaFileName(AccountId, language));
-        }
-
         /// <summary>The scheduled product import of a language (ImportProductTaskClient).</summary>
         public string[] ImportProducts(string language)
         {
             SignIn();
             using (var helper = new ImportProductHelper())
                 return Texts(helper.Import(null, true, language)).Concat(new[] { helper.FormatResult() }).ToArray();
+        }
+
+        /// <summary>The customer import of a language, as its wizard runs it (ImportUserWizardForm).</summary>
+        public string[] ImportUsers(string language)
+        {
+            SignIn();
+            using (var helper = new ImportUserHelper())
+                return Texts(helper.Import(null, false, language));
         }
 
         /// <summary>
@@ -246,6 +236,13 @@ namespace Ox.Tests.SageMurano
         {
             return SchedulerTestContext.Rows("SELECT ItemSKU, QuantityInStock FROM Products WHERE AccountsId = @A AND ItemSKU = @S",
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
+        }
+
+        /// <summary>The stored user of that email: its email and customer code, null when none.</summary>
+        public object[] User(string email)
+        {
+            return SchedulerTestContext.Rows("SELECT Email, ExternalID FROM Users WHERE AccountsId = @A AND Email = @E",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("E", email)).FirstOrDefault();
         }
 
         /// <summary>

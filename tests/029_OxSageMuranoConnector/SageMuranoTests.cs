@@ -19,12 +19,25 @@ namespace Ox.Tests.SageMurano
         [Fact]
         public void ProductsOfTheErpAreImportedIntoTheLocalDatabase()
         {
-            session.SaveProductFormat("es");
+            session.SaveSettingsInTheirWindow("x");
 
             string[] results = session.ImportProducts("es");
 
             Assert.True(session.Product("MUR-1") != null, string.Join(" | ", results));
             Assert.Null(session.Product("OTHER-1"));
+        }
+
+        [Fact]
+        public void CustomersOfTheErpAreImportedIntoTheLocalDatabase()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, Email1, SiglaNacion) VALUES (1, '4300007', 'cliente@example.com', 'ES')",
+                "INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, Email1, SiglaNacion) VALUES (2, '4300008', 'otra@example.com', 'ES')");
+            session.SaveSettingsInTheirWindow("x");
+
+            string[] results = session.ImportUsers("es");
+
+            Assert.True(session.User("cliente@example.com") != null, string.Join(" | ", results));
+            Assert.Null(session.User("otra@example.com"));
         }
 
         [Fact]
@@ -42,7 +55,7 @@ namespace Ox.Tests.SageMurano
         {
             session.Erp("INSERT INTO Articulos (CodigoEmpresa, CodigoArticulo, DescripcionArticulo, GrupoIVA, GrupoTalla_, FormulaLote, PrecioVenta, PrecioVentasinIVA1, TipoArticulo) " +
                 "VALUES (1, 'MUR-2', 'Mesa', 1, 0, 0, 30, 30, 'M')");
-            session.SaveProductFormat("es");
+            session.SaveSettingsInTheirWindow("x");
 
             Assert.Equal(200, session.RunImportProductTask());
             Assert.NotNull(session.Product("MUR-2"));

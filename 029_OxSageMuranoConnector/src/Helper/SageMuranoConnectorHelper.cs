@@ -8,6 +8,9 @@ using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.Scheduling;
 using Ox.Sys.ModelException;
 using Ox.WinCRUDServices.Helpers;
+using OxConnectorEntity;
+using OxConnectorEntity.Helpers;
+using IxdeNia.Sys.ITCData.Data.Expression.Builder;
 
 using Ox.SageConnector;
 using Ox.SageMuranoConnector.Resources;
@@ -161,6 +164,7 @@ namespace Ox.SageMuranoConnector.Helper
             //
             IDataResult<bool> dataResult = DataHelper.CopyBDD(FilesResources.Products, dataBasePath);
             ClassUtils.FreeAndNull<IDataResult<bool>>(ref dataResult);
+            ApplySettings(dataBasePath, InternalInitializerSage.ProductsTableName);
         }
 
         /// <summary>
@@ -177,6 +181,23 @@ namespace Ox.SageMuranoConnector.Helper
             //
             IDataResult<bool> dataResult = DataHelper.CopyBDD(FilesResources.Users, dataBasePath);
             ClassUtils.FreeAndNull<IDataResult<bool>>(ref dataResult);
+            ApplySettings(dataBasePath, InternalInitializerSage.CustomerTableName, InternalInitializerSage.ContactTableName);
+        }
+
+        /// <summary>
+        /// The copied format takes the connection of the settings (the import connects through the
+        /// format's setting) and reads only the rows of the settings' company from each of the tables.
+        /// </summary>
+        private static void ApplySettings(string fileName, params string[] tableNames)
+        {
+            using (ISchemaEntity schema = ConnectorHelper.LoadSchema<SageMuranoConnector>(fileName))
+            {
+                SageMuranoSettingConnector setting = (SageMuranoSettingConnector)schema.Setting;
+                setting.ConnectionString = _connectionStringSQL;
+                foreach (string tableName in tableNames)
+                    setting.AddPredicate(tableName, new ITCEqualExpressionBuilder(tableName, InternalInitializerSage.CodigoEmpresa, InnerServicesHelper.DataSageMuranoSettings.CompanyNo));
+                schema.SaveAs(fileName);
+            }
         }
         #endregion
     }

@@ -240,6 +240,15 @@ namespace Ox.SageMuranoConnector.UI
             }
 
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+            // The import formats missing (a new account, or deleted above with the old database)
+            // are copied from the resources for each language, with the settings just saved.
+            foreach (ITCEnumInformation language in new ITCEnumValues<LanguageEnum>())
+            {
+                if (!FilesUtils.Exists(Misc.SageMuranoProductImportSchemaFileName(InnerServicesHelper.Identity.AccountId, language.Value.ToString())))
+                    SageMuranoConnectorHelper.CopySageMuranoProductsSettings(language.Value.ToString());
+                if (!FilesUtils.Exists(Misc.SageMuranoUserImportSchemaFileName(InnerServicesHelper.Identity.AccountId, language.Value.ToString())))
+                    SageMuranoConnectorHelper.CopySageMuranoUsersSettings(language.Value.ToString());
+            }
             this.Close();
         }
 
