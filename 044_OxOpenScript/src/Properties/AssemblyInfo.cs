@@ -16,6 +16,9 @@ using Ox.Sys.OxServices.Scheduling;
 [assembly: Guid("059bb7ef-64b9-4ae4-80a3-4d20f053a2f0")]
 [assembly: AssemblyVersion("11.30.0.0")]
 [assembly: AssemblyFileVersion("11.30.0.0")]
+// The connector's app id (the program's modules service and task-settings migrations name it):
+// the domain's scheduler and tasks read it as the entry assembly's.
+[assembly: Ox.Sys.OxSecurity.OxISVAppId("197ccf54646d9490628d2a8f5118d90a")]
 
 // The handlers of the plug-in's domain: identity changes start and enable the scheduler, errors
 // are saved, and the licence context is set.
