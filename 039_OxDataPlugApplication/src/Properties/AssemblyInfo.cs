@@ -472,6 +472,8 @@ using Ox.DataPlug.Application.VersX;
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._ModulesService))]
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._SchedulerTaskEventsService))]
 [assembly: OxInstallService(typeof(Ox.DataPlug.Application.Services._ViewEventsService))]
+// The shop's server chosen at start (URL=...), read by the connector domains (031 ProxyApplicationServiceHandler).
+[assembly: OxInstallService(typeof(Ox.ProxyApplicationServices.RuntimeServices._InnerProxyService))]
 [assembly: OxInstallSysService]
 [assembly: Ox.Sys.OxComponentModel.SysServices.OxProxyLogErrorInstaller]
 [assembly: Ox.Sys.OxComponentModel.SysServices.OxRemoteRegistrationServiceInstaller]
