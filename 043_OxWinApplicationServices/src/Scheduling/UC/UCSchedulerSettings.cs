@@ -241,6 +241,10 @@ namespace Ox.WinApplicationServices.Scheduling.UC
                             i--;
                         }
                 }
+                // The grid takes its source again: bound while the source was empty, it shows the
+                // rows of the list set since with empty cells (Mono).
+                dgvTasks.DataSource = null;
+                dgvTasks.DataSource = currentSource;
                 if (((List<ISettingScheduleTask>)currentSource.DataSource).Count > 0)
                 {
                     setSettings(((List<ISettingScheduleTask>)currentSource.DataSource)[0]);
