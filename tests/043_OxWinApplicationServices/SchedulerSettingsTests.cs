@@ -173,6 +173,20 @@ namespace Ox.Tests.WinApplicationServices
             }
         }
 
+        /// <summary>The grid shows each task by its name and label, as the user reads it (the cells, not the bound items).</summary>
+        [Fact]
+        public void GridShowsEachTaskByItsNameAndLabel()
+        {
+            using (var form = new Form())
+            {
+                UCSchedulerSettings control = Show(form, 4344);
+                Application.DoEvents();
+                DataGridView grid = Find<DataGridView>(control, "dgvTasks");
+                Assert.Equal(new[] { "FailingTaskClient", "HaltableTaskClient" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["TaskName"].FormattedValue));
+                Assert.All(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow), r => Assert.False(string.IsNullOrEmpty((string)r.Cells["colTableName"].FormattedValue)));
+            }
+        }
+
         [Fact]
         public void UncheckingTheLastDayKeepsToday()
         {
