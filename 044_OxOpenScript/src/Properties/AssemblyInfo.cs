@@ -8,17 +8,17 @@ using Ox.OpenScript.Scheduling.Tasks;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.OxPlugIn;
 using Ox.Sys.OxServices.Scheduling;
+using Ox.Sys.OxSecurity;
 
 // A plug-in: 039's LoadPlugIn_OpenScript_Handler loads OpenScript\Ox.OpenScriptConnector.dll into
 // its own application domain, sharing the program's identity; the domain is known as loaded by
 // this assembly's Guid (ModulesInfos.OpenScriptPlugin).
 [assembly: OxPlugInAssembly(ConfFileMode = OxPlugInConfFileMode.PriorityRootApp)]
 [assembly: Guid("059bb7ef-64b9-4ae4-80a3-4d20f053a2f0")]
+// The connector's application id (the domain's OxAppIdProvider.GetUAppID: its name in the task settings and history).
+[assembly: OxISVAppId(Ox.InternalConstants.DataPlug.ModulesInfos.cst_AppID_OpenScript)]
 [assembly: AssemblyVersion("11.30.0.0")]
 [assembly: AssemblyFileVersion("11.30.0.0")]
-// The connector's app id (the program's modules service and task-settings migrations name it):
-// the domain's scheduler and tasks read it as the entry assembly's.
-[assembly: Ox.Sys.OxSecurity.OxISVAppId("197ccf54646d9490628d2a8f5118d90a")]
 
 // The handlers of the plug-in's domain: identity changes start and enable the scheduler, errors
 // are saved, and the licence context is set.
