@@ -168,6 +168,7 @@ namespace Ox.Tests.OpenScript
                 finally
                 {
                     Environment.SetEnvironmentVariable("XDG_DATA_HOME", previous);
+                    try { Directory.Delete(home, true); } catch (IOException) { }
                 }
             }
             return seen.ToArray();
