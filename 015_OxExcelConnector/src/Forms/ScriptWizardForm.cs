@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using DordeVel.UI;
 using DordeVel.UI.Wizard;
@@ -38,6 +39,7 @@ namespace Ox.ExcelConnector.Forms
             processPage.Controls.Add(progressLabel);
             finishPage.Controls.Add(resultsUserControl);
             wizard.Pages.AddRange(new[] { welcomePage, processPage, finishPage });
+            wizard.BeforeSwitchPages += (s, e) => e.Cancel = e.NewIndex == 1 && !Prepare(ScriptHelper.GetScriptSettingLine(Target));
             wizard.AfterSwitchPages += (s, e) => { if (e.NewIndex == 1) e.Argument = Run(ScriptHelper.GetScriptSettingLine(Target), wizard.OxBackgroundWorker); };
             wizard.ProgressChanged += (s, e) => { if (e.UserState != null) progressLabel.Text = e.UserState.ToString(); };
             wizard.CompletedSwitchPages += (s, e) =>
@@ -50,11 +52,42 @@ namespace Ox.ExcelConnector.Forms
             Controls.Add(wizard);
         }
 
+        /// <summary>
+        /// The wizard runs in the plug-in's domain, whose window queue nothing reads once it is closed:
+        /// under Mono its window stays drawn over the main window, taking its clicks, until the queue is read.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            Application.DoEvents();
+        }
+
         /// <summary>The script target whose line the job runs.</summary>
         protected abstract ScriptTarget Target { get; }
 
         /// <summary>The job; null when the account has no script line for the target.</summary>
         protected abstract IList<IResult> Run(ScriptSettings setting, IOxBackgroundWorker worker);
+
+        /// <summary>
+        /// Before the first run, what the script line leaves to the wizard: its input file left empty (the
+        /// file an export writes and its script reads) is asked of the user; an import takes the import
+        /// format saved under the name of the file its script writes. The account's script settings keep
+        /// both for the next runs and the scheduled tasks. False when the user gives no file.
+        /// </summary>
+        private bool Prepare(ScriptSettings setting)
+        {
+            if (setting == null) return true;
+            if (setting.InputFile == string.Empty)
+                using (SaveFileDialog dialog = new SaveFileDialog { Title = SR.ChooseDestinationToExport, Filter = SR.ExcelOrCsvOrXml + "|*.xlsx;*.xls;*.csv;*.xml" })
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.OK) return false;
+                    setting.InputFile = dialog.FileName;
+                }
+            if (setting.OutputFile != null && string.IsNullOrEmpty(setting.SchemaFileName))
+                setting.SchemaFileName = Path.GetFileNameWithoutExtension(setting.OutputFile);
+            ScriptHelper.OpenScriptSetting.Save();
+            return true;
+        }
 
         /// <summary>The text over the results: by default the last one (the count a scheduled import ends with).</summary>
         protected virtual string Summary(IList<IResult> results)
