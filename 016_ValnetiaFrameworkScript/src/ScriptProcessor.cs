@@ -70,7 +70,8 @@ namespace Valnetia.Framework.Script
                     procExecut.WorkingDirectory = this._script.WorkingDirectory;
                     // The shell finds a script of the working directory there; Mono's looks only in the
                     // process's current directory and the PATH, so such a script is named by its path.
-                    procExecut.FileName = File.Exists(Path.Combine(this._script.WorkingDirectory, this._script.ExecutableFileName)) ? Path.Combine(this._script.WorkingDirectory, this._script.ExecutableFileName) : this._script.ExecutableFileName;
+                    string inWorkingDirectory = Path.Combine(this._script.WorkingDirectory, this._script.ExecutableFileName);
+                    procExecut.FileName = File.Exists(inWorkingDirectory) ? inWorkingDirectory : this._script.ExecutableFileName;
                     procExecut.UseShellExecute = true;
                     procExecut.WindowStyle = ProcessWindowStyle.Hidden;
                     procExecut.CreateNoWindow = false;

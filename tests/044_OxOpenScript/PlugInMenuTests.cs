@@ -104,6 +104,27 @@ namespace Ox.Tests.OpenScript
         /// </summary>
         public string[] Run(int shopPort)
         {
+            Stopwatch watch = Stopwatch.StartNew();
+            RunProgram(shopPort, main => main.OpenScriptToolStripMenuItem.Available || watch.ElapsedMilliseconds > 60000, main =>
+            {
+                Note("plug-in loaded", InnerServicesHelper.OpenScripyIsLoaded());
+                foreach (ToolStripMenuItem item in main.ConnectorsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Available))
+                    Note("menu " + item.Text, string.Join("|", item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)));
+                foreach (ConnectorLink link in ConnectorManager.ConnectorLinkDictionnary.Values)
+                    Note("link " + link.Name, string.Join(" ", link.Capabilities));
+                if (main.OpenScriptToolStripMenuItem.HasDropDownItems)
+                    SettingsJob(main.OpenScriptToolStripMenuItem.DropDownItems[0]);
+            }, Note);
+            return seen.ToArray();
+        }
+
+        /// <summary>
+        /// Program.Main with the shop's URL and NOSCHEDULER; the welcome wizard keeps Excel/CSV and
+        /// every other dialog is noted and closed; once the main window shows and is ready, the job is
+        /// done on it (its error noted) and the window closed; two minutes end the run in any case.
+        /// </summary>
+        internal static void RunProgram(int shopPort, Func<Main, bool> ready, Action<Main> job, Action<string, object> note)
+        {
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr-FR");
             AssemblyUtils.Provider = new StartRunner.ProgramEntryAssemblyProvider();
             DataPlugTestContext.InitConfig();
@@ -121,20 +142,14 @@ namespace Ox.Tests.OpenScript
                         welcome(dialog);
                     else if (dialog != null)
                     {
-                        Note("dialog", dialog.Text);
+                        note("dialog", dialog.Text);
                         dialog.Close();
                     }
-                    else if (!done && main != null && main.Visible && (main.OpenScriptToolStripMenuItem.Available || watch.ElapsedMilliseconds > 60000))
+                    else if (!done && main != null && main.Visible && ready(main))
                     {
                         done = true;
-                        Note("plug-in loaded", InnerServicesHelper.OpenScripyIsLoaded());
-                        foreach (ToolStripMenuItem item in main.ConnectorsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>().Where(i => i.Available))
-                            Note("menu " + item.Text, string.Join("|", item.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text)));
-                        foreach (ConnectorLink link in ConnectorManager.ConnectorLinkDictionnary.Values)
-                            Note("link " + link.Name, string.Join(" ", link.Capabilities));
-                        if (main.OpenScriptToolStripMenuItem.HasDropDownItems)
-                            try { SettingsJob(main.OpenScriptToolStripMenuItem.DropDownItems[0]); }
-                            catch (Exception error) { Note("error settings", error); }
+                        try { job(main); }
+                        catch (Exception error) { note("error", error); }
                         main.Close();
                     }
                     else if (watch.ElapsedMilliseconds > 120000)
@@ -144,7 +159,6 @@ namespace Ox.Tests.OpenScript
                 typeof(FilesResources).Assembly.GetType("Ox.DataPlug.Application.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { new[] { "NOSCHEDULER", "URL=http://127.0.0.1:" + shopPort + "/shop" } });
             }
-            return seen.ToArray();
         }
 
         /// <summary>

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
-using DordeVel;
-using IxdeNia.Sys.Utils;
 using DordeVel.UI.Wizard;
 using Ox.DataPlug.Application;
 using Ox.DataPlug.Application.Forms;
@@ -65,47 +63,14 @@ namespace Ox.Tests.OpenScript
         /// </summary>
         public string[] Run(int shopPort)
         {
-            System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr-FR");
-            AssemblyUtils.Provider = new StartRunner.ProgramEntryAssemblyProvider();
-            DataPlugTestContext.InitConfig();
-            AppDomain.CurrentDomain.Load("ZalteRix");
-            Action<Form> welcome = StartRunner.WelcomeWizardKeepingExcel();
-            Stopwatch watch = Stopwatch.StartNew();
-            bool done = false;
-            using (var timer = new Timer { Interval = 300 })
+            OpenScriptStartRunner.RunProgram(shopPort, main => main.OpenScriptToolStripMenuItem.Available, main =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
-                    var main = OxApplication.CurrentApplication.ContextApplication == null ? null : OxApplication.CurrentApplication.ContextApplication.MainForm as Main;
-                    if (dialog is WelcomeWizardForm)
-                        welcome(dialog);
-                    else if (dialog != null)
-                    {
-                        Note("dialog", dialog.Text);
-                        dialog.Close();
-                    }
-                    else if (!done && main != null && main.Visible && main.OpenScriptToolStripMenuItem.Available)
-                    {
-                        done = true;
-                        try
-                        {
-                            object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
-                            var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
-                            var driver = new WizardDriver { Runner = this, DataDir = DataPlugTestContext.DataDir, FormatFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportFormat", "Products.oximport") };
-                            plugInDomain.DoCallBack(driver.Start);
-                            main.OpenScriptToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Import des produits").PerformClick();
-                        }
-                        catch (Exception error) { Note("error", error); }
-                        main.Close();
-                    }
-                    else if (watch.ElapsedMilliseconds > 120000)
-                        Application.ExitThread();
-                };
-                timer.Start();
-                typeof(FilesResources).Assembly.GetType("Ox.DataPlug.Application.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { new[] { "NOSCHEDULER", "URL=http://127.0.0.1:" + shopPort + "/shop" } });
-            }
+                object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
+                var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
+                var driver = new WizardDriver { Runner = this, DataDir = DataPlugTestContext.DataDir, FormatFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportFormat", "Products.oximport") };
+                plugInDomain.DoCallBack(driver.Start);
+                main.OpenScriptToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Import des produits").PerformClick();
+            }, Note);
             return seen.ToArray();
         }
 

@@ -242,12 +242,13 @@ namespace Ox.SageMuranoConnector.UI
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
             // The import formats missing (a new account, or deleted above with the old database)
             // are copied from the resources for each language, with the settings just saved.
-            foreach (ITCEnumInformation language in new ITCEnumValues<LanguageEnum>())
+            foreach (ITCEnumInformation information in new ITCEnumValues<LanguageEnum>())
             {
-                if (!FilesUtils.Exists(Misc.SageMuranoProductImportSchemaFileName(InnerServicesHelper.Identity.AccountId, language.Value.ToString())))
-                    SageMuranoConnectorHelper.CopySageMuranoProductsSettings(language.Value.ToString());
-                if (!FilesUtils.Exists(Misc.SageMuranoUserImportSchemaFileName(InnerServicesHelper.Identity.AccountId, language.Value.ToString())))
-                    SageMuranoConnectorHelper.CopySageMuranoUsersSettings(language.Value.ToString());
+                string language = information.Value.ToString();
+                if (!FilesUtils.Exists(Misc.SageMuranoProductImportSchemaFileName(InnerServicesHelper.Identity.AccountId, language)))
+                    SageMuranoConnectorHelper.CopySageMuranoProductsSettings(language);
+                if (!FilesUtils.Exists(Misc.SageMuranoUserImportSchemaFileName(InnerServicesHelper.Identity.AccountId, language)))
+                    SageMuranoConnectorHelper.CopySageMuranoUsersSettings(language);
             }
             this.Close();
         }
