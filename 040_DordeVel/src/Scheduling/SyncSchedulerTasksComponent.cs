@@ -319,6 +319,9 @@ namespace DordeVel.Scheduling {
 					while(syncTasksBackgroundWorker.IsBusy) {
 						dialogResultMessageBox = MessageBox.Show(ownerMessageBox,message,caption,mbb,mBoxIcon);
 					}
+					// Mono ignores the worker's close of the owner window while the box disables it
+					// (the form stayed disabled): it is closed once the box is answered.
+					if (!ownerMessageBox.IsDisposed) {ownerMessageBox.Close();}
 				} else {
 					fr.Enabled = true;
 					OxRuntimeScheduler.Enabled = false;
