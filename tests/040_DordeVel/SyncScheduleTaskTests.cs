@@ -68,11 +68,6 @@ namespace Ox.Tests.DordeVel
 
                     form.Show();
                     WaitFor(() => HaltableTaskClient.HaltedFor != null);
-                    // The tasks are halted and the notice is gone. Its owner window, which the
-                    // component closes while the notice is up, is left open by Mono (it ignores a
-                    // close of a window a modal box disables); Windows closes it then: so here.
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
-                        f.Close();
                     WaitFor(() => completed != null);
 
                     Assert.False(completed.IsCancel);

@@ -64,6 +64,7 @@ namespace Ox.Tests.OpenScript
     {
         private const int AccountId = 4401;
         private readonly string dir = Path.Combine(Path.GetTempPath(), "OxTests044Files_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private string[] settingsWindow;
 
         protected override int Account { get { return AccountId; } }
 
@@ -224,13 +225,7 @@ namespace Ox.Tests.OpenScript
         /// </summary>
         private static int RunOnScheduler(Type client)
         {
-            IOxScheduleTask task = OxRuntimeScheduler.GetTask(client);
-            var provider = (IOxSettingScheduleTaskProvider)Activator.CreateInstance(task.SettingScheduleTaskProviderType, true);
-            task.Setting.Active = true;
-            foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
-                task.Setting.SetWeekDay(day, true);
-            using (IResult saved = provider.UpdateSetting(task))
-                Assert.False(saved.IsError, saved.ErrorDetails);
+            Activate(client);
             string sql = "SELECT StatusCode FROM SchedulerTaskHistory WHERE AccountsId = @A AND TaskName = @T AND EndDate IS NOT NULL";
             Func<List<object[]>> runs = () => SchedulerTestContext.Rows(sql, SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("T", client.Name));
             int before = runs().Count;
@@ -252,6 +247,85 @@ namespace Ox.Tests.OpenScript
             List<object[]> history = runs();
             Assert.True(history.Count > before);
             return Convert.ToInt32(history[history.Count - 1][0]);
+        }
+
+        private static void Activate(Type client)
+        {
+            IOxScheduleTask task = OxRuntimeScheduler.GetTask(client);
+            var provider = (IOxSettingScheduleTaskProvider)Activator.CreateInstance(task.SettingScheduleTaskProviderType, true);
+            task.Setting.Active = true;
+            foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
+                task.Setting.SetWeekDay(day, true);
+            using (IResult saved = provider.UpdateSetting(task))
+                Assert.False(saved.IsError, saved.ErrorDetails);
+        }
+
+        /// <summary>
+        /// Paramètres généraux processed as its menu item does while the user import task is at
+        /// work on the scheduler (its script still running): the notice the window shows then is
+        /// answered OK until the task is done. The notice's text, then whether the window is enabled
+        /// once the notice is gone; null and "no notice" when none came (one run: the task's next is
+        /// a minute later).
+        /// </summary>
+        public string[] SettingsWindowWhileATaskRuns()
+        {
+            if (settingsWindow != null)
+                return settingsWindow;
+            SignIn();
+            File.WriteAllText(dir + "users.sh", "#!/bin/sh\nsleep 3\n");
+            Process.Start("chmod", "+x " + dir + "users.sh").WaitForExit();
+            var scripts = new ScriptsSettings(AccountId);
+            scripts.TargetSettings.Add(new ScriptSettings { InternalName = "Import_Users", Active = true, Target = ScriptTarget.Users, WorkingDirectory = dir, ExecutableFileName = dir + "users.sh", ScriptArguments = new List<ScriptSettingArguments>() });
+            Directory.CreateDirectory(Path.GetDirectoryName(Misc.OpenScriptSettingsFileName(AccountId)));
+            ScriptHelper.OpenScriptSetting = scripts;
+            Activate(typeof(ImportUserTaskClient));
+            var seen = new List<string>();
+            int quiet = 0;
+            bool noticed = false;
+            SynchronizationContext previous = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                OxRuntimeScheduler.RestartScheduler(HaltTaskReason.None);
+                OxRuntimeScheduler.SetEnableWithTaskHistory(true);
+                Stopwatch watch = Stopwatch.StartNew();
+                while (OxRuntimeScheduler.ProcessCount == 0 && watch.ElapsedMilliseconds < 30000)
+                    Thread.Sleep(50);
+                SynchronizationContext.SetSynchronizationContext(previous);
+                using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    timer.Tick += (sender, args) =>
+                    {
+                        Form settings = Application.OpenForms.OfType<GeneralSettingsForm>().FirstOrDefault();
+                        Form notice = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is GeneralSettingsForm));
+                        noticed |= notice != null;
+                        if (notice != null)
+                            foreach (Button ok in notice.Controls.OfType<Button>().Where(b => b.Text.Replace("&", "") == "OK").ToArray())
+                                ok.PerformClick();
+                        else if (settings != null && OxRuntimeScheduler.ProcessCount == 0 && ++quiet == 10)
+                        {
+                            seen.Add(noticed ? ((global::DordeVel.Scheduling.SyncScheduleTaskComponent)typeof(GeneralSettingsForm).GetField("syncScheduleTaskComponent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(settings)).Message : null);
+                            seen.Add(noticed ? settings.Enabled.ToString() : "no notice");
+                            // Mono closes no disabled window.
+                            settings.Enabled = true;
+                            settings.Close();
+                        }
+                    };
+                    timer.Start();
+                    Type component = typeof(GeneralSettingsForm).Assembly.GetType("Ox.OpenScript.UI.ShowDialogComponent");
+                    IOxPlugInServices services = OxPlugInHelper.PlugInServices;
+                    IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services, services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
+                    IOxPlugIn plugIn = info.NewInstancePlugIn();
+                    plugIn.Initialization(OxAppDomainManager.CurrentIdentity);
+                    plugIn.Processor.Processing(info.Actions.Single(a => a.CommandId.Id == new Guid("{1684c813-51f0-4aa2-bbf9-71dcd2729872}")));
+                }
+            }
+            finally
+            {
+                OxRuntimeScheduler.Enabled = false;
+                SynchronizationContext.SetSynchronizationContext(previous);
+            }
+            return settingsWindow = seen.ToArray();
         }
 
         /// <summary>

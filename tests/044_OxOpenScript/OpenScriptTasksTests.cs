@@ -64,6 +64,20 @@ namespace Ox.Tests.OpenScript
             Assert.DoesNotContain("Users of 4402", labels);
         }
 
+        /// <summary>Paramètres généraux opened while a task runs: its notice says why it waits (it had no text).</summary>
+        [Fact]
+        public void SettingsWindowOpenedWhileATaskRunsSaysWhyItWaits()
+        {
+            Assert.NotEmpty(session.SettingsWindowWhileATaskRuns()[0] ?? "");
+        }
+
+        /// <summary>The notice answered once the task is done: the window is enabled again (it stayed disabled under Mono).</summary>
+        [Fact]
+        public void SettingsWindowIsEnabledOnceTheRunningTaskIsDone()
+        {
+            Assert.Equal("True", session.SettingsWindowWhileATaskRuns()[1]);
+        }
+
         [Fact]
         public void WithoutTheModuleOnTheShopTheConnectorIsNotLoaded()
         {
