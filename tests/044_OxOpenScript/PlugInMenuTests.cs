@@ -81,6 +81,13 @@ namespace Ox.Tests.OpenScript
             Assert.Equal("Running Customizing Scheduler Card|Customizing Scheduler History Card|Redémarrer le Scheduler|Stopper le Scheduler", Seen("menu Scheduler"));
         }
 
+        /// <summary>New script offers Install only once a zip is chosen (pressed with none, it failed: "Value cannot be null. path2").</summary>
+        [Fact]
+        public void NewScriptOffersInstallOnlyOnceAZipIsChosen()
+        {
+            Assert.Equal("False", Seen("install offered"));
+        }
+
         /// <summary>
         /// Paramètres généraux opens its window; the scheduler settings changed there (Monday),
         /// applied and saved with OK show again when the window is opened anew.
@@ -164,7 +171,7 @@ namespace Ox.Tests.OpenScript
         /// <summary>
         /// Paramètres généraux chosen twice, its window (in the plug-in's domain) driven there
         /// (SettingsDriver): Monday ticked in the scheduler settings, Apply, OK; then opened again,
-        /// where Monday is read back.
+        /// where New script's window is read, then Monday.
         /// </summary>
         private void SettingsJob(ToolStripItem settings)
         {
@@ -190,14 +197,25 @@ namespace Ox.Tests.OpenScript
                 Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
                 var timer = new Timer { Interval = 300 };
                 int step = 0;
+                bool installSeen = false;
                 timer.Tick += (s, e) =>
                 {
+                    Form install = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.GetType().Name == "InstallForm");
+                    if (install != null)
+                    {
+                        Runner.Note("install offered", install.Controls.Find("bt_install", true).Single().Visible);
+                        installSeen = true;
+                        install.Close();
+                        return;
+                    }
                     Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.Name == "GeneralSettingsForm");
-                    if (form == null || !form.IsHandleCreated) return;
+                    if (form == null || !form.IsHandleCreated || (step == 3 && !installSeen)) return;
                     var monday = (CheckBox)form.Controls.Find("ckbMonday", true).Single();
                     switch (step++)
                     {
-                        case 0: case 2: ((TabControl)form.Controls.Find("generalTabPage", true).Single()).SelectedIndex = 1; break;
+                        // Reopened: New script, its window read above before a zip is chosen.
+                        case 2: form.BeginInvoke(new Action(((Button)form.Controls.Find("bt_newScript", true).Single()).PerformClick)); break;
+                        case 0: case 3: ((TabControl)form.Controls.Find("generalTabPage", true).Single()).SelectedIndex = 1; break;
                         case 1:
                             monday.Checked = true;
                             ((Button)form.Controls.Find("obutApplySettings", true).Single()).PerformClick();
