@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Ox.SageMuranoConnector;
@@ -248,9 +249,9 @@ namespace Ox.Tests.SageMurano
         /// <summary>
         /// The order export settings of a language (payment types, shipping and fees items of the
         /// ERP), a customer of the shop known in the ERP, and one order of it downloaded from the
-        /// shop: one line of that SKU.
+        /// shop: one line of that SKU, billed to that street (none when empty).
         /// </summary>
-        public void Order(string language, int oxId, string email, string customer, string sku)
+        public void Order(string language, int oxId, string email, string customer, string sku, string street = "Calle Mayor 1")
         {
             var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
             DataPlugTestContext.Execute("INSERT INTO SageMuranoExportOrdersSettings (AccountsId, Language, MapPaymentCheck, MapPaymentCC, MapPaymentMisc, MapPaymentWireTransfer, " +
@@ -261,8 +262,8 @@ namespace Ox.Tests.SageMurano
                 P("A", AccountId), P("U", oxId + 100000), P("E", email), P("C", customer));
             DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, VATIncluded, PMProcessorCode, BillingLastName, BillingFirstName, " +
                 "BillingAddressStreet, BillingZipCode, BillingCity, BillingCountryISOCode, Created, Modified) " +
-                "VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, 0, 30, 'Garcia', 'Ana', 'Calle Mayor 1', '28013', 'Madrid', 'ES', '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
-                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000));
+                "VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, 0, 30, 'Garcia', 'Ana', NULLIF(@St, ''), '28013', 'Madrid', 'ES', '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000), P("St", street));
             DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemOxID, ItemSKU, ItemName, Quantity, NetPrice, Created, Modified) " +
                 "VALUES (@A, 0, @V, 990001, @S, 'Silla', 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
                 P("A", AccountId), P("V", oxId), P("S", sku));
@@ -276,6 +277,54 @@ namespace Ox.Tests.SageMurano
             using (var helper = new ExportOrdersHelper((Ox.SageMuranoConnector.SageMuranoConnector)connector.Data))
                 return Texts(helper.ExportOrders(Misc.OrdersNotExportedCount(InnerServicesHelper.Identity, false, null), null, true, null, new List<IResult>(), language));
         }
+
+        /// <summary>
+        /// Export des commandes chosen in the connector's menu (the plug-in made from its component's
+        /// declaration, as FormsOpenedBy does) and its wizard driven as a user drives it: Next, then
+        /// Terminer on its results. The top-level windows of the wizard's title that the X server still
+        /// holds once the command has returned (asked through a connection of its own).
+        /// </summary>
+        public string[] WindowsLeftByTheExportWizard()
+        {
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+            Type component = typeof(GeneralSettingsForm).Assembly.GetType("Ox.SageMuranoConnector.UI.ShowDialogComponent");
+            IOxPlugInServices services = OxPlugInHelper.PlugInServices;
+            IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services, services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
+            IOxPlugIn plugIn = info.NewInstancePlugIn();
+            plugIn.Initialization(Ox.Sys.OxComponentModel.OxAppDomainManager.CurrentIdentity);
+            string title = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (sender, args) =>
+                {
+                    Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                    var wizard = form == null ? null : form.Controls.OfType<global::DordeVel.UI.Wizard.OxWizard>().Single();
+                    if (wizard == null || wizard.IsBusy) return;
+                    title = form.Text;
+                    if (wizard.SelectedPage == wizard.Pages[2]) timer.Stop();
+                    wizard.Next();
+                };
+                timer.Start();
+                plugIn.Processor.Processing(info.Actions.Single(a => a.CommandId.Id == new Guid("C55D788D-E999-4D7D-9723-4D11FFD0AE58")));
+            }
+            Assert.NotNull(title);
+            IntPtr display = XOpenDisplay(IntPtr.Zero), root, parent, children, name;
+            int count;
+            var left = new List<string>();
+            XQueryTree(display, XDefaultRootWindow(display), out root, out parent, out children, out count);
+            for (int i = 0; i < count; i++)
+                if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0 && Marshal.PtrToStringAnsi(name) == title)
+                    left.Add(title);
+            XCloseDisplay(display);
+            return left.ToArray();
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport("libX11")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+        [DllImport("libX11")] private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
 
         /// <summary>What the stand-in of the ERP's process runner was asked to run.</summary>
         public string[] ProcessesRun()

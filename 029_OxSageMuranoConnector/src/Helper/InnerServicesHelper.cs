@@ -798,7 +798,7 @@ namespace Ox.SageMuranoConnector.Helper {
 
     public static string[] MergeAddressInTwoLines(string addressStreet,
                                                           string addressOtherInfo) {
-      if (addressStreet.Length > MaxLenght_Domicilio2) {
+      if (!STRUtils.IsNullOrEmpty(addressStreet) && addressStreet.Length > MaxLenght_Domicilio2) {
         return STRUtils.Cut(addressStreet + " " + addressOtherInfo,
                             MaxLenght_Domicilio2, true);
       }

@@ -66,6 +66,16 @@ namespace Ox.SageMuranoConnector.UI
             Text = welcomePage.Title = processPage.Title = title;
         }
 
+        /// <summary>
+        /// The wizard runs in the plug-in's domain, whose window queue nothing reads once it is closed:
+        /// under Mono its window stays drawn over the main window, taking its clicks, until the queue is read.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            Application.DoEvents();
+        }
+
         /// <summary>The job, for the language of the wizard.</summary>
         protected abstract IList<IResult> Run(IOxBackgroundWorker worker, string language);
 

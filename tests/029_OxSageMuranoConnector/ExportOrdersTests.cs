@@ -1,0 +1,36 @@
+using Xunit;
+
+namespace Ox.Tests.SageMurano
+{
+    /// <summary>
+    /// Export des commandes on an ERP and a shop of their own: an order billed to no street is written
+    /// to the ERP's import tables (MergeAddressInTwoLines threw NullReference on it before); Terminer
+    /// closes the wizard's window (it stayed drawn before, taking the main window's clicks).
+    /// </summary>
+    public sealed class ExportOrdersTests : IClassFixture<MuranoShop>
+    {
+        private readonly MuranoSession session;
+
+        public ExportOrdersTests(MuranoShop shop)
+        {
+            session = shop.Session;
+        }
+
+        [Fact]
+        public void AnOrderBilledToNoStreetIsWrittenToTheErpsImportTables()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300002', '7F9619FF-8B86-D011-B42D-00C04FC964FF', 'G')");
+            session.Order("es", 2902, "sincalle@example.com", "4300002", "MUR-1", "");
+
+            string[] results = session.ExportOrders("es");
+
+            Assert.True(session.ErpRows("SELECT CodigoCliente FROM TmpIME_CabeceraDocumento WHERE SuPedidoWeb = '2902'").Count == 1, string.Join(" | ", results));
+        }
+
+        [Fact]
+        public void TerminerClosesTheExportWizardsWindow()
+        {
+            Assert.Empty(session.WindowsLeftByTheExportWizard());
+        }
+    }
+}
