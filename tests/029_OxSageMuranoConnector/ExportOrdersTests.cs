@@ -4,7 +4,8 @@ namespace Ox.Tests.SageMurano
 {
     /// <summary>
     /// Export des commandes on an ERP and a shop of their own: an order billed to no street is written
-    /// to the ERP's import tables (MergeAddressInTwoLines threw NullReference on it before); Terminer
+    /// to the ERP's import tables (MergeAddressInTwoLines threw NullReference on it before), and so is
+    /// an order of no payment processor (its payment type read the missing code before); Terminer
     /// closes the wizard's window (it stayed drawn before, taking the main window's clicks).
     /// </summary>
     public sealed class ExportOrdersTests : IClassFixture<MuranoShop>
@@ -25,6 +26,17 @@ namespace Ox.Tests.SageMurano
             string[] results = session.ExportOrders("es");
 
             Assert.True(session.ErpRows("SELECT CodigoCliente FROM TmpIME_CabeceraDocumento WHERE SuPedidoWeb = '2902'").Count == 1, string.Join(" | ", results));
+        }
+
+        [Fact]
+        public void AnOrderOfNoPaymentProcessorIsWrittenToTheErpsImportTables()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300003', '8F9619FF-8B86-D011-B42D-00C04FC964FF', 'G')");
+            session.Order("es", 2903, "sinpago@example.com", "4300003", "MUR-1", processor: 0);
+
+            string[] results = session.ExportOrders("es");
+
+            Assert.True(session.ErpRows("SELECT CodigoCliente FROM TmpIME_CabeceraDocumento WHERE SuPedidoWeb = '2903'").Count == 1, string.Join(" | ", results));
         }
 
         [Fact]

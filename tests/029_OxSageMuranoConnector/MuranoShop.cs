@@ -249,9 +249,10 @@ namespace Ox.Tests.SageMurano
         /// <summary>
         /// The order export settings of a language (payment types, shipping and fees items of the
         /// ERP), a customer of the shop known in the ERP, and one order of it downloaded from the
-        /// shop: one line of that SKU, billed to that street (none when empty).
+        /// shop: one line of that SKU, billed to that street (none when empty), paid through that
+        /// processor (none when 0).
         /// </summary>
-        public void Order(string language, int oxId, string email, string customer, string sku, string street = "Calle Mayor 1")
+        public void Order(string language, int oxId, string email, string customer, string sku, string street = "Calle Mayor 1", int processor = 30)
         {
             var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
             DataPlugTestContext.Execute("INSERT INTO SageMuranoExportOrdersSettings (AccountsId, Language, MapPaymentCheck, MapPaymentCC, MapPaymentMisc, MapPaymentWireTransfer, " +
@@ -262,8 +263,8 @@ namespace Ox.Tests.SageMurano
                 P("A", AccountId), P("U", oxId + 100000), P("E", email), P("C", customer));
             DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, VATIncluded, PMProcessorCode, BillingLastName, BillingFirstName, " +
                 "BillingAddressStreet, BillingZipCode, BillingCity, BillingCountryISOCode, Created, Modified) " +
-                "VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, 0, 30, 'Garcia', 'Ana', NULLIF(@St, ''), '28013', 'Madrid', 'ES', '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
-                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000), P("St", street));
+                "VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, 0, NULLIF(@Pm, 0), 'Garcia', 'Ana', NULLIF(@St, ''), '28013', 'Madrid', 'ES', '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000), P("St", street), P("Pm", processor));
             DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemOxID, ItemSKU, ItemName, Quantity, NetPrice, Created, Modified) " +
                 "VALUES (@A, 0, @V, 990001, @S, 'Silla', 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
                 P("A", AccountId), P("V", oxId), P("S", sku));

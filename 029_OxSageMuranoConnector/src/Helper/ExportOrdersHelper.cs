@@ -772,7 +772,7 @@ namespace Ox.SageMuranoConnector.Helper {
 
         internal Int16 GetPaymentType(DataOrder dataOrder) {
 
-            switch (ValnetiaPaymentType.GetPaymentType((ProcessorType)(Int32)dataOrder.PMProcessorCode)) {
+            switch (ValnetiaPaymentType.GetPaymentType((ProcessorType)dataOrder.PMProcessorCode.GetValueOrDefault())) {
                 case PaymentType.PayPal:
                     return _dataMuranoExportOrdersSettings.MapPaymentPaypal.Value;
                 case PaymentType.WireTransfer:
