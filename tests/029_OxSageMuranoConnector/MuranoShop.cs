@@ -48,6 +48,7 @@ namespace Ox.Tests.SageMurano
 
         public override void Dispose()
         {
+            Session.StopScheduler();
             base.Dispose();
             Erp.Dispose();
         }
@@ -326,6 +327,14 @@ namespace Ox.Tests.SageMurano
         [DllImport("libX11")] private static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
         [DllImport("libX11")] private static extern int XFetchName(IntPtr display, IntPtr window, out IntPtr name);
         [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>The domain's scheduler halted and disposed (the domain itself stays to the process's end).</summary>
+        public void StopScheduler()
+        {
+            OxRuntimeScheduler.Enabled = false;
+            OxRuntimeScheduler.CurrentSchedulerProvider.HaltTasks(HaltTaskReason.None);
+            ((IDisposable)OxRuntimeScheduler.CurrentSchedulerProvider).Dispose();
+        }
 
         /// <summary>What the stand-in of the ERP's process runner was asked to run.</summary>
         public string[] ProcessesRun()
