@@ -12,6 +12,7 @@ namespace DordeVel.UI
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing;
+    using System.Threading;
     using System.Windows.Forms;
 
     /// <summary>
@@ -37,6 +38,7 @@ namespace DordeVel.UI
         private bool topMost;
         private bool showInTaskbar;
         private bool controlBox;
+        private Control sdiLoop;
 
         public OxSDIFormComponent() : this(null)
         {
@@ -84,6 +86,12 @@ namespace DordeVel.UI
         /// </summary>
         private void CurrentDomain_DomainUnload(object sender, EventArgs e)
         {
+            // The windows' own thread closes them and ends its loop.
+            if (this.sdiLoop != null)
+            {
+                this.sdiLoop.Invoke(new MethodInvoker(delegate() { this.InnerCloseAll(); Application.ExitThread(); }));
+                return;
+            }
             this.InnerCloseAll();
         }
 
@@ -261,6 +269,12 @@ namespace DordeVel.UI
             {
                 throw new OxArgumentNullException("serviceComponent.MainForm");
             }
+            // The main window of another domain (a proxy): under Mono its message loop reaches no
+            // window of this domain, so this domain's windows run on a thread of their own.
+            if (ITCRemotingServicesHelper.IsProxy(serviceComponent.MainForm) && this.SDILoop().InvokeRequired)
+            {
+                return (Form) this.sdiLoop.Invoke(new Func<IDordeVelervice, Type, FormStartPosition, Form>(this.ShowSDIForm), serviceComponent, typeofForm, startPosition);
+            }
             Form child;
             lock (this.syncObject)
             {
@@ -294,6 +308,29 @@ namespace DordeVel.UI
                 child.BringToFront();
             }
             return child;
+        }
+
+        /// <summary>
+        /// The control of the thread whose message loop runs the windows of this domain, started at
+        /// the first call.
+        /// </summary>
+        private Control SDILoop()
+        {
+            lock (this.syncObject)
+            {
+                if (this.sdiLoop == null)
+                {
+                    using (ManualResetEvent ready = new ManualResetEvent(false))
+                    {
+                        Thread loop = new Thread(delegate() { this.sdiLoop = new Control(); this.sdiLoop.CreateControl(); ready.Set(); Application.Run(); });
+                        loop.IsBackground = true;
+                        loop.SetApartmentState(ApartmentState.STA);
+                        loop.Start();
+                        ready.WaitOne();
+                    }
+                }
+                return this.sdiLoop;
+            }
         }
 
         public T ShowSDIForm<T>(IDordeVelervice serviceComponent) where T: Form, new()

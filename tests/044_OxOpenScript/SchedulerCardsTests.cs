@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Windows.Forms;
+using Ox.DataPlug.Application;
+using Ox.Sys.ApplicationDomain;
+using Ox.Tests.DataPlugApplication;
+using Ox.Tests.OxServicesData;
+using Ox.Tests.ProxyApplicationServices;
+using Ox.Tests.WinApplicationServices;
+using Valnetia.Framework.Script;
+using Xunit;
+
+namespace Ox.Tests.OpenScript
+{
+    /// <summary>
+    /// The program run by its own Main on an account holding "[SCHEDULER]" and "[TALEND]", its
+    /// scripts' settings saved and two task runs in its history (and one of another account):
+    /// Connecteurs > Scheduler's two cards are chosen and read in the plug-in's domain
+    /// (SchedulerCardsRunner); the plug-in's domain is unloaded after.
+    /// </summary>
+    public sealed class SchedulerCardsStart : IDisposable
+    {
+        private readonly ShopStandIn shop = new ShopStandIn();
+        public readonly Dictionary<string, string> Seen;
+
+        public SchedulerCardsStart()
+        {
+            using (var client = new WebClient())
+                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/setModules", "<AccountModules><Modules><Module><Code>[SCHEDULER]</Code></Module><Module><Code>[TALEND]</Code></Module></Modules></AccountModules>");
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ApplicationBase = setup.ApplicationBase.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
+            AppDomain domain = AppDomain.CreateDomain("DataPlugSchedulerCards", null, setup);
+            domain.SetData(TestAssemblyInit.NoStart, true);
+            var runner = (SchedulerCardsRunner)domain.CreateInstanceAndUnwrap(typeof(SchedulerCardsRunner).Assembly.FullName, typeof(SchedulerCardsRunner).FullName);
+            Seen = runner.Run(shop.Port).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
+        }
+
+        public void Dispose() { shop.Dispose(); }
+    }
+
+    public class SchedulerCardsTests : IClassFixture<SchedulerCardsStart>
+    {
+        private readonly Dictionary<string, string> seen;
+
+        public SchedulerCardsTests(SchedulerCardsStart start)
+        {
+            seen = start.Seen;
+        }
+
+        private string Seen(string key)
+        {
+            string value;
+            Assert.True(seen.TryGetValue(key, out value), key + " not reached: " + string.Join(" | ", seen.Select(p => p.Key + "=" + p.Value)));
+            return value;
+        }
+
+        /// <summary>
+        /// Running Customizing Scheduler Card opens in the plug-in's domain, its own messages handled
+        /// there (so it paints), listing the plug-in's tasks, the first below the card's title, with
+        /// their state.
+        /// </summary>
+        [Fact]
+        public void RunningCardShowsThePlugInsTasksAndTheirState()
+        {
+            Assert.Equal("Téléchargement des commandes. False|Export des commandes False", string.Join("|", Seen("SchedulerProcessForm").Split('|').Take(2)));
+            Assert.Equal(12, Seen("SchedulerProcessForm").Split('|').Length);
+            Assert.Equal("True", Seen("SchedulerProcessForm first row shown"));
+        }
+
+        /// <summary>Customizing Scheduler History Card opens, listing the account's runs only, newest first.</summary>
+        [Fact]
+        public void HistoryCardShowsTheAccountsRuns()
+        {
+            Assert.Equal("Fabrication des produits False|Téléchargement des commandes True", Seen("SchedulerTaskHistoryForm"));
+        }
+    }
+
+    public sealed class SchedulerCardsRunner : MarshalByRefObject
+    {
+        private readonly List<string> seen = new List<string>();
+
+        /// <summary>
+        /// Program.Main with the shop's URL; once Connecteurs > Scheduler shows, the account's
+        /// settings and history are written, each card chosen and read where it shows (CardReader),
+        /// then the plug-in's domain unloaded and the window closed. Gives back what was seen,
+        /// "name\tvalue" a line.
+        /// </summary>
+        public string[] Run(int shopPort)
+        {
+            OpenScriptStartRunner.RunProgram(shopPort, main => Scheduler(main) != null, main =>
+            {
+                new ScriptsSettings(1).Save();
+                string sql = "INSERT INTO SchedulerTaskHistory (TaskName, Libelle, AccountsId, StartDate, EndDate, Succeeded, StatusCode) VALUES (@Name, @Libelle, @Account, @Start, @Start, @Succeeded, 200)";
+                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "DownLoadOrdersTaskClient"), SchedulerTestContext.P("Libelle", "Téléchargement des commandes"), SchedulerTestContext.P("Account", 1), SchedulerTestContext.P("Start", DateTime.Now.AddMinutes(-2)), SchedulerTestContext.P("Succeeded", true));
+                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "UploadingProductsTaskClient"), SchedulerTestContext.P("Libelle", "Fabrication des produits"), SchedulerTestContext.P("Account", 1), SchedulerTestContext.P("Start", DateTime.Now.AddMinutes(-1)), SchedulerTestContext.P("Succeeded", false));
+                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "ImportUserTaskClient"), SchedulerTestContext.P("Libelle", "Import des utilisateurs"), SchedulerTestContext.P("Account", 2), SchedulerTestContext.P("Start", DateTime.Now), SchedulerTestContext.P("Succeeded", true));
+                object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
+                var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
+                plugInDomain.DoCallBack(new CardReader { DataDir = DataPlugTestContext.DataDir }.Init);
+                try
+                {
+                    foreach (string card in new[] { "SchedulerProcessForm", "SchedulerTaskHistoryForm" })
+                    {
+                        Scheduler(main).DropDownItems[card == "SchedulerProcessForm" ? 0 : 1].PerformClick();
+                        plugInDomain.DoCallBack(new CardReader { Runner = this, Name = card }.Read);
+                    }
+                }
+                finally
+                {
+                    OxRuntimeAppDomain.CurrentDomain.UnLoadAppDomain("OpenScript");
+                }
+            }, Note);
+            return seen.ToArray();
+        }
+
+        private static ToolStripMenuItem Scheduler(Main main)
+        {
+            return main.ConnectorsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(i => i.Available && i.Text == "Scheduler" && i.HasDropDownItems);
+        }
+
+        /// <summary>
+        /// In the plug-in's domain: the local database of the test (Init); a card read on its own
+        /// window's thread, as it paints, within ten seconds (Read): each row's name and state.
+        /// </summary>
+        [Serializable]
+        private sealed class CardReader
+        {
+            public SchedulerCardsRunner Runner;
+            public string Name;
+            public string DataDir;
+
+            public void Init()
+            {
+                // Mono raises no AssemblyLoad in a domain for an assembly that another domain loaded first: the class registry gets it as the event would give it.
+                typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
+                Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
+            }
+
+            public void Read()
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == Name && f.Visible);
+                if (form == null)
+                {
+                    Runner.Note(Name, "not open");
+                    return;
+                }
+                IAsyncResult read = form.BeginInvoke(new Action(() =>
+                {
+                    DataGridView grid = Grids(form).Single();
+                    Runner.Note(Name, string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(row => string.Join(" ", row.Cells.Cast<DataGridViewCell>().Where(c => c.Visible && new[] { "Libelle", "IsBusy", "Succeeded" }.Contains(c.OwningColumn.DataPropertyName)).Select(c => c.FormattedValue)))));
+                    Control title = form.Controls.Find("oxLabel1", true).FirstOrDefault();
+                    if (title != null)
+                        Runner.Note(Name + " first row shown", form.RectangleToClient(grid.RectangleToScreen(grid.GetRowDisplayRectangle(0, false))).Top >= title.Bottom);
+                }));
+                if (!read.AsyncWaitHandle.WaitOne(10000))
+                    Runner.Note(Name, "no message loop");
+            }
+
+            private static IEnumerable<DataGridView> Grids(Control control)
+            {
+                return control.Controls.OfType<DataGridView>().Concat(control.Controls.Cast<Control>().SelectMany(Grids));
+            }
+        }
+
+        internal void Note(string name, object value)
+        {
+            seen.Add(name + "\t" + Convert.ToString(value).Replace("\t", " "));
+        }
+    }
+}
