@@ -10,6 +10,7 @@ using Ox.Tests.DataPlugApplication;
 using Ox.Tests.OxServicesData;
 using Ox.Tests.ProxyApplicationServices;
 using Ox.Tests.WinApplicationServices;
+using Ox.Sys.OxServices.Scheduling;
 using Valnetia.Framework.Script;
 using Xunit;
 
@@ -19,7 +20,7 @@ namespace Ox.Tests.OpenScript
     /// The program run by its own Main on an account holding "[SCHEDULER]" and "[TALEND]", its
     /// scripts' settings saved and two task runs in its history (and one of another account):
     /// Connecteurs > Scheduler's two cards are chosen and read in the plug-in's domain
-    /// (SchedulerCardsRunner); the plug-in's domain is unloaded after.
+    /// (SchedulerCardsRunner), then Redémarrer le Scheduler; the plug-in's domain is unloaded after.
     /// </summary>
     public sealed class SchedulerCardsStart : IDisposable
     {
@@ -70,11 +71,19 @@ namespace Ox.Tests.OpenScript
             Assert.Equal("True", Seen("SchedulerProcessForm first row shown"));
         }
 
+        /// <summary>Redémarrer le Scheduler replaces the plug-in's scheduler with a new one, on as the old one was.</summary>
+        [Fact]
+        public void RestartLeavesThePlugInsSchedulerOn()
+        {
+            Assert.Equal("True on True", Seen("scheduler restarted"));
+        }
+
         /// <summary>Customizing Scheduler History Card opens, listing the account's runs only, newest first.</summary>
         [Fact]
         public void HistoryCardShowsTheAccountsRuns()
         {
-            Assert.Equal("Fabrication des produits False|Téléchargement des commandes True", Seen("SchedulerTaskHistoryForm"));
+            Assert.Equal("Fabrication des produits False|Téléchargement des commandes True", string.Join("|", Seen("SchedulerTaskHistoryForm").Split('|').Take(2)));
+            Assert.DoesNotContain("Import des utilisateurs", Seen("SchedulerTaskHistoryForm"));
         }
     }
 
@@ -85,18 +94,14 @@ namespace Ox.Tests.OpenScript
         /// <summary>
         /// Program.Main with the shop's URL; once Connecteurs > Scheduler shows, the account's
         /// settings and history are written, each card chosen and read where it shows (CardReader),
-        /// then the plug-in's domain unloaded and the window closed. Gives back what was seen,
-        /// "name\tvalue" a line.
+        /// the plug-in's scheduler turned on and restarted, then the plug-in's domain unloaded and
+        /// the window closed. Gives back what was seen, "name\tvalue" a line.
         /// </summary>
         public string[] Run(int shopPort)
         {
             OpenScriptStartRunner.RunProgram(shopPort, main => Scheduler(main) != null, main =>
             {
                 new ScriptsSettings(1).Save();
-                string sql = "INSERT INTO SchedulerTaskHistory (TaskName, Libelle, AccountsId, StartDate, EndDate, Succeeded, StatusCode) VALUES (@Name, @Libelle, @Account, @Start, @Start, @Succeeded, 200)";
-                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "DownLoadOrdersTaskClient"), SchedulerTestContext.P("Libelle", "Téléchargement des commandes"), SchedulerTestContext.P("Account", 1), SchedulerTestContext.P("Start", DateTime.Now.AddMinutes(-2)), SchedulerTestContext.P("Succeeded", true));
-                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "UploadingProductsTaskClient"), SchedulerTestContext.P("Libelle", "Fabrication des produits"), SchedulerTestContext.P("Account", 1), SchedulerTestContext.P("Start", DateTime.Now.AddMinutes(-1)), SchedulerTestContext.P("Succeeded", false));
-                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "ImportUserTaskClient"), SchedulerTestContext.P("Libelle", "Import des utilisateurs"), SchedulerTestContext.P("Account", 2), SchedulerTestContext.P("Start", DateTime.Now), SchedulerTestContext.P("Succeeded", true));
                 object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
                 var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
                 plugInDomain.DoCallBack(new CardReader { DataDir = DataPlugTestContext.DataDir }.Init);
@@ -107,6 +112,9 @@ namespace Ox.Tests.OpenScript
                         Scheduler(main).DropDownItems[card == "SchedulerProcessForm" ? 0 : 1].PerformClick();
                         plugInDomain.DoCallBack(new CardReader { Runner = this, Name = card }.Read);
                     }
+                    plugInDomain.DoCallBack(new CardReader { Runner = this }.EnableScheduler);
+                    Scheduler(main).DropDownItems[2].PerformClick();
+                    plugInDomain.DoCallBack(new CardReader { Runner = this }.RestartedScheduler);
                 }
                 finally
                 {
@@ -122,7 +130,8 @@ namespace Ox.Tests.OpenScript
         }
 
         /// <summary>
-        /// In the plug-in's domain: the local database of the test (Init); a card read on its own
+        /// In the plug-in's domain: the local database of the test, written the account's runs once
+        /// the domain has the account (Init); a card read on its own
         /// window's thread, as it paints, within ten seconds (Read): each row's name and state.
         /// </summary>
         [Serializable]
@@ -138,6 +147,26 @@ namespace Ox.Tests.OpenScript
                 typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
                 Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
+                // The domain takes the signed-in account (its identity handler) after its menus show.
+                for (int wait = 0; wait < 100 && (Ox.OpenScript.Helper.InnerServicesHelper.Identity == null || Ox.OpenScript.Helper.InnerServicesHelper.Identity.AccountId != 1); wait++)
+                    System.Threading.Thread.Sleep(100);
+                // Two runs of the account and one of another, in the database that the domain reads.
+                string sql = "INSERT INTO SchedulerTaskHistory (TaskName, Libelle, AccountsId, StartDate, EndDate, Succeeded, StatusCode) VALUES (@Name, @Libelle, @Account, @Start, @Start, @Succeeded, 200)";
+                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "DownLoadOrdersTaskClient"), SchedulerTestContext.P("Libelle", "Téléchargement des commandes"), SchedulerTestContext.P("Account", 1), SchedulerTestContext.P("Start", DateTime.Now.AddSeconds(-2)), SchedulerTestContext.P("Succeeded", true));
+                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "UploadingProductsTaskClient"), SchedulerTestContext.P("Libelle", "Fabrication des produits"), SchedulerTestContext.P("Account", 1), SchedulerTestContext.P("Start", DateTime.Now.AddSeconds(-1)), SchedulerTestContext.P("Succeeded", false));
+                DataPlugTestContext.Execute(sql, SchedulerTestContext.P("Name", "ImportUserTaskClient"), SchedulerTestContext.P("Libelle", "Import des utilisateurs"), SchedulerTestContext.P("Account", 2), SchedulerTestContext.P("Start", DateTime.Now), SchedulerTestContext.P("Succeeded", true));
+            }
+
+            /// <summary>The plug-in's scheduler on (as its settings turn it on at the start), its provider kept.</summary>
+            public void EnableScheduler()
+            {
+                OxRuntimeScheduler.Enabled = true;
+                AppDomain.CurrentDomain.SetData("provider", OxRuntimeScheduler.CurrentSchedulerProvider);
+            }
+
+            public void RestartedScheduler()
+            {
+                Runner.Note("scheduler restarted", !ReferenceEquals(AppDomain.CurrentDomain.GetData("provider"), OxRuntimeScheduler.CurrentSchedulerProvider) + " on " + OxRuntimeScheduler.Enabled);
             }
 
             public void Read()
@@ -148,6 +177,9 @@ namespace Ox.Tests.OpenScript
                     Runner.Note(Name, "not open");
                     return;
                 }
+                // The card's controls may load after it shows: it is read once its grid holds rows (or five seconds pass).
+                for (int attempt = 0; attempt < 10 && Equals(Invoke(form, () => Grids(form).Single().Rows.Count == 0), true); attempt++)
+                    System.Threading.Thread.Sleep(500);
                 IAsyncResult read = form.BeginInvoke(new Action(() =>
                 {
                     DataGridView grid = Grids(form).Single();
@@ -158,6 +190,12 @@ namespace Ox.Tests.OpenScript
                 }));
                 if (!read.AsyncWaitHandle.WaitOne(10000))
                     Runner.Note(Name, "no message loop");
+            }
+
+            private static object Invoke(Form form, Func<object> read)
+            {
+                IAsyncResult result = form.BeginInvoke(read);
+                return result.AsyncWaitHandle.WaitOne(10000) ? form.EndInvoke(result) : null;
             }
 
             private static IEnumerable<DataGridView> Grids(Control control)

@@ -144,11 +144,11 @@ namespace Ox.Sys.OxServices.Scheduling {
 				// the started new one.
 				IOxSchedulerProvider oldProvider = currentSchedulerProvider;
 				currentSchedulerProvider = new DefaultSchedulerProvider();
-				// Tasks are halted before disposal; the Enabled flag is read after disposal and
-				// copied to the replacement.
+				// Tasks are halted before disposal; the Enabled flag is copied to the replacement
+				// before the disposal clears it.
 				oldProvider.HaltTasks(reason);
+				currentSchedulerProvider.SetEnable(oldProvider.Enabled, true);
 				((IDisposable)oldProvider).Dispose();
-				currentSchedulerProvider.Enabled = oldProvider.Enabled;
 				oldProvider = null;// this statement is useless ! it intends to logicaly destroy the reference -- remove the oldProvider refrerence from the memory
 				currentSchedulerProvider.Start(true);
 			} finally {
