@@ -32,15 +32,24 @@ namespace Ox.Tests.OpenScript
 
         public OpenScriptStart()
         {
+            Seen = RunInDomain<OpenScriptStartRunner>(shop, "DataPlugOpenScript", runner => runner.Run(shop.Port));
+        }
+
+        /// <summary>
+        /// The shop's modules set, then the runner made in a new domain of the given name and run there;
+        /// what it noted, by name.
+        /// </summary>
+        internal static Dictionary<string, string> RunInDomain<TRunner>(ShopStandIn shop, string domainName, Func<TRunner, string[]> run)
+        {
             using (var client = new WebClient())
                 client.UploadString("http://127.0.0.1:" + shop.Port + "/test/setModules", "<AccountModules><Modules><Module><Code>[SCHEDULER]</Code></Module><Module><Code>[TALEND]</Code></Module></Modules></AccountModules>");
             // The program's base directory ends with a separator (the handler adds the connector's folder to it), the tests' one does not.
             AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
             setup.ApplicationBase = setup.ApplicationBase.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
-            AppDomain domain = AppDomain.CreateDomain("DataPlugOpenScript", null, setup);
+            AppDomain domain = AppDomain.CreateDomain(domainName, null, setup);
             domain.SetData(TestAssemblyInit.NoStart, true);
-            var runner = (OpenScriptStartRunner)domain.CreateInstanceAndUnwrap(typeof(OpenScriptStartRunner).Assembly.FullName, typeof(OpenScriptStartRunner).FullName);
-            Seen = runner.Run(shop.Port).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
+            var runner = (TRunner)domain.CreateInstanceAndUnwrap(typeof(TRunner).Assembly.FullName, typeof(TRunner).FullName);
+            return run(runner).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
         }
 
         public void Dispose() { shop.Dispose(); }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Ox.DataPlug.Application;
@@ -29,14 +28,7 @@ namespace Ox.Tests.OpenScript
 
         public SchedulerCardsStart()
         {
-            using (var client = new WebClient())
-                client.UploadString("http://127.0.0.1:" + shop.Port + "/test/setModules", "<AccountModules><Modules><Module><Code>[SCHEDULER]</Code></Module><Module><Code>[TALEND]</Code></Module></Modules></AccountModules>");
-            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
-            setup.ApplicationBase = setup.ApplicationBase.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
-            AppDomain domain = AppDomain.CreateDomain("DataPlugSchedulerCards", null, setup);
-            domain.SetData(TestAssemblyInit.NoStart, true);
-            var runner = (SchedulerCardsRunner)domain.CreateInstanceAndUnwrap(typeof(SchedulerCardsRunner).Assembly.FullName, typeof(SchedulerCardsRunner).FullName);
-            Seen = runner.Run(shop.Port).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
+            Seen = OpenScriptStart.RunInDomain<SchedulerCardsRunner>(shop, "DataPlugSchedulerCards", runner => runner.Run(shop.Port));
         }
 
         public void Dispose() { shop.Dispose(); }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using DordeVel.UI.Wizard;
@@ -34,14 +33,7 @@ namespace Ox.Tests.OpenScript
         {
             using (var shop = new ShopStandIn())
             {
-                using (var client = new WebClient())
-                    client.UploadString("http://127.0.0.1:" + shop.Port + "/test/setModules", "<AccountModules><Modules><Module><Code>[SCHEDULER]</Code></Module><Module><Code>[TALEND]</Code></Module></Modules></AccountModules>");
-                AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
-                setup.ApplicationBase = setup.ApplicationBase.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
-                AppDomain domain = AppDomain.CreateDomain("DataPlugOpenScriptWizard", null, setup);
-                domain.SetData(TestAssemblyInit.NoStart, true);
-                var runner = (WizardRunner)domain.CreateInstanceAndUnwrap(typeof(WizardRunner).Assembly.FullName, typeof(WizardRunner).FullName);
-                var seen = runner.Run(shop.Port).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
+                var seen = OpenScriptStart.RunInDomain<WizardRunner>(shop, "DataPlugOpenScriptWizard", runner => runner.Run(shop.Port));
                 string all = string.Join(" | ", seen.Select(p => p.Key + "=" + p.Value));
                 Assert.True(seen.ContainsKey("schema"), all);
                 Assert.Equal("WIZ-P2;Table wiz;2", seen["output"]);
