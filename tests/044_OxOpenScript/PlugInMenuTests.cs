@@ -144,6 +144,11 @@ namespace Ox.Tests.OpenScript
             System.Threading.Thread.CurrentThread.CurrentCulture = System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr-FR");
             AssemblyUtils.Provider = new StartRunner.ProgramEntryAssemblyProvider();
             DataPlugTestContext.InitConfig();
+            // A plug-in's domain makes its database connection once, at its start, from the user's config
+            // (020 ITCProviderDataPlugConnexion): the user's data folder is the tests' one, its config naming the tests' database.
+            System.IO.Directory.CreateDirectory(DataPlugTestContext.Root + "Valnetia");
+            System.IO.File.Copy(DataPlugTestContext.ConfigFile, DataPlugTestContext.Root + "Valnetia" + System.IO.Path.DirectorySeparatorChar + "MiroVanPlugConfig", true);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", DataPlugTestContext.Root);
             AppDomain.CurrentDomain.Load("ZalteRix");
             Action<Form> welcome = StartRunner.WelcomeWizardKeepingExcel();
             Stopwatch watch = Stopwatch.StartNew();
