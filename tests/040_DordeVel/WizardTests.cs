@@ -37,8 +37,9 @@ namespace Ox.Tests.DordeVel
             {
                 OxWizard wizard = new OxWizard { Dock = DockStyle.Fill, EnabledBackgroundWorker = true };
                 OxWizardPage welcome = new OxWizardPage { Style = OxWizardPageStyle.Welcome };
-                // Leaving the process page runs BeforeSwitchPages on the worker, as the download wizard does.
-                OxWizardPage process = new OxWizardPage { EnabledBackgroundWorkerNext = WizardPageBackgroundWorker.BeforeSwitchPages };
+                // Leaving the process page runs BeforeSwitchPages on the worker, as the download wizard's designer names it;
+                // AfterSwitchPages, which shows the results, stays on the UI thread.
+                OxWizardPage process = new OxWizardPage { EnabledBackgroundWorkerNext = WizardPageBackgroundWorker.Enabled };
                 OxWizardPage finish = new OxWizardPage { Style = OxWizardPageStyle.Finish };
                 form.Controls.Add(wizard);
                 wizard.Pages.AddRange(new[] { welcome, process, finish });
@@ -56,7 +57,12 @@ namespace Ox.Tests.DordeVel
                         e.Argument = "results";
                     }
                 };
-                wizard.AfterSwitchPages += (s, e) => { events.Add("after " + e.OldIndex + ">" + e.NewIndex); result = e.Argument; };
+                int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                wizard.AfterSwitchPages += (s, e) =>
+                {
+                    events.Add("after " + e.OldIndex + ">" + e.NewIndex + (System.Threading.Thread.CurrentThread.ManagedThreadId == ui ? "" : " off the UI thread"));
+                    result = e.Argument;
+                };
                 wizard.ProgressChanged += (s, e) => progress.Add(e.ProgressPercentage);
                 wizard.Finish += (s, e) => finished = true;
                 form.Show();

@@ -19,9 +19,10 @@ namespace DordeVel.UI.Wizard
         AfterSwitchPages = 1,
         BeforeSwitchPages = 2,
         /// <summary>
-        /// Other names the designers give: the work of a page runs after the switch, or not at all.
+        /// Other names the designers give, as their wizards use them: a process page's work runs before the
+        /// switch (its results go on to AfterSwitchPages, which shows them on the UI thread), the upload's after it.
         /// </summary>
-        Disabled = None, Cancel = None, Enabled = AfterSwitchPages, Next = AfterSwitchPages, World = AfterSwitchPages, Attention = AfterSwitchPages
+        Disabled = None, Cancel = None, Enabled = BeforeSwitchPages, Next = BeforeSwitchPages, World = BeforeSwitchPages, Attention = AfterSwitchPages
     }
 
 	/// <summary>
