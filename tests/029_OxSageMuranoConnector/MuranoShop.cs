@@ -233,10 +233,11 @@ namespace Ox.Tests.SageMurano
             return OpenScript.OpenScriptSession.OpenedByMenuCommands(typeof(GeneralSettingsForm).Assembly.GetType("Ox.SageMuranoConnector.UI.ShowDialogComponent"), "es", commands);
         }
 
-        /// <summary>The stored product of that SKU: its SKU and stock, null when none.</summary>
+        /// <summary>The stored product of that SKU: its SKU, stock, name and price 1 without VAT, null when none.</summary>
         public object[] Product(string sku)
         {
-            return SchedulerTestContext.Rows("SELECT ItemSKU, QuantityInStock FROM Products WHERE AccountsId = @A AND ItemSKU = @S",
+            return SchedulerTestContext.Rows("SELECT p.ItemSKU, p.QuantityInStock, e.Name, pp.PriceVATExcluded FROM Products p LEFT JOIN ProductsExt e ON e.ProductID = p.ID " +
+                "LEFT JOIN ProductPrices pp ON pp.ProductID = p.ID AND pp.PriceIndex = 1 WHERE p.AccountsId = @A AND p.ItemSKU = @S",
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
         }
 

@@ -19,11 +19,18 @@ namespace Ox.Tests.SageMurano
         [Fact]
         public void ProductsOfTheErpAreImportedIntoTheLocalDatabase()
         {
+            session.Erp("INSERT INTO periodos (CodigoEmpresa, Ejercicio, Periodo, FechaInicio) VALUES (1, 2020, 1, '2020-01-01')",
+                "INSERT INTO AcumuladoStock (CodigoEmpresa, CodigoArticulo, Ejercicio, Periodo, CodigoAlmacen, CodigoTalla01_, CodigoColor_, UnidadSaldo) VALUES (1, 'MUR-1', 2020, 99, 'A1', '', '', 7)");
             session.SaveSettingsInTheirWindow("x");
 
             string[] results = session.ImportProducts("es");
 
-            Assert.True(session.Product("MUR-1") != null, string.Join(" | ", results));
+            object[] product = session.Product("MUR-1");
+            Assert.True(product != null, string.Join(" | ", results));
+            // Its name is the ERP's description, its stock the real stock, its price 1 the standard price.
+            Assert.Equal(7.0, System.Convert.ToDouble(product[1]));
+            Assert.Equal("Silla", product[2]);
+            Assert.Equal(12.5, System.Convert.ToDouble(product[3]));
             Assert.Null(session.Product("OTHER-1"));
         }
 
@@ -36,7 +43,10 @@ namespace Ox.Tests.SageMurano
 
             string[] results = session.ImportUsers("es");
 
-            Assert.True(session.User("cliente@example.com") != null, string.Join(" | ", results));
+            object[] user = session.User("cliente@example.com");
+            Assert.True(user != null, string.Join(" | ", results));
+            // The customer's code, which the order export finds the customer by in the ERP.
+            Assert.Equal("4300007", user[1]);
             Assert.Null(session.User("otra@example.com"));
         }
 

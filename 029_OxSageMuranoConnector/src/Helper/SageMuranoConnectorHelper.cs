@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using IxdeNia.Sys.Utils;
 using Ox.Sys.OxServices.Entity;
@@ -10,11 +11,14 @@ using Ox.Sys.ModelException;
 using Ox.WinCRUDServices.Helpers;
 using OxConnectorEntity;
 using OxConnectorEntity.Helpers;
+using OxConnectorEntity.CallBack;
 using IxdeNia.Sys.ITCData.Data.Expression.Builder;
 
 using Ox.SageConnector;
 using Ox.SageMuranoConnector.Resources;
 using Ox.SageMuranoConnector.Data.Interfaces;
+using Ox.SageMuranoConnector.Classes;
+using Ox.SageMuranoConnector.CallBackClass;
 
 namespace Ox.SageMuranoConnector.Helper
 {
@@ -164,7 +168,7 @@ namespace Ox.SageMuranoConnector.Helper
             //
             IDataResult<bool> dataResult = DataHelper.CopyBDD(FilesResources.Products, dataBasePath);
             ClassUtils.FreeAndNull<IDataResult<bool>>(ref dataResult);
-            ApplySettings(dataBasePath, InternalInitializerSage.ProductsTableName);
+            ApplySettings(dataBasePath, AddProductsCallBacks, InternalInitializerSage.ProductsTableName);
         }
 
         /// <summary>
@@ -181,14 +185,28 @@ namespace Ox.SageMuranoConnector.Helper
             //
             IDataResult<bool> dataResult = DataHelper.CopyBDD(FilesResources.Users, dataBasePath);
             ClassUtils.FreeAndNull<IDataResult<bool>>(ref dataResult);
-            ApplySettings(dataBasePath, InternalInitializerSage.CustomerTableName, InternalInitializerSage.ContactTableName);
+            ApplySettings(dataBasePath, schema => CallBackHelper.AddUserTitleCallBack(schema), InternalInitializerSage.CustomerTableName, InternalInitializerSage.ContactTableName);
+        }
+
+        /// <summary>
+        /// The product's name is read from the ERP's description (the connector's SQL selects none),
+        /// its stock is the real stock of every warehouse and its price 1 the standard price.
+        /// </summary>
+        private static void AddProductsCallBacks(ISchemaEntity schema)
+        {
+            GetDataTableFieldsEntityCallBack nameCallBack = new GetDataTableFieldsEntityCallBack(InternalInitializerSage.ProductsTableName, InternalInitializerSage.CodigoArticulo);
+            nameCallBack.AddDefinitionField("Name", InternalInitializerSage.DescripcionArticulo);
+            schema.Add(nameCallBack, CallBackAction.All);
+            CallBackHelper.AddItemQtyCallBack(schema, new List<string>(), true);
+            CallBackHelper.AddItemPricesCallBack(schema, (short)PriceChoice.StandardPrice, null, null, null, null, null, null, null, null, null);
         }
 
         /// <summary>
         /// The copied format takes the connection of the settings (the import connects through the
-        /// format's setting) and reads only the rows of the settings' company from each of the tables.
+        /// format's setting), reads only the rows of the settings' company from each of the tables and
+        /// holds the callbacks its import needs.
         /// </summary>
-        private static void ApplySettings(string fileName, params string[] tableNames)
+        private static void ApplySettings(string fileName, Action<ISchemaEntity> addCallBacks, params string[] tableNames)
         {
             using (ISchemaEntity schema = ConnectorHelper.LoadSchema<SageMuranoConnector>(fileName))
             {
@@ -196,6 +214,7 @@ namespace Ox.SageMuranoConnector.Helper
                 setting.ConnectionString = _connectionStringSQL;
                 foreach (string tableName in tableNames)
                     setting.AddPredicate(tableName, new ITCEqualExpressionBuilder(tableName, InternalInitializerSage.CodigoEmpresa, InnerServicesHelper.DataSageMuranoSettings.CompanyNo));
+                addCallBacks(schema);
                 schema.SaveAs(fileName);
             }
         }
