@@ -52,12 +52,24 @@ namespace ShopServices
                 id = key == null ? 0 : rows.Where(r => keyOf(r.Value) == key).Select(r => r.Key).FirstOrDefault();
             }
             if (id == 0)
-                id = rows.Count == 0 ? 1 : rows.Keys.Max() + 1;
+                id = NextId(table);
             if (numbered != null)
                 ShopServer.SetChild(numbered(row), "OxID", id.ToString());
             rows[id] = new XElement(row);
             Save(table);
             return id;
+        }
+
+        /// <summary>
+        /// A new row's id. The shop numbers orders and quotations in one sequence: the program keeps
+        /// both in one table, under a unique ValnetiaID.
+        /// </summary>
+        private int NextId(string table)
+        {
+            IEnumerable<int> ids = this[table].Keys;
+            if (table == "orders" || table == "quotations")
+                ids = this["orders"].Keys.Concat(this["quotations"].Keys);
+            return ids.DefaultIfEmpty().Max() + 1;
         }
 
         /// <summary>Removes the rows that match and says how many.</summary>
