@@ -142,6 +142,10 @@ namespace DordeVel.UI
                 // Selected after the results branch, so when both lists have items the errors tab
                 // is the one left shown.
                 resultTabControl.SelectedTab = errosWarningsTabPage;
+                // Selected by code, the page is not entered, and under Mono not shown when it takes
+                // the index of the removed results tab: its grid is shown here.
+                errosWarningsTabPage.Show();
+                errosWarningsTabPage_Enter(errosWarningsTabPage, EventArgs.Empty);
             }
 
             resultTextBox.Text = results;
