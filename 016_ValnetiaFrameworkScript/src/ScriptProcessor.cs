@@ -84,6 +84,13 @@ namespace Valnetia.Framework.Script
                     Encoding iso = Encoding.GetEncoding("iso-8859-1");
                     byte[] isoBytes = iso.GetBytes(procExecut.Arguments);
                     procExecut.Arguments = iso.GetString(isoBytes);
+                    // Mono splits the line without a shell: /bin/sh reads it and its script, as cmd a .bat (no
+                    // execute bit needed), the backslashes of its paths kept as cmd keeps them.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    {
+                        procExecut.Arguments = "-c 'exec sh \"" + (procExecut.FileName + "\"" + procExecut.Arguments).Replace("\\", "\\\\") + "'";
+                        procExecut.FileName = "/bin/sh";
+                    }
 
                     using (Process proc = Process.Start(procExecut))
                     {

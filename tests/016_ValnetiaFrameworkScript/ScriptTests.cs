@@ -84,16 +84,21 @@ namespace Ox.Tests.Scripts
         [Fact]
         public void ScriptRunsWithItsParameters()
         {
-            ScriptSettings script = Runnable("echo \"$1 $2 $3\" > args.txt; exit 0", "shop");
+            // A value with a backslash, as the program's paths have them (Valnetia\DATA\); the line's redirections are the shell's.
+            ScriptSettings script = Runnable("printf '%s' \"$# $1 $2 $3\" > args.txt; exit 0", "sh\\op");
             using (var worker = new OxBackgroundWorker())
             using (var processor = new ScriptProcessor(script))
                 Assert.True(processor.Execute(worker).IsOk);
-            Assert.Equal("-name shop -fixed", File.ReadAllText(folder + "args.txt").Trim());
+            Assert.Equal("3 -name sh\\op -fixed", File.ReadAllText(folder + "args.txt").Trim());
 
-            script = Runnable("exit 1", "shop");
+            // What the script writes reaches the error's details.
+            script = Runnable("echo refused; exit 1", "shop");
             using (var worker = new OxBackgroundWorker())
             using (var processor = new ScriptProcessor(script))
-                Assert.True(processor.Execute(worker).IsError);
+            {
+                IResult result = processor.Execute(worker);
+                Assert.True(result.IsError && result.ErrorDetails.Contains("refused"), result.ErrorDetails);
+            }
         }
 
         [Fact]

@@ -20,11 +20,11 @@ namespace Ox.Tests.OpenScript
 {
     /// <summary>
     /// Connecteurs > Open Script > Import des produits, chosen in the program started by its Main with
-    /// [SCHEDULER] and [TALEND], on an account whose product script (installed in the account's script
-    /// folder as the install does it) writes a CSV file given by its line (#0#produits.csv#), with the
+    /// [SCHEDULER] and [TALEND], on an account whose product script (installed from its zip as New script
+    /// installs it) writes a CSV file given by its line (#0#produits.csv#), with the
     /// import format saved under that file's name: the wizard run through its pages runs the script,
     /// keeps the format's name in the line and ends on the import's result (failed before the script was
-    /// started by its path and before the wizard named the format).
+    /// started by its path, before the wizard named the format and, under Mono, before /bin/sh ran it and its line).
     /// </summary>
     public class WizardTests
     {
@@ -79,18 +79,17 @@ namespace Ox.Tests.OpenScript
                 typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
                     .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
                 Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
-                // The script folder as the install leaves it: the script, and its line in the account's settings.
+                // The script installed from its package as New script installs it (its .sh as the zip has it), and its line filled.
                 int account = ScriptHelper.Identity.AccountId;
-                string folder = Path.Combine(Ox.WinCRUDServices.Helpers.Misc.OpenScriptSettingsDirectory(account), "WizProducts");
-                Directory.CreateDirectory(folder);
-                File.WriteAllText(Path.Combine(folder, "products.sh"), "#!/bin/sh\nprintf 'ItemSKU;Name;QtyInStock\\r\\nWIZ-P1;Lampe wiz;4\\r\\nWIZ-P2;Table wiz;2\\r\\n' > \"$(printf '%s' \"$1\" | tr '\\\\' /)\"\n");
-                Process.Start("chmod", "+x \"" + Path.Combine(folder, "products.sh") + "\"").WaitForExit();
-                var script = new Script { InternalName = "WizProducts", Target = ScriptTarget.Products, ExecutableFileName = "products.sh", WorkingDirectory = folder };
-                script.Arguments.Add(new ScriptArgument { Parameter = "\"#0#produits.csv#\"", ScriptType = ScriptType.File, ScriptDirection = ScriptDirection.OutputPreFilled });
-                var settings = new ScriptsSettings(account);
-                settings.TargetSettings.Add(new ScriptSettings(script, true));
-                ScriptHelper.OpenScriptSetting = settings;
-                ScriptHelper.SetOutputPreFilledRelativePath(settings);
+                string pack = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(DataDir)), "pack", "WizProducts");
+                Directory.CreateDirectory(pack);
+                File.WriteAllText(Path.Combine(pack, "products.xml"), "<?xml version=\"1.0\"?>\n<Script Target=\"Products\">\n  <ExecutableFileName>products.sh</ExecutableFileName>\n  <Version>1.0</Version>\n" +
+                    "  <Arguments>\n    <ScriptArgument ScriptType=\"File\" Index=\"0\" ScriptDirection=\"OutputPreFilled\">\n      <Parameter>#0#produits.csv#</Parameter>\n    </ScriptArgument>\n  </Arguments>\n</Script>\n");
+                File.WriteAllText(Path.Combine(pack, "products.sh"), "#!/bin/sh\nprintf 'ItemSKU;Name;QtyInStock\\r\\nWIZ-P1;Lampe wiz;4\\r\\nWIZ-P2;Table wiz;2\\r\\n' > \"$1\"\n");
+                string zip = Path.GetDirectoryName(pack) + ".zip";
+                new Valnetia.Framework.Compression.Compression().CompressDirectory(Path.GetDirectoryName(pack) + Path.DirectorySeparatorChar, zip);
+                ScriptHelper.InstallScripts(zip, Ox.WinCRUDServices.Helpers.Misc.OpenScriptSettingsDirectory(account), account).Dispose();
+                ScriptHelper.SetOutputPreFilledRelativePath(ScriptHelper.OpenScriptSetting);
                 File.Copy(FormatFile, Ox.WinCRUDServices.Helpers.Misc.OpenScriptProductImportSchemaFileName("produits", account), true);
                 var timer = new Timer { Interval = 300 };
                 timer.Tick += (s, e) =>
