@@ -85,10 +85,11 @@ namespace Valnetia.Framework.Script
                     byte[] isoBytes = iso.GetBytes(procExecut.Arguments);
                     procExecut.Arguments = iso.GetString(isoBytes);
                     // Mono splits the line without a shell: /bin/sh reads it and its script, as cmd a .bat (no
-                    // execute bit needed), the backslashes of its paths kept as cmd keeps them.
+                    // execute bit needed), with the system's separator in its paths, as MONO_IOMAP gives the
+                    // program's own file calls (the data folder Valnetia\DATA\ is Valnetia/DATA/ on disk).
                     if (Environment.OSVersion.Platform == PlatformID.Unix)
                     {
-                        procExecut.Arguments = "-c 'exec sh \"" + (procExecut.FileName + "\"" + procExecut.Arguments).Replace("\\", "\\\\") + "'";
+                        procExecut.Arguments = "-c 'exec sh \"" + (procExecut.FileName + "\"" + procExecut.Arguments).Replace('\\', '/') + "'";
                         procExecut.FileName = "/bin/sh";
                     }
 

@@ -84,12 +84,12 @@ namespace Ox.Tests.Scripts
         [Fact]
         public void ScriptRunsWithItsParameters()
         {
-            // A value with a backslash, as the program's paths have them (Valnetia\DATA\); the line's redirections are the shell's.
-            ScriptSettings script = Runnable("printf '%s' \"$# $1 $2 $3\" > args.txt; exit 0", "sh\\op");
+            // A path as the program writes it (Valnetia\DATA\) reaches the script with the system's separator; the line's redirections are the shell's.
+            ScriptSettings script = Runnable("printf '%s' \"$# $1 $2 $3\" > args.txt; exit 0", "DATA\\shop");
             using (var worker = new OxBackgroundWorker())
             using (var processor = new ScriptProcessor(script))
                 Assert.True(processor.Execute(worker).IsOk);
-            Assert.Equal("3 -name sh\\op -fixed", File.ReadAllText(folder + "args.txt").Trim());
+            Assert.Equal("3 -name DATA/shop -fixed", File.ReadAllText(folder + "args.txt").Trim());
 
             // What the script writes reaches the error's details.
             script = Runnable("echo refused; exit 1", "shop");
