@@ -164,7 +164,7 @@ namespace Ox.Tests.SageMurano
         /// in, company 1 picked and OK pressed: the stored settings' password, scheduler flag and
         /// company.
         /// </summary>
-        public object[] SaveSettingsInTheirWindow(string password)
+        public object[] SaveSettingsInTheirWindow(string password, bool pickCompany = true)
         {
             SignIn();
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
@@ -174,8 +174,9 @@ namespace Ox.Tests.SageMurano
                 Application.DoEvents();
                 var flags = BindingFlags.Instance | BindingFlags.NonPublic;
                 ((TextBox)typeof(GeneralSettingsForm).GetField("passwordTextBox", flags).GetValue(form)).Text = password;
-                // Under Mono the window's load leaves the company unselected: the user picks it.
-                ((ComboBox)typeof(GeneralSettingsForm).GetField("companyComboBox", flags).GetValue(form)).SelectedValue = (short)1;
+                // A first opening has no company selected: the user picks it.
+                if (pickCompany)
+                    ((ComboBox)typeof(GeneralSettingsForm).GetField("companyComboBox", flags).GetValue(form)).SelectedValue = (short)1;
                 typeof(GeneralSettingsForm).GetMethod("butOK_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
             }
             return SchedulerTestContext.Rows("SELECT SQLPassword, ActiveScheduler, CompanyNo FROM SageMuranoSettings WHERE AccountsId = @A",

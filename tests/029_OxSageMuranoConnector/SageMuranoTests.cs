@@ -58,6 +58,10 @@ namespace Ox.Tests.SageMurano
             Assert.Equal("y", saved[0]);
             Assert.True(System.Convert.ToBoolean(saved[1]));
             Assert.Equal(1, System.Convert.ToInt32(saved[2]));
+
+            // Reopened, the window shows the saved company, and OK keeps it.
+            saved = session.SaveSettingsInTheirWindow("z", false);
+            Assert.Equal(1, System.Convert.ToInt32(saved[2]));
         }
 
         [Fact]

@@ -539,8 +539,9 @@ namespace Ox.SageMuranoConnector.UI
             // The connection is tested silently on load, so the tabs and company list reflect the
             // saved settings.
             EnableCtrls(true, false, InnerServicesHelper.DataSageMuranoSettings);
-            // With no settings, 0 is set as the selected company.
-            companyComboBox.SelectedValue = InnerServicesHelper.DataSageMuranoSettings == null ? 0 : InnerServicesHelper.DataSageMuranoSettings.CompanyNo;
+            // With no settings, 0 is set as the selected company. The value is a short, as the list's
+            // CodigoEmpresa: under Mono an int matches no company, and OK then saved company 0.
+            companyComboBox.SelectedValue = InnerServicesHelper.DataSageMuranoSettings == null ? (short)0 : InnerServicesHelper.DataSageMuranoSettings.CompanyNo;
         }
 
         /// <summary>
