@@ -52,6 +52,14 @@ namespace Ox.Tests.OpenScript
             return run(runner).Select(line => line.Split(new[] { '\t' }, 2)).ToDictionary(p => p[0], p => p[1]);
         }
 
+        /// <summary>What the run noted under that name; the test fails, naming all that was noted, where it was not reached.</summary>
+        internal static string Read(Dictionary<string, string> seen, string key)
+        {
+            string value;
+            Assert.True(seen.TryGetValue(key, out value), key + " not reached: " + string.Join(" | ", seen.Select(p => p.Key + "=" + p.Value)));
+            return value;
+        }
+
         public void Dispose() { shop.Dispose(); }
     }
 
@@ -66,9 +74,7 @@ namespace Ox.Tests.OpenScript
 
         private string Seen(string key)
         {
-            string value;
-            Assert.True(seen.TryGetValue(key, out value), key + " not reached: " + string.Join(" | ", seen.Select(p => p.Key + "=" + p.Value)));
-            return value;
+            return OpenScriptStart.Read(seen, key);
         }
 
         /// <summary>The handler's version check lets the plug-in in, into its own domain.</summary>
@@ -182,6 +188,25 @@ namespace Ox.Tests.OpenScript
             }
         }
 
+        /// <summary>The OpenScript plug-in's domain, as its handler made it.</summary>
+        internal static AppDomain PlugInDomain()
+        {
+            object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
+            return (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
+        }
+
+        /// <summary>
+        /// In the plug-in's domain: the local database, its driver (which the exe's own configuration
+        /// loads) and the tests' file.
+        /// </summary>
+        internal static void UseTestsDatabase(string dataDir)
+        {
+            // Mono raises no AssemblyLoad in a domain for an assembly that another domain loaded first: the class registry gets it as the event would give it.
+            typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
+                .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
+            Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(dataDir);
+        }
+
         /// <summary>
         /// Paramètres généraux chosen twice, its window (in the plug-in's domain) driven there
         /// (SettingsDriver): Monday ticked in the scheduler settings, Apply, OK; then opened again,
@@ -189,9 +214,7 @@ namespace Ox.Tests.OpenScript
         /// </summary>
         private void SettingsJob(ToolStripItem settings)
         {
-            object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
-            var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
-            plugInDomain.DoCallBack(new SettingsDriver { Runner = this, DataDir = DataPlugTestContext.DataDir }.Start);
+            PlugInDomain().DoCallBack(new SettingsDriver { Runner = this, DataDir = DataPlugTestContext.DataDir }.Start);
             settings.PerformClick();
             settings.PerformClick();
         }
@@ -204,11 +227,7 @@ namespace Ox.Tests.OpenScript
 
             public void Start()
             {
-                // The local database (its driver, which the exe's own configuration loads, and the tests' file), in the plug-in's domain too.
-                // Mono raises no AssemblyLoad in a domain for an assembly that another domain loaded first: the class registry gets it as the event would give it.
-                typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
-                Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
+                UseTestsDatabase(DataDir);
                 var timer = new Timer { Interval = 300 };
                 int step = 0;
                 bool installSeen = false;

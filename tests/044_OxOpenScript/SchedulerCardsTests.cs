@@ -45,9 +45,7 @@ namespace Ox.Tests.OpenScript
 
         private string Seen(string key)
         {
-            string value;
-            Assert.True(seen.TryGetValue(key, out value), key + " not reached: " + string.Join(" | ", seen.Select(p => p.Key + "=" + p.Value)));
-            return value;
+            return OpenScriptStart.Read(seen, key);
         }
 
         /// <summary>
@@ -94,8 +92,7 @@ namespace Ox.Tests.OpenScript
             OpenScriptStartRunner.RunProgram(shopPort, main => Scheduler(main) != null, main =>
             {
                 new ScriptsSettings(1).Save();
-                object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
-                var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
+                AppDomain plugInDomain = OpenScriptStartRunner.PlugInDomain();
                 plugInDomain.DoCallBack(new CardReader { DataDir = DataPlugTestContext.DataDir }.Init);
                 try
                 {
@@ -135,10 +132,7 @@ namespace Ox.Tests.OpenScript
 
             public void Init()
             {
-                // Mono raises no AssemblyLoad in a domain for an assembly that another domain loaded first: the class registry gets it as the event would give it.
-                typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
-                Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
+                OpenScriptStartRunner.UseTestsDatabase(DataDir);
                 // The domain takes the signed-in account (its identity handler) after its menus show.
                 for (int wait = 0; wait < 100 && (Ox.OpenScript.Helper.InnerServicesHelper.Identity == null || Ox.OpenScript.Helper.InnerServicesHelper.Identity.AccountId != 1); wait++)
                     System.Threading.Thread.Sleep(100);

@@ -57,8 +57,7 @@ namespace Ox.Tests.OpenScript
         {
             OpenScriptStartRunner.RunProgram(shopPort, main => main.OpenScriptToolStripMenuItem.Available, main =>
             {
-                object identity = OxRuntimeAppDomain.CurrentDomain.GetAppDomainChild("OpenScript").Identity;
-                var plugInDomain = (AppDomain)identity.GetType().GetMethod("GetAppDomain").Invoke(identity, null);
+                AppDomain plugInDomain = OpenScriptStartRunner.PlugInDomain();
                 var driver = new WizardDriver { Runner = this, DataDir = DataPlugTestContext.DataDir, FormatFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportFormat", "Products.oximport") };
                 plugInDomain.DoCallBack(driver.Start);
                 main.OpenScriptToolStripMenuItem.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Import des produits").PerformClick();
@@ -75,10 +74,7 @@ namespace Ox.Tests.OpenScript
 
             public void Start()
             {
-                // The local database (its driver, which the exe's own configuration loads, and the tests' file), in the plug-in's domain too.
-                typeof(IxdeNia.Sys.RegisterClasse.ControlerRegisterClass).GetMethod("DoLoadModule", BindingFlags.NonPublic | BindingFlags.Static)
-                    .Invoke(null, new object[] { null, new AssemblyLoadEventArgs(AppDomain.CurrentDomain.Load("ZalteRix")) });
-                Ox.Sys.OxServices.Data.DataHelper.SetDataBasePath(DataDir);
+                OpenScriptStartRunner.UseTestsDatabase(DataDir);
                 // The script installed from its package as New script installs it (its .sh as the zip has it), and its line filled.
                 int account = ScriptHelper.Identity.AccountId;
                 string pack = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(DataDir)), "pack", "WizProducts");
