@@ -148,7 +148,8 @@ namespace ShopServices
         /// <summary>
         /// An order or quotation placed by a shopper, as the shop keeps it: from a user of the shop
         /// (the one of its UserEmail, else a new one with its billing names), each line of a product
-        /// of the shop (the one of its ItemSKU, else a new one with its name).
+        /// of the shop (the one of its ItemSKU, else a new one with its name), carrying the SKU of that
+        /// product as its ItemSKUOriginal where the order has none.
         /// </summary>
         private static XElement Placed(XElement placed)
         {
@@ -157,9 +158,16 @@ namespace ShopServices
                 SetChild(placed, "UserOxID", Row("users", "Email", email, new XElement("User", new XElement("Email", email),
                     new XElement("FirstName", Child(placed, "BillingFirstName")), new XElement("LastName", Child(placed, "BillingLastName")))).ToString());
             foreach (XElement line in placed.Elements().Where(e => e.Name.LocalName.EndsWith("Items")).SelectMany(e => e.Elements()))
+            {
                 if (Child(line, "ItemSKU") != null && Child(line, "ItemOxID") == null)
                     SetChild(line, "ItemOxID", Row("products", "ItemSKU", Child(line, "ItemSKU"), new XElement("Product",
                         new XElement("ItemSKU", Child(line, "ItemSKU")), new XElement("Name", Child(line, "ItemName")))).ToString());
+                int product;
+                XElement row;
+                if (Child(line, "ItemSKUOriginal") == null && int.TryParse(Child(line, "ItemOxID"), out product)
+                    && store["products"].TryGetValue(product, out row) && Child(row, "ItemSKU") != null)
+                    SetChild(line, "ItemSKUOriginal", Child(row, "ItemSKU"));
+            }
             return placed;
         }
 

@@ -108,6 +108,30 @@ namespace Ox.Tests.WinApplicationServices
             }
         }
 
+        /// <summary>A product stored locally as an import (not yet uploaded) leaves it.</summary>
+        public void StoreProduct(string sku)
+        {
+            SignIn();
+            IWSIdentity identity = OxSecurityPrincipal.Principal.Identity;
+            using (var products = new ProductCRUDService())
+            {
+                var product = (DataProduct)products.NewDataProduct(identity);
+                product.ItemSKU = sku;
+                SessionHelper.StartSession(identity);
+                IDataResult<IDataProduct> added = products.Add(product);
+                SessionHelper.EndSession(identity);
+                Assert.False(added.IsError, added.ErrorDetails);
+            }
+        }
+
+        /// <summary>The local products of that ItemSKU, counted as Données > Articles lists them.</summary>
+        public int LocalProducts(string sku)
+        {
+            SignIn();
+            using (var products = new ProductCRUDService())
+                return products.Select(OxSecurityPrincipal.Principal.Identity, new ITCEqualExpression("ItemSKU", sku), null, null).Count;
+        }
+
         /// <summary>An order (or quotation) stored locally as a finished download leaves it, with that email.</summary>
         public void StoreOrder(int oxId, string email, bool quotation = false)
         {

@@ -28,6 +28,15 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         [Fact]
+        public void OrderOfAProductImportedBeforeAddsNoSecondProduct()
+        {
+            shop.Session.StoreProduct("SKU-4304");
+            shop.PlaceOrder("buyer4304@example.com", "SKU-4304");
+            shop.Session.DownloadOrders();
+            Assert.Equal(1, shop.Session.LocalProducts("SKU-4304"));
+        }
+
+        [Fact]
         public void OrderAlreadyDownloadedIsLeftAsItIs()
         {
             int id = shop.PlaceOrder("buyer4302@example.com", "SKU-4302");
