@@ -56,6 +56,16 @@ namespace ShopServices
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
+                try
+                {
+                    context.Response.StatusCode = 200;
+                }
+                catch (ObjectDisposedException)
+                {
+                    // Mono's listener has refused the request itself (411 to a POST with no
+                    // length) and closed its response before handing it on: it is not handled.
+                    continue;
+                }
                 string reply;
                 int status = 200;
                 try
@@ -72,19 +82,11 @@ namespace ShopServices
                     reply = err.Message;
                 }
                 byte[] bytes = Encoding.UTF8.GetBytes(reply ?? "");
-                try
-                {
-                    context.Response.StatusCode = status;
-                    context.Response.ContentType = "text/xml; charset=utf-8";
-                    context.Response.ContentLength64 = bytes.Length;
-                    context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-                    context.Response.Close();
-                }
-                catch (ObjectDisposedException)
-                {
-                    // Mono's listener has answered the request itself (411 to a POST with no
-                    // length) and closed its response before handing it on.
-                }
+                context.Response.StatusCode = status;
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.ContentLength64 = bytes.Length;
+                context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+                context.Response.Close();
             }
         }
 
