@@ -80,7 +80,7 @@ namespace Ox.Tests.DataPlugApplication
         /// <summary>
         /// Runs the download-orders wizard as a user does, signed in on the shop: Next counts the
         /// orders, Next downloads them on the wizard's worker, which reports back through this
-        /// thread's queue. Gives back the finish page's text, or the page the wizard stayed on.
+        /// thread's queue. Gives back the finish page's text as it shows, or the page the wizard stayed on.
         /// </summary>
         public string DownloadOrdersWithTheWizard(int account)
         {
@@ -104,7 +104,9 @@ namespace Ox.Tests.DataPlugApplication
                         posted.RunPosted();
                         Application.DoEvents();
                     }
-                    return Find<Control>(form, "resultsLabel").Text;
+                    // The lines of the text that the label's height shows.
+                    Control label = Find<Control>(form, "resultsLabel");
+                    return string.Join("\n", label.Text.Split('\n').Take(label.Height / label.Font.Height));
                 }
                 finally
                 {
@@ -378,6 +380,7 @@ namespace Ox.Tests.DataPlugApplication
             shop.PlaceOrder("buyer3981@example.com");
             string result = screens.DownloadOrdersWithTheWizard(account);
             Assert.Contains("1/1", result);
+            Assert.Contains(" lines)", result);
             string[] shown;
             Assert.Contains("buyer3981@example.com", screens.ListRows("Forms.OrderListForm", account, "orderDataGridView", "EMail", out shown));
         }
