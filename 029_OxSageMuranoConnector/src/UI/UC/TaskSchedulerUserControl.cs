@@ -26,7 +26,6 @@ namespace Ox.SageMuranoConnector.UI.UC
             historyDataGridView.ReadOnly = true;
             historyDataGridView.AllowUserToAddRows = false;
             historyDataGridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            historyDataGridView.DataSource = historyTable;
             Controls.Add(historyDataGridView);
         }
 
@@ -36,6 +35,8 @@ namespace Ox.SageMuranoConnector.UI.UC
             if (!DesignMode)
                 DataHelper.LoadDataTable(this, cst_Req, historyTable,
                     new KeyValuePair<string, object>("AccountIDParameter", InnerServicesHelper.Identity.AccountId));
+            // Bound once the table has its columns: bound empty, the grid made none of them.
+            historyDataGridView.DataSource = historyTable;
         }
     }
 }
