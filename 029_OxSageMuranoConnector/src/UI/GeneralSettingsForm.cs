@@ -164,14 +164,13 @@ namespace Ox.SageMuranoConnector.UI
                         }
                     }
 
-                    // This compares the database name cached at load time with the stored row. The
-                    // cached value is refreshed only by InitDataSageMuranoSettings at the end, so
-                    // the comparison sees the previous database.
-                    changeDatabase = InnerServicesHelper.DataSageMuranoSettings.SQLDatabase != sageMuranoSettings[0].SQLDatabase;
+                    // The database and company typed in (copied by TestSQLConnection) are compared
+                    // with the stored row, which the Update below changes.
+                    changeDatabase = dataSageMuranoSettings.SQLDatabase != sageMuranoSettings[0].SQLDatabase;
 
-                    // Import schema files belong to the old database and are removed for every
-                    // language when the database name differs.
-                    if (changeDatabase)
+                    // Import schema files read the old database and company, and are removed for
+                    // every language when either differs (copied again below).
+                    if (changeDatabase || dataSageMuranoSettings.CompanyNo != sageMuranoSettings[0].CompanyNo)
                     {
                         DeleteSageMuranoImportSchemaFiles();
                     }
