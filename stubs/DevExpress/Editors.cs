@@ -68,19 +68,50 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get; set; }
     }
 
-    /// <summary>A SimpleButton that opens its drop-down menu when pressed.</summary>
+    /// <summary>
+    /// A SimpleButton with an arrow at its right (ShowArrowButton): a click on the arrow raises
+    /// ArrowButtonClick and opens the drop-down menu, a click on the face raises Click.
+    /// </summary>
     public class DropDownButton : SimpleButton
     {
+        const int ArrowWidth = 16;
+        bool showArrowButton = true, onArrow;
         public object DropDownControl { get; set; }
         public object MenuManager { get; set; }
-        public bool ShowArrowButton { get; set; } = true;
+        public bool ShowArrowButton { get { return showArrowButton; } set { showArrowButton = value; Invalidate(); } }
         public event EventHandler ArrowButtonClick;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            onArrow = ShowArrowButton && e.X >= Width - ArrowWidth;
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            onArrow = false;
+            base.OnKeyDown(e);
+        }
 
         protected override void OnClick(EventArgs e)
         {
-            base.OnClick(e);
+            if (!onArrow)
+            {
+                base.OnClick(e);
+                return;
+            }
+            onArrow = false;
             ArrowButtonClick?.Invoke(this, EventArgs.Empty);
             ShowDropDown();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!ShowArrowButton) return;
+            int x = Width - ArrowWidth, y = Height / 2;
+            e.Graphics.DrawLine(SystemPens.ControlDark, x, 4, x, Height - 5);
+            e.Graphics.FillPolygon(Enabled ? SystemBrushes.ControlText : SystemBrushes.GrayText, new[] { new Point(x + 4, y - 2), new Point(x + 12, y - 2), new Point(x + 8, y + 2) });
         }
 
         public void ShowDropDown()
