@@ -2130,6 +2130,9 @@ namespace Ox.SageMuranoConnector.Helper {
 
     public static bool IsLocalSales(string language, string countryISOCode) {
       foreach (int itemEnum in Enum.GetValues(typeof(Ox.CommonApplicationServices.Classes.LanguageEnum))) {
+        // The tax country of the order's language alone says whether the sale is local.
+        if (!String.Equals(((Ox.CommonApplicationServices.Classes.LanguageEnum)itemEnum).ToString(), language, StringComparison.OrdinalIgnoreCase))
+          continue;
         switch (itemEnum) {
           case (int)Ox.CommonApplicationServices.Classes.LanguageEnum.fr:
             return DataSageMuranoSettings.TaxFRCountryISOCode == countryISOCode;
