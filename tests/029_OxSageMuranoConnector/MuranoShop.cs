@@ -161,10 +161,10 @@ namespace Ox.Tests.SageMurano
 
         /// <summary>
         /// The connector's settings window opened on the account's settings, the password typed
-        /// in, company 1 picked and OK pressed: the stored settings' password, scheduler flag and
+        /// in, that company picked (none when 0) and OK pressed: the stored settings' password, scheduler flag and
         /// company.
         /// </summary>
-        public object[] SaveSettingsInTheirWindow(string password, bool pickCompany = true)
+        public object[] SaveSettingsInTheirWindow(string password, short company = 1)
         {
             SignIn();
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
@@ -175,13 +175,118 @@ namespace Ox.Tests.SageMurano
                 var flags = BindingFlags.Instance | BindingFlags.NonPublic;
                 ((TextBox)typeof(GeneralSettingsForm).GetField("passwordTextBox", flags).GetValue(form)).Text = password;
                 // A first opening has no company selected: the user picks it.
-                if (pickCompany)
-                    ((ComboBox)typeof(GeneralSettingsForm).GetField("companyComboBox", flags).GetValue(form)).SelectedValue = (short)1;
+                if (company != 0)
+                    ((ComboBox)typeof(GeneralSettingsForm).GetField("companyComboBox", flags).GetValue(form)).SelectedValue = company;
                 typeof(GeneralSettingsForm).GetMethod("butOK_Click", flags).Invoke(form, new object[] { form, EventArgs.Empty });
             }
             return SchedulerTestContext.Rows("SELECT SQLPassword, ActiveScheduler, CompanyNo FROM SageMuranoSettings WHERE AccountsId = @A",
                 SchedulerTestContext.P("A", AccountId)).Single();
         }
+
+        /// <summary>A window of the connector opened on the account's settings, as its menu command opens it, shown, at that tab (a field) when named.</summary>
+        private T Open<T>(string tab = null) where T : Form, new()
+        {
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+            var form = new T();
+            form.Show();
+            Application.DoEvents();
+            if (tab != null)
+            {
+                Field<TabControl>(form, "tabControl").SelectedTab = Field<TabPage>(form, tab);
+                Application.DoEvents();
+            }
+            return form;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        }
+
+        /// <summary>The settings window's languages tab opened: the default language shown, null when the window closed.</summary>
+        public string DefaultLanguageShown()
+        {
+            using (GeneralSettingsForm form = Open<GeneralSettingsForm>("languageTabPage"))
+                return form.IsDisposed ? null : Field<ComboBox>(form, "defaultLanguageComboBox").Text;
+        }
+
+        /// <summary>
+        /// The settings window's scheduler tab opened: the names of the controls met at the middle
+        /// of the tasks' schedule type, from the window down, each the topmost shown at that point.
+        /// </summary>
+        public string[] ControlsAtTheTasksScheduleType()
+        {
+            using (GeneralSettingsForm form = Open<GeneralSettingsForm>("schedulerTabPage"))
+            {
+                var type = Field<Control>(Field<Control>(form, "settingTasksSchedulerUserControl1"), "scheduleTypeComboBox");
+                System.Drawing.Point middle = type.PointToScreen(new System.Drawing.Point(type.Width / 2, type.Height / 2));
+                var met = new List<string>();
+                for (Control control = form; control != null; control = control.GetChildAtPoint(control.PointToClient(middle), GetChildAtPointSkip.Invisible))
+                    met.Add(control.Name);
+                return met.ToArray();
+            }
+        }
+
+        /// <summary>The process history window (Historique des processus) opened: the texts of its grid's cells.</summary>
+        public string[] HistoryShown()
+        {
+            using (SchedulerTaskHistoryForm form = Open<SchedulerTaskHistoryForm>())
+                return Descendants(form).OfType<DataGridView>().Single().Rows.Cast<DataGridViewRow>()
+                    .SelectMany(row => row.Cells.Cast<DataGridViewCell>()).Select(cell => Convert.ToString(cell.Value)).ToArray();
+        }
+
+        /// <summary>
+        /// The settings window's scheduler tab opened, the arrow of OK clicked, then the first item
+        /// of the menu under it: whether the window stayed after the first click, and was closed
+        /// after the second.
+        /// </summary>
+        public bool[] SaveAndRunThroughOksArrow()
+        {
+            GeneralSettingsForm form = Open<GeneralSettingsForm>("schedulerTabPage");
+            var ok = Field<Control>(form, "butOK");
+            Click(ok, new System.Drawing.Point(ok.Width - 6, ok.Height / 2));
+            bool stayed = !form.IsDisposed;
+            Click(ok, new System.Drawing.Point(20, ok.Height + 10));
+            bool closed = form.IsDisposed;
+            form.Dispose();
+            return new[] { stayed, closed };
+        }
+
+        /// <summary>Runs a statement on the local database, @A being the account; the connector's settings then read again, as its settings window has them read.</summary>
+        public void Local(string sql)
+        {
+            DataPlugTestContext.Execute(sql, SchedulerTestContext.P("A", AccountId));
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+        }
+
+        /// <summary>
+        /// A click of the mouse's left button at that point of a control, sent to the X server as the
+        /// user's (XTest, through a connection of its own); the events then processed.
+        /// </summary>
+        private static void Click(Control control, System.Drawing.Point at)
+        {
+            System.Drawing.Point point = control.PointToScreen(at);
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XTestFakeMotionEvent(display, -1, point.X, point.Y, 0);
+            XTestFakeButtonEvent(display, 1, true, 0);
+            XTestFakeButtonEvent(display, 1, false, 0);
+            XCloseDisplay(display);
+            for (int i = 0; i < 20; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        [DllImport("libXtst.so.6")] private static extern int XTestFakeMotionEvent(IntPtr display, int screen, int x, int y, ulong delay);
+        [DllImport("libXtst.so.6")] private static extern int XTestFakeButtonEvent(IntPtr display, uint button, bool press, ulong delay);
 
         /// <summary>
         /// The scheduled product import (ImportProductTaskClient) switched on every day, all day,

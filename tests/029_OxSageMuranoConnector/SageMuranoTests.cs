@@ -60,7 +60,7 @@ namespace Ox.Tests.SageMurano
             Assert.Equal(1, System.Convert.ToInt32(saved[2]));
 
             // Reopened, the window shows the saved company, and OK keeps it.
-            saved = session.SaveSettingsInTheirWindow("z", false);
+            saved = session.SaveSettingsInTheirWindow("z", 0);
             Assert.Equal(1, System.Convert.ToInt32(saved[2]));
         }
 
@@ -99,6 +99,78 @@ namespace Ox.Tests.SageMurano
             var line = session.ErpRows("SELECT CodigoArticulo, Unidades FROM TmpIME_LineasDocumento");
             Assert.Equal(new object[] { "MUR-1", 2.0 }, line[0]);
             Assert.Contains(session.ProcessesRun(), p => p.Contains(header[0][2].ToString()));
+        }
+
+        [Fact]
+        public void TheLanguagesTabShowsTheSavedDefaultLanguage()
+        {
+            session.Local("UPDATE SageMuranoSettings SET ItemsES = 1, DefaultLanguageISOCode = 'es' WHERE AccountsId = @A");
+
+            // The language's text (none before: the window closed on the tab's combo).
+            Assert.Equal("Espagnol", session.DefaultLanguageShown());
+        }
+
+        [Fact]
+        public void TheTasksScheduleLiesInItsGroupBesideTheirGrid()
+        {
+            // The schedule type, not the tasks' grid above it.
+            Assert.Contains("scheduleTypeComboBox", session.ControlsAtTheTasksScheduleType());
+        }
+
+        [Fact]
+        public void TheProcessHistoryShowsTheAccountsRuns()
+        {
+            session.Local("INSERT INTO SchedulerTaskHistory (TaskName, Libelle, AccountsId, StartDate, EndDate, Succeeded, StatusCode) " +
+                "VALUES ('ImportProductTaskClient', 'Import des articles', @A, '2026-03-02 10:00:00', '2026-03-02 10:01:00', 1, 200)");
+
+            Assert.Contains("Import des articles", session.HistoryShown());
+        }
+
+        [Fact]
+        public void ACompanyChangedInTheSettingsIsTheOneImported()
+        {
+            session.Erp("INSERT INTO Empresas (CodigoEmpresa, Empresa) VALUES (3, 'Mesas SL')",
+                "INSERT INTO Articulos (CodigoEmpresa, CodigoArticulo, DescripcionArticulo, GrupoIVA, GrupoTalla_, FormulaLote, PrecioVenta, PrecioVentasinIVA1, TipoArticulo) " +
+                "VALUES (3, 'MUR-3', 'Armario', 1, 0, 0, 90, 90, 'M')");
+            session.SaveSettingsInTheirWindow("x");
+            try
+            {
+                Assert.Equal(3, System.Convert.ToInt32(session.SaveSettingsInTheirWindow("x", 3)[2]));
+
+                string[] results = session.ImportProducts("es");
+
+                Assert.True(session.Product("MUR-3") != null, string.Join(" | ", results));
+            }
+            finally
+            {
+                session.SaveSettingsInTheirWindow("x");
+            }
+        }
+
+        [Fact]
+        public void SaveAndRunIsReachedThroughTheArrowOfOk()
+        {
+            // The arrow opens the menu, the window stays (OK's save and close ran before);
+            // "Guardar y ejecutar" then saves and closes.
+            Assert.Equal(new[] { true, true }, session.SaveAndRunThroughOksArrow());
+        }
+
+        [Fact]
+        public void AnOrderInSpanishToSpainIsALocalSale()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300004', '9F9619FF-8B86-D011-B42D-00C04FC964FF', 'G')");
+            session.Order("es", 2904, "local@example.com", "4300004", "MUR-1");
+            session.Local("UPDATE Orders SET Language = 'es' WHERE AccountsId = @A AND ValnetiaID = 2904");
+            session.Local("UPDATE SageMuranoExportOrdersSettings SET LocalSalesVATType = 'G', EUVATIncSalesVATType = 'U', EUVATIncSalesTransactionTypeID = 4 WHERE AccountsId = @A");
+            // The tax countries of the languages, as the languages tab saves them.
+            session.Local("UPDATE SageMuranoSettings SET TaxESCountryISOCode = 'ES', TaxFRCountryISOCode = 'FR' WHERE AccountsId = @A");
+
+            string[] results = session.ExportOrders("es");
+
+            var header = session.ErpRows("SELECT IndicadorIva, CodigoTransaccion FROM TmpIME_CabeceraDocumento WHERE SuPedidoWeb = '2904'");
+            Assert.True(header.Count == 1, string.Join(" | ", results));
+            Assert.Equal("G", header[0][0]);
+            Assert.Equal(1, System.Convert.ToInt32(header[0][1]));
         }
     }
 }
