@@ -64,14 +64,14 @@ namespace Ox.Tests.DataPlugApplication
                 Assert.False(main.OpenScriptToolStripMenuItem.Available);
                 Assert.Equal(4, main.ConnectorsToolStripMenuItem.DropDownItems.OfType<ToolStripMenuItem>().First().DropDownItems.Count);
 
-                string[] counters = main.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                string[] counters = main.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text).ToArray();
                 Assert.Equal(5, counters.Length);
                 Assert.EndsWith(": 1", counters[0]);
                 Assert.All(counters.Skip(1), c => Assert.EndsWith(": 0", c));
                 Assert.Equal(1, main.ProductsToUpdateCout);
                 // Each counter shows whole on the status bar of the window as it opens.
                 StatusStrip status = main.Controls.OfType<StatusStrip>().Single();
-                Assert.All(status.Items.Cast<ToolStripItem>(), i => Assert.True(i.Placement == ToolStripItemPlacement.Main && status.ClientRectangle.Contains(i.Bounds), i.Text + " " + i.Bounds));
+                Assert.All(status.Items.Cast<ToolStripItem>().Where(i => i.Available), i => Assert.True(i.Placement == ToolStripItemPlacement.Main && status.ClientRectangle.Contains(i.Bounds), i.Text + " " + i.Bounds));
                 Assert.Contains(main.Controls.OfType<Label>(), l => l.Visible && l.Text == Ox.DataPlug.Application.Resources.SR.BackupIsNecessary);
 
                 new ExternalService().RequestClose();

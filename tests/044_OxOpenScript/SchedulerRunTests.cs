@@ -86,6 +86,17 @@ namespace Ox.Tests.OpenScript
             Assert.Equal("buyer4451@example.com (SKU-4451)", Seen("orders"));
         }
 
+        /// <summary>
+        /// The main window's counters follow the scheduler's runs by themselves (the jobs' view events in
+        /// the plug-in's domain reach the window): the order downloaded waits to be exported, the
+        /// product imported then uploaded no longer waits (failed before: nothing listened to the events).
+        /// </summary>
+        [Fact]
+        public void MainWindowCountersFollowTheSchedulersRuns()
+        {
+            Assert.Equal("Produits à mettre à jour dans Valnetia: 0|Utilisateurs à mettre à jour: 0|Commandes à mettre en ligne: 1|Mise à jour des commandes non terminées: 0|Devis à mettre en ligne: 0", Seen("status bar"));
+        }
+
         /// <summary>The product entered in the local database is on the shop after the scheduler's upload.</summary>
         [Fact]
         public void SchedulerUploadsTheLocalProductToTheShop()
@@ -123,6 +134,7 @@ namespace Ox.Tests.OpenScript
             Action<Form> welcome = StartRunner.WelcomeWizardKeepingExcel();
             Stopwatch watch = Stopwatch.StartNew();
             bool settings = false, entered = false, done = false;
+            Stopwatch uploaded = null;
             using (var timer = new Timer { Interval = 300 })
             {
                 timer.Tick += (s, e) =>
@@ -147,9 +159,13 @@ namespace Ox.Tests.OpenScript
                         File.WriteAllText(csv, "ItemSKU;Name;QtyInStock\r\nLAMP-4451;Lampe laiton;5\r\n");
                         new Ox.ExcelConnector.Helpers.ImportProductHelper().Import(null, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ImportFormat", "Products.oximport"), csv, null);
                     }
-                    else if (entered && !done && (Uploaded() || watch.ElapsedMilliseconds > 150000))
+                    else if (entered && !done && uploaded == null && Uploaded())
+                        uploaded = Stopwatch.StartNew();
+                    // The window's refresh, raised as the upload ends, reaches it on its own thread: a few seconds for it.
+                    else if (entered && !done && (uploaded != null && uploaded.ElapsedMilliseconds > 3000 || watch.ElapsedMilliseconds > 150000))
                     {
                         done = true;
+                        Note("status bar", string.Join("|", main.Controls.OfType<StatusStrip>().Single().Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text)));
                         foreach (object[] run in SchedulerTestContext.Rows("SELECT TaskName, MAX(StatusCode) FROM SchedulerTaskHistory WHERE EndDate IS NOT NULL GROUP BY TaskName"))
                             Note("run " + run[0], run[1]);
                         Note("orders", Orders());

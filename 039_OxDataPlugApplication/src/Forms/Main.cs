@@ -10,11 +10,14 @@ using Ox.DataPlug.Application.Classes;
 using Ox.DataPlug.Application.Forms;
 using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Resources;
+using Ox.DataPlug.Application.Services;
 using ExcelHelpers = Ox.ExcelConnector.Helpers;
 using Ox.Sys.ApplicationDomain;
+using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Scheduling;
 using Misc = Ox.WinCRUDServices.Helpers.Misc;
 
 namespace Ox.DataPlug.Application
@@ -34,6 +37,9 @@ namespace Ox.DataPlug.Application
         private readonly ToolStripStatusLabel ordersToExportLabel = new ToolStripStatusLabel();
         private readonly ToolStripStatusLabel ordersProgressStatesLabel = new ToolStripStatusLabel();
         private readonly ToolStripStatusLabel quotationsToExportLabel = new ToolStripStatusLabel();
+        // A running job's progress (the view events' progress kinds) and the scheduler's active tasks, shown when they have a text.
+        private readonly ToolStripStatusLabel progressLabel = new ToolStripStatusLabel { Visible = false };
+        private readonly ToolStripStatusLabel activeTasksLabel = new ToolStripStatusLabel { Visible = false };
         private readonly Label backupLabel = new Label { Dock = DockStyle.Top, Height = 32, TextAlign = System.Drawing.ContentAlignment.MiddleCenter, Visible = false };
         private readonly ToolStripMenuItem excelToolStripMenuItem = new ToolStripMenuItem();
         private readonly OxToolStripPlugin toolStripPlugin = new OxToolStripPlugin();
@@ -114,7 +120,7 @@ namespace Ox.DataPlug.Application
                 MenuItem("Commerciaux", (s, e) => ShowWizard(new SalesRepListForm())) });
 
             this.menuStrip.Items.AddRange(new ToolStripItem[] { fileMenu, dataMenu, this.ConnectorsToolStripMenuItem, this.TechnicalMenu });
-            this.statusStrip.Items.AddRange(new ToolStripItem[] { this.productsToUpdateLabel, this.usersToUpdateLabel, this.ordersToExportLabel, this.ordersProgressStatesLabel, this.quotationsToExportLabel });
+            this.statusStrip.Items.AddRange(new ToolStripItem[] { this.productsToUpdateLabel, this.usersToUpdateLabel, this.ordersToExportLabel, this.ordersProgressStatesLabel, this.quotationsToExportLabel, this.progressLabel, this.activeTasksLabel });
             // The counters go on as many lines as the window's width needs.
             this.statusStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
             this.MainMenuStrip = this.menuStrip;
@@ -195,6 +201,93 @@ namespace Ox.DataPlug.Application
             OrdersToExport();
             OrdersProgressStatesToUpdate();
             QuotationsToExport();
+        }
+        #endregion
+
+        #region View events...
+        /// <summary>
+        /// The view events service's event (raised by the jobs of every domain through the one
+        /// instance of this domain), on a pool thread: its arguments, freed once the handlers
+        /// return, are read here and handed to the window's thread.
+        /// </summary>
+        private void ViewEvents_OnRefresh(object sender, IViewEventsArgs args)
+        {
+            RefreshType type = args.Type;
+            string display = args.Display;
+            if (IsHandleCreated && !IsDisposed)
+                BeginInvoke(new Action<RefreshType, string>(DoRefresh), type, display);
+        }
+
+        /// <summary>
+        /// The counter of the kind refreshed (all of them for All) and the job's progress text
+        /// cleared; a progress kind shows its job's text; the OpenScript menu event reloads the
+        /// connector menus.
+        /// </summary>
+        private void DoRefresh(RefreshType type, string display)
+        {
+            switch (type)
+            {
+                case RefreshType.Product: ProductsToUpdate(); break;
+                case RefreshType.User: UsersToUpdate(); break;
+                case RefreshType.Order: OrdersToExport(); OrdersProgressStatesToUpdate(); break;
+                case RefreshType.Quotation: QuotationsToExport(); break;
+                case RefreshType.All: RefreshCounters(); break;
+                case RefreshType.Image: case RefreshType.Infos: break;
+                case RefreshType.ConnectorByOpenScriptMenu:
+                    if (InnerServicesHelper.ModulesService != null)
+                        OpenScriptToolStripMenuItem.Text = InnerServicesHelper.ModulesService.MenuConfigConnectorByOpenScript();
+                    ConnectorManager.InitConnectorDictionnary();
+                    return;
+                default:
+                    progressLabel.Text = (ProgressText(type) + " " + display).Trim();
+                    progressLabel.Visible = true;
+                    return;
+            }
+            progressLabel.Visible = false;
+        }
+
+        private static string ProgressText(RefreshType type)
+        {
+            switch (type)
+            {
+                case RefreshType.ImportProductProcessOnProgress: return SR.ProductsImportInProgress;
+                case RefreshType.ImportProductStockProcessOnProgress: return SR.ProductStocksImportInProgress;
+                case RefreshType.UploadProductProcessOnProgress: return SR.ProductsUploadInProgress;
+                case RefreshType.ImportOnlyCustomersProcessOnProgress: return SR.ImportOnlyCustomersInProgress;
+                case RefreshType.ImportUserProcessOnProgress: return SR.CustomersImportInProgress;
+                case RefreshType.UploadUserProcessOnProgress: return SR.CustomersUploadInProgress;
+                case RefreshType.ExportOrderProcessOnProgress: return SR.OrdersExportInProgress;
+                case RefreshType.DownloadOrderProcessOnProgress: return SR.OrdersDownloadInProgress;
+                case RefreshType.UpdateOrderProgressState: return SR.OrderUpdateProgressState;
+                case RefreshType.UploadOrderProgressState: return SR.OrderUploadProgressState;
+                case RefreshType.ImportImageProcessOnProgress: return SR.ImagesImportInProgress;
+                case RefreshType.UploadImageProcessOnProgress: return SR.ImagesUploadInProgress;
+                case RefreshType.DownloadQuotationProcessOnProgress: return SR.QuotationsDownloadInProgress;
+                case RefreshType.ExportQuotationProcessOnProgress: return SR.QuotationsExportInProgress;
+                case RefreshType.UploadDiscountRuleProcessOnProgress: return SR.UploadDiscountRuleProcessInProgress;
+                default: return SR.UpdateDiscountRuleProcessInProgress;
+            }
+        }
+
+        /// <summary>The scheduler's active tasks (a plug-in's, as its scheduler starts), by name.</summary>
+        private void SchedulerTaskEvents_OnRefresh(object sender, ISchedulerTaskEventsServiceArgs args)
+        {
+            string tasks = args.TaskList == null ? string.Empty : string.Join(", ", args.TaskList);
+            if (IsHandleCreated && !IsDisposed)
+                BeginInvoke(new Action(() =>
+                {
+                    activeTasksLabel.Text = SR.SchedulerActiveTask + ": " + tasks;
+                    activeTasksLabel.Visible = tasks.Length > 0;
+                }));
+        }
+
+        private static _SchedulerTaskEventsService SchedulerTaskEventsService
+        {
+            get
+            {
+                IOxServiceProvider serviceProvider = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
+                return serviceProvider == null ? null : serviceProvider.GetService(typeof(ISchedulerTaskEventsService)) as _SchedulerTaskEventsService;
+            }
         }
         #endregion
 
@@ -349,6 +442,30 @@ namespace Ox.DataPlug.Application
         #endregion
 
         #region Form...
+        /// <summary>
+        /// The window follows the view and scheduler events from the moment it has a handle, before
+        /// the connectors' handlers load their plug-ins (on HandleCreated), until it closes.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            var viewEvents = InnerServicesHelper.ViewEventsService as _ViewEventsService;
+            if (viewEvents != null)
+                viewEvents.OnRefresh += ViewEvents_OnRefresh;
+            if (SchedulerTaskEventsService != null)
+                SchedulerTaskEventsService.OnRefresh += SchedulerTaskEvents_OnRefresh;
+            base.OnHandleCreated(e);
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            var viewEvents = InnerServicesHelper.ViewEventsService as _ViewEventsService;
+            if (viewEvents != null)
+                viewEvents.OnRefresh -= ViewEvents_OnRefresh;
+            if (SchedulerTaskEventsService != null)
+                SchedulerTaskEventsService.OnRefresh -= SchedulerTaskEvents_OnRefresh;
+            base.OnHandleDestroyed(e);
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
