@@ -233,6 +233,19 @@ namespace Ox.Tests.SageMurano
             }
         }
 
+        /// <summary>The settings window's scheduler tab opened and that schedule type picked: whether the tasks' interval is shown.</summary>
+        public bool IntervalShownFor(ScheduleType type)
+        {
+            using (GeneralSettingsForm form = Open<GeneralSettingsForm>("schedulerTabPage"))
+            {
+                var tasks = Field<Control>(form, "settingTasksSchedulerUserControl1");
+                var types = Field<ComboBox>(tasks, "scheduleTypeComboBox");
+                types.SelectedItem = types.Items.Cast<IxdeNia.Sys.Utils.ITCEnumInformation>().Single(i => (ScheduleType)i.Value == type);
+                Application.DoEvents();
+                return Field<Control>(tasks, "intervalNumericUpDown").Visible;
+            }
+        }
+
         /// <summary>The process history window (Historique des processus) opened: the texts of its grid's cells.</summary>
         public string[] HistoryShown()
         {

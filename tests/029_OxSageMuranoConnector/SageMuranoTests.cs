@@ -118,6 +118,14 @@ namespace Ox.Tests.SageMurano
         }
 
         [Fact]
+        public void TheIntervalIsShownForTheIntervalSchedule()
+        {
+            // The scheduler repeats a task within the day only on the Interval type (hidden there
+            // before, shown for Daily, which runs once a day).
+            Assert.True(session.IntervalShownFor(Ox.Sys.OxServices.Scheduling.ScheduleType.INTERVAL));
+        }
+
+        [Fact]
         public void TheProcessHistoryShowsTheAccountsRuns()
         {
             session.Local("INSERT INTO SchedulerTaskHistory (TaskName, Libelle, AccountsId, StartDate, EndDate, Succeeded, StatusCode) " +

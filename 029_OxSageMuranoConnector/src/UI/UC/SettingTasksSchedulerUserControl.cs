@@ -149,9 +149,9 @@ namespace Ox.SageMuranoConnector.UI.UC
 
         public Sys.OxServices.Contracts.IResult CheckValue()
         {
-            // Only Daily schedules use an end time. Equal start and end times are rejected, and
+            // Only Interval schedules use an end time. Equal start and end times are rejected, and
             // the check is skipped until RefreshSetting has loaded values.
-            if ((ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.DAILY &&
+            if ((ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.INTERVAL &&
                 this.isLoaded && this.startTimeDateTimePicker.Value >= this.endTimeDateTimePicker.Value)
             {
                 return Sys.OxServices.Helpers.ResultServiceHelper.NewError(Resources.SR.EndDatePriorStartDate);
@@ -421,14 +421,14 @@ namespace Ox.SageMuranoConnector.UI.UC
 
         void scheduleTypeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // Interval and end time apply only to Daily, so they are hidden for other schedule
-            // types.
-            Boolean daily = (ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.DAILY;
+            // Interval and end time apply only to Interval (the scheduler repeats only that type
+            // within the day), so they are hidden for other schedule types.
+            Boolean interval = (ScheduleType)((ITCEnumInformation)scheduleTypeComboBox.SelectedItem).Value == ScheduleType.INTERVAL;
 
             this.minutesLabel.Visible =
             this.intervalLabel.Visible =
                 this.intervalNumericUpDown.Visible =
-                    this.endTimeLabel.Visible = this.endTimeDateTimePicker.Visible = daily;
+                    this.endTimeLabel.Visible = this.endTimeDateTimePicker.Visible = interval;
         }
 
         #endregion Methods
