@@ -16,6 +16,10 @@ using Ox.Sys.OxSecurity;
 using Ox.Tests.OxSys;
 using Xunit;
 
+// The service of the shop's server context, installed in the tests' domain as the program's exe
+// installs it in its own.
+[assembly: OxInstallService(typeof(Ox.ProxyApplicationServices.RuntimeServices._InnerProxyService))]
+
 namespace Ox.Tests.SageMurano
 {
     /// <summary>
@@ -33,6 +37,27 @@ namespace Ox.Tests.SageMurano
 
             Assert.True(InnerServicesHelper.PlugInVersionIsOK(pluginFile, handler.SRName, handler.DownloadName));
             OpenScript.PlugInLoadTests.LoadsFromItsFolderIntoItsOwnDomain(typeof(LoadPlugIn_SageES_Murano_Handler));
+        }
+
+        /// <summary>
+        /// The connector's domain calls the shop's server chosen at start (URL=), which 031's handler
+        /// takes from the program's domain (before, under Mono, 031 loaded in the connector's domain
+        /// after its start raised no AssemblyLoad, and the domain called the production address).
+        /// </summary>
+        [Fact]
+        public void TheConnectorsDomainCallsTheShopServerChosenAtStart()
+        {
+            ContextUrl.SetArgsContext = new[] { "URL=http://127.0.0.1:1/shop" };
+
+            OpenScript.PlugInLoadTests.LoadsFromItsFolderIntoItsOwnDomain(typeof(LoadPlugIn_SageES_Murano_Handler), ReadContext);
+
+            Assert.Equal("URL=http://127.0.0.1:1/shop", Environment.GetEnvironmentVariable("OX_TESTS_PLUGIN_CONTEXT"));
+        }
+
+        /// <summary>In the connector's domain: its shop server context, into the process's environment.</summary>
+        private static void ReadContext()
+        {
+            Environment.SetEnvironmentVariable("OX_TESTS_PLUGIN_CONTEXT", ContextUrl.GetStringContext ?? "none");
         }
 
         /// <summary>

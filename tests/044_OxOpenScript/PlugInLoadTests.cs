@@ -23,8 +23,8 @@ namespace Ox.Tests.OpenScript
             LoadsFromItsFolderIntoItsOwnDomain(typeof(LoadPlugIn_OpenScript_Handler));
         }
 
-        /// <summary>Loads and unloads the plug-in of the handler type as the handler does.</summary>
-        internal static void LoadsFromItsFolderIntoItsOwnDomain(Type handlerType)
+        /// <summary>Loads and unloads the plug-in of the handler type as the handler does, running inDomain in its domain when given.</summary>
+        internal static void LoadsFromItsFolderIntoItsOwnDomain(Type handlerType, CrossAppDomainDelegate inDomain = null)
         {
             Assert.NotNull(TestAppDomainContext.Current);
             OxRegisterMessages.StartRecording(TestAppDomainContext.Current);
@@ -45,6 +45,8 @@ namespace Ox.Tests.OpenScript
             {
                 Assert.False(loaded.IsError, loaded.IsError ? loaded.Error + " " + loaded.ErrorDetails : null);
                 Assert.True(loaded.Data.Identity.IsPlugIn);
+                if (inDomain != null)
+                    ((AppDomain)loaded.Data.Identity.GetType().GetMethod("GetAppDomain").Invoke(loaded.Data.Identity, null)).DoCallBack(inDomain);
             }
             Assert.True(OxRuntimeAppDomain.CurrentDomain.IsLoad(handler.PluginGuid));
 

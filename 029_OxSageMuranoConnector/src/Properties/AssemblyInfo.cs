@@ -23,6 +23,10 @@ using Ox.Sys.OxServices.Scheduling;
 [assembly: OxAppDomainAuthorizedHandler(true)]
 [assembly: OxAppDomainHandlerRegistry(typeof(IdentityEventsHandler))]
 [assembly: OxAppDomainHandlerRegistry(typeof(ExceptionHandler))]
+// 031 is loaded as the domain starts, so that its handler takes the shop's server chosen at the
+// program's start (URL=): under Mono, an assembly the program's domain already holds raises no
+// AssemblyLoad in this domain when loaded later, and its handler never ran.
+[assembly: OxAppDomainInternalAuthorizedHandler("Ox.ProxyApplicationServices", LoadAssembly = true)]
 
 // The menu commands of the connector (Connecteurs > Sage Murano), read by the domain's plug-in
 // loader.
