@@ -42,7 +42,18 @@ namespace Ox.Tests.SageMurano
         [Fact]
         public void TerminerClosesTheExportWizardsWindow()
         {
-            Assert.Empty(session.WindowsLeftByTheExportWizard());
+            string summary;
+            Assert.Empty(session.WindowsLeftByTheExportWizard(out summary));
+        }
+
+        [Fact]
+        public void TheExportWizardsFinishPageSaysWhatWasExported()
+        {
+            string summary;
+            session.WindowsLeftByTheExportWizard(out summary);
+
+            // "Aucune commande exportée" or the orders exported (empty before: the helper sums up a scheduled run only).
+            Assert.Contains("export", summary);
         }
     }
 }

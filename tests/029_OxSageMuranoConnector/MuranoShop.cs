@@ -404,9 +404,10 @@ namespace Ox.Tests.SageMurano
         /// Export des commandes chosen in the connector's menu (the plug-in made from its component's
         /// declaration, as FormsOpenedBy does) and its wizard driven as a user drives it: Next, then
         /// Terminer on its results. The top-level windows of the wizard's title that the X server still
-        /// holds once the command has returned (asked through a connection of its own).
+        /// holds once the command has returned (asked through a connection of its own), and the text
+        /// its finish page shows above the results.
         /// </summary>
-        public string[] WindowsLeftByTheExportWizard()
+        public string[] WindowsLeftByTheExportWizard(out string summary)
         {
             SignIn();
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
@@ -415,7 +416,7 @@ namespace Ox.Tests.SageMurano
             IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services, services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
             IOxPlugIn plugIn = info.NewInstancePlugIn();
             plugIn.Initialization(Ox.Sys.OxComponentModel.OxAppDomainManager.CurrentIdentity);
-            string title = null;
+            string title = null, shown = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (sender, args) =>
@@ -424,7 +425,11 @@ namespace Ox.Tests.SageMurano
                     var wizard = form == null ? null : form.Controls.OfType<global::DordeVel.UI.Wizard.OxWizard>().Single();
                     if (wizard == null || wizard.IsBusy) return;
                     title = form.Text;
-                    if (wizard.SelectedPage == wizard.Pages[2]) timer.Stop();
+                    if (wizard.SelectedPage == wizard.Pages[2])
+                    {
+                        timer.Stop();
+                        shown = Field<Control>(Descendants(form).OfType<global::DordeVel.UI.ResultsUserControl>().Single(), "resultTextBox").Text;
+                    }
                     wizard.Next();
                 };
                 timer.Start();
@@ -439,6 +444,7 @@ namespace Ox.Tests.SageMurano
                 if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0 && Marshal.PtrToStringAnsi(name) == title)
                     left.Add(title);
             XCloseDisplay(display);
+            summary = shown;
             return left.ToArray();
         }
 

@@ -9,6 +9,7 @@ using Ox.SageMuranoConnector.Helper;
 using Ox.SageMuranoConnector.Resources;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Helpers;
 
 namespace Ox.SageMuranoConnector.UI
 {
@@ -79,6 +80,16 @@ namespace Ox.SageMuranoConnector.UI
         /// <summary>The job, for the language of the wizard.</summary>
         protected abstract IList<IResult> Run(IOxBackgroundWorker worker, string language);
 
+        /// <summary>
+        /// The job's results ended with its helper's summary (the counts), which the helpers add only
+        /// to a scheduled run's results.
+        /// </summary>
+        protected static IList<IResult> Summarized(IList<IResult> results, string summary)
+        {
+            results.Add(ResultServiceHelper.NewResultOK(summary));
+            return results;
+        }
+
         /// <summary>The text over the results: the last one (the count the job ends with).</summary>
         protected virtual string Summary(IList<IResult> results)
         {
@@ -94,7 +105,7 @@ namespace Ox.SageMuranoConnector.UI
         protected override IList<IResult> Run(IOxBackgroundWorker worker, string language)
         {
             using (ImportProductHelper helper = new ImportProductHelper())
-                return helper.Import(worker, false, language);
+                return Summarized(helper.Import(worker, false, language), helper.FormatResult());
         }
     }
 
@@ -106,7 +117,7 @@ namespace Ox.SageMuranoConnector.UI
         protected override IList<IResult> Run(IOxBackgroundWorker worker, string language)
         {
             using (ImportUserHelper helper = new ImportUserHelper())
-                return helper.Import(worker, false, language);
+                return Summarized(helper.Import(worker, false, language), helper.FormatResult());
         }
     }
 
@@ -121,8 +132,8 @@ namespace Ox.SageMuranoConnector.UI
             if (connector.IsError)
                 return new List<IResult> { connector };
             using (ExportOrdersHelper helper = new ExportOrdersHelper((SageMuranoConnector)connector.Data))
-                return helper.ExportOrders(Ox.WinCRUDServices.Helpers.Misc.OrdersNotExportedCount(InnerServicesHelper.Identity, false, null),
-                                           worker, true, null, new List<IResult>(), language);
+                return Summarized(helper.ExportOrders(Ox.WinCRUDServices.Helpers.Misc.OrdersNotExportedCount(InnerServicesHelper.Identity, false, null),
+                                           worker, true, null, new List<IResult>(), language), helper.FormatResult());
         }
     }
 }
