@@ -503,12 +503,14 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>The time of the value, whatever its date (one before the picker's first date too).</summary>
         protected override void ShowValue(object value)
         {
-            if (value is DateTime d && d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime) picker.Value = d;
+            if (value is DateTime d) picker.Value = d >= DateTimePicker.MinimumDateTime && d <= DateTimePicker.MaximumDateTime ? d : picker.Value.Date + d.TimeOfDay;
             else if (value is TimeSpan ts) picker.Value = DateTime.Today + ts;
         }
-        protected override object ReadValue() => picker.Value;
+        /// <summary>The time typed in, on the date of the value.</summary>
+        protected override object ReadValue() => EditValue is DateTime d ? d.Date + picker.Value.TimeOfDay : picker.Value;
 
         protected override void OnPropertiesChanged()
         {

@@ -246,6 +246,23 @@ namespace Ox.Tests.SageMurano
             }
         }
 
+        /// <summary>
+        /// The settings window's scheduler tab opened and that start time typed into its picker: the end
+        /// time its picker shows, and the error of OK's check (null when none).
+        /// </summary>
+        public string[] StartTimeTypedIn(TimeSpan start)
+        {
+            using (GeneralSettingsForm form = Open<GeneralSettingsForm>("schedulerTabPage"))
+            {
+                var tasks = Field<Ox.SageMuranoConnector.UI.UC.SettingTasksSchedulerUserControl>(form, "settingTasksSchedulerUserControl1");
+                Func<string, DateTimePicker> picker = name => Descendants(Field<Control>(tasks, name)).OfType<DateTimePicker>().Single();
+                picker("startTimeDateTimePicker").Value = picker("startTimeDateTimePicker").Value.Date + start;
+                Application.DoEvents();
+                IResult check = tasks.CheckValue();
+                return new[] { picker("endTimeDateTimePicker").Value.ToString("HH:mm:ss"), check.IsError ? check.ErrorDetails : null };
+            }
+        }
+
         /// <summary>The process history window (Historique des processus) opened: the texts of its grid's cells.</summary>
         public string[] HistoryShown()
         {

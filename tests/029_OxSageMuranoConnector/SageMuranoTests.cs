@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace Ox.Tests.SageMurano
@@ -123,6 +124,14 @@ namespace Ox.Tests.SageMurano
             // The scheduler repeats a task within the day only on the Interval type (hidden there
             // before, shown for Daily, which runs once a day).
             Assert.True(session.IntervalShownFor(Ox.Sys.OxServices.Scheduling.ScheduleType.INTERVAL));
+        }
+
+        [Fact]
+        public void AStartTimeTypedInPassesOksCheck()
+        {
+            // The stored end of the day is shown, and a start typed in stays before it (before: the
+            // end showed 0:00:00 and OK refused any start typed in as after the end).
+            Assert.Equal(new[] { "23:59:59", null }, session.StartTimeTypedIn(TimeSpan.FromHours(1)));
         }
 
         [Fact]
