@@ -233,6 +233,36 @@ namespace Ox.Tests.SageMurano
             }
         }
 
+        /// <summary>The settings window's scheduler tab opened and that schedule type picked: whether the tasks' interval is shown.</summary>
+        public bool IntervalShownFor(ScheduleType type)
+        {
+            using (GeneralSettingsForm form = Open<GeneralSettingsForm>("schedulerTabPage"))
+            {
+                var tasks = Field<Control>(form, "settingTasksSchedulerUserControl1");
+                var types = Field<ComboBox>(tasks, "scheduleTypeComboBox");
+                types.SelectedItem = types.Items.Cast<IxdeNia.Sys.Utils.ITCEnumInformation>().Single(i => (ScheduleType)i.Value == type);
+                Application.DoEvents();
+                return Field<Control>(tasks, "intervalNumericUpDown").Visible;
+            }
+        }
+
+        /// <summary>
+        /// The settings window's scheduler tab opened and that start time typed into its picker: the end
+        /// time its picker shows, and the error of OK's check (null when none).
+        /// </summary>
+        public string[] StartTimeTypedIn(TimeSpan start)
+        {
+            using (GeneralSettingsForm form = Open<GeneralSettingsForm>("schedulerTabPage"))
+            {
+                var tasks = Field<Ox.SageMuranoConnector.UI.UC.SettingTasksSchedulerUserControl>(form, "settingTasksSchedulerUserControl1");
+                Func<string, DateTimePicker> picker = name => Descendants(Field<Control>(tasks, name)).OfType<DateTimePicker>().Single();
+                picker("startTimeDateTimePicker").Value = picker("startTimeDateTimePicker").Value.Date + start;
+                Application.DoEvents();
+                IResult check = tasks.CheckValue();
+                return new[] { picker("endTimeDateTimePicker").Value.ToString("HH:mm:ss"), check.IsError ? check.ErrorDetails : null };
+            }
+        }
+
         /// <summary>The process history window (Historique des processus) opened: the texts of its grid's cells.</summary>
         public string[] HistoryShown()
         {
@@ -391,9 +421,10 @@ namespace Ox.Tests.SageMurano
         /// Export des commandes chosen in the connector's menu (the plug-in made from its component's
         /// declaration, as FormsOpenedBy does) and its wizard driven as a user drives it: Next, then
         /// Terminer on its results. The top-level windows of the wizard's title that the X server still
-        /// holds once the command has returned (asked through a connection of its own).
+        /// holds once the command has returned (asked through a connection of its own), and the text
+        /// its finish page shows above the results.
         /// </summary>
-        public string[] WindowsLeftByTheExportWizard()
+        public string[] WindowsLeftByTheExportWizard(out string summary)
         {
             SignIn();
             InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
@@ -402,7 +433,7 @@ namespace Ox.Tests.SageMurano
             IOxPlugInInfo info = services.FactoryPlugInInfo.NewPlugInInfo(services, services.FactoryCommandId.NewCommandId(services, component.GUID, Guid.Empty, component));
             IOxPlugIn plugIn = info.NewInstancePlugIn();
             plugIn.Initialization(Ox.Sys.OxComponentModel.OxAppDomainManager.CurrentIdentity);
-            string title = null;
+            string title = null, shown = null;
             using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
                 timer.Tick += (sender, args) =>
@@ -411,7 +442,11 @@ namespace Ox.Tests.SageMurano
                     var wizard = form == null ? null : form.Controls.OfType<global::DordeVel.UI.Wizard.OxWizard>().Single();
                     if (wizard == null || wizard.IsBusy) return;
                     title = form.Text;
-                    if (wizard.SelectedPage == wizard.Pages[2]) timer.Stop();
+                    if (wizard.SelectedPage == wizard.Pages[2])
+                    {
+                        timer.Stop();
+                        shown = Field<Control>(Descendants(form).OfType<global::DordeVel.UI.ResultsUserControl>().Single(), "resultTextBox").Text;
+                    }
                     wizard.Next();
                 };
                 timer.Start();
@@ -426,6 +461,7 @@ namespace Ox.Tests.SageMurano
                 if (XFetchName(display, Marshal.ReadIntPtr(children, i * IntPtr.Size), out name) != 0 && Marshal.PtrToStringAnsi(name) == title)
                     left.Add(title);
             XCloseDisplay(display);
+            summary = shown;
             return left.ToArray();
         }
 

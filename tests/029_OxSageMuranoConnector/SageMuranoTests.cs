@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace Ox.Tests.SageMurano
@@ -115,6 +116,22 @@ namespace Ox.Tests.SageMurano
         {
             // The schedule type, not the tasks' grid above it.
             Assert.Contains("scheduleTypeComboBox", session.ControlsAtTheTasksScheduleType());
+        }
+
+        [Fact]
+        public void TheIntervalIsShownForTheIntervalSchedule()
+        {
+            // The scheduler repeats a task within the day only on the Interval type (hidden there
+            // before, shown for Daily, which runs once a day).
+            Assert.True(session.IntervalShownFor(Ox.Sys.OxServices.Scheduling.ScheduleType.INTERVAL));
+        }
+
+        [Fact]
+        public void AStartTimeTypedInPassesOksCheck()
+        {
+            // The stored end of the day is shown, and a start typed in stays before it (before: the
+            // end showed 0:00:00 and OK refused any start typed in as after the end).
+            Assert.Equal(new[] { "23:59:59", null }, session.StartTimeTypedIn(TimeSpan.FromHours(1)));
         }
 
         [Fact]
