@@ -39,6 +39,23 @@ namespace Ox.Tests.SageMurano
             Assert.True(session.ErpRows("SELECT CodigoCliente FROM TmpIME_CabeceraDocumento WHERE SuPedidoWeb = '2903'").Count == 1, string.Join(" | ", results));
         }
 
+        /// <summary>
+        /// An order exported no longer counts in the main window's "Commandes à mettre en ligne" (as
+        /// the window counts them, the orders of no ExportID): it stayed counted before, only its
+        /// ExportDate set.
+        /// </summary>
+        [Fact]
+        public void AnExportedOrderNoLongerCountsAsAnOrderToPutOnline()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300004', '9F9619FF-8B86-D011-B42D-00C04FC964FF', 'G')");
+            session.Order("es", 2904, "contado@example.com", "4300004", "MUR-1");
+            Assert.Equal(1, session.CountedToPutOnline(2904));
+
+            string[] results = session.ExportOrders("es");
+
+            Assert.True(session.CountedToPutOnline(2904) == 0, string.Join(" | ", results));
+        }
+
         [Fact]
         public void TerminerClosesTheExportWizardsWindow()
         {

@@ -417,6 +417,13 @@ namespace Ox.Tests.SageMurano
                 return Texts(helper.ExportOrders(Misc.OrdersNotExportedCount(InnerServicesHelper.Identity, false, null), null, true, null, new List<IResult>(), language));
         }
 
+        /// <summary>The order of that id, counted as the main window counts the orders to put online (0 or 1).</summary>
+        public int CountedToPutOnline(int oxId)
+        {
+            using (var order = new IxdeNia.Sys.ITCData.Data.Expression.ITCEqualExpression("ValnetiaID", oxId))
+                return Misc.OrdersNotExportedCount(InnerServicesHelper.Identity, false, new IxdeNia.Sys.ITCData.Data.Expression.Interfaces.IITCCritere[] { order });
+        }
+
         /// <summary>
         /// Export des commandes chosen in the connector's menu (the plug-in made from its component's
         /// declaration, as FormsOpenedBy does) and its wizard driven as a user drives it: Next, then

@@ -1317,8 +1317,9 @@ namespace Ox.SageMuranoConnector.Helper {
                                         }
                                         #endregion Integration facture
 
-                                        // Modification de la date d'exportation
+                                        // Modification de la date d'exportation, et la commande n'est plus à mettre en ligne (ExportID)
                                         dataOrder.ExportDate = DateTime.Now;
+                                        dataOrder.ExportID = dataOrder.ValnetiaId.ToString();
                                         dataOrder.ProcessGUID = _ProcessGuid;
 
                                         IDataResult<Int32> result_Update = orderCRUDService.Update(dataOrder);
