@@ -10,6 +10,7 @@ using Ox.DataPlug.Application.Helper;
 using Ox.DataPlug.Application.Properties;
 using Ox.DataPlug.Application.UI;
 using Ox.ProxyApplicationServices.Configuration;
+using Ox.Tests.OxServicesData;
 using Ox.Tests.ProxyApplicationServices;
 using Xunit;
 
@@ -49,6 +50,16 @@ namespace Ox.Tests.DataPlugApplication
                 runner.Start(shop.Port, true, "AUTOCONNECT=shop.valnetia.com") + ", " + runner.AccountName());
         }
 
+        /// <summary>
+        /// The saved token refused (503): one welcome wizard signs in again, then the start goes on
+        /// to the main window with the one account (a second wizard opened after the first).
+        /// </summary>
+        [Fact]
+        public void RefusedToken_OneWelcomeWizardThenTheMainWindow()
+        {
+            Assert.Equal("OK WelcomeWizardForm, scheduler True, Main, accounts 1", runner.StartWithARefusedToken(shop.Port));
+        }
+
         [Fact]
         public void ServiceMode_OpensNoWindow_AnAccountItCannotPickIsAnError()
         {
@@ -78,27 +89,61 @@ namespace Ox.Tests.DataPlugApplication
                 InnerServicesHelper.DataAccount.Password = "secret";
                 InnerServicesHelper.SaveAccountData(true, false);
             }
+            return Start(shopPort, form =>
+            {
+                if (form is PasswordForm)
+                {
+                    form.Controls.Find("passwordTextBox", true).Single().Text = "secret";
+                    ((IButtonControl)form.Controls.Find("okButton", true).Single()).PerformClick();
+                }
+                else form.Close();
+            }, startArgs);
+        }
+
+        /// <summary>
+        /// After the first start, the saved token one the shop does not know (as once the shop's
+        /// server has restarted): Program's start, each welcome wizard it opens driven as a user
+        /// does (Next, Next, Next, Finish), then the application's end of init. What Start returns,
+        /// the main window's class and the count of accounts.
+        /// </summary>
+        public string StartWithARefusedToken(int shopPort)
+        {
+            new StartRunner().FirstStart(shopPort);
+            DataPlugTestContext.Execute("UPDATE Accounts SET Token = @Token", new KeyValuePair<string, object>("Token", "Tforgotten"));
+            Form wizard = null;
+            Action<Form> drive = null;
+            string started = Start(shopPort, form =>
+            {
+                if (form != wizard) drive = StartRunner.WelcomeWizardKeepingExcel();
+                wizard = form;
+                drive(form);
+            });
+            OxApplication.CurrentApplication.ContextApplication.EndInit();
+            using (Form main = OxApplication.CurrentApplication.ContextApplication.MainForm)
+                return started + ", " + main.GetType().Name + ", accounts " + InnerServicesHelper.CountAccountData();
+        }
+
+        private string Start(int shopPort, Action<Form> act, params string[] startArgs)
+        {
             Settings.Default.FirstStart = false;
             contexts.Add(OxApplication.CurrentApplication.ContextApplication);
             var application = new OxContextApplication(ConfigurationUtils.DefautConfigManager,
                 startArgs.Concat(new[] { "URL=http://127.0.0.1:" + shopPort + "/shop" }).ToArray());
+            // The settings that the first start's BeginInit read (it runs once in a domain): a new
+            // token's session lock reads them.
+            typeof(OxContextApplication).GetField("setting", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(application, OxApplication.CurrentApplication.ContextApplication.Setting);
             typeof(OxApplication).GetProperty("ContextApplication").SetValue(OxApplication.CurrentApplication, application);
             var args = new OxApplicationArgs();
 
-            List<string> opened = new List<string>();
+            List<Form> opened = new List<Form>();
             using (var timer = new Timer { Interval = 300 })
             {
                 timer.Tick += (s, e) =>
                 {
                     Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
                     if (form == null) return;
-                    opened.Add(form.GetType().Name);
-                    if (form is PasswordForm)
-                    {
-                        form.Controls.Find("passwordTextBox", true).Single().Text = "secret";
-                        ((IButtonControl)form.Controls.Find("okButton", true).Single()).PerformClick();
-                    }
-                    else form.Close();
+                    if (!opened.Contains(form)) opened.Add(form);
+                    act(form);
                 };
                 timer.Start();
                 typeof(FilesResources).Assembly.GetType("Ox.DataPlug.Application.Program")
@@ -106,7 +151,7 @@ namespace Ox.Tests.DataPlugApplication
                     .Invoke(null, new object[] { this, args });
             }
             return (args.ForceShutdown ? args.GetShutdownReason().ErrorDetails : "OK") + (opened.Count > 0 ? " " : "")
-                + string.Join(",", opened) + ", scheduler " + application.StartScheduler;
+                + string.Join(",", opened.Select(f => f.GetType().Name)) + ", scheduler " + application.StartScheduler;
         }
 
         public string AccountName() { return InnerServicesHelper.DataAccount.Name; }

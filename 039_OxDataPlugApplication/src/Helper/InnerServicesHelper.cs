@@ -683,7 +683,7 @@ namespace Ox.DataPlug.Application.Helper {
         IResult result = CheckTokenIsValid();
         if (!result.IsOk) {
           // Status 503 lets the user retry through the welcome form. If the user does not cancel,
-          // flow continues to the checks below.
+          // the start goes on as with a valid token.
           if (result.StatusCode == 503) {
             if (InnerServicesHelperQuickConnect.ShowWelcomeForm(DataPlugQuickConnectStatesEnum.ErrorConnection) == DialogResult.Cancel) {
               return result;
@@ -693,10 +693,8 @@ namespace Ox.DataPlug.Application.Helper {
             return result;
           }
         }
-        else {
-          /* Chargement des connecteurs parametres actifs */
-          return InnerServicesHelperQuickConnect.CheckConnectorConfigurationToLoad();
-        }
+        /* Chargement des connecteurs parametres actifs */
+        return InnerServicesHelperQuickConnect.CheckConnectorConfigurationToLoad();
       }
       // cas où il n'existe plusieurs comptes ou un compte protege par un mot de passe
       if ((countDataAccount > 1) || ((dataAccount != null) && !dataAccount.Password.IsNullOrEmptyOrWhiteSpace())) {
@@ -717,10 +715,8 @@ namespace Ox.DataPlug.Application.Helper {
                 return result;
               }
             }
-            else {
-              /* Chargement des connecteurs parametres actifs */
-              return InnerServicesHelperQuickConnect.CheckConnectorConfigurationToLoad();
-            }
+            /* Chargement des connecteurs parametres actifs */
+            return InnerServicesHelperQuickConnect.CheckConnectorConfigurationToLoad();
           }
           if (ServiceMode) {
             return ResultServiceHelper.FormatNewError("Account: '{0}' can not be initialized...", siteIdentification);
