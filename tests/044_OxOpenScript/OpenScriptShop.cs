@@ -249,11 +249,11 @@ namespace Ox.Tests.OpenScript
             return Convert.ToInt32(history[history.Count - 1][0]);
         }
 
-        private static void Activate(Type client)
+        private static void Activate(Type client, bool active = true)
         {
             IOxScheduleTask task = OxRuntimeScheduler.GetTask(client);
             var provider = (IOxSettingScheduleTaskProvider)Activator.CreateInstance(task.SettingScheduleTaskProviderType, true);
-            task.Setting.Active = true;
+            task.Setting.Active = active;
             foreach (DayOfWeek day in Enum.GetValues(typeof(DayOfWeek)))
                 task.Setting.SetWeekDay(day, true);
             using (IResult saved = provider.UpdateSetting(task))
@@ -442,6 +442,29 @@ namespace Ox.Tests.OpenScript
         {
             return SchedulerTestContext.Rows("SELECT ExportDate FROM Orders WHERE AccountsId = @A AND ValnetiaID = @V",
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("V", oxId))[0][0] is DateTime;
+        }
+
+        /// <summary>
+        /// The account's order script active and the order export task switched on, as the
+        /// settings window saves them: the active tasks the connector names at start (the list the
+        /// main window's status bar shows). The task is switched off again.
+        /// </summary>
+        public string[] ActiveTasks()
+        {
+            SignIn();
+            var settings = new ScriptsSettings(AccountId);
+            settings.TargetSettings.Add(new ScriptSettings { InternalName = "Export_Orders", Active = true, Target = ScriptTarget.Orders, ScriptArguments = new List<ScriptSettingArguments>() });
+            Directory.CreateDirectory(Path.GetDirectoryName(Misc.OpenScriptSettingsFileName(AccountId)));
+            ScriptHelper.OpenScriptSetting = settings;
+            Activate(typeof(ExportOrdersTaskClient));
+            try
+            {
+                return Ox.OpenScript.Helper.InnerServicesHelper.TasksActivatedAndScheduling.ToArray();
+            }
+            finally
+            {
+                Activate(typeof(ExportOrdersTaskClient), false);
+            }
         }
 
         public string Text(string fileName)

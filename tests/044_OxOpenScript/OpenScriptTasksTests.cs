@@ -32,6 +32,13 @@ namespace Ox.Tests.OpenScript
             Assert.True(session.Exported(440101));
         }
 
+        /// <summary>The order export, its script and task active, is named among the active tasks (the status bar's list).</summary>
+        [Fact]
+        public void ActiveOrderExportTaskIsNamedAmongTheActiveTasks()
+        {
+            Assert.Equal(new[] { "ExportOrdersTaskClient" }, session.ActiveTasks());
+        }
+
         [Fact]
         public void ProductImportTaskRunsTheScriptThenImportsTheFileItWrote()
         {

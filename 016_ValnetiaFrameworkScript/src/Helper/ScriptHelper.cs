@@ -651,7 +651,7 @@ namespace Valnetia.Framework.Script.Helper
             {
                 case ScriptTarget.Users: return "ImportUserTaskClient";
                 case ScriptTarget.Products: return "ImportProductTaskClient";
-                case ScriptTarget.Orders: return "ExportOrderTaskClient";
+                case ScriptTarget.Orders: return "ExportOrdersTaskClient";
             }
 
             return string.Empty;
