@@ -129,11 +129,12 @@ namespace Valnetia.Framework.Script
                             {
                                 if (proc.ExitCode == 1)
                                 {
-                                    result = new ResultService((int)eICResultServiceTypes.Error, SR.ExecutionScriptFailed);
+                                    result = new ResultService((int)eICResultServiceTypes.Error, string.Format(SR.ExecutionScriptFailed, this._script.Name));
                                 }
                                 else
                                 {
-                                    result = new ResultService((int)eICResultServiceTypes.Warning, SR.ExecutionScriptWarning);
+                                    // The warning's details are the script's streams, read below.
+                                    result = new ResultService((int)eICResultServiceTypes.Warning, string.Empty);
                                 }
 
                                 if (!STRUtils.IsNullOrEmpty(outputFileName))
@@ -152,6 +153,10 @@ namespace Valnetia.Framework.Script
                                     {
                                         result.ErrorDetails += File.ReadAllText(errorFileName);
                                     }
+                                }
+                                if (proc.ExitCode > 1)
+                                {
+                                    result.ErrorDetails = string.Format(SR.ExecutionScriptWarning, result.ErrorDetails.Trim());
                                 }
                                 return result;
                             }

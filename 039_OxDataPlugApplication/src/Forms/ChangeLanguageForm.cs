@@ -39,7 +39,7 @@ namespace Ox.DataPlug.Application.Forms
 
                 // Any row still waiting to sync for Products blocks the conversion. The form
                 // closes once the warning is acknowledged.
-                if (tb_Pending.Rows.Count > 0 && MessageBox.Show(this, SR.PendingProducts, SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
+                if (tb_Pending.Rows.Count > 0 && MessageBox.Show(this, string.Format(SR.PendingProducts, tb_Pending.Rows.Count), SR.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     this.Close();
                 }
