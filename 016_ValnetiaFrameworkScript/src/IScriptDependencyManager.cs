@@ -1,5 +1,3 @@
-using System.Xml.Serialization;
-
 namespace Valnetia.Framework.Script
 {
     public enum ScriptTarget
@@ -8,27 +6,7 @@ namespace Valnetia.Framework.Script
         Users = 2, 
         Orders = 3, 
         Quotations = 4,
-        OrderProgressStates = 5,
-
-        // Other names the callers give the same targets; the XML keeps the names above.
-        [XmlIgnore] Product = Products,
-        [XmlIgnore] ProductImport = Products,
-        [XmlIgnore] ImportProducts = Products,
-        [XmlIgnore] TargetProduct = Products,
-        [XmlIgnore] User = Users,
-        [XmlIgnore] UserImport = Users,
-        [XmlIgnore] ImportUsers = Users,
-        [XmlIgnore] Client = Users,
-        [XmlIgnore] TargetUser = Users,
-        [XmlIgnore] Order = Orders,
-        [XmlIgnore] ViewOrderDetail = Orders,
-        [XmlIgnore] TargetOrder = Orders,
-        [XmlIgnore] Quotation = Quotations,
-        [XmlIgnore] Commercial = Quotations,
-        [XmlIgnore] TargetQuotation = Quotations,
-        [XmlIgnore] UpdateOrderState = OrderProgressStates,
-        [XmlIgnore] OrderProductProgress = OrderProgressStates,
-        [XmlIgnore] TargetOrderProgressStates = OrderProgressStates
+        OrderProgressStates = 5
     }
 
     public enum ScriptType

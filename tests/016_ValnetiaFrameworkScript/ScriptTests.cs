@@ -61,7 +61,7 @@ namespace Ox.Tests.Scripts
             Assert.Equal("Orders", line.Target.ToString());
             Assert.Equal(Path.Combine(destination, "Export_Orders"), line.WorkingDirectory);
             Assert.Equal("-in #0#", Assert.Single(line.ScriptArguments).Parameter);
-            Assert.Equal("Export_Orders", ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder).InternalName);
+            Assert.Equal("Export_Orders", ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders).InternalName);
         }
 
         private ScriptSettings Runnable(string body, string value)

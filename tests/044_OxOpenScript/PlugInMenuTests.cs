@@ -103,6 +103,13 @@ namespace Ox.Tests.OpenScript
             Assert.Equal("False", Seen("install offered"));
         }
 
+        /// <summary>The Scripts tab names each installed script's target as 016's SR words it (it read ProductImport, TargetUser, UpdateOrderState).</summary>
+        [Fact]
+        public void ScriptsGridNamesTheTargetsInFrench()
+        {
+            Assert.Equal("Clients|Commandes|Produits|Statuts de commandes", Seen("script targets"));
+        }
+
         /// <summary>
         /// Paramètres généraux opens its window; the scheduler settings changed there (Monday),
         /// applied and saved with OK show again when the window is opened anew.
@@ -209,8 +216,9 @@ namespace Ox.Tests.OpenScript
 
         /// <summary>
         /// Paramètres généraux chosen twice, its window (in the plug-in's domain) driven there
-        /// (SettingsDriver): Monday ticked in the scheduler settings, Apply, OK; then opened again,
-        /// where New script's window is read, then Monday.
+        /// (SettingsDriver): a script a target installed for the account, the Scripts tab's targets
+        /// read; Monday ticked in the scheduler settings, Apply, OK; then opened again, where New
+        /// script's window is read, then Monday.
         /// </summary>
         private void SettingsJob(ToolStripItem settings)
         {
@@ -228,6 +236,19 @@ namespace Ox.Tests.OpenScript
             public void Start()
             {
                 UseTestsDatabase(DataDir);
+                // The domain's language is the process's, French as LANG=fr_FR gives it at the README's start (the tests run under the C locale).
+                System.Threading.Thread.CurrentThread.CurrentUICulture = System.Globalization.CultureInfo.GetCultureInfo("fr-FR");
+                // A package of one script a target, installed for the account as 016's ScriptHelper installs one.
+                string pack = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "OxTests044Pack_" + Guid.NewGuid().ToString("N"));
+                foreach (string target in new[] { "Products", "Users", "Orders", "OrderProgressStates" })
+                {
+                    System.IO.Directory.CreateDirectory(System.IO.Path.Combine(pack, "Script_" + target));
+                    System.IO.File.WriteAllText(System.IO.Path.Combine(pack, "Script_" + target, "script.xml"), "<?xml version=\"1.0\"?>\n<Script Target=\"" + target + "\">\n  <ExecutableFileName>run.sh</ExecutableFileName>\n  <Version>1.0</Version>\n</Script>\n");
+                }
+                Assert.True(new Valnetia.Framework.Compression.Compression().CompressDirectory(pack + System.IO.Path.DirectorySeparatorChar, pack + ".zip").IsOk);
+                int account = Ox.OpenScript.Helper.InnerServicesHelper.DataAccount.Id;
+                using (var installed = Valnetia.Framework.Script.Helper.ScriptHelper.InstallScripts(pack + ".zip", Ox.WinCRUDServices.Helpers.Misc.OpenScriptSettingsDirectory(account), account))
+                    Assert.True(installed.Data, installed.ErrorDetails);
                 var timer = new Timer { Interval = 300 };
                 int step = 0;
                 bool installSeen = false;
@@ -244,6 +265,9 @@ namespace Ox.Tests.OpenScript
                     Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal && f.Name == "GeneralSettingsForm");
                     if (form == null || !form.IsHandleCreated || (step == 3 && !installSeen)) return;
                     var monday = (CheckBox)form.Controls.Find("ckbMonday", true).Single();
+                    if (step == 0)
+                        Runner.Note("script targets", string.Join("|", ((DataGridView)form.Controls.Find("dataGridCommands", true).Single()).Rows.Cast<DataGridViewRow>()
+                            .Select(row => Convert.ToString(row.Cells["TargetFullName"].FormattedValue)).OrderBy(text => text)));
                     switch (step++)
                     {
                         // Reopened: New script, its window read above before a zip is chosen.

@@ -15,7 +15,7 @@ namespace Ox.ExcelConnector.Forms
     {
         public ImportProductWizardForm() : base(SR.ProductsImport, FilesResources.Import_OpenScript_Welcome) { }
 
-        protected override ScriptTarget Target { get { return ScriptTarget.ProductImport; } }
+        protected override ScriptTarget Target { get { return ScriptTarget.Products; } }
 
         protected override IList<IResult> Run(ScriptSettings setting, IOxBackgroundWorker worker)
         {

@@ -15,7 +15,7 @@ namespace Ox.ExcelConnector.Forms
     {
         public ImportUsersWizardForm() : base(SR.UsersImport, FilesResources.Import_OpenScript_Welcome) { }
 
-        protected override ScriptTarget Target { get { return ScriptTarget.UserImport; } }
+        protected override ScriptTarget Target { get { return ScriptTarget.Users; } }
 
         protected override IList<IResult> Run(ScriptSettings setting, IOxBackgroundWorker worker)
         {

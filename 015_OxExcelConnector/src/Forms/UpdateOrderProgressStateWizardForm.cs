@@ -14,7 +14,7 @@ namespace Ox.ExcelConnector.Forms
     {
         public UpdateOrderProgressStateWizardForm() : base(SR.OrderProgressStatesUpdated, FilesResources.OpenScriptx48) { }
 
-        protected override ScriptTarget Target { get { return ScriptTarget.UpdateOrderState; } }
+        protected override ScriptTarget Target { get { return ScriptTarget.OrderProgressStates; } }
 
         protected override IList<IResult> Run(ScriptSettings setting, IOxBackgroundWorker worker)
         {

@@ -15,7 +15,7 @@ namespace Ox.ExcelConnector.Forms
     {
         public exportQuotationsWizardForm() : base(SR.QuotationsToExport, FilesResources.Export_OpenScript_Welcome) { }
 
-        protected override ScriptTarget Target { get { return ScriptTarget.Quotation; } }
+        protected override ScriptTarget Target { get { return ScriptTarget.Quotations; } }
 
         protected override IList<IResult> Run(ScriptSettings setting, IOxBackgroundWorker worker)
         {

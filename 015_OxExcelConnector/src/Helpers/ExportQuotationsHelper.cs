@@ -198,7 +198,7 @@ namespace Ox.ExcelConnector.Helpers
 
                     // The quotation view is refreshed only when the commercial open script is
                     // active for the current account.
-                    if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Commercial, InnerServicesHelper.Identity.AccountId))
+                    if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Quotations, InnerServicesHelper.Identity.AccountId))
                     {
                         ViewEventsServiceHelper.RefreshQuotation();
                     }

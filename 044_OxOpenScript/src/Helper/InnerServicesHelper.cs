@@ -483,7 +483,7 @@ namespace Ox.OpenScript.Helper
         public static void DeleteOpenScriptImportProductsSchemaFileName()
         {
             ScriptSettings setting;
-            setting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.ImportProducts);
+            setting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.Products);
             if (setting != null)
             {
                 // The schema file path is built from the setting's file name and the current
@@ -505,7 +505,7 @@ namespace Ox.OpenScript.Helper
         public static void DeleteOpenScriptImportUserSchemaFileName()
         {
             ScriptSettings setting;
-            setting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.ImportUsers);
+            setting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.Users);
             if (setting != null)
             {
                 // Same steps as the product schema, but built with the user import schema path.

@@ -193,7 +193,7 @@ namespace Ox.OpenScript.UI
                     if (userSelected != null)
                     {
                         var _settingsUser = new ScriptSettings(userSelected, this.checkBoxUser.Checked);
-                        var _settingsUserSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser);
+                        var _settingsUserSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.Users);
 
                         // Only a line that differs from the stored one is processed. An unchanged
                         // selection skips the save and the task check entirely.
@@ -243,7 +243,7 @@ namespace Ox.OpenScript.UI
                     if (productSelected != null)
                     {
                         var _settingsProduct = new ScriptSettings(productSelected, this.checkBoxProduct.Checked);
-                        var _settingsProductSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct);
+                        var _settingsProductSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.Products);
 
                         if (_settingsProduct != null && ScriptHelper.SettingIsDifferent(_settingsProductSource, _settingsProduct))
                         {
@@ -279,7 +279,7 @@ namespace Ox.OpenScript.UI
                     if (OrderSelected != null)
                     {
                         var _settingsOrder = new ScriptSettings(OrderSelected, this.checkBoxOrder.Checked);
-                        var _settingsOrderSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder);
+                        var _settingsOrderSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders);
 
                         if (_settingsOrder != null && ScriptHelper.SettingIsDifferent(_settingsOrderSource, _settingsOrder))
                         {
@@ -320,7 +320,7 @@ namespace Ox.OpenScript.UI
 		                if (quotationSelected != null)
 		                {
 			                var _settingsQuotation = new ScriptSettings(quotationSelected, this.checkBoxQuotation.Checked);
-			                var _settingsQuotationSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation);
+			                var _settingsQuotationSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations);
 
 			                if (_settingsQuotation != null && ScriptHelper.SettingIsDifferent(_settingsQuotationSource, _settingsQuotation))
 			                {
@@ -357,7 +357,7 @@ namespace Ox.OpenScript.UI
                     if (orderProgressStatesSelected != null)
                     {
                         var _settingsOrderProgressStates = new ScriptSettings(orderProgressStatesSelected, this.checkBoxOrderProgressStates.Checked);
-                        var _settingsOrderProgressStatesSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates);
+                        var _settingsOrderProgressStatesSource = ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates);
 
                         if (_settingsOrderProgressStates != null && ScriptHelper.SettingIsDifferent(_settingsOrderProgressStatesSource, _settingsOrderProgressStates))
                         {
@@ -485,7 +485,7 @@ namespace Ox.OpenScript.UI
 					                {
 					                    switch (scriptSelect.Target)
 					                    {
-					                        case ScriptTarget.TargetUser:
+					                        case ScriptTarget.Users:
 					                            // A task blocks deletion only when the stored line
 					                            // for the target points at this very script.
 					                            // Deleting a non-selected script of the same target
@@ -498,7 +498,7 @@ namespace Ox.OpenScript.UI
 					                                isTaskActive = true;
 					                            }
 					                            break;
-					                        case ScriptTarget.TargetProduct:
+					                        case ScriptTarget.Products:
 					                            if (task.Name == ImportProductTaskClient && task.Setting.Active &&
 					                                ScriptHelper.GetScriptSettingLine(scriptSelect.Target).InternalName == scriptSelect.InternalName)
 					                            {
@@ -507,7 +507,7 @@ namespace Ox.OpenScript.UI
 					                                isTaskActive = true;
 					                            }
 					                            break;
-					                        case ScriptTarget.TargetOrder:
+					                        case ScriptTarget.Orders:
 					                            if (task.Name == ExportOrdersTaskClient && task.Setting.Active &&
                                                      ScriptHelper.GetScriptSettingLine(scriptSelect.Target).InternalName == scriptSelect.InternalName)
 					                            {
@@ -516,7 +516,7 @@ namespace Ox.OpenScript.UI
 					                                isTaskActive = true;
 					                            }
 					                            break;
-					                        case ScriptTarget.TargetQuotation:
+					                        case ScriptTarget.Quotations:
 					                            if (task.Name == ExportQuotationsTaskClient && task.Setting.Active &&
 					                                ScriptHelper.GetScriptSettingLine(scriptSelect.Target).InternalName == scriptSelect.InternalName)
 					                            {
@@ -525,7 +525,7 @@ namespace Ox.OpenScript.UI
 					                                isTaskActive = true;
 					                            }
 					                            break;
-					                        case ScriptTarget.TargetOrderProgressStates:
+					                        case ScriptTarget.OrderProgressStates:
                                                 if (task.Name == UpdateOrderProgressStateTaskClient && task.Setting.Active &&
                                                    ScriptHelper.GetScriptSettingLine(scriptSelect.Target).InternalName == scriptSelect.InternalName)
                                                 {
@@ -652,21 +652,21 @@ namespace Ox.OpenScript.UI
 				{
 					switch(script.Target)
 					{
-						case ScriptTarget.TargetProduct :
+						case ScriptTarget.Products :
 							productScripts.Add(script);
 							cbProduct.Visible = checkBoxProduct.Visible = true;
 							break;
 
-						case ScriptTarget.TargetUser :
+						case ScriptTarget.Users :
 							userScripts.Add(script);
 							cbUser.Visible = checkBoxUser.Visible = true;
 							break;
 
-						case ScriptTarget.TargetOrder :
+						case ScriptTarget.Orders :
                             orderScripts.Add(script);
 						    cbOrder.Visible = checkBoxOrder.Visible = true;
 							break;
-                        case ScriptTarget.TargetQuotation:
+                        case ScriptTarget.Quotations:
 			                if (DataApplicationHelper.QuotationIsEnabled())
 			                {
 				                quotationScripts.Add(script);
@@ -674,7 +674,7 @@ namespace Ox.OpenScript.UI
 			                }
 							break;
 
-						case ScriptTarget.TargetOrderProgressStates:
+						case ScriptTarget.OrderProgressStates:
 						    orderProgressStatesScripts.Add(script);
 						    cbOrderProgressStates.Visible = checkBoxOrderProgressStates.Visible = true;
 						    break;
@@ -702,16 +702,16 @@ namespace Ox.OpenScript.UI
                 // Each checkbox is set before its combo selection. Its CheckedChanged handler then
                 // runs SelectionScriptChanged against whatever item the fresh data source has
                 // selected at that moment.
-                this.checkBoxProduct.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct).Active : false;
+                this.checkBoxProduct.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.Products) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.Products).Active : false;
                 // SelectedValue matches against ValueMember, which is InternalName. A stored name
                 // that is no longer installed, or the empty string when no line exists, leaves the
                 // combo with nothing selected, and the branch below handles that.
-                this.cbProduct.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct).InternalName : string.Empty;
+                this.cbProduct.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.Products)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.Products).InternalName : string.Empty;
                 // The ScriptSelected flag mirrors the stored line's Active state for the chosen
                 // script. It drives the blue highlighting and the sort order of the grid.
                 if (this.cbProduct.SelectedItem != null)
                 {
-                    ((Script)this.cbProduct.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct).Active;
+                    ((Script)this.cbProduct.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.Products) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.Products).Active;
                 }
                 else if(this.cbProduct.SelectedItem == null &&  productScripts.Count > 0)
                 {
@@ -727,11 +727,11 @@ namespace Ox.OpenScript.UI
                     setToolTipProperties(this.cbProductToolTip, this.cbProduct, productScript.Name, productScript.Version, productScript.ScriptDescriptionFullName2);
                 }
 
-                this.checkBoxUser.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser).Active : false;
-                this.cbUser.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser).InternalName : string.Empty;
+                this.checkBoxUser.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.Users) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.Users).Active : false;
+                this.cbUser.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.Users)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.Users).InternalName : string.Empty;
                 if (this.cbUser.SelectedItem != null)
                 {
-                    ((Script)this.cbUser.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser).Active;
+                    ((Script)this.cbUser.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.Users) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.Users).Active;
                 }
                 else if (this.cbUser.SelectedItem == null && userScripts.Count > 0)
                 {
@@ -744,11 +744,11 @@ namespace Ox.OpenScript.UI
                     setToolTipProperties(this.cbUserToolTip, this.cbUser, userScript.Name, userScript.Version, userScript.ScriptDescriptionFullName2);
                 }
                 
-                this.checkBoxOrder.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder).Active : false;
-                this.cbOrder.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder).InternalName : string.Empty;
+                this.checkBoxOrder.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders).Active : false;
+                this.cbOrder.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders).InternalName : string.Empty;
                 if (this.cbOrder.SelectedItem != null)
                 {
-                    ((Script)this.cbOrder.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder).Active;
+                    ((Script)this.cbOrder.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders).Active;
                 }
                 else if (this.cbOrder.SelectedItem == null && orderScripts.Count > 0)
                 {
@@ -765,17 +765,17 @@ namespace Ox.OpenScript.UI
 				// data-source guard above.
 				if (DataApplicationHelper.QuotationIsEnabled())
 				{
-					this.checkBoxQuotation.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation) != null
-						? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation).Active
+					this.checkBoxQuotation.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations) != null
+						? ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations).Active
 						: false;
-					this.cbQuotation.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation)) != null
-						? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation).InternalName
+					this.cbQuotation.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations)) != null
+						? ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations).InternalName
 						: string.Empty;
 					if (this.cbQuotation.SelectedItem != null)
 					{
 						((Script) this.cbQuotation.SelectedItem).ScriptSelected =
-							ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation) != null &&
-							ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation).Active;
+							ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations) != null &&
+							ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations).Active;
 					}
 					else if (this.cbQuotation.SelectedItem == null && quotationScripts.Count > 0)
 					{
@@ -790,11 +790,11 @@ namespace Ox.OpenScript.UI
 					}
 				}
 
-                this.checkBoxOrderProgressStates.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates).Active : false;
-                this.cbOrderProgressStates.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates).InternalName : string.Empty;
+                this.checkBoxOrderProgressStates.Checked = ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates).Active : false;
+                this.cbOrderProgressStates.SelectedValue = (ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates)) != null ? ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates).InternalName : string.Empty;
                 if (this.cbOrderProgressStates.SelectedItem != null)
                 {
-                    ((Script)this.cbOrderProgressStates.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates).Active;
+                    ((Script)this.cbOrderProgressStates.SelectedItem).ScriptSelected = ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates) != null && ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates).Active;
                 }
                 else if (this.cbOrderProgressStates.SelectedItem == null && orderProgressStatesScripts.Count > 0)
                 {
@@ -863,31 +863,31 @@ namespace Ox.OpenScript.UI
                 {
                     switch (scriptSelected.Target)
                     {
-                        case ScriptTarget.TargetProduct:
+                        case ScriptTarget.Products:
                             oxComboBox = this.cbProduct;
                             oxCheckBox = this.checkBoxProduct;
                             setToolTipProperties(this.cbProductToolTip, this.cbProduct, scriptSelected.Name, scriptSelected.Version, scriptSelected.ScriptDescriptionFullName2);
                             break;
 
-                        case ScriptTarget.TargetUser:
+                        case ScriptTarget.Users:
                             oxComboBox = this.cbUser;
                             oxCheckBox = this.checkBoxUser;
                             setToolTipProperties(this.cbUserToolTip, this.cbUser, scriptSelected.Name, scriptSelected.Version, scriptSelected.ScriptDescriptionFullName2);
                             break;
 
-                        case ScriptTarget.TargetOrder:
+                        case ScriptTarget.Orders:
                             oxComboBox = this.cbOrder;
                             oxCheckBox = this.checkBoxOrder;
                             setToolTipProperties(this.cbOrderToolTip, this.cbOrder, scriptSelected.Name, scriptSelected.Version, scriptSelected.ScriptDescriptionFullName2);
                             break;
 
-                        case ScriptTarget.TargetQuotation:
+                        case ScriptTarget.Quotations:
                             oxComboBox = this.cbQuotation;
                             oxCheckBox = this.checkBoxQuotation;
                             setToolTipProperties(this.cbQuotationToolTip, this.cbQuotation, scriptSelected.Name, scriptSelected.Version, scriptSelected.ScriptDescriptionFullName2);
                             break;
 
-                        case ScriptTarget.TargetOrderProgressStates:
+                        case ScriptTarget.OrderProgressStates:
                             oxComboBox = this.cbOrderProgressStates;
                             oxCheckBox = this.checkBoxOrderProgressStates;
                             setToolTipProperties(this.cbOrderProgressStatesToolTip, this.cbOrderProgressStates, scriptSelected.Name, scriptSelected.Version, scriptSelected.ScriptDescriptionFullName2);
@@ -1715,7 +1715,7 @@ namespace Ox.OpenScript.UI
 
         private void CheckTask_OpenScriptImportUserTaskClient(IOxSettingScheduleTask taskDesign, StringBuilder error)
         {
-            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetUser);
+            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.Users);
 
             if (scriptSetting == null)
             {
@@ -1730,7 +1730,7 @@ namespace Ox.OpenScript.UI
                 }
                 error.AppendLine(SR.UserScriptSettingsNotPresent);
             }
-            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.TargetUser, InnerServicesHelper.DataAccount.Id))
+            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.Users, InnerServicesHelper.DataAccount.Id))
             {
                 taskDesign.Active = false;
 
@@ -1773,7 +1773,7 @@ namespace Ox.OpenScript.UI
 
         private void CheckTask_OpenScriptProductTaskClient(IOxSettingScheduleTask taskDesign, StringBuilder error)
         {
-            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetProduct);
+            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.Products);
 
             if (scriptSetting == null)
             {
@@ -1786,7 +1786,7 @@ namespace Ox.OpenScript.UI
                 }
                 error.AppendLine(SR.ProductScriptSettingsNotPresent);
             }
-            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.TargetProduct, InnerServicesHelper.DataAccount.Id))
+            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.Products, InnerServicesHelper.DataAccount.Id))
             {
                 taskDesign.Active = false;
 
@@ -1827,7 +1827,7 @@ namespace Ox.OpenScript.UI
 
         private void CheckTask_OpenScriptOrdersTaskClient(IOxSettingScheduleTask taskDesign, StringBuilder error)
         {
-            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrder);
+            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.Orders);
 
             if (scriptSetting == null)
             {
@@ -1840,7 +1840,7 @@ namespace Ox.OpenScript.UI
                 }
                 error.AppendLine(SR.OrderScriptSettingsNotPresent);
             }
-            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.TargetOrder, InnerServicesHelper.DataAccount.Id))
+            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.Orders, InnerServicesHelper.DataAccount.Id))
             {
                 taskDesign.Active = false;
 
@@ -1866,7 +1866,7 @@ namespace Ox.OpenScript.UI
 
 		private void CheckTask_OpenScriptQuotationsTaskClient(IOxSettingScheduleTask taskDesign, StringBuilder error)
 		{
-			var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetQuotation);
+			var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.Quotations);
 
 			if (scriptSetting == null)
 			{
@@ -1879,7 +1879,7 @@ namespace Ox.OpenScript.UI
 				}
 				error.AppendLine(SR.QuotationScriptSettingsNotPresent);
 			}
-			else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.TargetQuotation, InnerServicesHelper.DataAccount.Id))
+			else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.Quotations, InnerServicesHelper.DataAccount.Id))
 			{
 				taskDesign.Active = false;
 
@@ -1905,7 +1905,7 @@ namespace Ox.OpenScript.UI
 
         private void CheckTask_OpenScriptOrderProgressStatesTaskClient(IOxSettingScheduleTask taskDesign, StringBuilder error)
         {
-            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.TargetOrderProgressStates);
+            var scriptSetting = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(ScriptTarget.OrderProgressStates);
 
             if (scriptSetting == null)
             {
@@ -1918,7 +1918,7 @@ namespace Ox.OpenScript.UI
                 }
                 error.AppendLine(SR.OrderProgressStatesScriptSettingsNotPresent);
             }
-            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.TargetOrderProgressStates, InnerServicesHelper.DataAccount.Id))
+            else if (!Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.OrderProgressStates, InnerServicesHelper.DataAccount.Id))
             {
                 taskDesign.Active = false;
 

@@ -91,7 +91,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
         /// </summary>
         public ExportQuotationsTaskClient()
         {
-            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.Quotation);
+            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.Quotations);
         }
     }
 }

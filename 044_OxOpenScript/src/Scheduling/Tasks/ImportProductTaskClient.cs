@@ -26,7 +26,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
     public sealed class ImportProductTaskClient : AbstractDataplugSchedulerClient, IOpenScriptConnectorTaskClient
     {
         /// <summary>
-        /// Loaded once in the constructor for the ProductImport target. When null, a run does
+        /// Loaded once in the constructor for the Products target. When null, a run does
         /// nothing but the progress signal and the product refresh.
         /// </summary>
         private Script.ScriptSettings _scriptSetting = null;
@@ -139,7 +139,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
         /// </summary>
         public ImportProductTaskClient()
         {
-            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.ProductImport);
+            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.Products);
         }
 
         /// <summary>

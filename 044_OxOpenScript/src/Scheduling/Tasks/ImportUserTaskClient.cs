@@ -26,7 +26,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
     public sealed class ImportUserTaskClient : AbstractDataplugSchedulerClient, IOpenScriptConnectorTaskClient
     {
         /// <summary>
-        /// Loaded once in the constructor for the UserImport target. When null, a run does nothing
+        /// Loaded once in the constructor for the Users target. When null, a run does nothing
         /// but the progress signal and the user refresh.
         /// </summary>
         private Script.ScriptSettings _scriptSetting = null;
@@ -136,7 +136,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
         /// </summary>
         public ImportUserTaskClient()
         {
-            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.UserImport);
+            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.Users);
         }
     }
 }

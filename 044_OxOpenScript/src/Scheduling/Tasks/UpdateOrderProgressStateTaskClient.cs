@@ -19,7 +19,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
     public sealed class UpdateOrderProgressStateTaskClient : AbstractDataplugSchedulerClient, IOpenScriptConnectorTaskClient
     {
         /// <summary>
-        /// Loaded once in the constructor for the UpdateOrderState target.
+        /// Loaded once in the constructor for the OrderProgressStates target.
         /// </summary>
         private Script.ScriptSettings _scriptSetting = null;
 
@@ -94,7 +94,7 @@ namespace Ox.OpenScript.Scheduling.Tasks
         /// </summary>
         public UpdateOrderProgressStateTaskClient()
         {
-            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.UpdateOrderState);
+            _scriptSetting = Script.Helper.ScriptHelper.GetScriptSettingLine(Script.ScriptTarget.OrderProgressStates);
         }
     }
 }

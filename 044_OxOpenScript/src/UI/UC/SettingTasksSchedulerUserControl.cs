@@ -134,7 +134,7 @@ namespace Ox.OpenScript.UI.UC
 		/// </summary>
 		private void CheckTask_OpenScriptImportUserTaskClient(DordeVel.Scheduling.OxScheduledTaskDesign taskDesign, System.Text.StringBuilder error)
 		{
-			var settingLine = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(Valnetia.Framework.Script.ScriptTarget.User);
+			var settingLine = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(Valnetia.Framework.Script.ScriptTarget.Users);
 			if (settingLine == null)
 			{
 				taskDesign.Actif = false;
@@ -146,7 +146,7 @@ namespace Ox.OpenScript.UI.UC
 				error.AppendLine(Resources.SR.UserScriptSettingsNotPresent);
 			}
 			else
-				if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.User, Helper.InnerServicesHelper.DataAccount.Id) == false)
+				if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Users, Helper.InnerServicesHelper.DataAccount.Id) == false)
 				{
 					taskDesign.Actif = false;
 					if (error.Length > 0)
@@ -193,7 +193,7 @@ namespace Ox.OpenScript.UI.UC
 		/// </summary>
 		private void CheckTask_OpenScriptProductTaskClient(DordeVel.Scheduling.OxScheduledTaskDesign taskDesign, System.Text.StringBuilder error)
 		{
-			var settingLine = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(Valnetia.Framework.Script.ScriptTarget.Product);
+			var settingLine = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(Valnetia.Framework.Script.ScriptTarget.Products);
 			if (settingLine == null)
 			{
 				taskDesign.Actif = false;
@@ -205,7 +205,7 @@ namespace Ox.OpenScript.UI.UC
 				error.AppendLine(Resources.SR.ProductScriptSettingsNotPresent);
 			}
 			else
-				if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Product, Helper.InnerServicesHelper.DataAccount.Id) == false)
+				if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Products, Helper.InnerServicesHelper.DataAccount.Id) == false)
 				{
 					taskDesign.Actif = false;
 					if (error.Length > 0)
@@ -250,7 +250,7 @@ namespace Ox.OpenScript.UI.UC
 		/// </summary>
 		private void CheckTask_OpenScriptOrdersTaskClient(DordeVel.Scheduling.OxScheduledTaskDesign taskDesign, System.Text.StringBuilder error)
 		{
-			var settingLine = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(Valnetia.Framework.Script.ScriptTarget.Order);
+			var settingLine = Valnetia.Framework.Script.Helper.ScriptHelper.GetScriptSettingLine(Valnetia.Framework.Script.ScriptTarget.Orders);
 			if (settingLine == null)
 			{
 				taskDesign.Actif = false;
@@ -262,7 +262,7 @@ namespace Ox.OpenScript.UI.UC
 				error.AppendLine(Resources.SR.OrderScriptSettingsNotPresent);
 			}
 			else
-				if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Order, Helper.InnerServicesHelper.DataAccount.Id) == false)
+				if (Valnetia.Framework.Script.Helper.ScriptHelper.OpenScriptByTargetIsActive(Valnetia.Framework.Script.ScriptTarget.Orders, Helper.InnerServicesHelper.DataAccount.Id) == false)
 				{
 					taskDesign.Actif = false;
 					if (error.Length > 0)

@@ -499,7 +499,7 @@ namespace Ox.ExcelConnector.Helpers
                         CollectionUtils.DisposeAll(dataOrders);
                         // The order view is refreshed only when a script targeting the order
                         // detail view is active for the current account.
-                        if (ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.ViewOrderDetail, InnerServicesHelper.Identity.AccountId))
+                        if (ScriptHelper.OpenScriptByTargetIsActive(ScriptTarget.Orders, InnerServicesHelper.Identity.AccountId))
                             ViewEventsServiceHelper.RefreshOrder(); 
                     }
 
