@@ -60,6 +60,17 @@ namespace Ox.Tests.DataPlugApplication
             Assert.Equal("OK WelcomeWizardForm, scheduler True, Main, accounts 1", runner.StartWithARefusedToken(shop.Port));
         }
 
+        /// <summary>
+        /// The saved token refused (503), Cancel on the welcome wizard's first page ends the start
+        /// as a user's close (no message, no "OK" going on to the main window), the token not
+        /// replaced.
+        /// </summary>
+        [Fact]
+        public void RefusedToken_CancelOnTheWelcomeWizardEndsTheStart()
+        {
+            Assert.Equal(" WelcomeWizardForm, scheduler True, token Tforgotten", runner.StartWithARefusedToken(shop.Port, true));
+        }
+
         [Fact]
         public void ServiceMode_OpensNoWindow_AnAccountItCannotPickIsAnError()
         {
@@ -104,9 +115,10 @@ namespace Ox.Tests.DataPlugApplication
         /// After the first start, the saved token one the shop does not know (as once the shop's
         /// server has restarted): Program's start, each welcome wizard it opens driven as a user
         /// does (Next, Next, Next, Finish), then the application's end of init. What Start returns,
-        /// the main window's class and the count of accounts.
+        /// the main window's class and the count of accounts. With cancel, the wizard's Cancel is
+        /// pressed on its first page instead: what Start returns and the saved token.
         /// </summary>
-        public string StartWithARefusedToken(int shopPort)
+        public string StartWithARefusedToken(int shopPort, bool cancel = false)
         {
             new StartRunner().FirstStart(shopPort);
             DataPlugTestContext.Execute("UPDATE Accounts SET Token = @Token", new KeyValuePair<string, object>("Token", "Tforgotten"));
@@ -114,10 +126,12 @@ namespace Ox.Tests.DataPlugApplication
             Action<Form> drive = null;
             string started = Start(shopPort, form =>
             {
+                if (cancel) { StartRunner.PressCancel(form); return; }
                 if (form != wizard) drive = StartRunner.WelcomeWizardKeepingExcel();
                 wizard = form;
                 drive(form);
             });
+            if (cancel) return started + ", token " + DataPlugTestContext.Select("SELECT Token FROM Accounts").Single();
             OxApplication.CurrentApplication.ContextApplication.EndInit();
             using (Form main = OxApplication.CurrentApplication.ContextApplication.MainForm)
                 return started + ", " + main.GetType().Name + ", accounts " + InnerServicesHelper.CountAccountData();

@@ -49,6 +49,13 @@ namespace Ox.Tests.DataPlugApplication
             Assert.Equal("OK 1 shop.valnetia.com token", runner.FirstStart(shop.Port));
         }
 
+        /// <summary>Cancel on the first start's welcome wizard, on its first page: the start ends (InitAccount's Cancel) with no account kept.</summary>
+        [Fact]
+        public void CancelOnTheFirstStartsWelcomeWizardEndsItWithNoAccount()
+        {
+            Assert.Equal("Cancel 0", runner.FirstStart(shop.Port, true));
+        }
+
         [Fact]
         public void LaterStartSignsInWithTheSavedToken_AndAWrongPasswordIsRefused()
         {
@@ -177,9 +184,10 @@ namespace Ox.Tests.DataPlugApplication
         /// <summary>
         /// As Program's first start: the embedded database copied and upgraded, then InitAccount
         /// with no account, whose welcome wizard is driven as a user does: Next opens the shop's
-        /// sign-in page, Next takes the token, Next shows the Excel/ERP choice, Finish keeps Excel.
+        /// sign-in page, Next takes the token, Next shows the Excel/ERP choice, Finish keeps Excel;
+        /// or Cancel pressed on its first page (the count of accounts after it).
         /// </summary>
-        public string FirstStart(int shopPort)
+        public string FirstStart(int shopPort, bool cancel = false)
         {
             AssemblyUtils.Provider = new ProgramEntryAssemblyProvider();
             // The application's context with its settings read (its start's first step).
@@ -197,7 +205,9 @@ namespace Ox.Tests.DataPlugApplication
             IResult upgrade = DataHelper.MajDataBase();
             if (!upgrade.IsOk) return upgrade.ErrorDetails;
 
-            IResult result = WithOpenForms(() => InnerServicesHelper.InitAccount(InnerServicesHelper.CountAccountData(), false, string.Empty), WelcomeWizardKeepingExcel());
+            IResult result = WithOpenForms(() => InnerServicesHelper.InitAccount(InnerServicesHelper.CountAccountData(), false, string.Empty),
+                cancel ? (Action<Form>)PressCancel : WelcomeWizardKeepingExcel());
+            if (cancel) return (result.IsOk ? "OK " : result.ErrorDetails + " ") + InnerServicesHelper.CountAccountData();
             return (result.IsOk ? "OK " : result.ErrorDetails + " ") + InnerServicesHelper.CountAccountData() + " "
                 + InnerServicesHelper.DataAccount.Name + (STRUtils.IsNullOrEmpty(InnerServicesHelper.DataAccount.Token) ? "" : " token");
         }
@@ -260,6 +270,12 @@ namespace Ox.Tests.DataPlugApplication
                 if (step++ < 3) wizard.Next();
                 else wizard.buttonCancel.PerformClick();
             };
+        }
+
+        /// <summary>The welcome wizard's Cancel pressed.</summary>
+        internal static void PressCancel(Form form)
+        {
+            ((OxWizard)form.Controls.Find("WelcomeWizard", true).Single()).buttonCancel.PerformClick();
         }
 
         /// <summary>Runs start, acting on each window it opens (a dialog, from its own loop).</summary>

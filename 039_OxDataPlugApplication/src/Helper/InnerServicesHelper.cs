@@ -683,10 +683,10 @@ namespace Ox.DataPlug.Application.Helper {
         IResult result = CheckTokenIsValid();
         if (!result.IsOk) {
           // Status 503 lets the user retry through the welcome form. If the user does not cancel,
-          // the start goes on as with a valid token.
+          // the start goes on as with a valid token; a cancel ends it, as the account list's does.
           if (result.StatusCode == 503) {
             if (InnerServicesHelperQuickConnect.ShowWelcomeForm(DataPlugQuickConnectStatesEnum.ErrorConnection) == DialogResult.Cancel) {
-              return result;
+              return ResultServiceHelper.NewWarning("Cancel");
             }
           }
           else {
@@ -708,7 +708,7 @@ namespace Ox.DataPlug.Application.Helper {
             if (!result.IsOk) {
               if (result.StatusCode == 503) {
                 if (InnerServicesHelperQuickConnect.ShowWelcomeForm(DataPlugQuickConnectStatesEnum.ErrorConnection) == DialogResult.Cancel) {
-                  return result;
+                  return ResultServiceHelper.NewWarning("Cancel");
                 }
               }
               else {
@@ -733,10 +733,10 @@ namespace Ox.DataPlug.Application.Helper {
       }
       else {
         InnerServicesHelperQuickConnect.ShowWelcomeForm(DataPlugQuickConnectStatesEnum.FirstConnection);
-        // If the welcome form leaves the quick-connect state unset, the first connection is
-        // treated as cancelled.
+        // If the welcome form was cancelled (its close sets ModuleConfigurationCancel), the first
+        // connection is treated as cancelled.
         if (DordeVel.OxApplication.CurrentApplication.ContextApplication.DataPlugQuickConnectStates ==
-            DataPlugQuickConnectStatesEnum.NoSet) {
+            DataPlugQuickConnectStatesEnum.ModuleConfigurationCancel) {
           return ResultServiceHelper.NewWarning("Cancel");
         }
       }
