@@ -442,9 +442,10 @@ namespace Ox.WinApplicationServices.Scheduling.UC
         {
             Cursor = Cursors.WaitCursor;
             SaveSettings(false);
-            // Refreshing the binding raises DataBindingComplete again, which recomputes the
-            // next-run and table-name cells.
+            // Refreshing the binding empties the next-run and table-name cells; they are filled
+            // again as after binding (Mono's grid raises no DataBindingComplete on this refresh).
             currentSource.CurrencyManager.Refresh();
+            dgvTasks_DataBindingComplete(dgvTasks, null);
             Cursor = Cursors.Default;
         }
 
