@@ -24,7 +24,7 @@
             this.oxLabel23.AutoSize = true;
             this.oxLabel23.Location = new System.Drawing.Point(12, 12);
             this.oxLabel23.Name = "oxLabel23";
-            this.oxLabel23.Text = "Tracking number";
+            this.oxLabel23.Text = "N° de suivi";
             // 
             // orderContextMenuStrip
             // 
