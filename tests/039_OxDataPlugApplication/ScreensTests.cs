@@ -164,6 +164,46 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// Opens the product list signed in on the account and, on the product panel's Stock tab,
+        /// clicks the products' rows in the order of the SKUs; gives back after each click what the
+        /// stock quantity and reorder threshold boxes show ("SKU quantity/threshold"). Where typed
+        /// is given, it is then put in the stock box of the product clicked last (the panel shows
+        /// the box read-only: it goes in through the box's Text, as the binding's control value),
+        /// and the last line gives the stock of the entity that the panel holds then.
+        /// </summary>
+        public string[] StockTabs(int account, string[] skus, string typed)
+        {
+            OxSecurityPrincipal.SetIdentity(new TestIdentity(account));
+            var shown = new List<string>();
+            using (var form = new ProductListForm(true))
+            {
+                form.Show();
+                Application.DoEvents();
+                var tabs = Find<DevExpress.XtraTab.XtraTabControl>(form, "itemTabControl");
+                tabs.SelectedTabPage = tabs.TabPages.Single(p => p.Name == "stockPage");
+                Application.DoEvents();
+                Control quantity = Find<Control>(form, "quantityInStockCalcEdit"), threshold = Find<Control>(form, "reorderThresholdCalcEdit");
+                GridView view = (GridView)Find<GridControl>(form, "productDataGridView").MainView;
+                foreach (string sku in skus)
+                {
+                    int row = Enumerable.Range(0, view.RowCount).Single(h => Convert.ToString(view.GetRowCellValue(h, "ItemSKU")) == sku);
+                    view.ClearSelection();
+                    view.FocusedRowHandle = row;
+                    Application.DoEvents();
+                    shown.Add(sku + " " + quantity.Text + "/" + threshold.Text);
+                }
+                if (typed != null)
+                {
+                    quantity.Text = typed;
+                    Application.DoEvents();
+                    var panel = Find<Ox.DataPlug.Application.UserControls.ProductUserControl>(form, "productUserControl1");
+                    shown.Add("entity " + ((DataPlugProductEntity)panel.Entity).QuantityInStock.Value);
+                }
+            }
+            return shown.ToArray();
+        }
+
+        /// <summary>
         /// Opens a wizard window as its menu entry does, ticks the named boxes, fills the named
         /// text boxes, then presses Next up to the finish page (the workers report back through
         /// this thread's queue). Gives back the finish page's result text, or the page the wizard
@@ -370,6 +410,25 @@ namespace Ox.Tests.DataPlugApplication
                 "SELECT ID, AccountsId, 'Chair', 'old3972.png', 'side3972.png', 'side3972_t.png' FROM Products WHERE ItemSKU = 'SKU-3972'");
             screens.SetFirstAdditionalImageAsMainPicture(account, "side3972.png");
             Assert.Equal(new object[] { "side3972.png", "side3972_t.png" }, SchedulerTestContext.Rows("SELECT BigImgFileName, SmallImgFileName FROM ProductsExt INNER JOIN Products ON Products.ID = ProductsExt.PRODUCTID WHERE ItemSKU = 'SKU-3972'").Single());
+        }
+
+        /// <summary>
+        /// The product panel's Stock tab shows the stock and reorder threshold of the product
+        /// clicked as the database holds them (the stock as a .csv import writes it), switching
+        /// between two products and back (the panel's service gives the entity new quantity
+        /// objects on each click); a value put in the stock box goes to the quantity object that
+        /// the panel's entity (the product its saves send) holds now.
+        /// </summary>
+        [Fact]
+        public void ProductStockTabShowsTheStockOfTheProductClicked()
+        {
+            const int account = 3973;
+            DataPlugTestContext.Execute("INSERT INTO Products (AccountsId, ValnetiaID, ItemSKU, QuantityInStock, QtyInStockToAppend, QuantityReorder) VALUES (@Account, 20, 'SKU-3973A', 5, 0, 2)", P("Account", account));
+            DataPlugTestContext.Execute("INSERT INTO Products (AccountsId, ValnetiaID, ItemSKU, QuantityInStock, QtyInStockToAppend, QuantityReorder) VALUES (@Account, 21, 'SKU-3973B', 12, 0, 3)", P("Account", account));
+            DataPlugTestContext.Execute("INSERT INTO ProductsExt (PRODUCTID, AccountsId, Name) SELECT ID, AccountsId, 'Lampe' FROM Products WHERE ItemSKU = 'SKU-3973A'");
+            DataPlugTestContext.Execute("INSERT INTO ProductsExt (PRODUCTID, AccountsId, Name) SELECT ID, AccountsId, 'Chaise' FROM Products WHERE ItemSKU = 'SKU-3973B'");
+            Assert.Equal(new[] { "SKU-3973A 5/2", "SKU-3973B 12/3", "SKU-3973A 5/2", "entity 8" },
+                screens.StockTabs(account, new[] { "SKU-3973A", "SKU-3973B", "SKU-3973A" }, "8"));
         }
 
         /// <summary>An order placed on the shop comes into the order list through the download wizard.</summary>

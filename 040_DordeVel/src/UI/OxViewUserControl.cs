@@ -29,7 +29,8 @@ namespace DordeVel.UI
         }
 
         /// <summary>
-        /// Drops the bindings to the entity and lets the subclass bind its controls again.
+        /// Drops the bindings to the entity and lets the subclass bind its controls again, through
+        /// a new BindingSource over the entity held now.
         /// </summary>
         public void RefreshBinding()
         {
@@ -41,6 +42,15 @@ namespace DordeVel.UI
                 if (control != null && control.Parent == null)
                     ClearBindings(control);
             }
+            // A binding to a member of a nested object ("QuantityInStock.Value") goes through the
+            // BindingSource's related source for the nested member, which Mono's BindingSource makes
+            // once, over the object the entity held then, and keeps: neither ResetBindings nor
+            // setting DataSource again makes it read an object the entity was given later (the
+            // product's service gives it new quantity objects). A new BindingSource has none yet,
+            // so the new bindings read the entity's objects as they are now, and write to them.
+            BindingSource previous = bindingSourceEntity;
+            bindingSourceEntity = new BindingSource { DataSource = previous.DataSource };
+            previous.Dispose();
             OnBindindControls(new EntityViewEventArgs(bindingSourceEntity));
         }
 
