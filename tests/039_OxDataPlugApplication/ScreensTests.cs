@@ -138,6 +138,29 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// Signs the account in as the program's start does (its row becomes the account in use),
+        /// opens the quotation list as the main window's menu does, ticks its filter box and gives
+        /// back the box's text, then the ValnetiaIDs of the rows it keeps.
+        /// </summary>
+        public string[] TickQuotationsToExport(int account)
+        {
+            OxSecurityPrincipal.SetIdentity(new TestIdentity(account));
+            using (var accounts = new AccountCRUDService())
+            using (var id = new ITCEqualExpression("ID", account))
+                Ox.DataPlug.Application.Helper.InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
+            using (var form = new Ox.DataPlug.Application.UI.QuotationListForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                CheckBox box = Find<CheckBox>(form, "filterExportOrdersCheckBox");
+                box.Checked = true;
+                Application.DoEvents();
+                GridView view = (GridView)Find<GridControl>(form, "orderDataGridView").MainView;
+                return new[] { box.Text }.Concat(Enumerable.Range(0, view.RowCount).Select(h => Convert.ToString(view.GetRowCellValue(h, "ValnetiaID")))).ToArray();
+            }
+        }
+
+        /// <summary>
         /// Opens the product list signed in on the account, clicks the product's row and, from the
         /// menu of its first additional image (whose file is in the account's image folder),
         /// chooses that image as the main picture.
@@ -429,6 +452,21 @@ namespace Ox.Tests.DataPlugApplication
             DataPlugTestContext.Execute("INSERT INTO ProductsExt (PRODUCTID, AccountsId, Name) SELECT ID, AccountsId, 'Chaise' FROM Products WHERE ItemSKU = 'SKU-3973B'");
             Assert.Equal(new[] { "SKU-3973A 5/2", "SKU-3973B 12/3", "SKU-3973A 5/2", "entity 8" },
                 screens.StockTabs(account, new[] { "SKU-3973A", "SKU-3973B", "SKU-3973A" }, "8"));
+        }
+
+        /// <summary>
+        /// The quotation list's box of the quotations to put online keeps the account's quotation
+        /// not yet exported and drops the one exported.
+        /// </summary>
+        [Fact]
+        public void QuotationsToExportBoxKeepsTheQuotationNotExported()
+        {
+            const int account = 3974;
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode) VALUES (@ID, 0, 0, 0, 0, 0, 0, 0)", P("ID", account));
+            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, ValnetiaID, EMail, DocType) VALUES (@Account, 22, 'new@example.com', 1)", P("Account", account));
+            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, ValnetiaID, EMail, DocType, ExportDate) VALUES (@Account, 23, 'sent@example.com', 1, @Date)", P("Account", account), P("Date", DateTime.Now));
+            Assert.Equal(new[] { "Devis à mettre en ligne", "22" }, screens.TickQuotationsToExport(account));
         }
 
         /// <summary>An order placed on the shop comes into the order list through the download wizard.</summary>

@@ -96,7 +96,7 @@ namespace Ox.DataPlug.Application.UI.UC
         }
 
         /// <summary>
-        /// Orders not yet exported
+        /// Quotations not yet exported
         /// </summary>
         /// <returns>filter request</returns>
         private string displayOrdersToExport()
@@ -105,18 +105,18 @@ namespace Ox.DataPlug.Application.UI.UC
             // before the IN list is built.
             List<String> l_orders = new List<String>();
 
-            using (OrderCRUDService service = new OrderCRUDService())
+            using (QuotationCRUDService service = new QuotationCRUDService())
             using (IITCCritere filter = new ITCNullExpression("ExportDate"))
             {
-                // Only orders whose ExportDate is null are returned. These are the rows the
+                // Only quotations whose ExportDate is null are returned. These are the rows the
                 // checkbox filter keeps.
                 var liste = service.Select(InnerServicesHelper.Identity, filter);
                 if (CollectionUtils.IsElementListe(liste))
                 {
-                    //cas ou il n'y a qu'une commande a Exporter
+                    //cas ou il n'y a qu'un devis a Exporter
                     if (liste.Count == 1)
                     {
-                        // A single order gives an equality test instead of a one-item IN list, for
+                        // A single quotation gives an equality test instead of a one-item IN list, for
                         // example "<column> = '42'".
                         return "" + l_OrderNo + " = '" + liste[0].ValnetiaId.ToString() + "'";
                     }

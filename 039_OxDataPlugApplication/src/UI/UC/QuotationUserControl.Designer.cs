@@ -564,6 +564,7 @@
             // filterExportOrdersCheckBox
             // 
             resources.ApplyResources(this.filterExportOrdersCheckBox, "filterExportOrdersCheckBox");
+            this.filterExportOrdersCheckBox.Text = Ox.DataPlug.Application.Resources.SR.QuotationsToExport;
             this.filterExportOrdersCheckBox.BackColor = System.Drawing.SystemColors.Window;
             this.filterExportOrdersCheckBox.Name = "filterExportOrdersCheckBox";
             this.filterExportOrdersCheckBox.UseVisualStyleBackColor = false;
