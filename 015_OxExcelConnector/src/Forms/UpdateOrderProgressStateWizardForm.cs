@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Ox.ExcelConnector.Helpers;
 using Ox.ExcelConnector.Resources;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxServices.Contracts;
@@ -21,6 +22,7 @@ namespace Ox.ExcelConnector.Forms
             if (setting == null) return null;
             List<IResult> results = new List<IResult>();
             Execute(setting, worker, results);
+            ViewEventsServiceHelper.RefreshOrder();
             return results;
         }
 
