@@ -520,10 +520,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A hyperlink over a LinkLabel: a click raises OpenLink, then opens the link unless handled.</summary>
+    /// <summary>A hyperlink over a LinkLabel, its text on one line as the edit keeps it (AutoEllipsis: Mono's LinkLabel wraps it otherwise) and an &amp; shown as typed: a click raises OpenLink, then opens the link unless handled.</summary>
     public class HyperLinkEdit : BaseEdit
     {
-        readonly LinkLabel link = new LinkLabel { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        readonly LinkLabel link = new LinkLabel { AutoSize = false, AutoEllipsis = true, UseMnemonic = false, TextAlign = ContentAlignment.MiddleLeft };
 
         public HyperLinkEdit()
         {
