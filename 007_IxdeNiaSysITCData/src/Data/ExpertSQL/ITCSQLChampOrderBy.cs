@@ -5,8 +5,8 @@ using IxdeNia.Sys.Utils;
 namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 {
 	/// <summary>
-	/// Order-by column rendered as qualifier plus column alias, or the column name when there is no
-	/// alias, never with "AS".
+	/// Order-by column rendered as the column alias, or qualifier plus column name when there is no
+	/// alias or the alias is the column's name, never with "AS".
 	/// </summary>
 	[Serializable()]
 	public sealed class ITCSQLChampOrderBy : ITCSQLChamp
@@ -37,9 +37,9 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
                     alias = this.Alias;				
                 }
 
-                // Example: table T, column NAME, alias N gives "T.N", which lets ORDER BY refer to
-                // a selected alias.
-                return champ + "." + alias;
+                // Example: table T, column NAME, alias N gives "N", which lets ORDER BY refer to
+                // a selected alias; without alias, or with the alias NAME, it gives "T.NAME".
+                return STRUtils.IsNullOrEmpty( this.Alias ) || STRUtils.IdemTEXT( this.Alias, this.NameChamp ) ? champ + "." + alias : alias;
 			}
 		}
 		#endregion
