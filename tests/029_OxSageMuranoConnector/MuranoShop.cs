@@ -377,10 +377,10 @@ namespace Ox.Tests.SageMurano
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
         }
 
-        /// <summary>The stored user of that email: its email and customer code, null when none.</summary>
+        /// <summary>The stored user of that email: its email, customer code, first and last name, null when none.</summary>
         public object[] User(string email)
         {
-            return SchedulerTestContext.Rows("SELECT Email, ExternalID FROM Users WHERE AccountsId = @A AND Email = @E",
+            return SchedulerTestContext.Rows("SELECT Email, ExternalID, FirstName, LastName FROM Users WHERE AccountsId = @A AND Email = @E",
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("E", email)).FirstOrDefault();
         }
 

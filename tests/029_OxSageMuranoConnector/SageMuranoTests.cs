@@ -39,7 +39,8 @@ namespace Ox.Tests.SageMurano
         public void CustomersOfTheErpAreImportedIntoTheLocalDatabase()
         {
             session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, Email1, SiglaNacion) VALUES (1, '4300007', 'cliente@example.com', 'ES')",
-                "INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, Email1, SiglaNacion) VALUES (2, '4300008', 'otra@example.com', 'ES')");
+                "INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, Email1, SiglaNacion) VALUES (2, '4300008', 'otra@example.com', 'ES')",
+                "INSERT INTO LcClienteContactos (CodigoEmpresa, CodigoCliente, Email1, Nombre, Apellido1) VALUES (1, '4300007', 'contacto@example.com', 'Ana', 'Ruiz')");
             session.SaveSettingsInTheirWindow("x");
 
             string[] results = session.ImportUsers("es");
@@ -49,6 +50,10 @@ namespace Ox.Tests.SageMurano
             // The customer's code, which the order export finds the customer by in the ERP.
             Assert.Equal("4300007", user[1]);
             Assert.Null(session.User("otra@example.com"));
+            // The contact's Nombre is its given name, Apellido1 its surname.
+            object[] contact = session.User("contacto@example.com");
+            Assert.True(contact != null, string.Join(" | ", results));
+            Assert.Equal(new object[] { "Ana", "Ruiz" }, new[] { contact[2], contact[3] });
         }
 
         [Fact]

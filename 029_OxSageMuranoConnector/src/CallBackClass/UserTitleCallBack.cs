@@ -94,14 +94,14 @@ namespace Ox.SageMuranoConnector.CallBackClass
 
 			if (STRUtils.IsNullOrEmpty(firstName) == false)
 			{
-				// The Nombre column goes into LastName and Apellido1 into FirstName; the
+				// The Nombre column goes into FirstName and Apellido1 into LastName; the
 				// assignment order follows that mapping.
-				lUser.LastName = firstName;
+				lUser.FirstName = firstName;
 			}
 
 			if (STRUtils.IsNullOrEmpty(lastName) == false)
 			{
-				lUser.FirstName = lastName;
+				lUser.LastName = lastName;
 			}
 
 			return Ox.Sys.OxServices.Helpers.ResultServiceHelper.NewResultOK();
