@@ -203,16 +203,15 @@ namespace Ox.WinApplicationServices.Services
                             // merged and serialised below.
                             this.CopyDataProductToProductIdEntity(identity, dataProduct, productEntity);
 
-                            // With DPOnline, the extension row, prices and EndSession are all
-                            // skipped on this path. A session started above is not ended here.
-                            if (!DataApplicationHelper.UseDPOnline())
+                            // With DPOnline, only the merge of pending offline data is skipped on
+                            // this path. The extension row and prices are still saved.
                             {
                               using (SyncTablesCRUDService syncTablesCRUDService = new SyncTablesCRUDService())
                               {
                                 // Pending offline data is merged only when IsDifferent reported a
                                 // change. A change limited to SageNoGamme saves the extension row
                                 // without a merge.
-                                if (productHasChanged)
+                                if (productHasChanged && !DataApplicationHelper.UseDPOnline())
                                 {
                                   using (IITCCritere critOxTableNames = new ITCEqualExpression("TableName", "Products"))
                                   using (IITCCritere critValnetiaID = new ITCEqualExpression("ValnetiaID", dataProductExt.ProductID))
