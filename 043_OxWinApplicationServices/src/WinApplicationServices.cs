@@ -5,6 +5,7 @@ namespace Ox.WinApplicationServices
     using IxdeNia.Sys.ITCData.Utils.Classes;
     using IxdeNia.Sys.Utils;
     using Ox.Sys.OxServices.Entity.Services;
+    using System.Threading;
 
     #region WinApplicationServices 
 
@@ -59,11 +60,13 @@ namespace Ox.WinApplicationServices
         /// <param name="isolation">Type d'isolation de la transaction</param>
         protected internal static void StartSession(IWSIdentity identity, TransactionIsolation isolation)
         {
-            // Spins with an empty body until the helper reports no session started, so a session
-            // is never begun over another one; the loop burns a thread and only exits once another
+            // Waits, yielding the processor, until the helper reports no session started, so a session
+            // is never begun over another one; the loop only exits once another
             // thread ends the current session.
+            var spinner = new SpinWait();
             while (SessionHelper.SessionStarted)
             {
+                spinner.SpinOnce();
             }
             // Reached only after the wait above, so the isolation level applies to a fresh
             // session.
@@ -82,10 +85,12 @@ namespace Ox.WinApplicationServices
         /// </param>
         public static void StartSession(IWSIdentity identity, bool startTransaction)
         {
-            // Same empty wait as the isolation overload: no new session starts while
+            // Same wait as the isolation overload: no new session starts while
             // SessionHelper.SessionStarted is true.
+            var spinner = new SpinWait();
             while (SessionHelper.SessionStarted)
             {
+                spinner.SpinOnce();
             }
             // When startTransaction is false, the session runs in a degraded transaction mode
             // where SAVE does nothing.
