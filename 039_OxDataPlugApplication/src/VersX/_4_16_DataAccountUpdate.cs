@@ -15,7 +15,7 @@ namespace Ox.DataPlug.Application.VersX
   //
   // ver 4.16.00 After Esshop version 10.2.2.
   //
-  // #7426 : Add RemoveNonExistentProducts in account.
+  // Add RemoveNonExistentProducts in account.
   //
   internal sealed class _4_16_DataAccountUpdate :
     Ox.Sys.OxObject,

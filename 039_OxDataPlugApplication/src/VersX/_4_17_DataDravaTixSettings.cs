@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
   //
   // ver 4.17.00 After Esshop version 11.0.
   //
-  // #8099 : Add AssignNewCustomerToAllSites on DravaTixSettings
+  // Add AssignNewCustomerToAllSites on DravaTixSettings
   //
   internal sealed class _4_17_DataDravaTixSettings : AbstractDbVerXCallBack
   {

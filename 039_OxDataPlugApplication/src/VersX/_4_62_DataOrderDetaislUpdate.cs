@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.VersX
   //
   // ver 4.62.00 After Esshop version 11.1.
   //
-  // #8502 Add OrdersDetail.Free field
+  // Add OrdersDetail.Free field
   //
   internal sealed class _4_62_DataOrderDetaislUpdate : AbstractDbVerXCallBack
   {

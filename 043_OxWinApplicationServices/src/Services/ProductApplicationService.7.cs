@@ -188,7 +188,6 @@ namespace Ox.WinApplicationServices.Services
                             return result;
                           }
 
-                          // MI_001319
                           if (DataApplicationHelper.UseDPOnline()) 
                           {
                             // With DPOnline, clearing Uploaded marks the product as not yet
