@@ -342,9 +342,9 @@ namespace OxConnectorEntity
                         // rows, and the original row receives element 2.
                         List<DataRow> duplicateRows = new List<DataRow>(DuplicateRow(row, values.Length - 1));
                         duplicateRows.Add(row);
-                        for (int iii = 0; iii < values.Length; iii++)
+                        for (int valueIndex = 0; valueIndex < values.Length; valueIndex++)
                         {
-                            SetValues(values.GetValue(iii), duplicateRows[iii], member.DescriptionType.ElementDescriptionType  as IDescriptionEntity);
+                            SetValues(values.GetValue(valueIndex), duplicateRows[valueIndex], member.DescriptionType.ElementDescriptionType  as IDescriptionEntity);
                         }
                         rows.AddRange(duplicateRows);
                     }
@@ -683,12 +683,12 @@ namespace OxConnectorEntity
 				// error, before conversion and before any default is applied.
 				if (STRUtils.IsNullOrEmpty (svalue) && 
 					mapMemberEntity.MemberEntity.Infos.Options == ServicePropertyOptions.IsRequired) {
-					string sss = RowNumber (idxRow, row) + STRUtils.Format (SR.DataTableEntity_ValueIsRequired, mapMemberEntity.MemberEntity.Infos.Name, mapMemberEntity.MapColumn.ColumnNameSource);
+					string errorMessage = RowNumber (idxRow, row) + STRUtils.Format (SR.DataTableEntity_ValueIsRequired, mapMemberEntity.MemberEntity.Infos.Name, mapMemberEntity.MapColumn.ColumnNameSource);
 
 					if (mapMemberEntity.IsMap)
-						row.SetColumnError (mapMemberEntity.MapColumn.ColumnNameSource, sss);
+						row.SetColumnError (mapMemberEntity.MapColumn.ColumnNameSource, errorMessage);
 
-					return ResultServiceHelper.NewError (sss);
+					return ResultServiceHelper.NewError (errorMessage);
 				}
 
 				IDataResult<object> cresult = ConvertValue (sender, row, idxRow, mapMemberEntity, svalue);

@@ -234,11 +234,11 @@ namespace Ox.Sys.MessagingSystems
             {
                 state = OxStateListener.WaitConnection;
 
-                IDataResult<SafeFileHandle> niceResult = this.callback.DoConect();
+                IDataResult<SafeFileHandle> connectResult = this.callback.DoConect();
 
-                if (niceResult.IsError == false)
+                if (connectResult.IsError == false)
                 {
-                    this.handle = niceResult.ExtractData();
+                    this.handle = connectResult.ExtractData();
 
                     if (this.handle != null && !this.handle.IsInvalid)
                     {
@@ -253,7 +253,7 @@ namespace Ox.Sys.MessagingSystems
                 else
                     state = OxStateListener.Disconnect;
 
-                this.Result = niceResult;
+                this.Result = connectResult;
 
                 this.DoEvent(
                         true,

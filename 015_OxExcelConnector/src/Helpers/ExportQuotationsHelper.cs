@@ -267,9 +267,9 @@ namespace Ox.ExcelConnector.Helpers
                                 results.Add(Sys.OxServices.Helpers.ResultServiceHelper.FormatNewWarning(string.Format(Resources.SR.ProductOptionIsMissing, ((System.Data.DataRow)dro)["dProduct"])));
                                 // Deletes every row of the same quotation so that none of its
                                 // lines reach the CSV.
-                                foreach (var dos in dt.Select(string.Format("ValnetiaId = {0}", ((System.Data.DataRow)dro)["ValnetiaId"])))
+                                foreach (var quotationRow in dt.Select(string.Format("ValnetiaId = {0}", ((System.Data.DataRow)dro)["ValnetiaId"])))
                                 {
-                                    dos.Delete();
+                                    quotationRow.Delete();
                                 }
                             }
                             else

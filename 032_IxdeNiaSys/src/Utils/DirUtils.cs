@@ -189,8 +189,8 @@ namespace IxdeNia.Sys.Utils {
 			foreach(var fileC in files) {
 				FileInfo fileE = null;
 				foreach(var fileL in filesRef) {
-					var vvv = compareHandler(fileC, fileL);
-					if(vvv) {
+					var sameFile = compareHandler(fileC, fileL);
+					if(sameFile) {
 						fileE = fileL;
 						break;
 					}
@@ -200,8 +200,8 @@ namespace IxdeNia.Sys.Utils {
 					// update ???
 					//------------------
 					if((action & GetFileMethod.Update) == GetFileMethod.Update) {
-						var test = CompareDateTimeFile(fileC, fileE);
-						if(test != 0) {
+						var dateComparison = CompareDateTimeFile(fileC, fileE);
+						if(dateComparison != 0) {
 							liste.Add(new ActionFileInfo(GetFileMethod.Update, fileC));
 						}
 					}
@@ -223,8 +223,8 @@ namespace IxdeNia.Sys.Utils {
 					foreach(var fileR in filesRef) {
 						var nouveauFile = true;
 						foreach(var file in files) {
-							var vvv = compareHandler(fileR, file);
-							if(vvv) {
+							var sameFile = compareHandler(fileR, file);
+							if(sameFile) {
 								nouveauFile = false;
 								break;
 							}
@@ -457,11 +457,11 @@ namespace IxdeNia.Sys.Utils {
 				var fileA = new FileInfo(destFileName);
 				var b = !fileA.IsReadOnly && mode != CopyFileMode.NoOverwrite || fileA.IsReadOnly && mode == CopyFileMode.OverwriteIsReadOnly;
 				if(b) {
-					var test = fileA.IsReadOnly;
+					var wasReadOnly = fileA.IsReadOnly;
 					fileA.IsReadOnly = false;
 					fileA.Refresh();
 					var newFile = file.CopyTo(destFileName, b);
-					fileA.IsReadOnly = test;
+					fileA.IsReadOnly = wasReadOnly;
 					fileA.Refresh();
 					CopyInformationSystem(file, newFile, informations);
 					return newFile;
@@ -494,7 +494,7 @@ namespace IxdeNia.Sys.Utils {
 			if(informations == SavFileInformations.None)
 				return;
 
-			var test = file2.IsReadOnly;
+			var wasReadOnly = file2.IsReadOnly;
 			file2.IsReadOnly = false;
 			file2.Refresh();
 
@@ -508,7 +508,7 @@ namespace IxdeNia.Sys.Utils {
 				file2.LastWriteTime = file1.LastWriteTime;
 			}
 
-			file2.IsReadOnly = test;
+			file2.IsReadOnly = wasReadOnly;
 			file2.Refresh();
 		}
 

@@ -185,7 +185,7 @@ namespace DordeVel.UI {
                 // The first dot is drawn in IndicatorColor and each later one is 25% lighter, so
                 // the first dot is the darkest.
                 for (int ellipse_index = 0; ellipse_index < CirclesCount; ++ellipse_index) {
-                    using (Brush bush = new SolidBrush(ellipse_color)) {
+                    using (Brush brush = new SolidBrush(ellipse_color)) {
                         float ellipse_angle = phi + (ellipse_index * theta) + indicator_angle;
                         int x, y;
                         PolarToCartesian(R, ellipse_angle, out x, out y);
@@ -193,7 +193,7 @@ namespace DordeVel.UI {
                         // to the control centre.
                         Point point = new Point((int)(x - r) + (Width / 2), (int)(y - r) + (Height / 2));
                         Size size = new Size((int)(2 * r), (int)(2 * r));
-                        g.FillEllipse(bush, new Rectangle(point, size));
+                        g.FillEllipse(brush, new Rectangle(point, size));
                     }
                     ellipse_color = lighter_color(ellipse_color, 0.25f);
                 }

@@ -1756,8 +1756,8 @@ namespace Ox.OpenScript.UI
             {
                 // A schema that loads with an error is deleted and the task is switched off. This
                 // branch appends no message text of its own.
-                var schemaImportUpdatoB = ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(Misc.OpenScriptUserImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
-                if (schemaImportUpdatoB != null && schemaImportUpdatoB.IsError)
+                var schemaImportResult = ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(Misc.OpenScriptUserImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
+                if (schemaImportResult != null && schemaImportResult.IsError)
                 {
                     InnerServicesHelper.DeleteOpenScriptImportUserSchemaFileName();
                     taskDesign.Active = false;
@@ -1810,8 +1810,8 @@ namespace Ox.OpenScript.UI
             }
             else
             {
-                var schemaImportUpdatoB = ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(Misc.OpenScriptProductImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
-                if (schemaImportUpdatoB != null && schemaImportUpdatoB.IsError)
+                var schemaImportResult = ConnectorHelper.LoadSchema<Ox.WinApplicationServices.IExcelConnector>(Misc.OpenScriptProductImportSchemaFileName(scriptSetting.SchemaFileName, InnerServicesHelper.DataAccount.Id));
+                if (schemaImportResult != null && schemaImportResult.IsError)
                 {
                     taskDesign.Active = false;
                     InnerServicesHelper.DeleteOpenScriptImportProductsSchemaFileName();

@@ -91,9 +91,9 @@ namespace Ox.SageMuranoConnector.UI.UC
                 //update info in db
                 if (stt.Id != 0)
                 {
-                    using (SageMuranoWarehousesCRUDService tgs = new SageMuranoWarehousesCRUDService())
+                    using (SageMuranoWarehousesCRUDService warehousesService = new SageMuranoWarehousesCRUDService())
                     {
-                        tgs.Update(stt);
+                        warehousesService.Update(stt);
                     }
                 }
             }

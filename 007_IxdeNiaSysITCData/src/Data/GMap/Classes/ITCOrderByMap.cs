@@ -17,10 +17,10 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Classes
         /// </summary>
         protected internal override ITCSQLChampOrderBy NewSQLChampOrderBy(IITCMapChamp mapChamp)
         {
-            ITCSQLChampOrderBy test;
+            ITCSQLChampOrderBy champOrderBy;
             if (mapChamp is IITCMapChampJoin)
             {
-                test = new ITCSQLChampOrderBy(
+                champOrderBy = new ITCSQLChampOrderBy(
                     ((IITCMapChampJoin)mapChamp).TableName,
                     ((IITCMapChampJoin)mapChamp).AliasTable,
                     ((IITCMapChampJoin)mapChamp).MapObject.SqlFieldName,
@@ -28,12 +28,12 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Classes
             }
             else
             {
-                test = new ITCSQLChampOrderBy(
+                champOrderBy = new ITCSQLChampOrderBy(
                     mapChamp.Owner.TableName,
                     string.Empty,
                     mapChamp.SqlFieldName, mapChamp.SqlFieldName);
             }
-            return test;
+            return champOrderBy;
         }
     }
 }

@@ -636,9 +636,9 @@ namespace Ox.Sys.OxServices.Data.OxOdbc
                             }
                             catch( Exception ex )
                             {
-                                using (ResultService ourException = new ResultService( 500, fullNameDriver + " not accessible", ex )) 
+                                using (ResultService notAccessibleResult = new ResultService( 500, fullNameDriver + " not accessible", ex )) 
                                 {
-                                    this.SetResult( ourException ) ;
+                                    this.SetResult( notAccessibleResult ) ;
                                 }
                             }
                         }
