@@ -83,7 +83,7 @@ namespace IxdeNia.Sys.Drivers.SQLServer
             {
                 // Number is the server's message number, which callers compare against known SQL
                 // Server error codes.
-                return (int)sqlException.Number;
+                return sqlException.Number;
             }
             else
             {

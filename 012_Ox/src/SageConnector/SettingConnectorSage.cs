@@ -59,7 +59,7 @@ namespace Ox.SageConnector
 
 		public byte[] SaveSetting()
 		{
-			return (byte[])SerializationUtils.SaveObjectBinnary(this);
+			return SerializationUtils.SaveObjectBinnary(this);
 		}
 
 		public void SaveSetting(Stream stream, bool leaveToOpen)

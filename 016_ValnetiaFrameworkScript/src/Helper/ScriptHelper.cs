@@ -633,11 +633,11 @@ namespace Valnetia.Framework.Script.Helper
             {
                 args.Add(new ScriptArgument()
                 {
-                    Parameter = ((ScriptSettingArguments)item).Parameter,
-                    Description = ((ScriptSettingArguments)item).Description,
-                    ParameterEdited = ((ScriptSettingArguments)item).ParameterEdited == null ? string.Empty : ((ScriptSettingArguments)item).ParameterEdited,
-                    ScriptDirection = ((ScriptSettingArguments)item).ScriptDirection,
-                    ScriptType = ((ScriptSettingArguments)item).ScriptType,
+                    Parameter = item.Parameter,
+                    Description = item.Description,
+                    ParameterEdited = item.ParameterEdited == null ? string.Empty : item.ParameterEdited,
+                    ScriptDirection = item.ScriptDirection,
+                    ScriptType = item.ScriptType,
                     Index = index.ToString()
                 });
                 index++;

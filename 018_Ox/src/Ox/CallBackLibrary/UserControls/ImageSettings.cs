@@ -1200,7 +1200,7 @@ namespace Ox.CallBackLibrary.UserControls
                                     // The merged modes are cloned before the setting object is
                                     // built. The object is first built with false. If that fails
                                     // or throws, it is built again with true before saving.
-                                    finalresultTransformationModes = ((OxTransformationImage)resultTransformationModes.Clone());
+                                    finalresultTransformationModes = resultTransformationModes.Clone();
 
                                     using (IDataResult<SettingTransformationImage> resultSettingTransformationImage = SettingTransformationImage.NewSettingBatchTransformationImageFomClone(finalresultTransformationModes, false))
                                     {

@@ -68,7 +68,7 @@ namespace Ox.WinCRUDServices.Services
             // The cast assumes CastAndCheckInstance returns a DataPaymentType. Id is read only
             // after the insert has run.
             var entity =
-                (DataPaymentType) CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
+                CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
 
             var result = OMQueryInsert(entity);
 
@@ -89,7 +89,7 @@ namespace Ox.WinCRUDServices.Services
         public IDataResult<int> Update(IDataPaymentType PaymentType)
         {
             var entity =
-                (DataPaymentType)CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
+                CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
 
             var result = OMQueryUpdate(entity);
 
@@ -110,7 +110,7 @@ namespace Ox.WinCRUDServices.Services
         public IDataResult<int> Delete(IDataPaymentType DataPaymentType)
         {
             var entity =
-                (DataPaymentType)CastAndCheckInstance<DataPaymentType, IDataPaymentType>(DataPaymentType);
+                CastAndCheckInstance<DataPaymentType, IDataPaymentType>(DataPaymentType);
 
             var result = OMQueryDelete(entity);
 
@@ -137,7 +137,7 @@ namespace Ox.WinCRUDServices.Services
             var om = new ITCOMQuery<DataPaymentType>();
             try
             {
-                var entity = (DataPaymentType)CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
+                var entity = CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
                 // The passed entity is filled in place and returned as the result value.
                 om.Select(entity);
                 var dr = new DataResultService<IDataPaymentType>(entity);

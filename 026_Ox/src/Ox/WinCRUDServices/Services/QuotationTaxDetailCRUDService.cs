@@ -73,7 +73,7 @@ namespace Ox.WinCRUDServices.Services
             // The cast assumes CastAndCheckInstance returns a DataOrderTaxDetail. The Id in the
             // result is read after the insert, so it holds whatever value the insert leaves on the
             // entity.
-            var entity = (DataOrderTaxDetail)CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(OrderTaxDetail);
+            var entity = CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(OrderTaxDetail);
 
             var result = OMQueryInsert(entity);
 
@@ -93,7 +93,7 @@ namespace Ox.WinCRUDServices.Services
         /// <returns>IDataResult#int</returns>
         public IDataResult<int> Update(IDataOrderTaxDetail OrderTaxDetail)
         {
-            var entity = (DataOrderTaxDetail)CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(OrderTaxDetail);
+            var entity = CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(OrderTaxDetail);
 
             var result = OMQueryUpdate(entity);
 
@@ -113,7 +113,7 @@ namespace Ox.WinCRUDServices.Services
         /// <returns>IDataResult#int</returns>
         public IDataResult<int> Delete(IDataOrderTaxDetail DataOrderTaxDetail)
         {
-            var entity = (DataOrderTaxDetail)CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(DataOrderTaxDetail);
+            var entity = CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(DataOrderTaxDetail);
 
             var result = OMQueryDelete(entity);
 
@@ -155,7 +155,7 @@ namespace Ox.WinCRUDServices.Services
             var om = new ITCOMQuery<DataOrderTaxDetail>();
             try
             {
-                var entity = (DataOrderTaxDetail)CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(OrderTaxDetail);
+                var entity = CastAndCheckInstance<DataOrderTaxDetail, IDataOrderTaxDetail>(OrderTaxDetail);
                 // The query fills the passed entity in place, and that same instance is returned
                 // in the result.
                 om.Select(entity);

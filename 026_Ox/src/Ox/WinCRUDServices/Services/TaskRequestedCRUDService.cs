@@ -70,7 +70,7 @@ namespace Ox.WinCRUDServices.Services
         {
             // Id is read after OMQueryInsert, so it holds whatever value the insert leaves on the
             // entity.
-            var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(user);
+            var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(user);
 
             var result = OMQueryInsert(entity);
 
@@ -90,7 +90,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Update(IDataTaskRequested TaskRequested)
         {
-            var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
+            var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
 
             var result = OMQueryUpdate(entity);
 
@@ -110,7 +110,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Delete(IDataTaskRequested DataTaskRequested)
         {
-            var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(DataTaskRequested);
+            var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(DataTaskRequested);
 
             var result = OMQueryDelete(entity);
 
@@ -137,7 +137,7 @@ namespace Ox.WinCRUDServices.Services
             var om = new ITCOMQuery<DataTaskRequested>();
             try
             {
-                var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
+                var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
                 // The passed entity is filled in place and the same instance is returned.
                 om.Select(entity);
                 var dr = new DataResultService<IDataTaskRequested>(entity);

@@ -65,7 +65,7 @@ namespace Ox.WinCRUDServices.Services
         {
             // Id is read only after the insert runs.
             var entity =
-                (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(user);
+                CastAndCheckInstance<DataTaxRules, IDataTaxRules>(user);
 
             var result = OMQueryInsert(entity);
 
@@ -85,7 +85,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Update(IDataTaxRules taxRules)
         {
-            var entity = (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
+            var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
 
             var result = OMQueryUpdate(entity);
 
@@ -105,7 +105,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Delete(IDataTaxRules DataTaxRules)
         {
-            var entity = (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(DataTaxRules);
+            var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(DataTaxRules);
 
             var result = OMQueryDelete(entity);
 
@@ -131,7 +131,7 @@ namespace Ox.WinCRUDServices.Services
             var om = new ITCOMQuery<DataTaxRules>();
             try
             {
-                var entity = (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
+                var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
                 // The passed entity is filled in place and returned.
                 om.Select(entity);
                 var dr = new DataResultService<IDataTaxRules>(entity);
