@@ -38,15 +38,13 @@ namespace Ox.WinApplicationServices
                 if (FilesUtils.IsValid(Misc.DeskTopQuotationDownloadFormatPathFileName(accountId)))
                 {
                     SettingDownloadQuotations Result = SerializationUtils.LoadObjectXML<SettingDownloadQuotations>(Misc.DeskTopQuotationDownloadFormatPathFileName(accountId));
-                    IDataResult<SettingDownloadQuotations> dt = new DataResultService<SettingDownloadQuotations>(Result);
-                    return dt;
+                    return new DataResultService<SettingDownloadQuotations>(Result);
                 }
             }
             catch (Exception ex)
             {
                 // Any load failure returns a 500 result with no data and the exception message.
-                IDataResult<SettingDownloadQuotations> dr = new DataResultService<SettingDownloadQuotations>(null, 500, ex.Message);
-                return dr;
+                return new DataResultService<SettingDownloadQuotations>(null, 500, ex.Message);
             }
             // A missing or invalid file also gives a 500 result with no data, not a default
             // setting.

@@ -18,8 +18,7 @@ namespace Ox.DataPlug.Application.Services
 
         public bool SchedulerIsActive()
         {
-            bool returnValue = InnerServicesHelper.Modules.Contains("[SCHEDULER]");
-            return returnValue;
+            return InnerServicesHelper.Modules.Contains("[SCHEDULER]");
         }
 
         public bool ExcelScheduledIsInstalled()

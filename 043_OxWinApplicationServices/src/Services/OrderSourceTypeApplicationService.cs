@@ -109,8 +109,7 @@ namespace Ox.WinApplicationServices.Services
                     if (result.Count > 0)
                     {
                         result[0].ExternalID = dataOrderSourceType.ExternalID;
-                        var aux = service.Update(result[0]);
-                        return aux;
+                        return service.Update(result[0]);
                     }
                     return ResultServiceHelper.NewResultOK();
                 }
@@ -130,8 +129,7 @@ namespace Ox.WinApplicationServices.Services
 
             try
             {
-                var aux = service.Update(dataOrderSourceType);
-                return aux;
+                return service.Update(dataOrderSourceType);
             }
             finally
             {

@@ -126,8 +126,7 @@ namespace Ox.WinApplicationServices.Services
                     {
                         ((DataShippingType)shippingTypes[0]).IsDefault = ((DataShippingType)dataShippingType).IsDefault;
                         ((DataShippingType)shippingTypes[0]).ExternalShippingTypeName = ((DataShippingType)dataShippingType).ExternalShippingTypeName;
-                        IDataResult<Int32> res = svc.Update((DataShippingType)shippingTypes[0]);
-                        return res;
+                        return svc.Update((DataShippingType)shippingTypes[0]);
                     }
                     return ResultServiceHelper.NewResultOK();
                 }
@@ -150,8 +149,7 @@ namespace Ox.WinApplicationServices.Services
             {
                 // The whole object is written as given, so every field must already hold its
                 // intended value.
-                IDataResult<Int32> res = svc.Update(dataShippingType);
-                return res;
+                return svc.Update(dataShippingType);
             }
             finally
             {

@@ -527,8 +527,7 @@ namespace Ox.Sys.OxServices.Helpers
         /// <returns></returns>
         public static bool IsOkMode(IResult result)
         {
-            bool flag = result == null || result.StatusCode == 200;
-            return flag;
+            return result == null || result.StatusCode == 200;
         }
 
         /// <summary>

@@ -140,8 +140,7 @@ namespace Ox.WinCRUDServices.Services
                 var entity = CastAndCheckInstance<DataPaymentType, IDataPaymentType>(PaymentType);
                 // The passed entity is filled in place and returned as the result value.
                 om.Select(entity);
-                var dr = new DataResultService<IDataPaymentType>(entity);
-                return dr;
+                return new DataResultService<IDataPaymentType>(entity);
             }
             finally
             {

@@ -159,8 +159,7 @@ namespace Ox.WinCRUDServices.Services
                 // The query fills the passed entity in place, and that same instance is returned
                 // in the result.
                 om.Select(entity);
-                var dr = new DataResultService<IDataOrderTaxDetail>(entity);
-                return dr;
+                return new DataResultService<IDataOrderTaxDetail>(entity);
             }
             finally
             {

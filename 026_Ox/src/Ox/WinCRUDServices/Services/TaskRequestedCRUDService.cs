@@ -140,8 +140,7 @@ namespace Ox.WinCRUDServices.Services
                 var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
                 // The passed entity is filled in place and the same instance is returned.
                 om.Select(entity);
-                var dr = new DataResultService<IDataTaskRequested>(entity);
-                return dr;
+                return new DataResultService<IDataTaskRequested>(entity);
             }
             finally
             {
@@ -178,8 +177,7 @@ namespace Ox.WinCRUDServices.Services
                 res.SelectByCritere(predicate);
 
                 // The list is copied out before the using block disposes its source.
-                var r = res.FluxToList();
-                return r;
+                return res.FluxToList();
             }
         }
 
@@ -195,8 +193,7 @@ namespace Ox.WinCRUDServices.Services
             // it and must dispose it.
             using (var res = new ITCDatasItems<DataTaskRequested>())
             {
-                var r = res.SelectByCritere(predicate);
-                return r;
+                return res.SelectByCritere(predicate);
             }
         }
 

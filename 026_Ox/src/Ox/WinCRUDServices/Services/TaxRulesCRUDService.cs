@@ -134,8 +134,7 @@ namespace Ox.WinCRUDServices.Services
                 var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
                 // The passed entity is filled in place and returned.
                 om.Select(entity);
-                var dr = new DataResultService<IDataTaxRules>(entity);
-                return dr;
+                return new DataResultService<IDataTaxRules>(entity);
             }
             finally
             {
@@ -169,8 +168,7 @@ namespace Ox.WinCRUDServices.Services
                 res.SelectByCritere(predicate);
 
                 // The list is copied out before the using block disposes its source.
-                var r = res.FluxToList();
-                return r;
+                return res.FluxToList();
             }
         }
 
@@ -185,8 +183,7 @@ namespace Ox.WinCRUDServices.Services
             // The returned DataTable is not disposed here, so the caller must dispose it.
             using (var res = new ITCDatasItems<DataTaxRules>())
             {
-                var r = res.SelectByCritere(predicate);
-                return r;
+                return res.SelectByCritere(predicate);
             }
         }
 
