@@ -39,7 +39,7 @@ namespace Ox.CommonApplicationServices
                 if (name.Length > cst_TaxRateNameLength)
                 {
                     result.AppendLine(STRUtils.Format(SR.TaxRateNameTooLong, name, cst_TaxRateNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
 
                 // Any one of these six characters rejects the name, for example "VAT [reduced]".
@@ -51,7 +51,7 @@ namespace Ox.CommonApplicationServices
                     STRUtils.Contains(name, "]"))
                 {
                     result.AppendLine(SR.TaxRateNameInvalidCharacters);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -78,7 +78,7 @@ namespace Ox.CommonApplicationServices
             if (TaxRate.Weight < 0)
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidTaxRateWeight, TaxRate.Weight));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -90,7 +90,7 @@ namespace Ox.CommonApplicationServices
                 && TaxRate.CountryISOCode.Length > cst_CountryISOCodeLength)
             {
                 result.AppendLine(STRUtils.Format(SR.TaxRateCountryISOCodeTooLong, TaxRate.CountryISOCode, cst_CountryISOCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

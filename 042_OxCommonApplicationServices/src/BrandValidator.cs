@@ -47,7 +47,7 @@ namespace Ox.CommonApplicationServices
                     ));
                 // Marks the result as failed with 500 while the message stays appended for the
                 // caller.
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

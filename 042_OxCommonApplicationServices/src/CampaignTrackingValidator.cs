@@ -45,7 +45,7 @@ namespace Ox.CommonApplicationServices
                     cst_CampaignTrackingNameLength
                     ));
                 // 500 is the failure status used for validation errors here.
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

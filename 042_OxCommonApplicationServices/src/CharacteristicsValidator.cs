@@ -40,7 +40,7 @@ namespace Ox.CommonApplicationServices
 			if (characteristics.IsEmpty)
 			{
 				result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + CommonApplicationServices.Resources.SR.CharacteristicsNotDefined);
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				result.StatusSubCode = 1002;
 			}
 
@@ -49,7 +49,7 @@ namespace Ox.CommonApplicationServices
 			if (characteristics.Count > cst_NameLength)
 			{
 				result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicsMax, cst_NameLength));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				result.StatusSubCode = 1002;
 			}
 
@@ -64,7 +64,7 @@ namespace Ox.CommonApplicationServices
 				if (characteristic.Name.IsNullOrEmptyOrWhiteSpace() && characteristic.SysName.IsNullOrEmptyOrWhiteSpace())
 				{
 					result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicsNameUndefined, i));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					result.StatusSubCode = 1002;
 				}
 				#endregion
@@ -76,14 +76,14 @@ namespace Ox.CommonApplicationServices
 				if (characteristic.Values != null && characteristic.Values.Length > 300)
 				{
 					result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicsValueMax, 300));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					result.StatusSubCode = 1002;
 				}
 
 				else if (characteristic.ValueCodes != null && characteristic.ValueCodes.Length > 300)
 				{
 					result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicsValueMax, 300));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					result.StatusSubCode = 1002;
 				}
 				#endregion
@@ -92,14 +92,14 @@ namespace Ox.CommonApplicationServices
 				if (characteristic.Name != null && characteristic.Name.Length > cst_NameLength)
 				{
 					result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicNameTooLong, characteristic.Name, cst_NameLength));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					result.StatusSubCode = 1002;
 				}
 
 				if (characteristic.SysName != null && characteristic.SysName.Length > cst_NameLength)
 				{
 					result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicSysNameTooLong, characteristic.SysName, cst_SysNameLength));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					result.StatusSubCode = 1002;
 				}
 				#endregion
@@ -114,7 +114,7 @@ namespace Ox.CommonApplicationServices
 						if (value != null && value.Length > cst_ValueLength)
 						{
 							result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicsValueTooLong, value, cst_ValueLength));
-							result.StatusCode = 500;
+							result.StatusCode = StatusCode.Failed;
 							result.StatusSubCode = 1002;
 						}
 					}
@@ -131,7 +131,7 @@ namespace Ox.CommonApplicationServices
 						if (valuecode != null && valuecode.Length > cst_ValueCodeLength)
 						{
 							result.AppendLine(InnerProductValidator.ProductIdentity(characteristics) + STRUtils.Format(CommonApplicationServices.Resources.SR.CharacteristicsValueCodeTooLong, valuecode, cst_ValueCodeLength));
-							result.StatusCode = 500;
+							result.StatusCode = StatusCode.Failed;
 							result.StatusSubCode = 1002;
 						}
 					}
@@ -156,7 +156,7 @@ namespace Ox.CommonApplicationServices
 				// A product is identified by either OxId or ItemSKU. This error is added only when
 				// both are missing, and the message has no product identity prefix.
 				result.AppendLine(CommonApplicationServices.Resources.SR.ProductIDNotDefined);
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				result.StatusSubCode = 1002;
 			}
 		}

@@ -90,7 +90,7 @@ namespace Ox.CommonApplicationServices
 					|| discountRuleBytesEntity.Data.StrBytes.Length < 10)
 				{
 					result.AppendLine(SR.AttachmentFileMustBeCompleted);
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					return;
 				}
 			}

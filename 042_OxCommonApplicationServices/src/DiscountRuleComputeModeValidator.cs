@@ -33,7 +33,7 @@ namespace Ox.CommonApplicationServices
                     0,
                     4
                     ));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

@@ -59,7 +59,7 @@ namespace Ox.CommonApplicationServices
                     // The bounds 1 and 10 are passed to the message so it can show the allowed
                     // range.
                     result.AppendLine(SR.InvalidPriceIndex.Format(discountRuleProduct.PriceIndex, 1, 10));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }

@@ -42,7 +42,7 @@ namespace Ox.CommonApplicationServices
 					if (discountRuleProductFamilyCustomPrice.FamilyName.Length > cst_FamilyNameLength)
 					{
 						result.AppendLine(STRUtils.Format(Resources.SR.ProductFamilyTooLong, cst_FamilyNameLength));
-						result.StatusCode = 500;
+						result.StatusCode = StatusCode.Failed;
 					}
 				}
 			}

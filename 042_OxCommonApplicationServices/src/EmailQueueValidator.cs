@@ -31,19 +31,19 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(emailQueueEntity.Subject))
             {
                 result.AppendLine(STRUtils.Format(Resources.SR.EmailSubjectEmpty));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(emailQueueEntity.Body))
             {
                 result.AppendLine(STRUtils.Format(Resources.SR.EmailBodyEmpty));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             // The length check also runs for a subject made only of whitespace, so a subject of
             // more than 255 spaces is reported as both empty and too long.
             if (!STRUtils.IsNullOrEmpty(emailQueueEntity.Subject) && emailQueueEntity.Subject.Length > cst_EmailSubject)
             {
                 result.AppendLine(STRUtils.Format(Resources.SR.EmailSubjectTooLong, emailQueueEntity.Subject, cst_EmailSubject));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             // Compares against the start of today's local date, so any time earlier today still
             // counts as valid. Only dates before today are rejected. A null SendDate is never
@@ -53,7 +53,7 @@ namespace Ox.CommonApplicationServices
                 // The subject limit is passed as an extra format argument. Only the placeholders
                 // in the InvalidSendDate resource decide whether it appears.
                 result.AppendLine(STRUtils.Format(Resources.SR.InvalidSendDate, emailQueueEntity.SendDate, cst_EmailSubject));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

@@ -79,7 +79,7 @@ namespace Ox.CommonApplicationServices
 					|| FileBytesValidatorEntity.Data.StrBytes.Length < 10)
 				{
 					result.AppendLine(SR.AttachmentFileMustBeCompleted);
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 					return;
 				}
 			}
@@ -153,14 +153,14 @@ namespace Ox.CommonApplicationServices
 			if (fileBytes.Name.IsNullOrEmptyOrWhiteSpace())
 			{
 				result.AppendLine(SR.NameMandatory);
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 			else
 			{
 				if (fileBytes.Name.Length > cst_NameLength)
 				{
 					result.AppendLine(SR.NameTooLong.Format(fileBytes.Name, cst_NameLength));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 				}
 			}
 		}

@@ -208,7 +208,7 @@ namespace Ox.CommonApplicationServices
         result.AppendLine(STRUtils.Format(SR.TaskQueueIDMandatory));
         // This validator reports failure by setting a status code of 500, while the date
         // validators set IsError instead.
-        result.StatusCode = 500;
+        result.StatusCode = StatusCode.Failed;
       }
     }
 
@@ -253,7 +253,7 @@ namespace Ox.CommonApplicationServices
       if( !userAddressId.OxId.HasValue || userAddressId.OxId == 0 )
       {
         result.AppendLine(STRUtils.Format(SR.ShippingAddressIDMandatory));
-        result.StatusCode = 500;
+        result.StatusCode = StatusCode.Failed;
       }
     }
 
@@ -455,7 +455,7 @@ namespace Ox.CommonApplicationServices
        {
         result.AppendLine(STRUtils.Format(SR.LogisticsServiceProviderInstructionsTooLong,
          LogisticsServiceProvider.Instructions, cst_ShippingNoteLength));
-        result.StatusCode = 500;
+        result.StatusCode = StatusCode.Failed;
        }
       }
     }
@@ -467,7 +467,7 @@ namespace Ox.CommonApplicationServices
       if (ProgressState.OrderID == 0)
       {
         result.AppendLine(STRUtils.Format(SR.ProgressOrderIdNull));
-        result.StatusCode = 500;
+        result.StatusCode = StatusCode.Failed;
       }
     }
     #endregion

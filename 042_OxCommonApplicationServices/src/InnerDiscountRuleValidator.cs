@@ -84,7 +84,7 @@ namespace Ox.CommonApplicationServices
 				if (discountRule.DiscountCoupon.Length > cst_DiscountCouponLength)
 				{
 					result.AppendLine(STRUtils.Format(SR.DiscountCouponTooLong, cst_DiscountCouponLength));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 				}
 			}
 		}
@@ -100,14 +100,14 @@ namespace Ox.CommonApplicationServices
 				if (STRUtils.IsNullOrEmptyOrWhiteSpace(discountRuleId.Name))
 				{
 					result.AppendLine(SR.DiscountRuleNameMandatory);
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 				}
 				// The whitespace test keeps this from throwing on a null name, which has already
 				// been reported as missing above.
 				if (!STRUtils.IsNullOrEmptyOrWhiteSpace(discountRuleId.Name) && discountRuleId.Name.Length > cst_DiscountRuleNameLength)
 				{
 					result.AppendLine(STRUtils.Format(SR.DiscountRuleNameTooLong, discountRuleId.Name, cst_DiscountRuleNameLength));
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 				}
 			}
 		}
@@ -124,7 +124,7 @@ namespace Ox.CommonApplicationServices
 					if (discountRule.DiscountValue > 100 || discountRule.DiscountValue < 0)
 					{
 						result.AppendLine(STRUtils.Format(SR.DiscountPercentageNotValid, discountRule.DiscountValue, 0, 100));
-						result.StatusCode = 500;
+						result.StatusCode = StatusCode.Failed;
 						// The early return only skips the Value branch, which a Percentage rule
 						// would not enter anyway.
 						return;
@@ -136,7 +136,7 @@ namespace Ox.CommonApplicationServices
 					if (discountRule.DiscountValue > 999999 || discountRule.DiscountValue < 0)
 					{
 						result.AppendLine(STRUtils.Format(SR.DiscountNewPriceNotValid, discountRule.DiscountValue, 0, 999999));
-						result.StatusCode = 500;
+						result.StatusCode = StatusCode.Failed;
 					}
 				}
 			}
@@ -230,7 +230,7 @@ namespace Ox.CommonApplicationServices
 			if (gridLowerStepValue < 0)
 			{
 				result.AppendLine(STRUtils.Format(SR.DiscountLowerStepNotNegativeValue, gridLowerStepValue));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 
 			// The cap runs after the negative check, and both apply to the same value.
@@ -248,7 +248,7 @@ namespace Ox.CommonApplicationServices
 						if (gridLowerStepResult < 0)
 						{
 							result.AppendLine(STRUtils.Format(SR.DiscountNewPriceNotNegativeValue, gridLowerStepResult, 0));
-							result.StatusCode = 500;
+							result.StatusCode = StatusCode.Failed;
 						}
 						break;
 
@@ -258,7 +258,7 @@ namespace Ox.CommonApplicationServices
 						if (gridLowerStepResult > 100 || gridLowerStepResult < 0)
 						{
 							result.AppendLine(STRUtils.Format(SR.DiscountPercentageNotValid, gridLowerStepResult, 0, 100));
-							result.StatusCode = 500;
+							result.StatusCode = StatusCode.Failed;
 						}
 						break;
 				}

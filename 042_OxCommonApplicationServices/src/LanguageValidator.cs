@@ -56,7 +56,7 @@ namespace Ox.CommonApplicationServices
                 if (Language.LanguageISOCode.Length > cst_LanguageISOCodeLength)
                 {
                     result.AppendLine(SR.InvalidLanguageISOCode.Format(Language.LanguageISOCode));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
 
                 // The culture check still runs after a length failure, because that branch does
@@ -64,7 +64,7 @@ namespace Ox.CommonApplicationServices
                 if (CultureInfoHelper.IsSupported(Language.LanguageISOCode) == false)
                 {
                     result.AppendLine(SR.UnsupportedLanguageISOCode.Format(Language.LanguageISOCode));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }

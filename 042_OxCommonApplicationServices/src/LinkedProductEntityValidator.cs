@@ -59,7 +59,7 @@ namespace Ox.CommonApplicationServices
                     // The message comes from the inner exception, so the lookup is expected to
                     // wrap its own error.
                     result.AppendLine(e.InnerException.Message);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -73,7 +73,7 @@ namespace Ox.CommonApplicationServices
                 // The message is formatted with 0 as its lower bound, while the check itself
                 // rejects 0.
                 result.AppendLine(STRUtils.Format(SR.LinkedItemQuantityInvalid, 0, System.Int16.MaxValue));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -96,7 +96,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmpty(product.Item.ItemSKU) && !(product.Item.OxId.HasValue && product.Item.OxId != 0))
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidItemCode));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 // Stops after the first item fails, so a missing linked item code is not reported
                 // in the same pass.
                 return;
@@ -105,7 +105,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmpty(product.LinkedItem.ItemSKU) && !(product.LinkedItem.OxId.HasValue && product.LinkedItem.OxId != 0))
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidLinkedItemCode));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

@@ -36,7 +36,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(STRUtils.Format(SR.CategoryNameTooLong, optionTypes.Name, cst_CategoryNameLength));
                 // Reports the failure through a 500 status code rather than IsError.
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         #endregion

@@ -37,7 +37,7 @@ namespace Ox.CommonApplicationServices
                 // This reuses the category name message text, with the option value name and the
                 // limit as its arguments.
                 result.AppendLine(STRUtils.Format(SR.CategoryNameTooLong, OptionValues.Name, cst_NameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
 		}
 		#endregion Private Methods

@@ -296,7 +296,7 @@ namespace Ox.CommonApplicationServices
                  if(order.PaymentTypeID == null || order.PaymentTypeID == 0)
                  {
                     result.AppendLine(SR.PaymentTypeIsMandatory);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                  }
             }
         }
@@ -310,7 +310,7 @@ namespace Ox.CommonApplicationServices
             if (order.CurrencyISOCode.IsNullOrEmpty())
             {
                 result.AppendLine(SR.CurrencyISOCodeMandatory);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }            
         #endregion
@@ -361,7 +361,7 @@ namespace Ox.CommonApplicationServices
                 if (orderItem.Code.IsNullOrEmptyOrWhiteSpace() || orderItem.Name.IsNullOrEmptyOrWhiteSpace())
                 {
                     result.AppendLine(SR.ItemCodeAndItemNameMandatory);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
@@ -370,14 +370,14 @@ namespace Ox.CommonApplicationServices
                 if (!orderItem.Code.IsNullOrEmpty() && orderItem.Code.Length > cst_ItemCode)
                 {
                     result.AppendLine(STRUtils.Format(SR.ItemCodeTooLong, orderItem.Code, cst_ItemCode));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
                 if (!orderItem.Name.IsNullOrEmpty() && orderItem.Name.Length > cst_ItemName)
                 {
                     result.AppendLine(STRUtils.Format(SR.ItemNameTooLong, orderItem.Name, cst_ItemName));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
@@ -386,7 +386,7 @@ namespace Ox.CommonApplicationServices
                 if (orderItem.Quantity <= 0 || orderItem.Quantity > 99999)
                 {
                     result.AppendLine(STRUtils.Format(SR.ItemInvalidQuantity, orderItem.Code,1,99999));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
@@ -394,7 +394,7 @@ namespace Ox.CommonApplicationServices
                 if ( orderItem.DiscountRate < 0 ||orderItem.DiscountRate > 100)
                 {
                     result.AppendLine(STRUtils.Format(SR.DiscountRateValueInvalid, orderItem.Code, 0,100));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return ;
                 }
 
@@ -405,7 +405,7 @@ namespace Ox.CommonApplicationServices
                     if (orderItem.UnitPriceVATExcluded == null)
                     {
                         result.AppendLine(STRUtils.Format(SR.UnitPriceVATExcludedMandatory, orderItem.Code));
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
 
@@ -414,7 +414,7 @@ namespace Ox.CommonApplicationServices
                     if (orderItem.UnitPriceVATExcluded < 0)
                     {
                         result.AppendLine(STRUtils.Format(SR.InvalidUnitPrice, orderItem.Code,orderItem.UnitPriceVATExcluded));
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
                 }
@@ -423,7 +423,7 @@ namespace Ox.CommonApplicationServices
                     if (orderItem.UnitPriceVATIncluded == null)
                     {
                         result.AppendLine(STRUtils.Format(SR.UnitPriceVATIncludedMandatory, orderItem.Code));
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
 
@@ -432,7 +432,7 @@ namespace Ox.CommonApplicationServices
                     if (orderItem.UnitPriceVATIncluded < 0)
                     {
                         result.AppendLine(STRUtils.Format(SR.InvalidUnitPrice, orderItem.Code,orderItem.UnitPriceVATIncluded));
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
                 }
@@ -442,7 +442,7 @@ namespace Ox.CommonApplicationServices
                 if (orderItem.EcoTaxValueTaxIncluded!=null && (orderItem.EcoTaxValueTaxIncluded < 0 || orderItem.EcoTaxValueTaxIncluded > 999999))
                 {
                     result.AppendLine(STRUtils.Format(SR.InvalidEcoTax, orderItem.Code,1,999999));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
@@ -451,7 +451,7 @@ namespace Ox.CommonApplicationServices
                 if (orderItem.TaxRate < 0)
                 {
                     result.AppendLine(SR.TaxRateInvalid);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
@@ -468,7 +468,7 @@ namespace Ox.CommonApplicationServices
                         // to wrap its error. An exception with no inner exception would throw a
                         // NullReferenceException here.
                         result.AppendLine(e.InnerException.Message);
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                     }
                 }
 
@@ -486,7 +486,7 @@ namespace Ox.CommonApplicationServices
             if (order.GlobalDiscountRate < 0 || order.GlobalDiscountRate > 100)
             {
                 result.AppendLine(STRUtils.Format(SR.GlobalDiscountRateValueInvalid, 0, 100));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
 
@@ -502,7 +502,7 @@ namespace Ox.CommonApplicationServices
             if (order.ShippingTaxRate < 0 )
             {
                 result.AppendLine(SR.TaxRateInvalid);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
         }
@@ -521,7 +521,7 @@ namespace Ox.CommonApplicationServices
                 (order.ShippingPriceVATIncluded != null && order.ShippingPriceVATIncluded < 0 ))
             {
                 result.AppendLine(SR.ShippingPriceInvalid);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
         }
@@ -542,7 +542,7 @@ namespace Ox.CommonApplicationServices
                 if (order.LanguageISOCode.Length > cst_Language)
                 {
                     result.AppendLine(STRUtils.Format(SR.LanguageTooLong, order.LanguageISOCode, cst_Language));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
@@ -553,7 +553,7 @@ namespace Ox.CommonApplicationServices
                 catch (Exception e)
                 {
                     result.AppendLine(e.InnerException.Message);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -580,13 +580,13 @@ namespace Ox.CommonApplicationServices
                 if (order.Email.Length > cst_EmailLength)
                 {
                     result.AppendLine(STRUtils.Format(SR.UserEmailTooLong,order.Email, cst_EmailLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
 
                 if (!RegexUtils.IsValidEMailAddress(order.Email, cst_EmailLength))
                 {
                     result.AppendLine(STRUtils.Format(SR.InvalidEmail,order.Email));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -608,7 +608,7 @@ namespace Ox.CommonApplicationServices
                 if (firstName.Length > cst_FirstNameLength)
                 {
                     result.AppendLine(STRUtils.Format(SR.FirstNameTooLong, firstName, cst_FirstNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -626,7 +626,7 @@ namespace Ox.CommonApplicationServices
                 if (order.VATNumber.Length > cst_VATNumberLength)
                 {
                     result.AppendLine(STRUtils.Format(SR.UserVATNumberTooLong,order.VATNumber ,cst_VATNumberLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -668,7 +668,7 @@ namespace Ox.CommonApplicationServices
                 if (order.FiscalCode.Length > cst_FiscalCode)
                 {
                     result.AppendLine(STRUtils.Format(SR.FiscalCodeTooLong, order.FiscalCode, cst_FiscalCode));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -686,7 +686,7 @@ namespace Ox.CommonApplicationServices
                 if (title.Length > cst_Title)
                 {
                     result.AppendLine(STRUtils.Format(SR.ContactTitleTooLong, title ,cst_Title));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -704,7 +704,7 @@ namespace Ox.CommonApplicationServices
                 if (order.PaymentMethodName.Length > cst_PaymentMethodName)
                 {
                     result.AppendLine(STRUtils.Format(SR.PaymentMethodNameTooLong, order.PaymentMethodName, cst_PaymentMethodName));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -722,7 +722,7 @@ namespace Ox.CommonApplicationServices
                 if (order.ShippingMethodName.Length > cst_ShippingMethodName)
                 {
                     result.AppendLine(STRUtils.Format(SR.ShippingMethodNameTooLong, order.ShippingMethodName, cst_ShippingMethodName));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -740,7 +740,7 @@ namespace Ox.CommonApplicationServices
                 if (order.ShippingInfo.Length > cst_ShippingInfo)
                 {
                     result.AppendLine(STRUtils.Format(SR.ShippingInfoTooLong,order.ShippingInfo ,cst_ShippingInfo));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -758,7 +758,7 @@ namespace Ox.CommonApplicationServices
                 if (order.SpecialInstructions.Length > cst_SpecialInstructions)
                 {
                     result.AppendLine(STRUtils.Format(SR.SpecialInstructionsInfoTooLong,order.SpecialInstructions ,cst_SpecialInstructions));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -776,7 +776,7 @@ namespace Ox.CommonApplicationServices
                 if (order.SourceOrderId.Length > cst_SourceOrderId)
                 {
                     result.AppendLine(STRUtils.Format(SR.SourceOrderIdTooLong,order.SourceOrderId ,cst_SourceOrderId));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }

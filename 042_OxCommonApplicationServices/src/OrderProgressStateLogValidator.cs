@@ -106,7 +106,7 @@ namespace Ox.CommonApplicationServices
                 if (STRUtils.IsNullOrEmpty(attachmentFileName) || progressState.Attachment.StrBytes.Length < cst_TrackingNumber)
                 {
                     result.AppendLine(SR.AttachmentFileMustBeCompleted);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -118,7 +118,7 @@ namespace Ox.CommonApplicationServices
                 if (STRUtils.IsNullOrEmpty(invoiceFileName) || progressState.Invoice.StrBytes.Length < cst_TrackingNumber)
                 {
                     result.AppendLine(SR.InvoiceFileMustBeCompleted);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -139,7 +139,7 @@ namespace Ox.CommonApplicationServices
                 if (!STRUtils.IsNullOrEmpty(progressState.InvoiceID) || progressState.InvoiceDate.HasValue)
                 {
                     result.AppendLine(SR.CreatingInvoice);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -159,7 +159,7 @@ namespace Ox.CommonApplicationServices
                 // The full comment text is passed into the message, so a 4097 character comment is
                 // repeated in the error.
                 result.AppendLine(STRUtils.Format(SR.ProgressStateCommentTooLong, ProgressState.Comment, cst_ProgressStateCommentLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -174,7 +174,7 @@ namespace Ox.CommonApplicationServices
             if (!STRUtils.IsNullOrEmpty(ProgressState.InvoiceID) && ProgressState.InvoiceID.Length > cst_OrderInvoiceID)
             {
                 result.AppendLine(STRUtils.Format(SR.InvoiceNumberTooLong, ProgressState.InvoiceID, cst_OrderInvoiceID));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -191,7 +191,7 @@ namespace Ox.CommonApplicationServices
             {
                 // Message d'erreur 
                 result.AppendLine(STRUtils.Format(SR.ProgressOrderIdNull));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -211,7 +211,7 @@ namespace Ox.CommonApplicationServices
                 if (!ProgressState.ProgressStateID.HasValue || ProgressState.ProgressStateID == 0)
                 {
                     result.AppendLine(STRUtils.Format(SR.ProgressStateId));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
 
@@ -219,7 +219,7 @@ namespace Ox.CommonApplicationServices
             if (!STRUtils.IsNullOrEmpty(ProgressState.ProgressStateMnemonicName) && ProgressState.ProgressStateMnemonicName.Length > cst_ProgressStateMnemonicNameLength)
             {
                 result.AppendLine(STRUtils.Format(SR.ProgressStateMnemonicNameTooLong, ProgressState.ProgressStateMnemonicName, cst_ProgressStateMnemonicNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

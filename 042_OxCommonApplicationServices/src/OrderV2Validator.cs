@@ -56,7 +56,7 @@ namespace Ox.CommonApplicationServices
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.TransportNameTooLong, ((IOrderBaseEntity)Order).TransportName, cst_OrderTransportName));
                 // A length failure sets status 500 and appends a message but does not set IsError,
                 // unlike the payment status check.
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -69,7 +69,7 @@ namespace Ox.CommonApplicationServices
             if (!IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(((IOrderBaseEntity)Order).TrackingNumber) && ((IOrderBaseEntity)Order).TrackingNumber.Length > cst_OrderTrackingNumber)
             {
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.TrackingNumberTooLong, ((IOrderBaseEntity)Order).TrackingNumber, cst_OrderTrackingNumber));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -81,7 +81,7 @@ namespace Ox.CommonApplicationServices
             if (!IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(((IOrderBaseEntity)Order).TrackingUrl) && ((IOrderBaseEntity)Order).TrackingUrl.Length > cst_OrderTrackingUrl)
             {
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.TrackingUrlTooLong, ((IOrderBaseEntity)Order).TrackingUrl, cst_OrderTrackingUrl));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

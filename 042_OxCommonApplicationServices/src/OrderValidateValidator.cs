@@ -42,7 +42,7 @@ namespace Ox.CommonApplicationServices
             if (!IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(orderValidateEntity.ChequeNumber) && orderValidateEntity.ChequeNumber.Length > cst_ChequeNumber)
             {
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderChequeNumberTooLong, orderValidateEntity.ChequeNumber, cst_ChequeNumber));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -55,7 +55,7 @@ namespace Ox.CommonApplicationServices
             if (!IxdeNia.Sys.Utils.STRUtils.IsNullOrEmpty(orderValidateEntity.Notes) && orderValidateEntity.Notes.Length > cst_Notes)
             {
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderNotesTooLong, orderValidateEntity.Notes, cst_Notes));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
     }

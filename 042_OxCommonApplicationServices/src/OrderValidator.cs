@@ -83,7 +83,7 @@ namespace Ox.CommonApplicationServices
 			if (!STRUtils.IsNullOrEmpty(Order.TransportName) && Order.TransportName.Length > cst_OrderTransportName)
 			{
 				result.AppendLine(STRUtils.Format(SR.TransportNameTooLong, Order.TransportName, cst_OrderTransportName));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace Ox.CommonApplicationServices
 			if (!STRUtils.IsNullOrEmpty(Order.TrackingNumber) && Order.TrackingNumber.Length > cst_OrderTrackingNumber)
 			{
 				result.AppendLine(STRUtils.Format(SR.TrackingNumberTooLong, Order.TrackingNumber, cst_OrderTrackingNumber));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -114,7 +114,7 @@ namespace Ox.CommonApplicationServices
 			if (!STRUtils.IsNullOrEmpty(Order.TrackingUrl) && Order.TrackingUrl.Length > cst_OrderTrackingUrl)
 			{
 				result.AppendLine(STRUtils.Format(SR.TrackingUrlTooLong, Order.TrackingUrl, cst_OrderTrackingUrl));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 

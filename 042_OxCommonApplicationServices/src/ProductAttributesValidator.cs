@@ -64,7 +64,7 @@ namespace Ox.CommonApplicationServices
                 if (productAttributesEntity.TextAttribute.Text.Length > cst_CustomFieldName)
                 {
                     result.AppendLine(STRUtils.Format(SR.AttributeTextTooLong, productAttributesEntity.TextAttribute.Text, cst_CustomFieldName));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
         }
 
@@ -80,7 +80,7 @@ namespace Ox.CommonApplicationServices
                     if (productMultipleAttributeEntity.Name.Length > cst_AttributeName)
                     {
                         result.AppendLine(STRUtils.Format(SR.AttributeNameTooLong, productMultipleAttributeEntity.Name, cst_AttributeName));
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
                 // Each displayed text is trimmed and written back before it is checked, so a text
@@ -92,7 +92,7 @@ namespace Ox.CommonApplicationServices
                     if (STRUtils.IsNullOrEmpty(productMultipleAttribute.DisplayedText) == true)
                     {
                         result.AppendLine(STRUtils.Format(SR.DisplayedTextNotFilled));
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
 
@@ -101,14 +101,14 @@ namespace Ox.CommonApplicationServices
                         if (productMultipleAttribute.AttributeCode.Length > cst_AttributeCode)
                         {
                             result.AppendLine(STRUtils.Format(SR.AttributeCodeTooLong, productMultipleAttribute.AttributeCode, cst_AttributeCode));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                             return;
                         }
                     if (STRUtils.IsNullOrEmpty(productMultipleAttribute.DisplayedText) == false)
                         if (productMultipleAttribute.DisplayedText.Length > cst_DisplayedText)
                         {
                             result.AppendLine(STRUtils.Format(SR.AttributeDisplayedTextTooLong, productMultipleAttribute.DisplayedText, cst_DisplayedText));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                             return;
                         }
 
@@ -118,7 +118,7 @@ namespace Ox.CommonApplicationServices
                 if (productMultipleAttributeEntity.MaxIsReached())
                 {
                     result.AppendLine(STRUtils.Format(SR.AttributeMaxIsReached));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }

@@ -36,7 +36,7 @@ namespace Ox.CommonApplicationServices
 				// The bounds 0 and 2 are written into the message and must match the range checked
 				// above.
 				result.AppendLine(STRUtils.Format(SR.ProductOptionLayoutTypeNotValid, 0, 2));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 		

@@ -225,7 +225,7 @@ namespace Ox.CommonApplicationServices
                 if (UnitsForSale.Value != 0 && (UnitsForSale.Value > 9999 || UnitsForSale.Value <= 0))
                 {
                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.UnitsForSaleInvalid, product.ItemSKU, UnitsForSale, 0, 9999));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     // Leaves only this slot. The caller goes on to the next slot.
                     return;
                 }
@@ -244,7 +244,7 @@ namespace Ox.CommonApplicationServices
                 if (product.QuantityReorder.Value > int.MaxValue || product.QuantityReorder.Value < int.MinValue)
                 {
                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.ProductQtyInStockInvalid, product.QuantityReorder, int.MinValue, int.MaxValue));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -405,11 +405,10 @@ namespace Ox.CommonApplicationServices
         {
             if (product.Description != null)
             {
-                // This literal equals cst_PBDescriptionsLength, so keep the two values in step.
-                if (product.Description.Length > 16000)
+                if (product.Description.Length > cst_PBDescriptionsLength)
                 {
-                    result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.DescriptionTooLong, 16000));
-                    result.StatusCode = 500;
+                    result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.DescriptionTooLong, cst_PBDescriptionsLength));
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
 
@@ -418,7 +417,7 @@ namespace Ox.CommonApplicationServices
                 if (product.LongDescription.Length > cst_PBLongDescriptionsLength)
                 {
                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.LongDescriptionTooLong, cst_PBLongDescriptionsLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -474,43 +473,43 @@ namespace Ox.CommonApplicationServices
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(name) && name.Length > cst_CategoryNameLength)
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryNameTooLong, name, cst_CategoryNameLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 string desc = InnerProductValidator.CategoryItem(catParts, "Desc[=]");
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(desc) && (desc.Length > cst_PBCategoryDescriptionLength))
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_PBCategoryDescriptionLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 string pMobileHeader = InnerProductValidator.CategoryItem(catParts, "MobileHeader[=]");
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(pMobileHeader) && (pMobileHeader.Length > cst_PBHeaderLength))
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryMobileHeaderTooLong, cst_PBHeaderLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 string pHeader = InnerProductValidator.CategoryItem(catParts, "Header[=]");
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(pHeader) && (pHeader.Length > cst_PBHeaderLength))
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryHeaderTooLong, cst_PBHeaderLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 string metaDesc = InnerProductValidator.CategoryItem(catParts, "MetaDesc[=]");
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(metaDesc) && (metaDesc.Length > cst_CategoryMetaDescriptionLength))
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryMetaDescriptionTooLong, cst_CategoryMetaDescriptionLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 string metaKW = InnerProductValidator.CategoryItem(catParts, "MetaKW[=]");
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(metaKW) && (metaKW.Length > cst_CategoryMetaKeyWordsLength))
                                 {
                                     result.AppendLine(STRUtils.Format(SR.CategoryMetaKeyWordsTooLong, metaKW, cst_CategoryMetaKeyWordsLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 string metaTitle = InnerProductValidator.CategoryItem(catParts, "MetaTitle[=]");
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(metaTitle) && (metaTitle.Length > cst_CategoryMetaTitleLength))
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryMetaTitleTooLong, metaTitle, cst_CategoryMetaTitleLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                             }
                         }
@@ -521,7 +520,7 @@ namespace Ox.CommonApplicationServices
                         if (!existCategory && categoryName.Length > cst_CategoryNameLength)
                         {
                             result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                             return;
                         }
                     }
@@ -544,7 +543,7 @@ namespace Ox.CommonApplicationServices
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(item) && item.Length > cst_CategoryNameLength)
                                 {
                                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                             }
                         }
@@ -554,7 +553,7 @@ namespace Ox.CommonApplicationServices
                             // match the limits in the condition: 5 for Family, 10 for Product,
                             // otherwise 1.
                             result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategorySubLevelMax, categoryType == CategoryType.ProductFamily ? 5 : (categoryType == CategoryType.Product ? 10 : 1), categoryName));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                     else
@@ -564,7 +563,7 @@ namespace Ox.CommonApplicationServices
                         if (categoryName.Length > cst_CategoryNameLength)
                         {
                             result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                 }

@@ -71,7 +71,7 @@ namespace Ox.CommonApplicationServices
                         if (((IProductPackagingItemBaseEntity)ppie).Price.Value < 0)
                         {
                             result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.PriceInvalid, 1, ((IProductPackagingItemBaseEntity)ppie).Price.Value));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                 }
@@ -79,7 +79,7 @@ namespace Ox.CommonApplicationServices
             else
             {
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.PackagingItemCompulsory));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
     }

@@ -83,7 +83,7 @@ namespace Ox.CommonApplicationServices
 							// This error is appended with status 500 without returning, so the
 							// loop goes on and later items may append further lines.
 							result.AppendLine(STRUtils.Format(Resources.SR.PriceInvalid, 1, item.Price.Value));
-							result.StatusCode = 500;
+							result.StatusCode = StatusCode.Failed;
 						}
 					}
 				}
@@ -92,7 +92,7 @@ namespace Ox.CommonApplicationServices
 			{
 				// At least one packaging item is required.
 				result.AppendLine(STRUtils.Format(Resources.SR.PackagingItemCompulsory));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				return;
 			}
 		}

@@ -67,7 +67,7 @@ namespace Ox.CommonApplicationServices
 				result.AppendLine(SR.RemoteURLTooLong.Format(product.Url, cst_RemoteURLlLength));
 				// Errors here set StatusCode to 500 instead of IsError, and both checks can append
 				// a message for the same URL.
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 
 			// Runs even when the length check already failed, so a long, malformed URL reports two
@@ -75,7 +75,7 @@ namespace Ox.CommonApplicationServices
 			if (!RegexUtils.IsValideHttpAdress(product.Url))
 			{
 				result.AppendLine(SR.InvalidURL.Format(product.Url, cst_RemoteURLlLength));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 

@@ -197,7 +197,7 @@ namespace Ox.CommonApplicationServices
                 {
                     result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.UnitsForSaleInvalid, product.ItemSKU, UnitsForSale, 0, 9999));
                     // Marks the whole result as a server error, not just this field.
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     // Stops after the first message so one bad packaging quantity reports once and
                     // never reaches the zero branch below.
                     return;
@@ -219,7 +219,7 @@ namespace Ox.CommonApplicationServices
                 result.AppendLine(InnerProductValidator.ProductIdentity(product) + STRUtils.Format(SR.ProductQtyInStockInvalid, product.QuantityReorder, Int32.MinValue, Int32.MaxValue));
                 // Same status code as every other failed rule, so callers tell the faults apart
                 // only by message text.
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

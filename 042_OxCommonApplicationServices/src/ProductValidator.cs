@@ -221,7 +221,7 @@ namespace Ox.CommonApplicationServices
                             9999));
                         // Status 500 marks the result as failed. Every failing slot sets the same
                         // code.
-                        result.StatusCode = 500;
+                        result.StatusCode = StatusCode.Failed;
                         return;
                     }
                 }
@@ -247,7 +247,7 @@ namespace Ox.CommonApplicationServices
                         int.MaxValue));
                     // As with the other checks, a failure sets status 500 without stopping the
                     // handlers that follow.
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }

@@ -42,14 +42,14 @@ namespace Ox.CommonApplicationServices
                 if (product.DescriptionWebBlock.Length > cst_WebBlockLength)
                 {
                     result.AppendLine(STRUtils.Format(SR.WebBlockTooLong, product.DescriptionWebBlock, cst_WebBlockLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
 
             if (STRUtils.IsNullOrEmpty(product.LongDescriptionWebBlock) == false)
                 if (product.LongDescriptionWebBlock.Length > cst_WebBlockLength)
                 {
                     result.AppendLine(STRUtils.Format(SR.WebBlockTooLong, product.LongDescriptionWebBlock, cst_WebBlockLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
 
 		}

@@ -52,7 +52,7 @@ namespace Ox.CommonApplicationServices
                 catch (Exception e)
                 {
                     result.AppendLine(e.InnerException.Message);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -81,7 +81,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmpty(product.Item.ItemSKU) && !(product.Item.OxId.HasValue && product.Item.OxId != 0))
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidItemCode));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 // An invalid item returns early, so the related item is only checked when the item
                 // passes.
                 return;
@@ -90,7 +90,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmpty(product.RelatedItem.ItemSKU) && !(product.RelatedItem.OxId.HasValue && product.RelatedItem.OxId != 0))
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidRelatedItemCode));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

@@ -41,13 +41,13 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(salesRep.FirstName))
             {
                 result.AppendLine(SR.SalesRepFirstNameMandatory);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             if (salesRep.FirstName.Length > cst_SalesRepFirstNameLength)
             {
                 result.AppendLine(STRUtils.Format(SR.SalesRepFirstNameTooLong, salesRep.FirstName, cst_SalesRepFirstNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -56,13 +56,13 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(salesRep.LastName))
             {
                 result.AppendLine(SR.SalesRepLastNameMandatory);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             if (salesRep.LastName.Length > cst_SalesRepLastNameLength)
             {
                 result.AppendLine(STRUtils.Format(SR.SalesRepLastNameTooLong, salesRep.LastName, cst_SalesRepLastNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -73,7 +73,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(salesRep.Email))
             {
                 result.AppendLine(STRUtils.Format(SR.SalesRepEmailMandatory));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             // No return follows the length failure, so an address longer than 255 characters can
@@ -81,14 +81,14 @@ namespace Ox.CommonApplicationServices
             if (salesRep.Email.Length > cst_SalesRepEmailLength)
             {
                 result.AppendLine(STRUtils.Format(SR.SalesRepEmailTooLong, salesRep.Email, cst_SalesRepEmailLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
 
             // Runs for every non-blank address, even after the length check has already failed.
             if (!RegexUtils.IsValidEMailAddress(salesRep.Email, cst_SalesRepEmailLength))
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidEmail, salesRep.Email));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -98,14 +98,14 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(salesRep.Code))
             {
                 result.AppendLine(STRUtils.Format(SR.SalesRepCodeMandatory));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             // The limit is 10 characters; "ABCDEFGHIJK" has 11 and fails.
             if (salesRep.Code.Length > cst_SalesRepSalesRepCode)
             {
                 result.AppendLine(STRUtils.Format(SR.SalesRepSalesRepCodeTooLong, salesRep.Code, cst_SalesRepSalesRepCode));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

@@ -233,7 +233,7 @@ namespace Ox.CommonApplicationServices
 					result.AppendLine(STRUtils.Format(SR.ShippingTypeCountryISOCodeTooLong, country.Code, cst_ShippingTypeCountryISOCode));
 					// Every failure sets 500 and no handler resets it, so one failing field leaves
 					// the whole result at 500.
-					result.StatusCode = 500;
+					result.StatusCode = StatusCode.Failed;
 				}
 			}
 		}
@@ -244,7 +244,7 @@ namespace Ox.CommonApplicationServices
 			if (ShippingType.Name != null && ShippingType.Name.Length > cst_ShippingTypeNameLength)
 			{
 				result.AppendLine(STRUtils.Format(SR.ShippingTypeNameTooLong, ShippingType.Name, cst_ShippingTypeNameLength));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -254,7 +254,7 @@ namespace Ox.CommonApplicationServices
 			if (ShippingType.ImgFileName != null && ShippingType.ImgFileName.Length > cst_ShippingTypeImgFileNameLength)
 			{
 				result.AppendLine(STRUtils.Format(SR.ShippingTypeImgFileNameTooLong, ShippingType.ImgFileName, cst_ShippingTypeImgFileNameLength));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -265,7 +265,7 @@ namespace Ox.CommonApplicationServices
 			if (ShippingType.Comment != null && ShippingType.Comment.Length > cst_ShippingTypeCommentLength)
 			{
 				result.AppendLine(STRUtils.Format(SR.ShippingTypeCommentTooLong, ShippingType.Comment, cst_ShippingTypeCommentLength));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -275,7 +275,7 @@ namespace Ox.CommonApplicationServices
 			if (ShippingType.TransportName != null && ShippingType.TransportName.Length > cst_ShippingTypeTransportNameLength)
 			{
 				result.AppendLine(STRUtils.Format(SR.ShippingTypeTransportNameTooLong, ShippingType.TransportName, cst_ShippingTypeTransportNameLength));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 

@@ -30,14 +30,14 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(TaxClass.Name))
             {
                 result.AppendLine(SR.TaxClassNameMandatory);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             // The limit is 50 characters; a 51-character name fails.
             if (TaxClass.Name.Length > cst_TaxClassNameLength)
             {
                 result.AppendLine(STRUtils.Format(SR.TaxClassNameTooLong, TaxClass.Name, cst_TaxClassNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

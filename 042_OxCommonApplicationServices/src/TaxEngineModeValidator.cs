@@ -36,7 +36,7 @@ namespace Ox.CommonApplicationServices
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(TaxEngineMode.DefaultUserZipCode) && TaxEngineMode.DefaultUserZipCode.Length > cst_DefaultZipCodeLength)
             {
                 result.AppendLine(STRUtils.Format(SR.TaxEngineZipCodeTooLong, TaxEngineMode.DefaultUserZipCode, cst_DefaultZipCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         private static void ValidateCountryISOCode(ITaxEngineModeEntity TaxEngineMode, ResultService result)
@@ -45,7 +45,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(TaxEngineMode.CountryISOCodeHoldingSite))
             {
                 result.AppendLine(SR.CountryHoldingSiteMandatory);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             // Every check runs even after an earlier one fails, so one entity can report several
             // messages, for example both a missing holding site and a user country "FRA" that is
@@ -54,14 +54,14 @@ namespace Ox.CommonApplicationServices
                 TaxEngineMode.DefaultUserCountryISOCode) && TaxEngineMode.DefaultUserCountryISOCode.Length > cst_CountryISOCodeLength)
             {
                 result.AppendLine(STRUtils.Format(SR.CountryISOCodeTooLong, TaxEngineMode.DefaultUserCountryISOCode, cst_CountryISOCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             // Blank values were already reported above; this check only catches codes longer than
             // 2 characters.
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(TaxEngineMode.CountryISOCodeHoldingSite) && TaxEngineMode.CountryISOCodeHoldingSite.Length > cst_CountryISOCodeLength)
             {
                 result.AppendLine(STRUtils.Format(SR.CountryISOCodeTooLong, TaxEngineMode.CountryISOCodeHoldingSite, cst_CountryISOCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         #endregion

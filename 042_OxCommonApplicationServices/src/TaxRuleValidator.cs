@@ -38,13 +38,13 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(TaxRule.Name))
             {
                 result.AppendLine(SR.TaxRuleNameMandatory);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             if (TaxRule.Name.Length > cst_TaxRuleNameLength)
             {
                 result.AppendLine(STRUtils.Format(SR.TaxRuleNameTooLong, TaxRule.Name, cst_TaxRuleNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -54,7 +54,7 @@ namespace Ox.CommonApplicationServices
             if (TaxRule.Priority < 0)
             {
                 result.AppendLine(STRUtils.Format(SR.InvalidTaxRulePriority, TaxRule.Priority));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

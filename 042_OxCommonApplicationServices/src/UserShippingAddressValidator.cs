@@ -63,13 +63,13 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmpty(UserAddress.AddressLabel))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.AddressLabelMandatory)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.AddressLabel) && UserAddress.AddressLabel.Length > cst_AddressLabelLength)
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.AddressLabelTooLong, UserAddress.AddressLabel, cst_AddressLabelLength)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -86,13 +86,13 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmpty(UserAddress.CountryISOCode))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.CountryISOCodeMandatory)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.CountryISOCode) && UserAddress.CountryISOCode.Length > 2)
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingCountryISOCodeTooLong, UserAddress.CountryISOCode, 2)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -111,7 +111,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingFirstNameTooLong, UserAddress.FirstName, 30)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -126,7 +126,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingLastNameTooLong, UserAddress.LastName, 50)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -143,7 +143,7 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.Email) && (UserAddress.OxId == 0 || UserAddress.OxId == null))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserEmailIsEmpty)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
 
@@ -152,7 +152,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserEmailTooLong, UserAddress.Email, 255)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
 
             // The format check uses the same OxId condition as the missing-email check above, so
@@ -161,7 +161,7 @@ namespace Ox.CommonApplicationServices
             if ((UserAddress.OxId == 0 || UserAddress.OxId == null) && !RegexUtils.IsValidEMailAddress(UserAddress.Email, 255))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.InvalidEmail, UserAddress.Email)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -176,7 +176,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingCompanyTooLong, UserAddress.Company, 50)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -195,14 +195,14 @@ namespace Ox.CommonApplicationServices
                 STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.AddressStreet))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.AddressMandatory)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
 
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.Address) && UserAddress.Address.Length > 255)
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingAddressTooLong, UserAddress.Address, 255)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -218,7 +218,7 @@ namespace Ox.CommonApplicationServices
                 result.AppendLine(GetInformation(
                     UserAddress,
                     STRUtils.Format(Resources.SR.UserShippingAddressL1TooLong, UserAddress.AddressL1, 50)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -234,7 +234,7 @@ namespace Ox.CommonApplicationServices
                 result.AppendLine(GetInformation(
                     UserAddress,
                     STRUtils.Format(Resources.SR.UserShippingAddressL2TooLong, UserAddress.AddressL2, 50)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -250,7 +250,7 @@ namespace Ox.CommonApplicationServices
                 result.AppendLine(GetInformation(
                     UserAddress,
                     STRUtils.Format(Resources.SR.UserShippingAddressL3TooLong, UserAddress.AddressL3, 50)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -266,7 +266,7 @@ namespace Ox.CommonApplicationServices
                 result.AppendLine(GetInformation(
                     UserAddress,
                     STRUtils.Format(Resources.SR.UserShippingAddressL4TooLong, UserAddress.AddressL4, 255)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -282,12 +282,12 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.City))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.CityMandatory)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (UserAddress.City != null && UserAddress.City.Length > 50)
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingCityTooLong, UserAddress.City, 50)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -302,7 +302,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingStateTooLong, UserAddress.State, 30)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -318,13 +318,13 @@ namespace Ox.CommonApplicationServices
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.ZipCode))
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.ZipCodeMandatory)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.ZipCode) && UserAddress.ZipCode.Length > 20)
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingZipCodeTooLong, UserAddress.ZipCode, 20)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -339,7 +339,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserShippingPhoneTooLong, UserAddress.Phone, 30)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -353,7 +353,7 @@ namespace Ox.CommonApplicationServices
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(UserAddress.Title) && UserAddress.Title.Length > 30)
             {
                 result.AppendLine(GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserTitleTooLong, UserAddress.Title, 30)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             // This repeats the condition of the check above it, plus whitespace-only values. A
             // Title over 30 characters that is not all whitespace adds the same message twice.
@@ -361,7 +361,7 @@ namespace Ox.CommonApplicationServices
             {
                 result.AppendLine(
                 GetInformation(UserAddress, STRUtils.Format(Resources.SR.UserTitleTooLong, UserAddress.Title, 30)));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 

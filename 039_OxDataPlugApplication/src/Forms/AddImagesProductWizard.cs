@@ -123,7 +123,7 @@ namespace Ox.DataPlug.Application.Forms
                 using (ITCEqualExpression filterToExec = new ITCEqualExpression("ID", _Product.Id))
                 {
                     IDataResult<int> result = service.Update(filterToExec, _Product, InnerServicesHelper.Identity, false);
-                    if (result.IsError || result.StatusCode != 200)
+                    if (result.IsError || result.StatusCode != WSStatusCodes.Ok)
                         results.Add(result);
                 }
             }

@@ -63,7 +63,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (!STRUtils.IsNullOrEmpty(addressline) && addressline.Length > cst_AddressLine)
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.LineAddressTooLong, addressline, cst_AddressLine));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (!STRUtils.IsNullOrEmpty(state) && state.Length > cst_State)
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.StateTooLong, state, cst_State));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -81,7 +81,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (!STRUtils.IsNullOrEmpty(zipCode) && zipCode.Length > cst_ZipCode)
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.ZipCodeTooLong, zipCode, cst_ZipCode));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -93,7 +93,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (!STRUtils.IsNullOrEmpty(countryISOCode) && countryISOCode.Length > cst_CountryISOCode)
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.CountryISOCodeTooLong, countryISOCode, cst_CountryISOCode));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (STRUtils.IsNullOrEmptyOrWhiteSpace(addressBO.Street))
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactAddressStreetMandatory, SREntityName));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				return;
 			}
 
@@ -153,7 +153,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (STRUtils.IsNullOrEmptyOrWhiteSpace(addressBO.City))
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactAddressCityMandatory, SREntityName));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				return;
 			}
 
@@ -180,7 +180,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (STRUtils.IsNullOrEmptyOrWhiteSpace(addressBO.ZipCode))
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactAddressZipCodeMandatory, SREntityName));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				return;
 			}
 
@@ -196,7 +196,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (STRUtils.IsNullOrEmptyOrWhiteSpace(addressBO.CountryISOCode))
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactAddressCountryISOCodeMandatory, SREntityName));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 				return;
 			}
 
@@ -211,7 +211,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
 			if (addressBO == null)
 			{
 				result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactAddressMandatory, SREntityName));
-				result.StatusCode = 500;
+				result.StatusCode = StatusCode.Failed;
 			}
 		}
 

@@ -65,7 +65,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 result.AppendLine(
                     STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.LastNameTooLong,
                                     lastName, cst_LastNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         internal static void ValidPhone(string phone, ResultService result)
@@ -75,7 +75,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 result.AppendLine(
                     STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.PhoneTooLong,
                                     phone, cst_Phone));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         internal static void ValidCompany(string company, ResultService result)
@@ -85,7 +85,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 result.AppendLine(
                     STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.CompanyTooLong,
                                     company, cst_CompanyLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         internal static void ValidTitle(string title, ResultService result)
@@ -95,7 +95,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 result.AppendLine(
                     STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.ContactTitleTooLong,
                                     title, cst_Title));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         internal static void ValidFirstName(string firstName, ResultService result)
@@ -105,7 +105,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 result.AppendLine(
                     STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.FirstNameTooLong,
                                     firstName, cst_FirstNameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -137,7 +137,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(contact.Title))
             {
                 result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactTitleMandatory, SREntityName));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
 
@@ -152,7 +152,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(contact.FirstName))
             {
                 result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactFirstNameMandatory, SREntityName));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
 
@@ -171,7 +171,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (STRUtils.IsNullOrEmptyOrWhiteSpace(contact.Phone))
                 {
                     result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactPhoneMandatory, SREntityName));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
 
             ValidPhone(contact.Phone, result);
@@ -185,7 +185,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (STRUtils.IsNullOrEmptyOrWhiteSpace(contact.LastName))
             {
                 result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactLastNameMandatory, SREntityName));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
 
@@ -200,7 +200,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (mandatory)
                 {
                     result.AppendLine(STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.OrderContactMandatory, SREntityName));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
         }
 

@@ -171,14 +171,14 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (!STRUtils.IsNullOrEmpty(product.OptionValues1.Name) && product.OptionValues1.Name.Length > cst_OptionValuesNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueNameTooLong, product.OptionValues1.Name, product.OptionValues1.Name.Length, cst_OptionValuesNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
 
                 if (!STRUtils.IsNullOrEmpty(product.OptionValues1.Code) && product.OptionValues1.Code.Length > cst_OptionValuesCodeLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueCodeTooLong, product.OptionValues1.Code, cst_OptionValuesCodeLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -187,13 +187,13 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (!STRUtils.IsNullOrEmpty(product.OptionValues2.Name) && product.OptionValues2.Name.Length > cst_OptionValuesNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueNameTooLong, product.OptionValues2.Name, product.OptionValues2.Name.Length, cst_OptionValuesNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
                 if (!STRUtils.IsNullOrEmpty(product.OptionValues2.Code) && product.OptionValues2.Code.Length > cst_OptionValuesCodeLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueCodeTooLong, product.OptionValues2.Code, cst_OptionValuesCodeLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -202,13 +202,13 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (!STRUtils.IsNullOrEmpty(product.OptionValues3.Name) && product.OptionValues3.Name.Length > cst_OptionValuesNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueNameTooLong, product.OptionValues3.Name, product.OptionValues3.Name.Length, cst_OptionValuesNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
                 if (!STRUtils.IsNullOrEmpty(product.OptionValues3.Code) && product.OptionValues3.Code.Length > cst_OptionValuesCodeLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueCodeTooLong, product.OptionValues3.Code, cst_OptionValuesCodeLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -223,7 +223,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmpty(itemSKU) && itemSKU.Length > cst_ProductCodeLength)
             {
                 result.AppendLine(STRUtils.Format(SR.ItemProductCodeTooLong, itemSKU, cst_ProductCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -237,7 +237,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmpty(product.ParentItemSKU) && product.ParentItemSKU.Length > cst_ProductCodeLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ItemProductParentCodeTooLong, product.ParentItemSKU, cst_ProductCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -253,13 +253,13 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (!STRUtils.IsNullOrEmpty(product.OptionTypes1.Name) && product.OptionTypes1.Name.Length > cst_OptionTypesNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionValueNameTooLong, product.OptionTypes1.Name, product.OptionTypes1.Name.Length, cst_OptionTypesNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
                 if (!STRUtils.IsNullOrEmpty(product.OptionTypes1.SystemName) && product.OptionTypes1.SystemName.Length > cst_OptionTypesSystemNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionTypeSystemNameTooLong, product.OptionTypes1.SystemName, product.OptionTypes1.SystemName.Length, cst_OptionTypesSystemNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -268,13 +268,13 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (!STRUtils.IsNullOrEmpty(product.OptionTypes2.Name) && product.OptionTypes2.Name.Length > cst_OptionTypesNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionTypeNameTooLong, product.OptionTypes2.Name, cst_OptionTypesNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
                 if (!STRUtils.IsNullOrEmpty(product.OptionTypes2.SystemName) && product.OptionTypes2.SystemName.Length > cst_OptionTypesSystemNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionTypeSystemNameTooLong, product.OptionTypes2.SystemName, 0, cst_OptionTypesSystemNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -283,12 +283,12 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (!STRUtils.IsNullOrEmpty(product.OptionTypes3.Name) && product.OptionTypes3.Name.Length > cst_OptionTypesNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionTypeNameTooLong, product.OptionTypes3.Name, cst_OptionTypesNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
                 if (!STRUtils.IsNullOrEmpty(product.OptionTypes3.SystemName) && product.OptionTypes3.SystemName.Length > cst_OptionTypesSystemNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.OptionTypeSystemNameTooLong, product.OptionTypes3.SystemName, 0, cst_OptionTypesSystemNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                     return;
                 }
             }
@@ -302,7 +302,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (product.ProductType != 0 && product.ProductType != 100 && product.ProductType != 110 && product.ProductType != 200)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.IncorrectProductType, product.ProductType));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -313,7 +313,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (position < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.LinkedItemPositionInvalid, 0));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
         public static void ValidateUrlExternalLink(IProductBaseEntity product, ResultService result)
@@ -321,7 +321,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.UrlExternalLink) && product.UrlExternalLink.Length > cst_UrlExternalLinkLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.UrlExternalLinkTooLong, product.UrlExternalLink, cst_UrlExternalLinkLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -330,7 +330,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.CanonicalURLCustomizedContent) && product.CanonicalURLCustomizedContent.Length > cst_CanonicalURLCustomizedContentLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.CanonicalURLCustomizedContentTooLong, product.CanonicalURLCustomizedContent, cst_CanonicalURLCustomizedContentLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -403,7 +403,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                     // The message comes from the inner exception of whatever
                     // GetValnetiaCultureInfo throws.
                     result.AppendLine(ProductIdentity(product) + ex.InnerException.Message);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
 
@@ -416,7 +416,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 catch (Exception ex)
                 {
                     result.AppendLine(ProductIdentity(product) + ex.InnerException.Message);
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -430,7 +430,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (product.Cost.Value > int.MaxValue || product.Cost.Value < 0)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.CostInvalid, product.Cost.Value));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -445,52 +445,52 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.Price != null && product.Price.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 1, product.Price.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price1 != null && product.Price1.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 2, product.Price1.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price2 != null && product.Price2.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 3, product.Price2.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price3 != null && product.Price3.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 4, product.Price3.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price4 != null && product.Price4.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 5, product.Price4.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price5 != null && product.Price5.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 6, product.Price5.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price6 != null && product.Price6.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 7, product.Price6.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price7 != null && product.Price7.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 8, product.Price7.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price8 != null && product.Price8.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 9, product.Price8.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Price9 != null && product.Price9.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.PriceInvalid, 10, product.Price9.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
 
             // ShipPrice follows the same rule as the prices: zero is allowed and only negative
@@ -498,7 +498,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.ShipPrice != null && product.ShipPrice.Value < 0)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ShipPriceInvalid, product.ShipPrice.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -511,7 +511,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (strikethroughPrice != null && strikethroughPrice.Value < -1)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.StrikethroughPriceInvalid, index, strikethroughPrice.Value));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -553,22 +553,22 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.DimensionHeight.HasValue && (product.DimensionHeight > int.MaxValue || product.DimensionHeight < 0))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.DimensionHeightInvalid, product.DimensionHeight, 0, int.MaxValue));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.DimensionLength.HasValue && (product.DimensionLength > int.MaxValue || product.DimensionLength < 0))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.DimensionLengthtInvalid, product.DimensionLength, 0, int.MaxValue));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.DimensionWidth.HasValue && (product.DimensionWidth > int.MaxValue || product.DimensionWidth < 0))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.DimensionWidthInvalid, product.DimensionWidth, 0, int.MaxValue));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
             if (product.Weight.HasValue && (product.Weight > int.MaxValue || product.Weight < 0))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.WeightInvalid, product.Weight, 0, int.MaxValue));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -582,7 +582,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.LinkedItemSKU) && product.LinkedItemSKU.Length > cst_ProductCodeLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ItemProductLinkCodeTooLong, product.LinkedItemSKU, cst_ProductCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -594,7 +594,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.EANCode) && product.EANCode.Length > cst_EANCodeLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.EANCodeTooLong, product.EANCode, cst_EANCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -603,7 +603,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.MPN) && product.MPN.Length > cst_MPNLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.MPNTooLong, product.MPN, cst_MPNLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -612,7 +612,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmpty(product.Name) && product.Name.Length > cst_NameLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductNameTooLong, product.Name, cst_NameLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -631,7 +631,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (imgUri.IsFile && product.SmallImgFileName.Length > cst_SmallImgFileNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.SmallImgFileNameTooLong, product.SmallImgFileName, cst_SmallImgFileNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -650,7 +650,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (imgUri.IsFile && product.BigImgFileName.Length > cst_BigImgFileNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.BigImgFileNameTooLong, product.ItemSKU, product.BigImgFileName, cst_BigImgFileNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -660,7 +660,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.DaysToShip.HasValue && (product.DaysToShip > int.MaxValue || product.DaysToShip < int.MinValue))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductDaysToShipInvalid, product.DaysToShip, int.MinValue, int.MaxValue));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -673,7 +673,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.DiscountGridCode != null && product.DiscountGridCode.Length > cst_DiscountGridCodeLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductDiscountGridCodeTooLong, product.DiscountGridCode, cst_DiscountGridCodeLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -682,7 +682,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.Brand != null && product.Brand.Name != null && product.Brand.Name.Length > cst_BrandLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductBrandTooLong, product.Brand, cst_BrandLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -694,7 +694,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.MetaTitle != null && product.MetaTitle.Length > cst_MetaTitleLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductMetaTitleTooLong, product.MetaTitle, cst_MetaTitleLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -703,7 +703,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.MetaDescription != null && product.MetaDescription.Length > cst_MetaDescriptionLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductMetaDescriptionTooLong, product.MetaDescription, cst_MetaDescriptionLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -712,7 +712,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.MetaKeywords != null && product.MetaKeywords.Length > cst_MetaKeywordsLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ProductMetaKeywordsTooLong, product.MetaKeywords, cst_MetaKeywordsLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -736,7 +736,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                         if (product.ImagesList[i].ImgFileName.Length > cst_ImgFileNameLength)
                         {
                             result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ImgFileNameTooLong, product.ImagesList[i].ImgFileName, cst_ImgFileNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.ImagesList[i].ThumbnailImgFileName))
@@ -746,7 +746,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                         if (product.ImagesList[i].ThumbnailImgFileName.Length > cst_ThumbnailImgFileNameLength)
                         {
                             result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ThumbnailImgFileNameTooLong, product.ImagesList[i].ThumbnailImgFileName, cst_ThumbnailImgFileNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.ImagesList[i].ZoomImgFileName))
@@ -756,7 +756,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                         if (product.ImagesList[i].ZoomImgFileName.Length > cst_ZoomImgFileNameLength)
                         {
                             result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.ZoomImgFileNameTooLong, product.ImagesList[i].ZoomImgFileName, cst_ZoomImgFileNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                 }
@@ -771,7 +771,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesHeight.HasValue && (product.AdditionalImagesHeight < 0 || product.AdditionalImagesHeight > cst_ImgHeight))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidImgHeight, product.AdditionalImagesHeight, cst_ImgHeight));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -780,7 +780,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesWidth.HasValue && (product.AdditionalImagesWidth < 0 || product.AdditionalImagesWidth > cst_ImgWidth))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidImgWidth, product.AdditionalImagesWidth, cst_ImgWidth));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -789,7 +789,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesThumbnailWidth.HasValue && (product.AdditionalImagesThumbnailWidth < 0 || product.AdditionalImagesThumbnailWidth > cst_ThumbnailImgWidth))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidThumbnailWidth, product.AdditionalImagesThumbnailWidth, cst_ThumbnailImgWidth));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -798,7 +798,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesThumbnailChangeMode.HasValue && (product.AdditionalImagesThumbnailChangeMode < cst_ThumbChangeModeClick || product.AdditionalImagesThumbnailChangeMode > cst_ThumbChangeModeMouseOver))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidThumbChangeMode, product.AdditionalImagesThumbnailChangeMode, cst_ThumbChangeModeClick, cst_ThumbChangeModeMouseOver));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -807,7 +807,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesZoomPosition.HasValue && product.AdditionalImagesZoomPosition != cst_ZoomPosInner && product.AdditionalImagesZoomPosition != cst_ZoomPosLeft && product.AdditionalImagesZoomPosition != cst_ZoomPosRight)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidZoomPosition, product.AdditionalImagesZoomPosition, cst_ZoomPosLeft, cst_ZoomPosRight, cst_ZoomPosInner));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -816,7 +816,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesZoomWidth.HasValue && (product.AdditionalImagesZoomWidth < 0 || product.AdditionalImagesZoomWidth > cst_ZoomWidth))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidZoomWidth, product.AdditionalImagesZoomWidth, 0, cst_ZoomWidth));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -825,7 +825,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.AdditionalImagesZoomHeight.HasValue && (product.AdditionalImagesZoomHeight < 0 || product.AdditionalImagesZoomHeight > cst_ZoomHeight))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.InvalidZoomHeight, product.AdditionalImagesZoomHeight, 0, cst_ZoomHeight));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -837,7 +837,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (product.ItemCondition.HasValue && (product.ItemCondition < 0 || product.ItemCondition > 3))
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.IncorrectItemCondition, product.ItemCondition, 0, 3));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -917,7 +917,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                 if (!STRUtils.IsNullOrEmptyOrWhiteSpace(catName) && catName.Length > cst_CategoryNameLength)
                                 {
                                     result.AppendLine(id + STRUtils.Format(SR.CategoryNameTooLong, catName, cst_CategoryNameLength));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 if (!extractCategoryName)
                                 {
@@ -929,7 +929,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                     {
 
                                         result.AppendLine(id + STRUtils.Format(SR.CategoryDescriptionTooLong, cstDescriptionsLength));
-                                        result.StatusCode = 500;
+                                        result.StatusCode = StatusCode.Failed;
                                     }
 
 
@@ -940,32 +940,32 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(catMobileHeader) && catMobileHeader.Length > cstHeadersLength)
                                     {
                                         result.AppendLine(id + STRUtils.Format(SR.CategoryMobileHeaderTooLong, cstHeadersLength));
-                                        result.StatusCode = 500;
+                                        result.StatusCode = StatusCode.Failed;
                                     }
                                     var catHeader = CategoryItem(categoryAssocArray, "Header[=]");
                                     
                                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(catHeader) && catHeader.Length > cstHeadersLength)
                                     {
                                         result.AppendLine(id + STRUtils.Format(SR.CategoryHeaderTooLong, cstHeadersLength));
-                                        result.StatusCode = 500;
+                                        result.StatusCode = StatusCode.Failed;
                                     }
                                     var catMetaDesc = CategoryItem(categoryAssocArray, "MetaDesc[=]");
                                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(catMetaDesc) && catMetaDesc.Length > cst_CategoryMetaDescriptionLength)
                                     {
                                         result.AppendLine(id + STRUtils.Format(SR.CategoryMetaDescriptionTooLong, cst_CategoryMetaDescriptionLength));
-                                        result.StatusCode = 500;
+                                        result.StatusCode = StatusCode.Failed;
                                     }
                                     var catMetaKW = CategoryItem(categoryAssocArray, "MetaKW[=]");
                                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(catMetaKW) && catMetaKW.Length > cst_CategoryMetaKeyWordsLength)
                                     {
                                         result.AppendLine(id + STRUtils.Format(SR.CategoryMetaKeyWordsTooLong, cst_CategoryMetaKeyWordsLength));
-                                        result.StatusCode = 500;
+                                        result.StatusCode = StatusCode.Failed;
                                     }
                                     var catMetatTitle = CategoryItem(categoryAssocArray, "MetaTitle[=]");
                                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(catMetatTitle) && catMetatTitle.Length > cst_CategoryMetaTitleLength)
                                     {
                                         result.AppendLine(id + STRUtils.Format(SR.CategoryMetaTitleTooLong, cst_CategoryMetaTitleLength));
-                                        result.StatusCode = 500;
+                                        result.StatusCode = StatusCode.Failed;
                                     }
                                 }
                                 else
@@ -986,7 +986,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                         if (!assocFound && categoryName.Length > cst_CategoryNameLength)
                         {
                             result.AppendLine(id + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                 }
@@ -1010,14 +1010,14 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                         if (!STRUtils.IsNullOrEmptyOrWhiteSpace(category) && category.Length > cst_CategoryNameLength)
                                         {
                                             result.AppendLine(id + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                                            result.StatusCode = 500;
+                                            result.StatusCode = StatusCode.Failed;
                                         }
                                     }
                                 }
                                 else
                                 {
                                     result.AppendLine(id + STRUtils.Format(SR.CategorySubLevelMax, cst_OptionValuesCodeLength, categoryName));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 break;
                             case WebServiceCRUD.CategoryType.Image:
@@ -1028,14 +1028,14 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                         if (!STRUtils.IsNullOrEmptyOrWhiteSpace(category) && category.Length > cst_CategoryNameLength)
                                         {
                                             result.AppendLine(id + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                                            result.StatusCode = 500;
+                                            result.StatusCode = StatusCode.Failed;
                                         }
                                     }
                                 }
                                 else
                                 {
                                     result.AppendLine(id + STRUtils.Format(SR.CategorySubLevelMax, 5, categoryName));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 break;
                             // Types other than Product and Image allow one level. This
@@ -1048,14 +1048,14 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                         if (!STRUtils.IsNullOrEmptyOrWhiteSpace(category) && category.Length > cst_CategoryNameLength)
                                         {
                                             result.AppendLine(id + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                                            result.StatusCode = 500;
+                                            result.StatusCode = StatusCode.Failed;
                                         }
                                     }
                                 }
                                 else
                                 {
                                     result.AppendLine(id + STRUtils.Format(SR.CategorySubLevelMax, 1, categoryName));
-                                    result.StatusCode = 500;
+                                    result.StatusCode = StatusCode.Failed;
                                 }
                                 break;
                         }
@@ -1066,7 +1066,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                         if (categoryName.Length > cst_CategoryNameLength)
                         {
                             result.AppendLine(id + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                            result.StatusCode = 500;
+                            result.StatusCode = StatusCode.Failed;
                         }
                     }
                 }
@@ -1084,7 +1084,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (familyName.Length > cst_CategoryNameLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.CategoryDescriptionTooLong, cst_CategoryNameLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }
@@ -1150,7 +1150,7 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             if (!STRUtils.IsNullOrEmptyOrWhiteSpace(product.Comment) && product.Comment.Length > cst_CommentLength)
             {
                 result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.CommentTooLong, product.Comment, cst_CommentLength));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
             }
         }
 
@@ -1166,12 +1166,12 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (product.Description != null && product.Description.Length > cst_DescriptionsLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.DescriptionTooLong, cst_DescriptionsLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
                 if (product.LongDescription != null && product.LongDescription.Length > cst_LongDescriptionsLength)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.LongDescriptionTooLong, cst_LongDescriptionsLength));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
             else
@@ -1180,12 +1180,12 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                 if (product.Description != null && product.Description.Length > 16000)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.DescriptionTooLong, 16000));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
                 if (product.LongDescription != null && product.LongDescription.Length > 50000)
                 {
                     result.AppendLine(ProductIdentity(product) + STRUtils.Format(SR.LongDescriptionTooLong, 50000));
-                    result.StatusCode = 500;
+                    result.StatusCode = StatusCode.Failed;
                 }
             }
         }

@@ -49,14 +49,14 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                         Resources.SR.ItemQtyToUpdateExceeded, MaxRecords));
                 // Every failure in these validators sets status 500 and appends a line to the same
                 // result.
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             // We won't call this service if the input list is empty
             if (quantityProductList.Count <= 0)
             {
                 result.AppendLine(Resources.SR.UpdateItemsEntityError);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
         }

@@ -39,13 +39,13 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
             {
                 // The message is formatted with MaxRecords, so it shows the cap (50) to the user.
                 result.AppendLine(IxdeNia.Sys.Utils.STRUtils.Format(Ox.CommonApplicationServices.Resources.SR.ItemQtyToUpdateExceeded, MaxRecords));
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
             else if (quantityProductList.Count <= 0)
             {
                 result.AppendLine(Ox.CommonApplicationServices.Resources.SR.UpdateItemsEntityError);
-                result.StatusCode = 500;
+                result.StatusCode = StatusCode.Failed;
                 return;
             }
         }
