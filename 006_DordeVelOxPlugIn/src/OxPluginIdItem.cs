@@ -456,7 +456,7 @@ namespace DordeVel.OxPlugIn
             }
         }
 
-        #region IOxPluie Members
+        #region IOxCommandId Members
 
         [Localizable(false),
      Bindable(false),

@@ -35,7 +35,7 @@ namespace DordeVel
 
         #endregion
 
-        #region WhaleWatcher
+        #region Dispose
 
         private ITCDestroyType destroyType;
         private bool disposing;
@@ -310,9 +310,9 @@ namespace DordeVel
         #endregion
         #endregion
 
-        #region WhaleWatcher
+        #region Dispose
 
-        #region Whale Design Pattern
+        #region Dispose Design Pattern
         /// <summary>
         /// disposing is true for an explicit Dispose, which also raises ExpliciteDisposed before
         /// Disposed.

@@ -352,7 +352,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 
         #region static members
 
-        #region Durce Constructor Aid methodes
+        #region Constructor Aid methodes
 
         private static void LoadAndSetImage(OxAImage aImage, IDataResult<Stream> _AImageFileStreamResult)
         {
