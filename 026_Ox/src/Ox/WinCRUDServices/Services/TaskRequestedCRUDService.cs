@@ -70,7 +70,7 @@ namespace Ox.WinCRUDServices.Services
         {
             // Id is read after OMQueryInsert, so it holds whatever value the insert leaves on the
             // entity.
-            var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(user);
+            var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(user);
 
             var result = OMQueryInsert(entity);
 
@@ -90,7 +90,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Update(IDataTaskRequested TaskRequested)
         {
-            var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
+            var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
 
             var result = OMQueryUpdate(entity);
 
@@ -110,7 +110,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Delete(IDataTaskRequested DataTaskRequested)
         {
-            var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(DataTaskRequested);
+            var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(DataTaskRequested);
 
             var result = OMQueryDelete(entity);
 
@@ -137,11 +137,10 @@ namespace Ox.WinCRUDServices.Services
             var om = new ITCOMQuery<DataTaskRequested>();
             try
             {
-                var entity = (DataTaskRequested)CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
+                var entity = CastAndCheckInstance<DataTaskRequested, IDataTaskRequested>(TaskRequested);
                 // The passed entity is filled in place and the same instance is returned.
                 om.Select(entity);
-                var dr = new DataResultService<IDataTaskRequested>(entity);
-                return dr;
+                return new DataResultService<IDataTaskRequested>(entity);
             }
             finally
             {
@@ -178,8 +177,7 @@ namespace Ox.WinCRUDServices.Services
                 res.SelectByCritere(predicate);
 
                 // The list is copied out before the using block disposes its source.
-                var r = res.FluxToList();
-                return r;
+                return res.FluxToList();
             }
         }
 
@@ -195,8 +193,7 @@ namespace Ox.WinCRUDServices.Services
             // it and must dispose it.
             using (var res = new ITCDatasItems<DataTaskRequested>())
             {
-                var r = res.SelectByCritere(predicate);
-                return r;
+                return res.SelectByCritere(predicate);
             }
         }
 

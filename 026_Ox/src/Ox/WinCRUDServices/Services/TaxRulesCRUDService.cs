@@ -65,7 +65,7 @@ namespace Ox.WinCRUDServices.Services
         {
             // Id is read only after the insert runs.
             var entity =
-                (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(user);
+                CastAndCheckInstance<DataTaxRules, IDataTaxRules>(user);
 
             var result = OMQueryInsert(entity);
 
@@ -85,7 +85,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Update(IDataTaxRules taxRules)
         {
-            var entity = (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
+            var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
 
             var result = OMQueryUpdate(entity);
 
@@ -105,7 +105,7 @@ namespace Ox.WinCRUDServices.Services
         ///<returns>IDataResult#int</returns>
         public IDataResult<int> Delete(IDataTaxRules DataTaxRules)
         {
-            var entity = (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(DataTaxRules);
+            var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(DataTaxRules);
 
             var result = OMQueryDelete(entity);
 
@@ -131,11 +131,10 @@ namespace Ox.WinCRUDServices.Services
             var om = new ITCOMQuery<DataTaxRules>();
             try
             {
-                var entity = (DataTaxRules)CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
+                var entity = CastAndCheckInstance<DataTaxRules, IDataTaxRules>(taxRules);
                 // The passed entity is filled in place and returned.
                 om.Select(entity);
-                var dr = new DataResultService<IDataTaxRules>(entity);
-                return dr;
+                return new DataResultService<IDataTaxRules>(entity);
             }
             finally
             {
@@ -169,8 +168,7 @@ namespace Ox.WinCRUDServices.Services
                 res.SelectByCritere(predicate);
 
                 // The list is copied out before the using block disposes its source.
-                var r = res.FluxToList();
-                return r;
+                return res.FluxToList();
             }
         }
 
@@ -185,8 +183,7 @@ namespace Ox.WinCRUDServices.Services
             // The returned DataTable is not disposed here, so the caller must dispose it.
             using (var res = new ITCDatasItems<DataTaxRules>())
             {
-                var r = res.SelectByCritere(predicate);
-                return r;
+                return res.SelectByCritere(predicate);
             }
         }
 
