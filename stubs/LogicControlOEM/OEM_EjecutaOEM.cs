@@ -1,4 +1,4 @@
-// Stand-in for the ERP's COM automation object "LogicControlOEM.OEM_EjecutaOEM", which 029's order
+// Stand-in for the ERP's COM automation object "LogicControlOEM.OEM_EjecutaOEM", which Ox.SageMuranoConnector's order
 // export creates late-bound and calls by name: InicializaOEM opens a session on a company of the
 // ERP's database, EjecutaOEM runs one of the ERP's processes (the export asks for the import of
 // the documents it wrote to the TmpIME_* tables). Here the calls are only recorded: the rows the

@@ -1,5 +1,5 @@
-// Stand-in for the shop's web services: the server that 031's proxies post their forms to, and the
-// EU VAT check (SOAP) that 043 calls. It keeps what it is sent (in memory, and in files when given
+// Stand-in for the shop's web services: the server that Ox.ProxyApplicationServices's proxies post their forms to, and the
+// EU VAT check (SOAP) that Ox.WinApplicationServices calls. It keeps what it is sent (in memory, and in files when given
 // a data folder) and answers from that; nothing is canned. VAT rule: a number is valid only once a
 // POST to /test/addValidVat has named it (country code and number, e.g. "FR12345678901").
 using System;

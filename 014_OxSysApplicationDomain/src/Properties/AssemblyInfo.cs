@@ -1,9 +1,0 @@
-using Ox.Sys.ApplicationDomain;
-using Ox.Sys.OxComponentModel;
-
-// The AppDomain handlers of this assembly: 001's handler lists register them from these
-// attributes when the assembly loads.
-[assembly: OxAppDomainAuthorizedHandler(true)]
-[assembly: OxAppDomainHandlerRegistry(typeof(LifetimeServicesHandler), false)]
-[assembly: OxAppDomainHandlerRegistry(typeof(PlugInCheckDependentDllHandler), false)]
-[assembly: OxAppDomainHandlerRegistry(typeof(UnloadAppDomainHandler), false)]

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
+using IxdeNia.Sys.ITCData.ManagerDrivers;
+using Ox.DataPlug.Application;
+using Ox.Sys.OxComponentModel;
+using Ox.Sys.OxComponentModel.SysServices;
+using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Data.VerX;
+using Ox.Tests.OxServicesData;
+using Xunit;
+
+namespace Ox.Tests.DataPlugApplication
+{
+    /// <summary>
+    /// The program's local database created from nothing, as Program starts it: the embedded
+    /// database file copied (DataPlugCopyBDD), then every upgrade step of src/VersX run by Ox.Sys.OxServices.Data's
+    /// upgrade service (DataPlugMajDataBase) up to the program's version. Each run is in a domain of
+    /// its own, whose entry assembly is the program's exe.
+    /// </summary>
+    public class DatabaseFromNothingTests
+    {
+        /// <summary>Tables the program reads (Ox.WinCRUDServices's row classes, Ox.DataPlug.Application's data sets and wizards).</summary>
+        private const string ProgramTables = "Accounts Products ProductsExt ProductPrices ProductPackaging Users UsersAddresses Orders OrdersDetail OrdersTaxDetail OrdersBundleDetails TaxRules TaxRates PaymentModel TasksSettings SchedulerTaskHistory ImageGallery";
+
+        [Fact]
+        public void TheEmbeddedDatabaseIsUpgradedToTheProgramsVersion()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+
+            // Current version: the exe's file version; latest: the last step's version.
+            Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, ProgramTables));
+        }
+    }
+
+    /// <summary>In the test's domain: the program's exe as entry assembly, its local database in a temp folder.</summary>
+    public sealed class DatabaseRunner : MarshalByRefObject
+    {
+        /// <summary>
+        /// Copies the embedded file named dataFile, runs the upgrade; returns the stored current and
+        /// latest versions and the given tables missing, or the upgrade's error.
+        /// </summary>
+        public string CreateFromNothing(string dataFile, string tables)
+        {
+            Ox.Tests.Sys.SysTestContext.Init();
+            AppDomain.CurrentDomain.Load("ZalteRix");
+            DataPlugTestContext.InitConfig();
+            var context = Ox.Tests.OxSys.TestAppDomainContext.Current;
+            IxdeNia.Sys.Utils.AssemblyUtils.Provider = new ProgramEntryAssemblyProvider();
+            ((IOxSetServiceProvider)context.GetServiceProvider()).SetService(new _OxVersXService(), context.IdentityAppDomain);
+
+            using (IDataResult<bool> copy = DataHelper.CopyBDD(FilesResources.MiroVanPlug, DataHelper.GetDataBasePathFile()))
+                if (!copy.Data)
+                    return copy.ErrorDetails;
+            using (IResult result = DataHelper.MajDataBase())
+                if (!result.IsOk)
+                    return result.ErrorDetails;
+
+            string found = string.Join(" ", DataPlugTestContext.Select("SELECT CurrentVersion FROM DataVersion"))
+                + " " + string.Join(" ", DataPlugTestContext.Select("SELECT LatestVersion FROM DataVersion")) + " ";
+            using (ITCManagerDriver manager = DataHelper.NewITCManagerDriver(null))
+            {
+                manager.Open();
+                foreach (string table in tables.Split(' '))
+                {
+                    try { ITCManagerDriver.ExecuteScalar(manager, new ITCSQLCommande("SELECT COUNT(*) FROM " + table, CommandType.Text, ITCTypeRequete.tr_Scalar)); }
+                    catch (Exception) { found += table + " "; }
+                }
+            }
+            return found;
+        }
+
+        private sealed class ProgramEntryAssemblyProvider : IxdeNia.Sys.Utils.AbstractAssemblyProvider
+        {
+            public override Assembly Load(string assemblyName) { return Assembly.Load(assemblyName); }
+            public override Assembly Load(AssemblyName assemblyName) { return Assembly.Load(assemblyName); }
+            public override AssemblyName GetAssemblyName(string assemblyName) { return new AssemblyName(assemblyName); }
+            public override Assembly GetEntryAssembly() { return typeof(FilesResources).Assembly; }
+            public override Assembly[] GetAssemblies() { return AppDomain.CurrentDomain.GetAssemblies(); }
+        }
+    }
+}
