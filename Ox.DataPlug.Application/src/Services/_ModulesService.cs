@@ -18,7 +18,8 @@ namespace Ox.DataPlug.Application.Services
 
         public bool SchedulerIsActive()
         {
-            return InnerServicesHelper.Modules.Contains("[SCHEDULER]");
+            bool returnValue = InnerServicesHelper.Modules.Contains("[SCHEDULER]");
+            return returnValue;
         }
 
         public bool ExcelScheduledIsInstalled()
