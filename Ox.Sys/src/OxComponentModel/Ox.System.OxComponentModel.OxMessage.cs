@@ -48,9 +48,9 @@ namespace Ox.Sys.OxComponentModel
                 }
                 else
                 {
-                    // An explicit id is refused when typeOfT is itself an untyped message type,
+                    // An explicit id is refused unless typeOfT is itself an untyped message type,
                     // and the id must already be registered.
-                    if (OxRegisterMessages.IsUntypedMessage(typeOfMessage))
+                    if (!OxRegisterMessages.IsUntypedMessage(typeOfMessage))
                         throw new OxInvalidCastException(typeOfMessage.FullName + " not UntypedMessage");
 
                     OxRegisterMessages.IsRegistered(idUntypedMessage, true);
@@ -150,6 +150,9 @@ namespace Ox.Sys.OxComponentModel
         /// </summary>
         public override bool Equals(object other)
         {
+            if (other is OxMessage<T>)
+                other = ((OxMessage<T>)other).HasValue ? (object)((OxMessage<T>)other).value : null;
+
             if (!this.HasValue)
                 return other == null;
 
