@@ -144,11 +144,17 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         {
             get
             {
-                // The null test is outside the lock, so two threads reading at once can both call
-                // LoadProcessor; each call replaces _Processor with a new instance.
+                // The null test is repeated under SyncRoot, so of two threads reading at once only
+                // one calls LoadProcessor.
                 if (_Processor == null)
                 {
-                    LoadProcessor();
+                    lock (SyncRoot)
+                    {
+                        if (_Processor == null)
+                        {
+                            LoadProcessor();
+                        }
+                    }
                 }
 
                 return _Processor;
@@ -950,9 +956,10 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
             if (setup == null)
                 throw new OxArgumentNullException("setup");
             ApplicationName = setup.ApplicationName;
-            // The source getter returns null when its SharingConfigFile is false, and the setter
-            // here throws on null or blank, so copying such a setup throws OxArgumentException.
-            TypeOfConfManager = setup.TypeOfConfManager;
+            // The source getter returns null when its SharingConfigFile is false; the default set
+            // by this() is then kept.
+            if (!STRUtils.IsNullOrWhiteSpace(setup.TypeOfConfManager))
+                TypeOfConfManager = setup.TypeOfConfManager;
             ShadowCopyFiles = setup.ShadowCopyFiles;
             // TypeOfConfManager is copied before SharingConfigFile, so the setter above runs
             // regardless of the new flag.
