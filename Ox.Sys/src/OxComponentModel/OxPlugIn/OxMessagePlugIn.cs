@@ -13,7 +13,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         /// Created on first access to Processor and reset to null when the processor signals
         /// finalization, so a fresh one is built next time.
         /// </summary>
-        private IOxPlugInProcessor processor;
+        private volatile IOxPlugInProcessor processor;
 
         [ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
         protected override void DoFinalizationProcessor(IOxIdentityAppDomain identity)
@@ -54,28 +54,33 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         }
 
         /// <summary>
-        /// The null check sits outside the lock, so two threads can both create a processor; the
-        /// last assignment is the one kept.
+        /// The null check is repeated inside the lock, so only one thread creates a processor.
         /// </summary>
         public sealed override IOxPlugInProcessor Processor
         {
             get
             {
-                if (processor == null)
+                IOxPlugInProcessor current = processor;
+                if (current == null)
                 {
                     lock (SyncRoot)
                     {
-                        processor = Id.Service.FactoryProcessor.NewPlugInProcessor(this);
-                        // Catches up on initialization when the plugin was initialized before its
-                        // processor existed.
-                        if (IsInitialization == true)
+                        current = processor;
+                        if (current == null)
                         {
-                            (processor as IOxAppDomainComponent).Initialization(IdentityContext);
+                            current = Id.Service.FactoryProcessor.NewPlugInProcessor(this);
+                            // Catches up on initialization when the plugin was initialized before its
+                            // processor existed.
+                            if (IsInitialization == true)
+                            {
+                                (current as IOxAppDomainComponent).Initialization(IdentityContext);
+                            }
+                            (current as IOxEventPlugIn).OnFinalisation += new EventHandler(processor_OnFinalisation);
+                            processor = current;
                         }
-                        (processor as IOxEventPlugIn).OnFinalisation += new EventHandler(processor_OnFinalisation);
                     }
                 }
-                return processor;
+                return current;
             }
         }
 
