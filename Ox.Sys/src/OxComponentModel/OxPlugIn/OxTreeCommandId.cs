@@ -275,8 +275,11 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		/// <param name="loader">Un <see cref="IOxPlugInLoader"/> qui va expoter les libellés (Texte, Image, Raccourci, Séparateur) qu'il connait.</param>
 		[ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
 		public OxTreeCommandId(IOxPlugInLoader loader)
-			: this(null, loader)
-		{ }
+			: this(loader.Service, null, true)
+		{
+			this.loader = loader;
+			this.SetInitTree(loader.Plugins, loader.DeclaredMenuGroup);
+		}
 
 		/// <summary>
 		/// Création d'un nouveau <see cref="OxTreeCommandId"/>.
@@ -299,8 +302,8 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		}
 
 		/// <summary>
-		/// Linking is lazy and runs once, on the first read of Nodes. Nodes added before that are
-		/// linked in this first pass.
+		/// Linking is lazy and runs once, on the first read of Nodes, Count or IsEmpty. Nodes added
+		/// before that are linked in this first pass.
 		/// </summary>
 		private void Linked()
 		{
@@ -375,8 +378,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		{
 			get
 			{
-				// The count and emptiness properties read nodes without linking first, so they are
-				// zero until Nodes has been read.
+				// The count and emptiness properties also link first, so they agree with Nodes.
 				this.Linked();
 				return this.nodes.ToArray();
 			}
@@ -463,10 +465,11 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		{
 			if (CollectionUtils.IsElementArray(commands))
 			{
-				// New nodes are linked right away, but only against what the flat list holds now;
-				// a group that shows up later does not adopt them.
+				// Once the tree is linked, new nodes are linked right away, but only against what the
+				// flat list holds now; a group that shows up later does not adopt them.
 				IOxCommandIdNode[] lstNewNode = AddNodes(this, commands, true);
-				LinkNodes(this, lstNewNode);
+				if (this.isLinked)
+					LinkNodes(this, lstNewNode);
 				this._Events.DoNodeAdded(lstNewNode);
 			}
 			else
@@ -500,6 +503,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		{
 			get
 			{
+				this.Linked();
 				return nodes.Count <= 0;
 			}
 		}
@@ -511,6 +515,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		{
 			get
 			{
+				this.Linked();
 				return nodes.Count;
 			}
 		}
