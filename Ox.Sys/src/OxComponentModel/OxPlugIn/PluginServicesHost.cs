@@ -63,12 +63,13 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
         }
 
         /// <summary>
-        /// Only the full list is emptied here; simplified services stay registered and remain
-        /// reachable through the lookups that use the simplified list.
+        /// Both the full list and the simplified list are emptied here, so no service stays
+        /// registered across an identity change.
         /// </summary>
         private void OxSecurityPrincipal_BeforeIdentityChanged(object sender, IOxIdentityChangedArgs args)
         {
             listOfPluginServices.Clear();
+            listOfSimplifiedPluginServices.Clear();
         }
 
         /// <summary>
