@@ -219,12 +219,12 @@ namespace Ox.Sys.OxComponentModel
         }
 
         /// <summary>
-        /// This compares the contract name with the object itself, not with the object's name.
+        /// This compares the contract name with the full name of the given Type.
         /// </summary>
         protected override sealed int ExtendCompareTo(object obj)
         {
             // because id : system service interface !
-            return Id.TypeOfContract.FullName.CompareTo(obj);
+            return Id.TypeOfContract.FullName.CompareTo(((Type)obj).FullName);
         }
 
         protected override bool ExtendSupportedType(object obj)
