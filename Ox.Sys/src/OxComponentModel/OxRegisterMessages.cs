@@ -565,9 +565,8 @@ namespace Ox.Sys.OxComponentModel
        {
            CheckContext(message);
 
-           // Delegates to IsRegistered(Type), so a _GetIdMessage is checked by its type, not by
-           // its id.
-           return IsRegistered(message.GetType());
+           // Delegates to IsRegistered(Object, Boolean), so a _GetIdMessage is checked by its id.
+           return IsRegistered(message, false);
        }
 
 
