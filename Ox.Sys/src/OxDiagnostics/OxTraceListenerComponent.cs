@@ -57,7 +57,7 @@ namespace Ox.Sys.OxDiagnostics
             // That default instance is static and shared by all components.
             _Listener = _TraceListener;
             // Each instance registers itself globally on construction, so Trace output reaches the
-            // forwarded listener from then on. Dispose does not remove it from Trace.Listeners.
+            // forwarded listener from then on. Dispose removes it from Trace.Listeners.
             Trace.Listeners.Add(this);
         }
 
@@ -318,6 +318,7 @@ namespace Ox.Sys.OxDiagnostics
                 // is called again.
                 if (!disposing)
                 {
+                    Trace.Listeners.Remove(this);
                     RemotingServices.Disconnect(this);
                 }
                 disposing = true;
