@@ -141,6 +141,8 @@ namespace Ox.Sys.OxServices.Helpers
         {
             try
             {
+                if (defaultLang != ValnetiaCultureInfo.None && !IsSupported(isoLang))
+                    return defaultLang;
                 CultureInfo ci = GetCultureInfo(isoLang);
                 string lang;
                 if (!ci.IsNeutralCulture)
