@@ -583,12 +583,14 @@ namespace Ox.Sys.OxServices.Helpers
             IResult result;
             if (x != null)
             {
+                if (ReferenceEquals(x, _ResultMaintenance))
+                    x = NewResult(x);
                 result = x;
                 //Etat erreur : si un des deux résultats est en état error, alors on retourne result en mode erreur.
-                if (x.IsError == false && y.IsError)
+                if (x.IsError == false && y != null && y.IsError)
                     result = y;
                 //Etat OK ou warning : on concatène les messages.
-                if ((ResultServiceHelper.IsOkOrWarningMode(x) || ResultServiceHelper.IsOkOrWarningMode(y)) && x is ResultService)
+                if (y != null && (ResultServiceHelper.IsOkOrWarningMode(x) || ResultServiceHelper.IsOkOrWarningMode(y)) && x is ResultService)
                 {
                     (x as ResultService).AppendLine(y.ErrorDetails);
                 }
@@ -599,7 +601,7 @@ namespace Ox.Sys.OxServices.Helpers
                 {
                     result = y;
                     //Etat OK ou warning : on concatène les messages.
-                    if (ResultServiceHelper.IsOkOrWarningMode(x) || ResultServiceHelper.IsOkOrWarningMode(y))
+                    if (x != null && (ResultServiceHelper.IsOkOrWarningMode(x) || ResultServiceHelper.IsOkOrWarningMode(y)))
                     {
                         if (y is ResultService)
                             (y as ResultService).AppendLine(x.ErrorDetails);
