@@ -71,6 +71,14 @@ namespace Ox.Sys.OxServices.OxIO
 
         #region constructors
         /// <summary>
+        /// Initialise une nouvelle instance vide de <see cref="DescriptionStream"/>
+        /// (requis par la sérialisation XML)
+        /// </summary>
+        public DescriptionStream()
+        {
+        }
+
+        /// <summary>
         /// Initialise une nouvelle instance de <see cref="DescriptionStream"/>
         /// </summary>
         /// <param name="stream"></param>
