@@ -713,6 +713,11 @@ namespace Ox.Sys.OxServices.OxIO
 					// when the request did not report an error.
 					using (IDataResult<HttpWebResponse> response = HttpHelper.GetResponse(streamObject.Url))
 					{
+						if (response.IsError)
+						{
+							result = response.ResultError();
+							break;
+						}
 						//Obtenir le stream à partir de la réponse
 						Stream bufferStream = response.Data.GetResponseStream();
 						try
@@ -722,8 +727,7 @@ namespace Ox.Sys.OxServices.OxIO
 						}
 						catch (Exception  e)
 						{
-							// A copy failure is kept as the result, but validation below may
-							// replace it.
+							// A copy failure is kept as the result.
 							result =  OxErrorHelper.GetResultError(STRUtils.Format(SR.IOHelper_UnexpectedError, outStream.GetType().Name), e); ;
 							
 						}
@@ -735,9 +739,8 @@ namespace Ox.Sys.OxServices.OxIO
 							}
 						}
 
-						// Validation runs on outStream even when the copy failed. When it runs,
-						// its result wins over any earlier error.
-						if (streamObject.RWStreamObject.CanValidate(outStream, streamObject))
+						// Validation runs on outStream only when the copy succeeded.
+						if (result == null && streamObject.RWStreamObject.CanValidate(outStream, streamObject))
 						{
 							result = streamObject.RWStreamObject.Validate(outStream, streamObject);
 						}
