@@ -674,6 +674,7 @@ namespace Ox.Sys.OxServices.OxIO
 			if (reader.IsEmptyElement)
 			{
 				isEmpty = true;
+				reader.Skip();
 				return;
 			}
 
