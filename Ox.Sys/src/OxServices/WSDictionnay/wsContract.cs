@@ -582,9 +582,12 @@ namespace Ox.Sys.OxServices.WSDictionnay
       // Only the matched "[group:n]" entries are kept, joined in their original order, and all
       // other text is dropped. For example "[3:12][5:4][7:1]" with groups 3 and 7 gives
       // "[3:12][7:1]". If nothing matches, the result is an empty string.
-      foreach (System.Text.RegularExpressions.Match m in filterRegEx.Matches(securityKey))
+      lock (_SyncRoot)
       {
-        sb.Append(m.Value);
+        foreach (System.Text.RegularExpressions.Match m in filterRegEx.Matches(securityKey))
+        {
+          sb.Append(m.Value);
+        }
       }
 
       return sb.ToString();
@@ -601,10 +604,10 @@ namespace Ox.Sys.OxServices.WSDictionnay
     /// </summary>
     private void InnerReset( IOxWSDictonary newDictionary)
     {
-      ClassUtils.FreeAndNull(ref filterRegEx);
-
       lock (_SyncRoot)
       {
+        ClassUtils.FreeAndNull(ref filterRegEx);
+
         int[] keys = newDictionary.RegisteredOxGroupID;
 
         System.Text.StringBuilder sbKey = new System.Text.StringBuilder();
