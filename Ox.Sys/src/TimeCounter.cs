@@ -133,7 +133,7 @@ namespace Ox.Sys
             }
         }
 
-        public int Count
+        public virtual int Count
         {
             get { return this.count; }
         }
@@ -303,6 +303,11 @@ namespace Ox.Sys
                 {
                     return this.timeCounter.Inc();
                 }
+            }
+
+            public override int Count
+            {
+                get { return this.timeCounter.Count; }
             }
 
             public override DateTime Last

@@ -41,6 +41,16 @@ namespace Ox.Tests.OxSys
         }
 
         [Fact]
+        public void SynchronizedTimeCounterCountsItsIncrements()
+        {
+            // The web services' calls are counted through such a wrapper, whose count paces them.
+            var counter = TimeCounter.Synchronize(new TimeCounter());
+            counter.Inc();
+            counter.Inc();
+            Assert.Equal(2, counter.Count);
+        }
+
+        [Fact]
         public void TraceListenerHandsTraceOutputOn()
         {
             var written = new StringWriter();
