@@ -532,7 +532,7 @@ namespace OxConnectorEntity
                 using (IResult validationResult = mapMemberEntity.MemberEntity.Validator.Validate(mapMemberEntity.MemberEntity.Infos, value))
                 {
                     result = new ResultService();
-                    if (!validationResult.IsError)
+                    if (validationResult.IsError)
                     {
 						result.IsError = true;
 						result.Append(RowNumber(idxRow, row) + InvalidColumnValue(mapMemberEntity.MapColumn, STRUtils.ObjectToString(value)));
