@@ -15,8 +15,8 @@ namespace OxConnectorEntity.ExportConnector
         private static System.Type contractExportFormatType = typeof(IExportFormatType);
 
         /// <summary>
-        /// Used by Equals and CompareTo. A null or foreign object throws here rather than returning
-        /// false, so Equals(null) raises an exception.
+        /// Used by CompareTo. A null or foreign object throws here; Equals returns false for these
+        /// instead.
         /// </summary>
         private static IExportFormatType InnerCast(object obj)
         {
@@ -87,7 +87,11 @@ namespace OxConnectorEntity.ExportConnector
 
         public override bool Equals(object obj)
         {            
-            IExportFormatType exportType = InnerCast(obj);
+            IExportFormatType exportType = obj as IExportFormatType;
+            if (exportType == null)
+            {
+                return false;
+            }
             return this.name.ToUpper().Equals(exportType.Name.ToUpper());
           
         }
