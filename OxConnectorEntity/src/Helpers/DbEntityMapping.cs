@@ -49,7 +49,7 @@ namespace OxConnectorEntity.Helpers
 			{ throw new OxArgumentException("Empty _SQLCommand"); }
 			if (_TypeOfEntity == null)
 			{ throw new OxArgumentNullException("_TypeOfEntity"); }
-			if (_TypeOfEntity.ClassIs(_TypeOfContratEntity))
+			if (!_TypeOfContratEntity.ClassIs(_TypeOfEntity))
 			{ throw new OxArgumentException(_TypeOfEntity.FullName + " not implemented " + _TypeOfContratEntity.FullName); }
 			this._SQLCommand = _SQLCommands;
 			this._TypeOfEntity = _TypeOfEntity;
