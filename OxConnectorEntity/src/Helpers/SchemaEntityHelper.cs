@@ -80,7 +80,7 @@ namespace OxConnectorEntity.Helpers
             foreach (IDescriptionMemberEntity descriptionMemberEntity in descriptionEntity)
             {
                 if (descriptionMemberEntity.DescriptionType.IsEntity)
-                    membersEntity.Add((IDescriptionEntity)descriptionMemberEntity);
+                    membersEntity.Add((IDescriptionEntity)descriptionMemberEntity.DescriptionType);
             }
             return membersEntity.ToArray();
         }
