@@ -493,6 +493,7 @@ namespace OxConnectorEntity
 				try
 				{
 					var defMap = (MapColumn)info.GetValue(cst_Activ, typeof(MapColumn));
+					_Alias = ((WrapSerializable)info.GetValue(cst_IDescriptionEntityAlias, typeof(WrapSerializable))).DescriptionEntityAlias;
 
 					string nameInfosConnector = info.GetString(cst_InfosConnector);
 					vers = (Version)info.GetValue(cst_Version, typeof(Version));
@@ -559,7 +560,7 @@ namespace OxConnectorEntity
 					Type typeOfSettingConnectorLoad = (Type)info.GetValue(cst_TypeOfSettingConnector, typeof(Type));
 					typeOfSettingConnector = SettingConnectorInfosAttribute.GetTypeOfSettingConnector(typeOfConnector);
 					//Première passe
-					if (!ClassUtils.ClassIs(typeOfSettingConnector, typeOfSettingConnectorLoad))
+					if (typeOfSettingConnector != null && !ClassUtils.ClassIs(typeOfSettingConnector, typeOfSettingConnectorLoad))
 					{
 						if (result == null)
 						{
@@ -572,7 +573,7 @@ namespace OxConnectorEntity
 					else
 					{
 						//Deuxieme passe
-						setting = (ISettingConnector)info.GetValue(cst_Setting, typeOfSettingConnector);
+						setting = (ISettingConnector)info.GetValue(cst_Setting, typeOfSettingConnector ?? typeof(ISettingConnector));
 					}
 					numberFormat = (NumberFormatInfo)info.GetValue(cst_NumberFormat, typeof(NumberFormatInfo));
 				}
@@ -638,7 +639,7 @@ namespace OxConnectorEntity
 			info.AddValue(cst_InfosConnector, informationsConnector.TypeOfConnector.FullName);
 			info.AddValue(cst_InternalVersion, InternalVersion);
 			info.AddValue(cst_TypeOfSettingConnector, typeOfSettingConnector, typeof(Type));
-			info.AddValue(cst_Setting, setting, typeOfSettingConnector);
+			info.AddValue(cst_Setting, setting, typeOfSettingConnector ?? typeof(ISettingConnector));
 			info.AddValue(cst_NumberFormat, numberFormat, typeof(NumberFormatInfo));
 			var list = CollectionUtils.CreateList<IMapEntityCallBack>(mapEntityCallBackList.Values);
 			list = list.FindAll(PredicateIsSerializable);
@@ -932,10 +933,6 @@ namespace OxConnectorEntity
 			{
 				throw new Ox.Sys.ModelException.OxArgumentNullException("stream");
 			}
-			if (_Alias == null)
-			{
-				throw new Ox.Sys.ModelException.OxTechnicalException("Alias not defined");
-			}
 			Alias = (IDescriptionEntityAlias)SerializationUtils.LoadObjectBinnary(stream, leaveToOpen);
 		}
 
@@ -992,10 +989,6 @@ namespace OxConnectorEntity
 
 		public IResult LoadXmlAlias(string fileName)
 		{
-			if (_Alias == null)
-			{
-				throw new Ox.Sys.ModelException.OxTechnicalException("Alias not defined");
-			}
 			using (IDataResult<FileStream> resultStream = OxFileUtils.GetFileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
 				if (resultStream.IsError)
@@ -1010,10 +1003,6 @@ namespace OxConnectorEntity
 
 		public IResult LoadBinAlias(string fileName)
 		{
-			if (_Alias == null)
-			{
-				throw new Ox.Sys.ModelException.OxTechnicalException("Alias not defined");
-			}
 			using (IDataResult<FileStream> resultStream = OxFileUtils.GetFileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
 				if (resultStream.IsError)
@@ -1749,7 +1738,7 @@ namespace OxConnectorEntity
 
 		private static SchemaEntity CheckConnector(SchemaEntity schema, Type typeOfConnector)
 		{
-			if (!schema.IsConnectorSupported(typeOfConnector))
+			if (schema.informationsConnector != null && !schema.IsConnectorSupported(typeOfConnector))
 			{
 				SchemaEntity schemaError = new SchemaEntity(schema);
 				schemaError.result = ResultServiceHelper.NewError(STRUtils.Format(
