@@ -144,10 +144,16 @@ namespace IxdeNia.Sys.ITCFactoryServices.Classes
                 //Si le service est un service syncronisé
                 if (this.IsSynchronized)
                 {
-                    // Only the table insertion is locked; the lookup and the instance creation
-                    // above run outside the lock, so two callers can both miss and both build.
+                    // The instance creation above runs outside the lock, so the lookup is repeated
+                    // under it and an already registered persistent service is returned instead.
                     lock (this.SyncRoot)
-                        this.Inner_Add(in_InfosService, _WrapperService);
+                    {
+                        ITCBaseWrapperService<INFOSSERV, SERV> _Registered = this.FindWrapperService(in_InfosService);
+                        if (_Registered == null)
+                            this.Inner_Add(in_InfosService, _WrapperService);
+                        else if (in_InfosService.IsPersistant)
+                            _Ret = this.NewInstanceService(_Registered);
+                    }
                 }
                 else
                 {
@@ -626,7 +632,9 @@ namespace IxdeNia.Sys.ITCFactoryServices.Classes
                 // The shared instance is created lazily on first request and then reused for every
                 // later call.
                 if (in_WrapperService.Service == null)
-                    in_WrapperService.Service = this.NewInstanceService(in_WrapperService.InfosService, in_WrapperService);
+                    lock (this.SyncRoot)
+                        if (in_WrapperService.Service == null)
+                            in_WrapperService.Service = this.NewInstanceService(in_WrapperService.InfosService, in_WrapperService);
  
                 return in_WrapperService.Service;
             }
