@@ -197,8 +197,8 @@ namespace IxdeNia.Sys.ITCFactoryServices.Classes
 
             public override SI Service
             {
-                // The getter reads the proxy's own field, not wrapper.Service, and is not locked.
-                get { return base.Service; }
+                // The getter reads wrapper.Service, not the proxy's own field, and is not locked.
+                get { return wrapper.Service; }
 
                 set
                 {
@@ -208,7 +208,7 @@ namespace IxdeNia.Sys.ITCFactoryServices.Classes
                     System.Threading.Monitor.Enter(o);
                     try
                     {
-                        base.Service = value;
+                        wrapper.Service = value;
                     }
                     finally
                     {
