@@ -147,7 +147,7 @@ namespace IxdeNia.Sys.ITCFactoryServices
      /// </summary>
      #region InfosServiceException Class
      [Serializable]
-     public class InfosServiceException : System.Exception
+     public class InfosServiceException : ITCException
      {
          #region Constructeurs
 
