@@ -140,7 +140,7 @@ namespace IxdeNia.Sys.ITCFactoryServices.Utils
                 {
                     for(int i=0;i<_InterfaceServices.Length;i++) // Option FxCoP
                     {
-                        if (CheckCoherenceTypeSynchro_Classe(in_TypeSynchro,in_TypeService))
+                        if (CheckCoherenceTypeSynchro_ExacteInterface(in_TypeSynchro,_InterfaceServices[i]))
                             return true;
                     }
                     return false;
@@ -176,8 +176,8 @@ namespace IxdeNia.Sys.ITCFactoryServices.Utils
                 if ((!_Coherence) && ((in_FlagOptions & CoherenceSynchroFlags.Class) == CoherenceSynchroFlags.Class))
                     _Coherence = CheckCoherenceTypeSynchro_Classe(in_TypeSynchro, in_TypeService);
 
-                if ((!_Coherence) && ((in_FlagOptions & CoherenceSynchroFlags.ExacteInterface) == CoherenceSynchroFlags.ExacteInterface))
-                    _Coherence = CheckCoherenceTypeSynchro_ExacteInterface(in_TypeSynchro, in_TypeFacadeService);
+                if ((!_Coherence) && ((in_FlagOptions & CoherenceSynchroFlags.Interfaces) == CoherenceSynchroFlags.Interfaces))
+                    _Coherence = CheckCoherenceTypeSynchro_Interfaces(in_TypeSynchro, in_TypeService);
 
                 if ((in_FlagOptions & CoherenceSynchroFlags.Constructeur) == CoherenceSynchroFlags.Constructeur)
                     _ConstructCoherence = CheckCoherenceTypeSynchro_Constructeur(in_TypeSynchro, in_TypeService);
