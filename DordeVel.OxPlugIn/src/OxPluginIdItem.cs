@@ -109,7 +109,7 @@ namespace DordeVel.OxPlugIn
             {
                 this.nodes.Extract((IITCObject)sender);
             }
-            if (this.IsSubEntry && this.nodes.Count <= 0)
+            if (this.IsSubEntry && this.nodes != null && this.nodes.Count <= 0)
             {
                 this.SubEntrySetValue(this.SubEntry, ComponentProperty.Visible, false);
             }
@@ -117,7 +117,7 @@ namespace DordeVel.OxPlugIn
             {
                 // A delta of 1 counts the now hidden sub-entry as already gone, so a container
                 // whose only child is that sub-entry is treated as empty.
-                if (this.ContainerIsEmpty((this.IsSubEntry && this.nodes.Count <= 0) ? 1 : 0))
+                if (this.ContainerIsEmpty((this.IsSubEntry && this.nodes != null && this.nodes.Count <= 0) ? 1 : 0))
                 {
                     this.ComponentSetValue(this.component, ComponentProperty.Visible, false);
                 }
@@ -497,14 +497,19 @@ namespace DordeVel.OxPlugIn
         }
 
         /// <summary>
-        /// Equality and ordering compare only the UId, so the argument is passed straight to
-        /// Guid.Equals and Guid.CompareTo.
+        /// Equality and ordering compare only the UId; another command id is compared by its Id,
+        /// and any other argument is passed straight to Guid.Equals and Guid.CompareTo.
         /// </summary>
         public sealed override bool Equals(object obj)
         {
             if (obj == null)
             {
                 return false;
+            }
+            IOxCommandId other = obj as IOxCommandId;
+            if (other != null)
+            {
+                return this.Equals(other);
             }
             return this.UId.Equals(obj);
         }
@@ -513,6 +518,11 @@ namespace DordeVel.OxPlugIn
 
         public int CompareTo(object obj)
         {
+            IOxCommandId other = obj as IOxCommandId;
+            if (other != null)
+            {
+                return this.CompareTo(other);
+            }
             return this.UId.CompareTo(obj);
         }
 
