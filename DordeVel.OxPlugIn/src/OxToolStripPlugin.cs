@@ -643,10 +643,10 @@ namespace DordeVel.OxPlugIn
                         break;
                         case PropertyPluginIdItem.IsEmpty:
                         // IsEmpty maps to the command id: true tags the component with Guid.Empty,
-                        // false unregisters it entirely.
+                        // false unregisters it only when its id is Guid.Empty.
                         if ((Boolean)value)
                             SetCommandId(component, System.Guid.Empty);
-                        else
+                        else if (item.UId == Guid.Empty)
                             SetCommandId(component, null);
                         break;
                     default:
