@@ -189,9 +189,9 @@ namespace IxdeNia.Sys.ITCData.Data.Classes
                     {
                         req.AddChamp(mIFields.SqlFieldName, mIFields.Name);
 
-                        // Primary-key fields get no SET parameter here because the where clause
-                        // builder supplies the parameter of the same name.
-                        if (managerDriver != null && !mIFields.PrimaryKey)
+                        // A primary-key field gets its SET parameter here only once; the where
+                        // clause builder reuses a parameter of the same name.
+                        if (managerDriver != null && (!mIFields.PrimaryKey || !req.Parametres.ContainsParameter(managerDriver.DBDialecte.FormatSQLNameParam(mIFields.Name))))
                         {
                             req.AddParametre(NewParametre(managerDriver, mIFields));
                         }
@@ -404,13 +404,17 @@ namespace IxdeNia.Sys.ITCData.Data.Classes
                 switch (typeRequete)
                 {
                     case ITCTypeRequete.tr_Select:
-                        return MapClassUtils.IsCascadeSelect(agrege.ModeCascade);
+                        if (MapClassUtils.IsCascadeSelect(agrege.ModeCascade)) { return true; }
+                        break;
                     case ITCTypeRequete.tr_Update:
-                        return MapClassUtils.IsCascadeUpdate(agrege.ModeCascade);
+                        if (MapClassUtils.IsCascadeUpdate(agrege.ModeCascade)) { return true; }
+                        break;
                     case ITCTypeRequete.tr_Insert:
-                        return MapClassUtils.IsCascadeInsert(agrege.ModeCascade);
+                        if (MapClassUtils.IsCascadeInsert(agrege.ModeCascade)) { return true; }
+                        break;
                     case ITCTypeRequete.tr_Delete:
-                        return MapClassUtils.IsCascadeDelete(agrege.ModeCascade);
+                        if (MapClassUtils.IsCascadeDelete(agrege.ModeCascade)) { return true; }
+                        break;
                     case ITCTypeRequete.tr_Scalar:
                         return false;
                     default:
