@@ -62,12 +62,17 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL.BaseClasses
         public override bool Equals(object obj)
 		{
 			// When base equality fails, commands are equal if their texts match through IdemTEXT;
-			// an object without IITCSQLCommande raises ITCArgumentException.
+			// null or an object without IITCSQLCommande is not equal.
 			if (!base.Equals(obj)) 
 			{
+				IITCSQLCommande autre = obj as IITCSQLCommande;
+				if (autre == null)
+				{
+					return false;
+				}
 				try
 				{
-					return STRUtils.IdemTEXT(this.CommandText, (obj as IITCSQLCommande).CommandText);
+					return STRUtils.IdemTEXT(this.CommandText, autre.CommandText);
 				}
 				catch (Exception ex)
 				{	
@@ -77,8 +82,8 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL.BaseClasses
 					}
 					else
 					{
-						// A null obj is rethrown as the original NullReferenceException.
-						throw ex;
+						// Otherwise the original exception is rethrown.
+						throw;
 					}
 				}
 			}
