@@ -139,24 +139,11 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
     }
     #endregion
         #region GetChamps
-        private string GetChamps()
+        private string[] GetChamps()
 				{
-            // Returns null rather than empty when no columns were added.
-            if (_PrimaryChamps.Count > 0)
-            {
-                StringBuilder cpts = new StringBuilder();
-
-              foreach( KeyValuePair<string,string> champ in _PrimaryChamps)
-              {
-                cpts.Append( champ.Value + "," );
-              }
-                
-                return STRUtils.TrimSpe(cpts.ToString(), ",");
-            }
-            else
-            {
-                return null;
-            }            
+            // Empty when no columns were added; with several, CommandeSelectCount counts the rows
+            // where none of them is null instead of writing COUNT(A,B).
+            return new List<string>(_PrimaryChamps.Values).ToArray();
         }
         #endregion
         #region AddChamp

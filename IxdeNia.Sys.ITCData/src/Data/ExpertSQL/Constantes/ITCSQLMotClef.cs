@@ -269,8 +269,10 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes
         /// <returns></returns>
         public static string CommandeSelectCount(string[] in_Champs, string in_From, string in_Alias)
         {
-            // The columns are joined with a comma and no space. For example, {"A","B"} gives
-            // "A,B", which then goes into COUNT.
+            // With several columns, COUNT receives a CASE that counts the rows where every column is
+            // not null. For example, {"A","B"} gives "CASE WHEN A IS NOT NULL AND B IS NOT NULL THEN 1 END".
+            if (in_Champs != null && in_Champs.Length > 1)
+                return CommandeSelectCount("CASE WHEN " + string.Join(" " + ISNOTNULL + " " + AND + " ", in_Champs) + " " + ISNOTNULL + " THEN " + CountPerform + " END", in_From, in_Alias);
             return CommandeSelectCount(STRUtils.ArrayStringToString(in_Champs, ITCSQLMotClef.SEPCHAMP), in_From, in_Alias);
         }
 
