@@ -153,8 +153,8 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 		#region extend Clone()
 		public object Clone()
 		{
-			// The copy takes the table, column and column alias but leaves out the table alias.
-			return new ITCSQLChamp(this.table,this.nameChamp,this.Alias);
+			// The copy keeps the runtime type and takes the table, table alias, column and column alias.
+			return this.MemberwiseClone();
 		}
 		#endregion		
 		#endregion
