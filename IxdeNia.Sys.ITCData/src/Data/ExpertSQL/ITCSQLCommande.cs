@@ -54,11 +54,15 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 			{
                 string cst_PatternWhere = "WHERE {0}";
 
-				// Without a filter the text is returned unchanged and any OrderBy set is not
+				// Without a filter the text is returned with only the OrderBy, if set,
 				// appended.
 				if (STRUtils.IsNullOrEmpty(this.where) && this.predicate == null)
 				{
-					return this.commandeText;
+					if (STRUtils.IsNullOrEmpty(orderBy))
+					{
+						return this.commandeText;
+					}
+					return this.commandeText + " " + ITCSQLStringUtils.OrderBy(this.orderBy, this.orderbyType);
 				}
 
 				StringBuilder cmd = new StringBuilder(this.commandeText);
