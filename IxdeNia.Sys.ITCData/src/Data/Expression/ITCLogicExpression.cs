@@ -129,12 +129,12 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
         {
             IDbDataParameter[] IDbDataParametersD = _DCritere.Get_DBParametres(in_MapClasse, in_Context);
             IDbDataParameter[] IDbDataParametersG = _GCritere.Get_DBParametres(in_MapClasse, in_Context);
-            // Right parameters come first, then left, while Where prints left before right;
+            // Left parameters come first, then right, as Where prints left before right;
             // providers that bind by position depend on this order.
             IDbDataParameter[] IDbDataParameters = new IDbDataParameter[IDbDataParametersD.Length + IDbDataParametersG.Length];
-            //on concatène les paramètres d'abord ceux de Droite puis de Gauche
-            Array.Copy(IDbDataParametersD, 0, IDbDataParameters, 0, IDbDataParametersD.Length);  
-            Array.Copy(IDbDataParametersG, 0, IDbDataParameters, IDbDataParametersD.Length, IDbDataParametersG.Length);            
+            //on concatène les paramètres d'abord ceux de Gauche puis de Droite
+            Array.Copy(IDbDataParametersG, 0, IDbDataParameters, 0, IDbDataParametersG.Length);  
+            Array.Copy(IDbDataParametersD, 0, IDbDataParameters, IDbDataParametersG.Length, IDbDataParametersD.Length);            
             return IDbDataParameters; 
         }
 
