@@ -123,7 +123,7 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Attributs
         public FieldMappingClasseAttribute(string nameChamps, Boolean isPrimaryKey)
             : base(nameChamps, isPrimaryKey)
         {
-            this.nameMemberInfo = NameMemberInfo;
+            this.nameMemberInfo = nameChamps;
         }
     }
     #endregion FieldMappingClasseAttribute
