@@ -209,12 +209,12 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Classes
             }
         }
         /// <summary>
-        /// The mapsJoin values are ITCMapJointure, so the cast to ITCMapJoin gives null and
-        /// .MapObject throws a NullReferenceException.
+        /// The mapsChampJoin values are ITCMapJoin, so their mapped members are freed before
+        /// the joins themselves.
         /// </summary>
         protected override void ExpliciteDispose()
         {
-            foreach (DictionaryEntry dE in mapsJoin)
+            foreach (DictionaryEntry dE in mapsChampJoin)
                 ClassUtils.FreeObject((dE.Value as ITCMapJoin).MapObject);
 
             foreach (ITCMapJointure jointure in this)
