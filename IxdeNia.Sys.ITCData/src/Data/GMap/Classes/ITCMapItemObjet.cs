@@ -344,12 +344,11 @@ namespace IxdeNia.Sys.ITCData.Data.GMap.Classes
 		}
 
 		/// <summary>
-		/// Uses the data type of the member, not its declaring type, so this result can differ from
-		/// ToString for the same item.
+		/// Uses the declaring type of the member, so this result matches ToString for the same item.
 		/// </summary>
 		public static string GetIdentif(IITCMapChamp in_MapChamp)
 		{
-			return ITCMapItemObjet.GetIdentif(in_MapChamp.Name, in_MapChamp.TypeofData);
+			return in_MapChamp.ToString();
 		}
 
 
