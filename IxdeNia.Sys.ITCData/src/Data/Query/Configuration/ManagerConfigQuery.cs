@@ -168,9 +168,9 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Configuration
 		#region AddConnecteur
 		private static void AddConnecteur (Type in_Type,InfosAttributManagerConfig in_Connecteur)
 		{
-			// Hashtable.Add throws on a key already present, so two threads resolving the same new
-			// type can collide here.
-			ManagerConfigQuery.connecteurs.Add ( in_Type , in_Connecteur );
+			// Assigning through the indexer overwrites a key already present, so two threads
+			// resolving the same new type store the same result.
+			ManagerConfigQuery.connecteurs [ in_Type ] = in_Connecteur ;
 		}
 		#endregion
 
@@ -186,14 +186,17 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Configuration
 		private static InfosAttributManagerConfig Get_InfosAttributManagerConfig (IITCInfosManagerConfigQuery in_InfosManagerQuery)
 		{	
 			// Shared per manager name, so types linked to the same manager reuse one instance.
-			InfosAttributManagerConfig connecteur =  managers [  in_InfosManagerQuery.Name ] as InfosAttributManagerConfig ;
-			if (connecteur == null)
+			lock (StaticObjectShync)
 			{
-				connecteur = new InfosAttributManagerConfig (in_InfosManagerQuery);
-				managers.Add ( in_InfosManagerQuery.Name , connecteur );
+				InfosAttributManagerConfig connecteur =  managers [  in_InfosManagerQuery.Name ] as InfosAttributManagerConfig ;
+				if (connecteur == null)
+				{
+					connecteur = new InfosAttributManagerConfig (in_InfosManagerQuery);
+					managers.Add ( in_InfosManagerQuery.Name , connecteur );
+				}
+				
+				return connecteur;
 			}
-			
-			return connecteur;
 		}
 		#endregion Get_InfosAttributManagerConfig
 
