@@ -140,6 +140,18 @@ namespace Ox.Tests.ZalteRix
         }
 
         [Fact]
+        public void InsertRefusedByTheDatabaseIsReported()
+        {
+            ITCManagerDriver.ExecuteNonQuery(manager, new ITCSQLCommande("CREATE UNIQUE INDEX IX_Name ON Products (Name)", CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            Insert("Chair", 5);
+
+            using (ITCOMQuery<CeProduct> query = new ITCOMQuery<CeProduct>(true))
+            {
+                Assert.Throws<SqlCeException>(() => query.Insert(new CeProduct { Name = "Chair", Qty = 2 }, manager));
+            }
+        }
+
+        [Fact]
         public void RolledBackInsertLeavesNoRow()
         {
             manager.Close();

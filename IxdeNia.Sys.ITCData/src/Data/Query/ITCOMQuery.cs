@@ -207,7 +207,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
             {
                 string er = ex.Message;
                 
-                return null;
+                throw;
             }
             finally
             {
@@ -266,7 +266,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 
         public int Delete(T instance, ITCManagerDriver managerDriver)
         {
-            return (int)this.ExecuteCommandeQuery(instance, managerDriver, ITCTypeRequete.tr_Delete, false);
+            return (int)(this.ExecuteCommandeQuery(instance, managerDriver, ITCTypeRequete.tr_Delete, false) ?? 0);
         }
 
         public Object Insert(T instance)
@@ -287,7 +287,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
 
         public int Update(T instance, ITCManagerDriver managerDriver)
         {
-            return (int)this.ExecuteCommandeQuery(instance, managerDriver, ITCTypeRequete.tr_Update, false);
+            return (int)(this.ExecuteCommandeQuery(instance, managerDriver, ITCTypeRequete.tr_Update, false) ?? 0);
         }
 
         public int Update(T beforeInstance, T afterInstance)
