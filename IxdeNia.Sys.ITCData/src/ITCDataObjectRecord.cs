@@ -107,8 +107,8 @@ namespace IxdeNia.Sys.ITCData
 		}
 
 		/// <summary>
-		/// Fills the whole array, one slot per index from zero, whatever its length, and returns
-		/// that length; an array longer than FieldCount reaches indexes past the mapped fields.
+		/// Fills the array one slot per index from zero, up to its length or FieldCount, whichever
+		/// is smaller, and returns the number of values copied.
 		/// </summary>
 		public int GetValues(object[] values)
 		{
@@ -117,6 +117,10 @@ namespace IxdeNia.Sys.ITCData
 			foreach (object _item in values)
 			{
 
+				if (_resAssign >= this.FieldCount)
+				{
+					break;
+				}
 				values[_resAssign] = this.reader.GetValue(this, _resAssign, this.CurrentRecord);
 				_resAssign++;
 
