@@ -182,9 +182,9 @@ namespace IxdeNia.Sys.ITCData.Data.Query
                 // Inherited class aggregates cannot be represented, so this throws instead of
                 // producing a table without them.
                 if (DoAgregat && (map.CountAgregatClasse > 0)) throw new ITCNotImplementedException("DataTableUtils.BuildSchemaOverrideMap --> Agrégat de classes non implémenté : " + in_MapClasse.TableName + " " + in_MapClasse.MapType.AssemblyQualifiedName);
-                // This adds the expressions of the current map, not the base map. On the recursive
-                // call the base map becomes in_MapClasse and adds its own.
-                AddExpression(in_Table, in_MapClasse);
+                // This adds the expressions of the base map; the current map's were added by the
+                // caller. The recursive call adds those of the next base map.
+                AddExpression(in_Table, map);
                 BuildSchemaOverrideMap(in_Table, map);
             }
         }
