@@ -100,8 +100,8 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 
         private  object GetValue(IDbDataParameter param)
         {
-            // Only Input parameters can be read through this path; every other direction throws.
-            if (param.Direction != ParameterDirection.Input)
+            // Input parameters are not read back through this path; Output, InputOutput and ReturnValue can be read.
+            if (param.Direction == ParameterDirection.Input)
             {
                 throw new ITCException("Impossible de lire cette une valeur. Ce parametre est un parametre d'entré : " + param.ParameterName);
             }
