@@ -70,9 +70,8 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
         {
             try
             {
-                // This instance method always runs on the connection, even when a transaction is
-                // started; only ExecuteScalar and the static overloads pick the transaction.
-                return SqlUtils.ExecuteReader(Driver, connection, commande.Commande, commande.CommandText, commande.Parametres.ArrayParametre());
+                // Runs in the transaction when one is started, otherwise on the connection.
+                return InnerExecuteReader(this, commande);
             }
             catch (Exception e)
             {
@@ -93,7 +92,7 @@ namespace IxdeNia.Sys.ITCData.ManagerDrivers
         {
             try
             {
-                return SqlUtils.ExecuteNonQuery(driver, connection, commande.Commande, commande.CommandText, commande.Parametres.ArrayParametre());
+                return InnerExecuteNonQuery(this, commande);
             }
             catch (Exception e)
             {
