@@ -210,13 +210,17 @@ namespace IxdeNia.Sys.ITCData.Utils
                     {
                         formatDate = DBUtils.cst_FormatSQLTime;
                     }
+                    else if (dbtype == DbType.DateTime)
+                    {
+                        formatDate = DBUtils.cst_FormatSQLDate + " " + DBUtils.cst_FormatSQLTime;
+                    }
                     else
                     {
                         formatDate = DBUtils.cst_FormatSQLDate;
                     }
-                    // Date and DateTime both drop the time and give 'yyyy-MM-dd'; only Time keeps
-                    // the clock part, as 'HH:mm:ss'.
-                    return STRUtils.SimpleQuoteString((dbtype == DbType.Time ? date : date.Date).ToString(formatDate));
+                    // Date drops the time and gives 'yyyy-MM-dd'; DateTime gives 'yyyy-MM-dd HH:mm:ss'
+                    // and Time keeps the clock part, as 'HH:mm:ss'.
+                    return STRUtils.SimpleQuoteString((dbtype == DbType.Date ? date.Date : date).ToString(formatDate));
 
                 case DbType.Decimal:
                     decimal valueDecimal = (decimal)ReflexionUtils.Converter(value, typeof(decimal));
