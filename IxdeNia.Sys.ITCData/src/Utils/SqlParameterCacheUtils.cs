@@ -30,9 +30,13 @@ namespace IxdeNia.Sys.ITCData.Utils {
         /// <param name="commandParameters">An array of SqlParamters to be cached</param>
         public static IITCSqlCommandCache CacheParameterSet(string connectionString, string idCommand, string commandText, params IDbDataParameter[] commandParameters)
         {
-            // A fresh per-connection cache is built on every call and replaces any earlier one, so
-            // only the command from the latest call stays cached for that connection string.
-            _ITCParamsCache itcParamsCache = new _ITCParamsCache(connectionString);
+            // The per-connection cache is reused when present, so commands cached earlier for
+            // that connection string stay cached.
+            _ITCParamsCache itcParamsCache = paramCache[connectionString] as _ITCParamsCache;
+            if (itcParamsCache == null)
+            {
+                itcParamsCache = new _ITCParamsCache(connectionString);
+            }
 
             IITCSqlCommandCache itcSqlCommandCache = itcParamsCache.CacheParameterSet(idCommand, commandText, commandParameters);
             
