@@ -12,8 +12,7 @@ namespace IxdeNia.Sys
         public const string ErrEventsUser = "Erreur dans l'évènement utilisateur";
         #region Properties
         /// <summary>
-        /// Set only through Set_EventErrorsArgs; the ITCEventErrorsArgs constructor does not store
-        /// it, so Err stays null there.
+        /// Set through Set_EventErrorsArgs or by the ITCEventErrorsArgs constructor.
         /// </summary>
         private ITCEventErrorsArgs FErr;
         protected void Set_EventErrorsArgs(ITCEventErrorsArgs _Err)
@@ -32,6 +31,7 @@ namespace IxdeNia.Sys
         public ITCException(ITCEventErrorsArgs Err)
             : base(Err.Message, Err.E)
         {
+            FErr = Err;
         }
         public ITCException(string _Message)
             : base(_Message)
