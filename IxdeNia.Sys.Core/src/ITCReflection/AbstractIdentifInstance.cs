@@ -20,9 +20,11 @@ namespace IxdeNia.Sys.ITCReflection
         private Key id;
         /// <summary>
         /// Set only by SetId. The Key constructor assigns id directly and leaves this false, so
-        /// those instances still report IdDefined false and use the base hash and string.
+        /// those instances still report IdDefined false and use the base string; their hash follows the Id.
         /// </summary>
         private bool _IsSetValue;
+
+        private bool _IsCtorKey;
 
         #region Public Static Method
 
@@ -132,6 +134,7 @@ namespace IxdeNia.Sys.ITCReflection
                 throw new ITCArgNullException("uid");
 
             this.id = uid;
+            _IsCtorKey = true;
         }
 
         #region Override
@@ -152,7 +155,7 @@ namespace IxdeNia.Sys.ITCReflection
             
             // The hash depends on whether the Id has been set, so an instance must not be placed
             // in a hashed collection before SetId and then looked up after it.
-            if (_IsSetValue)
+            if (_IsSetValue || _IsCtorKey)
                 return DoGetHashCode();
             else
                 return base.GetHashCode();
