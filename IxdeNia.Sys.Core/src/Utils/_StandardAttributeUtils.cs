@@ -134,12 +134,12 @@ namespace IxdeNia.Sys.Utils
                 Minor = 0;
 
             if ((significantVersion & SignificantVersion.Build) == SignificantVersion.Build)
-                Build = version.Build;
+                Build = Math.Max(version.Build, 0);
             else
                 Build = 0;
 
             if ((significantVersion & SignificantVersion.Revision) == SignificantVersion.Revision)
-                Revision = version.Revision;
+                Revision = Math.Max(version.Revision, 0);
             else
                 Revision = 0;
 
