@@ -96,7 +96,7 @@ namespace Ox.Sys.ApplicationDomain.Loader
         }
       }
 
-      // Parts after the first comma are joined again, without their commas, to form the assembly
+      // Parts after the first comma are joined again, with their commas, to form the assembly
       // name.
       String[] splitName = STRUtils.StringToArrayString(fullNameTypeAndAssembly, ',');
 
@@ -108,6 +108,10 @@ namespace Ox.Sys.ApplicationDomain.Loader
 
         for (Int32 i = 1; i < splitName.Length; i++)
         {
+          if (i > 1)
+          {
+            assemblyName.Append(',');
+          }
           assemblyName.Append(splitName[i]);
         }
 
