@@ -511,7 +511,7 @@ namespace Ox.Sys.ApplicationDomain.Loader
                 // A second-source entry is added only when it is not already present. In Duplicate
                 // mode a present entry throws with its name; in the priority modes it is skipped.
                 foreach (ConnectionStringSettings connectionStringSetting in src2)                
-                    if(dest.IndexOf(connectionStringSetting) == -1)
+                    if(dest[connectionStringSetting.Name] == null)
                         dest.Add(connectionStringSetting);
                     else if (plugInLoader.Information.ConfFileMode == OxPlugInConfFileMode.IntegritySection)
                         throw new IntegrityConfigSectionLoaderException("Duplicate Value : " + connectionStringSetting.Name);
