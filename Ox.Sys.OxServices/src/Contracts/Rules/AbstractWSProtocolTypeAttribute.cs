@@ -21,10 +21,10 @@ namespace Ox.Sys.OxServices.Contracts.Rules
             }
             protected set
             {
-                // A non-null type is rejected when ClassUtils.CheckInterface returns true for it,
+                // A non-null type is rejected when ClassUtils.CheckInterface returns false for it,
                 // so the result of that call decides which provider types are accepted; null is
                 // always allowed.
-                if (value != null && ClassUtils.CheckInterface(value, _ProtocolSRProviderContract, false))
+                if (value != null && !ClassUtils.CheckInterface(value, _ProtocolSRProviderContract, false))
                     throw new ITCInvalidCastException(value.FullName + " not implemented " + _ProtocolSRProviderContract.FullName);
                 typeofProvider = value;
             }
