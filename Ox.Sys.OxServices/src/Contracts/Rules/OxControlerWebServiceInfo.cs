@@ -43,10 +43,10 @@ namespace Ox.Sys.OxServices.Contracts.Rules
                 OxWSMethodInfosAttribute wsMethodInfo = StandardAttributeUtils.GetCustomAttributesNotAllowMultiple<OxWSMethodInfosAttribute, System.Reflection.MethodInfo>(method, false);
                 if (wsMethodInfo != null)
                 {
-                    // Add throws on a duplicate key, so two tagged overloads with the same CLR
-                    // name make this method fail, for example the two AccountPropertiesGet
-                    // methods.
-                    methodNameIdentifiers.Add(method.Name, wsMethodInfo.Identifier);
+                    // Only the first of several tagged overloads with the same CLR name is kept,
+                    // for example of the two AccountPropertiesGet methods.
+                    if (!methodNameIdentifiers.ContainsKey(method.Name))
+                        methodNameIdentifiers.Add(method.Name, wsMethodInfo.Identifier);
                 }
             }
             return methodNameIdentifiers;
