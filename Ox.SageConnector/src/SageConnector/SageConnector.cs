@@ -452,8 +452,8 @@ namespace Ox.SageConnector
 
 		public override DataTableEntity GetDataTableEntity(ISchemaEntity schemaEntity, int row, int endRow)
 		{
-			// Reads a page of at most 10 rows starting at row.
-			return InnerGetDataTableEntity(schemaEntity, GetPartialDataTable, row, 10);
+			// Reads a page of at most endRow - row rows starting at row.
+			return InnerGetDataTableEntity(schemaEntity, GetPartialDataTable, row, endRow - row);
 		}
 
 		public override DataTableEntity GetPartialDataTableEntity<T>(ISchemaEntity schemaEntity)
@@ -471,7 +471,7 @@ namespace Ox.SageConnector
 		public override DataTableEntity GetDataTableEntity<T>(ISchemaEntity schemaEntity, int row, int endRow, LoadMappingOption option)
 		{
 			CheckEntitySupported<T>(schemaEntity);
-			return InnerGetDataTableEntity(schemaEntity, GetPartialDataTable, row, 10, option);
+			return InnerGetDataTableEntity(schemaEntity, GetPartialDataTable, row, endRow - row, option);
 		}
 
 		/// <summary>
@@ -687,7 +687,7 @@ namespace Ox.SageConnector
 
 			IDbConnection cnn = null;
 			// Si SELECT => Lecture sinon écriture
-			if (STRUtils.PosIgnoreCase("SELECT", req) != -1)
+			if (req.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
 			{
 				cnn = providerConnection.ReadConnection.DbConnection;
 			}
