@@ -182,13 +182,13 @@ namespace Ox.JsonSerializer
                 case JTokenType.Boolean:
                     return typeof(Boolean);
                 case JTokenType.Bytes:
-                    return typeof(Byte);
+                    return typeof(Byte[]);
                 case JTokenType.Date:
                     return typeof(DateTime);
                 case JTokenType.Float:
                     return typeof(Double);
                 case JTokenType.Integer:
-                    return typeof(int);
+                    return typeof(long);
                 case JTokenType.TimeSpan:
                     return typeof(TimeSpan);
                 default:
