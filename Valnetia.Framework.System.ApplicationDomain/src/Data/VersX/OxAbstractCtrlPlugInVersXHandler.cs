@@ -119,11 +119,11 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 				return;
 			}
 			
-			// Any exception from a restart or from a subscriber ends the loop silently, so the
-			// remaining plug-ins are not restarted.
-			try
+			// Any exception from a restart or from a subscriber is logged, and the remaining
+			// plug-ins are still restarted.
+			foreach(IStatesPlugInInfo statesPlugIn in statesPlugIns)
 			{
-				foreach(IStatesPlugInInfo statesPlugIn in statesPlugIns)
+				try
 				{
 					// The before-restart arg carries no result yet.
 					_StatesPlugInInfoArg arg = new _StatesPlugInInfoArg(null, StatePlugIn.Restart, statesPlugIn);
@@ -159,7 +159,7 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 					}
 
 					// The override runs before subscribers and, unlike the before-restart step, is
-					// not guarded, so a throw here ends the whole loop.
+					// not guarded, so a throw here skips the rest of this plug-in's steps.
 					DoRestartPlugIn(arg);
 
 					if(events.IsDefined(_RestartPlugIn))
@@ -171,17 +171,17 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 						ClassUtils.FreeAndNull<_StatesPlugInInfoArg>(ref arg);
 					}
 				}
-			}
-			catch
-			{
+				catch(Exception exc)
+				{
+					ServicesLogHelper.SetErrorLog(new OxOverrideTypeException(this.GetType().FullName, exc.FindInnerException()));
+				}
 			}
 		}
 
 		[ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
 		private void StopAllPlugIn(IStatesPlugInInfo[] statesPlugIns)
 		{
-			// Same rule as restart: one exception stops processing of the rest, with nothing
-			// logged.
+			// Unlike restart, one exception stops processing of the rest, with nothing logged.
 			try
 			{
 				foreach(IStatesPlugInInfo statesPlugIn in statesPlugIns)
@@ -390,8 +390,8 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 		{
 			this.Setup = child.GetSetup();
 
-			// Only domains whose setup does not share the WS identity are accepted.
-			if(this.Setup.SharingWSIdentity)
+			// Only domains whose setup shares the WS identity are accepted.
+			if(!this.Setup.SharingWSIdentity)
 			{
 				throw new OxTechnicalException("Invalid plugIn");
 			}
