@@ -138,7 +138,11 @@ namespace Ox.Sys.ApplicationDomain
         /// </summary>
         void OxSecurityPrincipal_IdentityChanged(object sender, IOxIdentityChangedArgs args)
         {
-            _ManagerRemoteAppDomain.SetChangedIdentity(args.NewIdentity);
+            _IManagerRemoteAppDomain manager = _ManagerRemoteAppDomain;
+            if (manager != null)
+            {
+                manager.SetChangedIdentity(args.NewIdentity);
+            }
         }
         /// <summary>
         /// The manager type is created inside the child domain from the DLL in that domain's base
