@@ -96,7 +96,7 @@ namespace Ox.Sys.ApplicationDomain
             Monitor.Enter( key );
             try
             {
-                SetCurrentDomain( new OxAppDomain(), true );
+                if( currentDomain == null ) SetCurrentDomain( new OxAppDomain(), true );
             }
             finally
             {
@@ -163,8 +163,8 @@ namespace Ox.Sys.ApplicationDomain
         {
             get
             {
-                // The first read creates a default root domain. A concurrent first read can still
-                // reach SetCurrentDomain twice, and the later call throws.
+                // The first read creates a default root domain. A concurrent first read checks again
+                // under the lock, so only one default domain is created.
                 if( currentDomain == null ) SetDefaultCurrentDomaine();
                 return currentDomain;
             }
