@@ -364,7 +364,8 @@ namespace Ox.Sys.ApplicationDomain
                     // id.
                     this.entryAssembly = entryAssemblyName.Load();
                     this.assemblyName = this.entryAssembly.GetName();
-                    ((_IOxIdentityAppDomain)this._AppDomain.Identity).SetAssemblyID(this.entryAssembly.GetGuid());
+                    IOxAppDomain appDomain = this._AppDomain ?? OxRuntimeAppDomain.CurrentDomain;
+                    ((_IOxIdentityAppDomain)appDomain.Identity).SetAssemblyID(this.entryAssembly.GetGuid());
                 }
                 else
                 {
