@@ -123,12 +123,14 @@ namespace Ox.ExcelConnector.Classes
         }
 
         /// <summary>
-        /// Customer files go into OrderFilePath, not UserFilePath. No directory check is made here,
-        /// and a null OrderFilePath makes Path.Combine throw.
+        /// Customer files go into UserFilePath. No directory check is made here,
+        /// and an unset UserFilePath gives null.
         /// </summary>
         public string GetUserFile()
         {
-            return Path.Combine(OrderFilePath, string.Format("csvCustomersDown_{0:yyyyMMdd_HHmmss}.csv", DateTime.Now));
+            if (string.IsNullOrEmpty(UserFilePath))
+                return null;
+            return Path.Combine(UserFilePath, string.Format("csvCustomersDown_{0:yyyyMMdd_HHmmss}.csv", DateTime.Now));
         }
     }
 }
