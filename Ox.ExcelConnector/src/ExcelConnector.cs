@@ -114,7 +114,13 @@ namespace Ox.ExcelConnector
 					}
 
 					// DataColumnCollection requires unique names. Two header cells with the same
-					// text make this assignment throw.
+					// text get a numeric suffix on the later one.
+					string baseName = s;
+					for (int n = 2; renameColHeaderArgs.Flux.Columns.Contains(s) && renameColHeaderArgs.Flux.Columns[s] != column; n++)
+					{
+						s = baseName + n.ToString();
+					}
+
 					column.ColumnName = s;
 					column.Caption = column.ColumnName;
 				}
@@ -454,6 +460,10 @@ namespace Ox.ExcelConnector
 						if (workbook.LastRow > -1)
 						{
 							this.workSheetNameCollection.Add(this.workbook.getSheetName(i), i);
+							if (this.workSheetName == null)
+							{
+								this.workSheetName = this.workbook.getSheetName(i);
+							}
 						}
 					}
 
@@ -463,8 +473,8 @@ namespace Ox.ExcelConnector
 
 					if (this.workSheetNameCollection.Keys.Count > 0)
 					{
+						this.workbook.Sheet = this.workSheetNameCollection[this.workSheetName];
 						this.count = GetCount(this.setting, this.workbook);
-						this.workSheetName = this.workbook.getSheetName(0);
 
 						IDataResult<bool> idrCanUsedColNameHeader = GetCanUsedGetNameColumn(this.workbook);
 						if (idrCanUsedColNameHeader.IsError)
