@@ -98,14 +98,14 @@ namespace Ox.ExcelConnector.Helpers
             {
                 lock (internalStaticObjectShync)
                 {
-                    // This queries the server on every read and caches nothing but the Id. It
+                    // This queries the server on every read and caches nothing. It
                     // returns false when the select fails.
-                    if (dataAccount == null) dataAccount = new DataAccount();
+                    IDataAccount queryAccount = new DataAccount();
 
                     using (AccountCRUDService accountCRUDService = new AccountCRUDService())
                     {
-                        dataAccount.Id = Identity.AccountId;
-                        IDataResult<IDataAccount> result = accountCRUDService.Select(dataAccount);
+                        queryAccount.Id = Identity.AccountId;
+                        IDataResult<IDataAccount> result = accountCRUDService.Select(queryAccount);
                         if (!result.IsError) return result.Data.EnableDynamicImages;
                     }
                     return false;
@@ -213,10 +213,10 @@ namespace Ox.ExcelConnector.Helpers
         {
             get
             {
-                // Equality with the neutral "es" culture only, so a specific culture such as
-                // "es-ES" does not match. Reading this property may write the schema template
+                // Matches any Spanish UI culture, neutral or specific such as
+                // "es-ES". Reading this property may write the schema template
                 // files to disk.
-                if (System.Threading.Thread.CurrentThread.CurrentUICulture == System.Globalization.CultureInfo.GetCultureInfo("es"))
+                if (System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "es")
                 {
                     // Copie des modèles de schémas dans le répertoire général des schémas si les fichiers n'existent pas
                     if (!File.Exists(SageFacturaPlusSettings.OrderSchemaFile))
