@@ -293,6 +293,7 @@ namespace Valnetia.Framework.Script.Helper
                         {
                             if ((!string.IsNullOrEmpty(InputScriptsSettingsArg.ParameterEdited) && !File.Exists(InputScriptsSettingsArg.ParameterEdited)) ||
                                 (!string.IsNullOrEmpty(InputScriptsSettingsArg.ParameterEdited) && !Directory.Exists(Path.GetDirectoryName(InputScriptsSettingsArg.ParameterEdited))) ||
+                                InputScriptsSettingsArg.ParameterEdited == null ||
                                 (InputScriptsSettingsArg.ParameterEdited.ToCharArray().Length > 1 && InputScriptsSettingsArg.ParameterEdited.ToCharArray().GetValue(1).ToString() != ":") ||
                                 InputScriptsSettingsArg.ParameterEdited.ToCharArray().Length < 2
                                )
@@ -305,6 +306,7 @@ namespace Valnetia.Framework.Script.Helper
                         if (OutputScriptsSettingsArg != null)
                         {
                             if ((!string.IsNullOrEmpty(OutputScriptsSettingsArg.ParameterEdited) && !Directory.Exists(Path.GetDirectoryName(OutputScriptsSettingsArg.ParameterEdited))) ||
+                                OutputScriptsSettingsArg.ParameterEdited == null ||
                                 (OutputScriptsSettingsArg.ParameterEdited.ToCharArray().Length > 1 && OutputScriptsSettingsArg.ParameterEdited.ToCharArray().GetValue(1).ToString() != ":") ||
                                 OutputScriptsSettingsArg.ParameterEdited.ToCharArray().Length < 2
                                 )
@@ -642,6 +644,8 @@ namespace Valnetia.Framework.Script.Helper
                 });
                 index++;
             }
+            script.Arguments = args;
+            script.ScriptSelected = active;
 
         }
 
