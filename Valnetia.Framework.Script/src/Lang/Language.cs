@@ -15,8 +15,11 @@ namespace Valnetia.Framework.Script.Lang
 
         private List<Label> _labels;
 
+        private List<Label> _source;
+
         /// <summary>
-        /// The lookup dictionary is filled only on the first assignment; later lists replace Labels
+        /// The lookup dictionary is filled from the first assigned list only, at assignment or, if that
+        /// list was still empty then, at the first lookup; later lists replace Labels
         /// but not the dictionary. A duplicate or null Index throws while filling, and so does a
         /// null list.
         /// </summary>
@@ -30,6 +33,7 @@ namespace Valnetia.Framework.Script.Lang
             {
                 if (_labels == null)
                 {
+                    _source = value;
                     foreach (Label l in value)
                     {
                         this._text.Add(l.Index, l.Value);
@@ -41,6 +45,17 @@ namespace Valnetia.Framework.Script.Lang
 
         private Dictionary<String, String> _text = new Dictionary<String, String>();
 
+        private void FillText()
+        {
+            if (_text.Count == 0 && _source != null)
+            {
+                foreach (Label l in _source)
+                {
+                    this._text.Add(l.Index, l.Value);
+                }
+            }
+        }
+
         /// <summary>
         /// Throws KeyNotFoundException for an unknown index; check with Contains first.
         /// </summary>
@@ -48,12 +63,14 @@ namespace Valnetia.Framework.Script.Lang
         {
             get
             {
+                FillText();
                 return _text[index];
             }
         }
 
         public bool Contains(String index)
         {
+            FillText();
             return _text.ContainsKey(index);
         }
 
