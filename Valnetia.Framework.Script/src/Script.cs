@@ -156,7 +156,7 @@ namespace Valnetia.Framework.Script
             // Goes through the getter, so the argument is resolved before it is assigned.
             set
             {
-                if (OutputFile != null)
+                if (OutputFile != null || _outputScriptArgument != null)
                 {
                     _outputScriptArgument.ParameterEdited = value;
                 }
@@ -234,7 +234,7 @@ namespace Valnetia.Framework.Script
         /// </summary>
         public void InitializeLang(String isoCode)
         {
-            this._currentLanguage = Languages.Find(delegate (Language l) { return l.ISOCode == isoCode; });
+            this._currentLanguage = Languages == null ? null : Languages.Find(delegate (Language l) { return l.ISOCode == isoCode; });
 
             if (this._currentLanguage == null)
             {
