@@ -22,9 +22,9 @@ namespace Ox.Sys.MessagingSystems
     public abstract class IdentityMessagingSystem : ITCIdentifInstanceComparer<string, IOxIdentityMessaging>, IOxIdentityMessaging
     {
         /// <summary>
-        /// Holds the result state behind Result, IsError, IsOk, IsWarning and GetCopy. Only the
-        /// constructor taking a server name and buffer size creates it, so those members and
-        /// SetResult or SetError depend on that constructor having run.
+        /// Holds the result state behind Result, IsError, IsOk, IsWarning and GetCopy. Every
+        /// constructor creates it, so those members and SetResult or SetError can use it once
+        /// construction has run.
         /// </summary>
         private OxBuilderAgregatResult aResult;
 
@@ -55,7 +55,9 @@ namespace Ox.Sys.MessagingSystems
         /// <param name="objectComparer">Comparateur des noms des identités.</param>
         protected IdentityMessagingSystem(string name, IITCObjectComparer<string> objectComparer)
             : base(name, objectComparer)
-        { }
+        {
+            aResult = new OxBuilderAgregatResult();
+        }
 
         /// <summary>
         /// Constructeur.
@@ -67,7 +69,9 @@ namespace Ox.Sys.MessagingSystems
         /// contrat ou le comparateur.</param>
         protected IdentityMessagingSystem(string name, IITCObjectComparer<string> objectComparer, bool leaveToDispose)
             : base(name, objectComparer, leaveToDispose)
-        { }
+        {
+            aResult = new OxBuilderAgregatResult();
+        }
 
         /// <summary>
         /// Constructeur (string name, string serverName, int bufferSize).
