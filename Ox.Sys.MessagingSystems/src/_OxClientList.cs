@@ -19,9 +19,8 @@ using Ox.Sys.ModelException;
 namespace Ox.Sys.MessagingSystems
 {
     /// <summary>
-    /// Thread-safe list of clients, each bound to one server identity. Adding, removing and
-    /// whole-list loops run under syncRoot, while lookups by name or identity run without taking
-    /// it.
+    /// Thread-safe list of clients, each bound to one server identity. Adding, removing,
+    /// whole-list loops and lookups by name or identity run under syncRoot.
     /// </summary>
     [ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
     internal sealed class _OxClientList : ITCIdentifInstanceComparer<string, IOxClientList>, IOxClientList, _IOxEventsMessage
@@ -202,6 +201,7 @@ namespace Ox.Sys.MessagingSystems
 
         public bool Contains(IOxIdentityMessaging identity)
         {
+            lock (this.syncRoot)
             using (FindClientByServerIdentity find = new FindClientByServerIdentity(identity, this.list))
             {
                 return find.Find() != null;
@@ -217,6 +217,7 @@ namespace Ox.Sys.MessagingSystems
             if (STRUtils.IsNullOrWhiteSpace(nameServer))
                 throw new OxArgumentException("nameServer");
 
+            lock (this.syncRoot)
             using (FindClientByServerIdentity find = new FindClientByServerIdentity(nameServer, this.list))
             {
                 return find.Find()!=null;
@@ -229,6 +230,7 @@ namespace Ox.Sys.MessagingSystems
             if (client == null)
                 throw new OxArgumentNullException("server");
 
+            lock (this.syncRoot)
              using (FindClientByServerIdentity find = new FindClientByServerIdentity(client, this.list))
             {
                 return find.Find() != null;
@@ -292,11 +294,14 @@ namespace Ox.Sys.MessagingSystems
             if (STRUtils.IsNullOrWhiteSpace(serverName))
                 throw new OxArgumentException("serverName");
 
-            using (FindClientByServerIdentity find = new FindClientByServerIdentity(serverName, this.list))
+            lock (this.syncRoot)
             {
-                OxClient client = find.Find();
-                if (client == null) throw new ServerNotFoundException(serverName);
-                return client;
+                using (FindClientByServerIdentity find = new FindClientByServerIdentity(serverName, this.list))
+                {
+                    OxClient client = find.Find();
+                    if (client == null) throw new ServerNotFoundException(serverName);
+                    return client;
+                }
             }
             
         }
@@ -306,11 +311,14 @@ namespace Ox.Sys.MessagingSystems
             if(identity==null)
                 throw new OxArgumentNullException("identity");
 
-            using (FindClientByServerIdentity find = new FindClientByServerIdentity(identity, this.list))
+            lock (this.syncRoot)
             {
-                OxClient client = find.Find();
-                if (client == null) throw new ServerNotFoundException(identity.ServerName);
-                return client;
+                using (FindClientByServerIdentity find = new FindClientByServerIdentity(identity, this.list))
+                {
+                    OxClient client = find.Find();
+                    if (client == null) throw new ServerNotFoundException(identity.ServerName);
+                    return client;
+                }
             }
                 
         }
