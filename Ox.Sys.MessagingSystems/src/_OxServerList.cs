@@ -96,6 +96,7 @@ namespace Ox.Sys.MessagingSystems
         /// <returns></returns>
         public bool Contains(IOxIdentityMessaging identity)
         {
+            lock (this.syncRoot)
             using (FindServerByIdentity ident = new FindServerByIdentity(identity, this.list))
             {
                 return ident.Find() != null;
@@ -113,6 +114,7 @@ namespace Ox.Sys.MessagingSystems
             if (nameServer.IsNullOrWhiteSpace())
                 throw new OxArgumentException("nameServer");
 
+            lock (this.syncRoot)
             using (FindServerByIdentity ident = new FindServerByIdentity(nameServer, this.list))
             {
                 return ident.Find() != null;
@@ -131,6 +133,7 @@ namespace Ox.Sys.MessagingSystems
             if (server == null)
                 throw new OxArgumentNullException("server");
 
+            lock (this.syncRoot)
             using (FindServerByIdentity ident = new FindServerByIdentity(server, this.list))
             {
                 return ident.Find() != null;
@@ -340,6 +343,7 @@ namespace Ox.Sys.MessagingSystems
             if (serverName.IsNullOrWhiteSpace())
                 throw new OxArgumentException("serverName");
 
+            lock (this.syncRoot)
             using (FindServerByIdentity ident = new FindServerByIdentity(serverName, this.list))
             {
                 _OxServer result = ident.Find();
@@ -363,6 +367,7 @@ namespace Ox.Sys.MessagingSystems
             if (identity == null)
                 throw new OxArgumentNullException("identity");
 
+            lock (this.syncRoot)
             using (FindServerByIdentity ident = new FindServerByIdentity(identity, this.list))
             {
                 _OxServer result = ident.Find();
