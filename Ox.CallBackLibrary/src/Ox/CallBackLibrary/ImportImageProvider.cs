@@ -94,8 +94,12 @@ namespace Ox.CallBackLibrary
                             return ResultServiceHelper.NewDataResultEmptyError<FileInfo>(STRUtils.Format("{0} : {1}", sourceStream.ResultValidation.ErrorDetails, pathSource.ToString()));
                         }
                         var tmpFileName = new FileInfo(DirUtils.CompleteDirName(CachedContextCallBack.AppDomainContextLibrary.DataPathFileName) + FilesUtils.ExtractFileNameSansExt(fileName) + "tmp");
-                        using (OxIOHelper.SaveAsStream(sourceStream, tmpFileName.FullName, FileMode.Create))
+                        using (var saveResult = OxIOHelper.SaveAsStream(sourceStream, tmpFileName.FullName, FileMode.Create))
                         {
+                            if (saveResult.IsError)
+                            {
+                                return ResultServiceHelper.NewDataResultEmptyError<FileInfo>(STRUtils.Format("{0} : {1}", saveResult.ErrorDetails, uri));
+                            }
                             var img = Image.FromFile(tmpFileName.FullName);
                             var result = ImageResizeHelper.ImageSizeIsValid(img, tmpFileName.FullName);
                             img.Dispose();
