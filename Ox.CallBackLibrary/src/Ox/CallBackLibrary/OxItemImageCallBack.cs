@@ -724,8 +724,9 @@ namespace Ox.CallBackLibrary
                                         return ResultServiceHelper.NewDataResultEmpty<string>(resultTmp);
                                 }
                             }
-                            catch
+                            catch (Exception e)
                             {
+                                return ResultServiceHelper.NewDataResultEmptyWarning<string>(e.Message);
                             }
                         }
                         return ResultServiceHelper.NewDataResultOk(result.Data.FullName);
@@ -798,7 +799,7 @@ namespace Ox.CallBackLibrary
                                     lengthItemSKUValue = 0;
                                 }
                                 else if (((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item] != DBNull.Value)
-                                    fileName += STRUtils.Cut((string)((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item], cst_maxfileLength - lengthItemSKUValue - (fileName != null ? fileName.Length : 0), true)[0];
+                                    fileName += STRUtils.Cut(((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item].ToString(), cst_maxfileLength - lengthItemSKUValue - (fileName != null ? fileName.Length : 0), true)[0];
                             }
                         }
                         catch
@@ -1127,8 +1128,9 @@ namespace Ox.CallBackLibrary
                     }
                 }
             }
-            catch
+            catch (Exception e)
             {
+                return ResultServiceHelper.FormatNewError("{0} : {1}", e.Message, Name);
             }
             return ResultServiceHelper.NewResultOK();
         }
