@@ -522,7 +522,10 @@ namespace Ox.CallBackLibrary
                             }
                         }
                     }
-                    catch { }
+                    catch (Exception e)
+                    {
+                        return ResultServiceHelper.NewDataResultEmptyError_RecordNotFound<string>(e.Message);
+                    }
 
                     // On success, Data is the full source path, which TransformImage then copies
                     // and records.
