@@ -1117,9 +1117,9 @@ namespace Ox.CallBackLibrary.UserControls
             else
             {
                 //Parametres globaux null
-                if (imageModeSelected == null && imageModeInit == null)
+                if (imageModeSelected == null || imageModeInit == null)
                 {
-                    return false;
+                    return imageModeSelected != imageModeInit;
                 }
 
                 //VALIDE si seulement l identifiant du logo est different  
