@@ -214,7 +214,9 @@ namespace Ox.CommonApplicationServices
 
                 // Without a caller region, the region from the validation result is used to parse
                 // again.
-                pRegionCode = string.IsNullOrEmpty(pRegionCode) ? lIDataResult.Data[1] : pRegionCode;
+                pRegionCode = string.IsNullOrEmpty(pRegionCode)
+                                  ? lIDataResult.Data[1].Split(new[] {','}, StringSplitOptions.RemoveEmptyEntries)[0].Trim()
+                                  : pRegionCode;
                 
                 lphoneNumberUtil = PhoneNumberUtil.GetInstance();
                 lphoneNumber = lphoneNumberUtil.Parse(pPhoneNumber, pRegionCode);
