@@ -570,10 +570,12 @@ namespace Ox.Sys.OxServices.OxDrawing
             {
                 if (!IsError)
                 {
+                    // The stream is rewound first, and the old image is disposed only after the
+                    // new one is decoded.
+                    StreamResult.Data.Position = 0;
+                    Image newImg = System.Drawing.Image.FromStream(StreamResult.Data);
                     img.Dispose();
-                    // The stream is not rewound first, so this relies on FromStream reading from
-                    // wherever the stream currently is.
-                    img = System.Drawing.Image.FromStream(StreamResult.Data);
+                    img = newImg;
                 }
                 else
                     throw new OxAImageTechnicalException(StreamResult.ErrorDetails, StreamResult.Error);
