@@ -338,10 +338,10 @@ namespace Ox.Sys.OxServices.OxDrawing
 				GetXY(angle, newWidth, newHeight, out xTranslate, out yTranslate);
 				// The translation must come before RotateTransform, because GDI+ applies
 				// transforms in that order.
-				graph.TranslateTransform(xTranslate, yTranslate);
+				graph.TranslateTransform(xTranslate + margin.Left, yTranslate + margin.Top);
 				graph.RotateTransform(angle);
 				graph.SmoothingMode = SmoothingMode.HighQuality;
-				graph.DrawImage(watermark, margin.Left, margin.Top, newWidth, newHeight);
+				graph.DrawImage(watermark, 0, 0, newWidth, newHeight);
 			}
 			return newImage;
 		}
