@@ -447,17 +447,23 @@ namespace Ox.Sys.OxServices.Data
 
         public static IDataBaseEngine GetDataBaseEngine(Object context)
         {
-            using (ITCManagerDriver managerDriver = NewITCManagerDriver(context))
+            ITCManagerDriver managerDriver = NewITCManagerDriver(context);
+            try
             {
                 if (managerDriver.Driver.DataBaseEngineIsAvailable)
                 {
-                    // The engine keeps a reference to the manager, which the using block disposes
-                    // before the engine is returned.
+                    // The engine keeps a reference to the manager, which stays open after the
+                    // engine is returned.
                     IDataBaseEngine dataBaseEngine = managerDriver.Driver.NewDataBaseEngine();
                     dataBaseEngine.Manager = managerDriver;
                     return dataBaseEngine;
                 }
                 throw new OxTechnicalException("IDataBaseEngine not implemented");
+            }
+            catch
+            {
+                managerDriver.Dispose();
+                throw;
             }
         }
 
