@@ -64,13 +64,13 @@ namespace Ox.Sys.OxServices.Data
             }
             try
             {
-                // The custom map type is instantiated and the four column mappings are copied
-                // over. ColumnMap_Schema_TypeName is not copied, so the new provider keeps its
-                // TYPE_NAME default.
+                // The custom map type is instantiated and the five column mappings are copied
+                // over.
                 return new InternalProviderBuilderDbSchema((IOxProviderMapTypeDbSchema)ClassUtils.NewInstance(this.TypeOfProviderMapTypeDbSchema, true))
                 {
                     ColumnMap_ColumnName = this._Provider.ColumnMap_ColumnName,
                     ColumnMap_Schema_Length = this._Provider.ColumnMap_Schema_Length,
+                    ColumnMap_Schema_TypeName = this._Provider.ColumnMap_Schema_TypeName,
                     ColumnMap_TableName = this._Provider.ColumnMap_TableName,
                     ColumnMap_ColumnTitle = this._Provider.ColumnMap_ColumnTitle
                 };
