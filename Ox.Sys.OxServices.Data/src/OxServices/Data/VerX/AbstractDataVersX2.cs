@@ -55,10 +55,12 @@ namespace Ox.Sys.OxServices.Data.VerX
 			if (ClassUtils.CompareVersion(SignificantVersion.All, _DbCurrentVersion, finalVersion) >= 0)
 				throw new OxTechnicalException("finalVersion <= currentDbVersion");
 
-			// Only the string fields are updated here; DbLastVersion and DbCurrentVersion keep
-			// their parsed values until the property setters run.
+			// The string fields and the parsed DbLastVersion and DbCurrentVersion are updated
+			// together.
 			latestDbVersion = currentDbVersion;
+			_DbLastVersion = _DbCurrentVersion;
 			currentDbVersion = finalVersion.ToString();
+			_DbCurrentVersion = finalVersion;
 		}
 
 
@@ -187,7 +189,12 @@ namespace Ox.Sys.OxServices.Data.VerX
 		[Browsable(false)]
 		public object SyncRoot
 		{
-			get { return syncRoot; }
+			get
+			{
+				if (syncRoot == null)
+					System.Threading.Interlocked.CompareExchange(ref syncRoot, new object(), null);
+				return syncRoot;
+			}
 		}
 
 		#endregion
