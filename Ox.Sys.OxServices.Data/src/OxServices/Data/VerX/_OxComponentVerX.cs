@@ -137,11 +137,11 @@ namespace Ox.Sys.OxServices.Data.VerX
       }
       finally
       {
-        // Calls Lock again in finally only when the context was created, so an exception from the
+        // Releases the lock in finally only when the context was created, so an exception from the
         // constructor skips this call.
         if (cont != null)
         {
-          lockInstance.Lock(this, cont);
+          lockInstance.UnLock(this, cont);
         }
       }
       return null;
