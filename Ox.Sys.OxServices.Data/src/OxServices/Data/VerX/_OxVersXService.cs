@@ -254,17 +254,15 @@ namespace Ox.Sys.OxServices.Data.VerX
         [ReflectionPermission(SecurityAction.Assert, MemberAccess = true)]
         public IResult MajDataBaseWait(DataBaseWaitHandler callBack, object argument)
         {
-            // Set before waiting so the update releases the lock even if this call did not take it
-            // first.
-            innerLock = true;
             // DBLock is both the attempt and the test, so each loop check is another lock attempt.
-            if (!SyncDataHelper.DBLock().IsLock)
+            bool acquired = SyncDataHelper.DBLock().IsLock;
+            if (!acquired)
             {
                 lock (syncRoot)
                 {
                     using (ITCTimeTransaction Transaction = new ITCTimeTransaction(true))
                     {
-                        while (!SyncDataHelper.DBLock().IsLock)
+                        while (!(acquired = SyncDataHelper.DBLock().IsLock))
                         {
                             // Seconds is the seconds component of the elapsed time, not the total,
                             // so the limit relies on the loop ending within the first minute.
@@ -277,7 +275,13 @@ namespace Ox.Sys.OxServices.Data.VerX
                     }
                 }
             }
-            return MajDataBase();
+            // Set under the monitor the update takes, and only once this call holds the lock, so the
+            // update releases it even when it was already held before this call began.
+            lock (syncRoot)
+            {
+                innerLock = acquired;
+                return MajDataBase();
+            }
         }
         [ReflectionPermission(SecurityAction.Assert, MemberAccess = true)]
         IResult InnerMAJ()
@@ -365,14 +369,14 @@ namespace Ox.Sys.OxServices.Data.VerX
         [ReflectionPermission(SecurityAction.Assert, MemberAccess = true)]
         public IResult RestoreDataBaseWait(string fileName,DataBaseWaitHandler callBack, object argument)
         {
-            innerLock = true;
-            if (!SyncDataHelper.DBLock().IsLock)
+            bool acquired = SyncDataHelper.DBLock().IsLock;
+            if (!acquired)
             {
                 lock (syncRoot)
                 {
                     using (ITCTimeTransaction Transaction = new ITCTimeTransaction(true))
                     {
-                        while (!SyncDataHelper.DBLock().IsLock)
+                        while (!(acquired = SyncDataHelper.DBLock().IsLock))
                         {
                             if ((callBack != null && !callBack(argument)) || Transaction.Evaluation.Seconds >= MaxWait)
                             {
@@ -383,7 +387,11 @@ namespace Ox.Sys.OxServices.Data.VerX
                     }
                 }
             }
-            return RestoreDataBase(fileName);
+            lock (syncRoot)
+            {
+                innerLock = acquired;
+                return RestoreDataBase(fileName);
+            }
         }
         
         public object SyncRoot
