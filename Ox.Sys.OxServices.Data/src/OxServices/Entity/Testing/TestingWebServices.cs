@@ -113,10 +113,9 @@ namespace Ox.Sys.OxServices.Entity.Testing
     {
         #region Private members 
         /// <summary>
-        /// Static, so the list is shared by every instance, and each constructor replaces it with a
-        /// new empty list.
+        /// Each instance owns its own list, created empty by the constructor.
         /// </summary>
-        static List<ITestingApplicationServices> _TestingWebServices;
+        List<ITestingApplicationServices> _TestingWebServices;
         #endregion
 
         #region Protected override
@@ -199,7 +198,7 @@ namespace Ox.Sys.OxServices.Entity.Testing
                     report.AppendLine(testing.GetType().Name + " : ");
                     report.AppendLine(testingResult.Data);
 
-                    result.IsError = testingResult.IsError;
+                    result.IsError = result.IsError || testingResult.IsError;
 
                     if (DoStepProgressWsTesting(testing,testingResult))
                     {
