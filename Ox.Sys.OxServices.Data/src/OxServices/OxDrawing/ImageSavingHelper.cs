@@ -195,8 +195,7 @@ namespace Ox.Sys.OxServices.OxDrawing
                 if (fs.IsError) { return new ResultService(fs); }
                 try
                 {
-                    InnerSaveImage(imgPhoto, fs.Data, ImageHelper.GetImageFormat(imageHearder), maxSize);
-                    return ResultServiceHelper.NewResultOK();
+                    return InnerSaveImage(imgPhoto, fs.Data, ImageHelper.GetImageFormat(imageHearder), maxSize);
                 }
                 finally
                 {
