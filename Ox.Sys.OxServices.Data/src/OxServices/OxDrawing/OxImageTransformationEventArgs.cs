@@ -396,9 +396,9 @@ namespace Ox.Sys.OxServices.OxDrawing
             }
             public override bool IsError
             {
-                // The getter reads this copy's own flag and not the owner's, so an error set
-                // through the copy is seen only via the owner.
-                get { return base.IsError; }
+                // The getter reads the owner's flag, so an error set through the copy or the
+                // owner is seen here.
+                get { return owner.IsError; }
                 set
                 {
                     lock (SyncRoot)
