@@ -256,8 +256,10 @@ namespace Ox.Sys.OxServices.OxDrawing {
 
 
             // The position uses the configured width and height, not the capped size, so on a
-            // smaller source the right, bottom and middle anchors can give negative offsets.
+            // smaller source the offset is held at 0, where the capped area fits the picture.
             Point position = this.GetPosition(aImage.ImageSource);
+            if (position.X < 0) { position.X = 0; }
+            if (position.Y < 0) { position.Y = 0; }
 
             IDataResult<Image> dr = ImageResizeHelper.RelativePostionCrop(aImage.ImageSource, position.X, position.Y, size.Width, size.Height, this.ImageValidatorTransformationMode);
             return OxAImage.NewAImage(this, this, ref dr, true);
