@@ -50,12 +50,12 @@ namespace Ox.Sys.OxServices.OxDrawing
 		#region Members of ICloneable
 
 		/// <summary>
-		/// Returns DoCopy directly, so unlike Copy the clone keeps the default DeleteImageIfError
-		/// and size limit instead of this instance's values.
+		/// Returns Copy, so the clone keeps this instance's DeleteImageIfError
+		/// and size limit.
 		/// </summary>
 		public object Clone()
 		{
-			return DoCopy();
+			return Copy();
 		}
 
 		#endregion
