@@ -1335,7 +1335,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		
 		private void SyncProgressState(TransformationImageUserState arg)
 		{
-			var userState = arg.Copy();
+			var userState = arg;
 			ProgressTransformationImage(this, userState);
 			if (userState.Cancel && !userState.IsError)
 			{
@@ -1347,11 +1347,11 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			var userState = arg.Copy();
 			((ITCBaseBackgroundWorker)backgroundWorker).ReportProgress(0, userState);
-			userState.Cancel = this.cancellationPending;
-			if (userState.Cancel && !userState.IsError)
+			arg.Cancel = this.cancellationPending;
+			if (arg.Cancel && !arg.IsError)
 			{
 				this.cancellationPending = true;
-				userState.AddResult(new ResultService(300, STR_Cancel));
+				arg.AddResult(new ResultService(300, STR_Cancel));
 			}
 		}
 
@@ -1409,10 +1409,6 @@ namespace Ox.Sys.OxServices.OxDrawing
 				arg.Error = error;
 				arg.AddResult(new ResultService(500, error.Message, error));
 			}
-			finally
-			{
-				((ITCObject)arg).Dispose();
-			}
 		}
 
 		///<summary>
@@ -1421,7 +1417,14 @@ namespace Ox.Sys.OxServices.OxDrawing
 		private void ProgressTransformationImage(object sender, ProgressChangedEventArgs e)
 		{
 			var arg = (TransformationImageUserState)e.UserState;
-			ProgressTransformationImage(sender, arg);
+			try
+			{
+				ProgressTransformationImage(sender, arg);
+			}
+			finally
+			{
+				((ITCObject)arg).Dispose();
+			}
 		}
 
 		///<summary>
@@ -1526,9 +1529,9 @@ namespace Ox.Sys.OxServices.OxDrawing
 						mode.ResetAfterSave = resetAfterSave;
 					}
 				}
-				if (errorResult != null)
+				if (errorResult != null || this.cancellationPending)
 				{
-					if (errorResult.IsError || this.cancellationPending)
+					if (errorResult == null || errorResult.IsError || this.cancellationPending)
 					{
 						//
 						// efface les images déjà sauvegardées
@@ -1538,7 +1541,8 @@ namespace Ox.Sys.OxServices.OxDrawing
 							item.DeleteImage();
 						}
 					}
-					arg.AddResult(errorResult);
+					if (errorResult != null)
+						arg.AddResult(errorResult);
 				}
 			}
 			finally
