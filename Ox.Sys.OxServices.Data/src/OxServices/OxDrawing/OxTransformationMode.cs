@@ -795,12 +795,19 @@ namespace Ox.Sys.OxServices.OxDrawing
 				}
 			}
 			ITCObject owner = new ITCObject();
-			// If loading fails, the read-only attribute cleared above is not restored here; only
-			// the finally block below restores it, and it is not entered on this path.
+			// If loading fails, the read-only attribute cleared above is restored here, since the
+			// finally block below is not entered on this path.
 			IOxAImage aImage = OxAImage.LoadImage(owner, pathFileName);
 			if (aImage.IsError)
 			{
-				return Z.ResultServiceHelper.NewResult(aImage.Result);
+				IResult loadResult = Z.ResultServiceHelper.NewResult(aImage.Result);
+				if (wasReadOnly)
+				{
+					FilesUtils.SetReadOnlyFile(pathFileName, wasReadOnly);
+				}
+				aImage.Dispose(owner);
+				ClassUtils.FreeAndNull<ITCObject>(ref owner);
+				return loadResult;
 			}
 			string oldPathFileNameDestination = transformation.PathFileNameDestination;
 			bool oldResetAfterSave = transformation.ResetAfterSave;
