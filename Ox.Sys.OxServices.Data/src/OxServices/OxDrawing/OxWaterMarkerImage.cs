@@ -129,9 +129,12 @@ namespace Ox.Sys.OxServices.OxDrawing
         {
           return new ResultService(result);
         }
-        // The image is built from a stream that the using block closes. GDI+ images read from a
-        // stream generally need that stream to stay open.
-        WaterMarkerImage = Image.FromStream(result.Data);
+        // The image read from the stream is copied into a bitmap so it no longer depends on the
+        // stream, which the using block closes.
+        using (var streamImage = Image.FromStream(result.Data))
+        {
+          WaterMarkerImage = new Bitmap(streamImage);
+        }
         return ResultServiceHelper.NewResultOK();
       }
     }
