@@ -276,7 +276,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
                 }
                 else
                 {
-                    if (!IxdeNia.Sys.Utils.ClassUtils.ClassIs(in_ITCTypeInfoContratCIL.MapClasse.MapType, in_ITCTypeInfoContratCIL.ContratDataCIL))
+                    if (!IxdeNia.Sys.Utils.ClassUtils.ClassIs(in_ITCTypeInfoContratCIL.ContratDataCIL, in_ITCTypeInfoContratCIL.MapClasse.MapType))
                     {
                         result = IxdeNia.Sys.Utils.STRUtils.Format("Impossible de générer le code IL.\rImpossible d'effectuer un cast de '{0}' en '{1}'", in_ITCTypeInfoContratCIL.MapClasse.MapType.FullName, in_ITCTypeInfoContratCIL.ContratDataCIL.FullName);
                     }
