@@ -91,8 +91,9 @@ namespace IxdeNia.Sys.ITCData.Data.CIL.Utils
         [ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
         ~NewInstanceDataCILArgs()
         {
-			// Runs only when FreeInstance was never called; it throws on the finalizer thread.
-			InternalDispose(false);
+			// Runs only when FreeInstance was never called; the release error is not allowed to leave the finalizer thread.
+			try { InternalDispose(false); }
+			catch (UnauthorizedReleaseException) { }
         }
 
         #endregion       
