@@ -164,11 +164,12 @@ namespace Ox.CRUDServices.Helpers
 			}
 
 			/// <summary>
-			/// Throws if the driver is already open; on any failure the driver is freed and cleared
-			/// so the next start begins fresh.
+			/// Throws if the driver is already open, leaving it untouched; on any other failure the
+			/// driver is freed and cleared so the next start begins fresh.
 			/// </summary>
 			void IDataSession.StartSession(TransactionIsolation isolation)
 			{
+				bool alreadyOpen = false;
 				try
 				{
 					if (this.contextSession == null)
@@ -187,6 +188,7 @@ namespace Ox.CRUDServices.Helpers
 					}
 					else
 					{
+						alreadyOpen = true;
 						throw new DataSessionException(STRUtils.Format(SR.DataSession_SessionIsAlreadyStarted, new object[]
 						{
 							string.Empty
@@ -196,8 +198,11 @@ namespace Ox.CRUDServices.Helpers
 				}
 				catch (Exception ex)
 				{
-					ClassUtils.FreeObject(this.contextSession);
-					this.contextSession = null;
+					if (!alreadyOpen)
+					{
+						ClassUtils.FreeObject(this.contextSession);
+						this.contextSession = null;
+					}
 					throw ex;
 				}
 			}
