@@ -200,11 +200,14 @@ namespace Ox.WinCRUDServices
         }
 
         /// <summary>
-        /// True only when obj is a boxed int equal to the index. Two DataProductPrices objects are
-        /// never equal here, not even the same instance, so Equals(x, x) is false.
+        /// True when obj is a boxed int equal to the index, or another DataProductPrices with the
+        /// same index.
         /// </summary>
         public override bool Equals(object obj)
         {
+            DataProductPrices other = obj as DataProductPrices;
+            if (other != null)
+                return this.priceIndex == other.priceIndex;
             return this.priceIndex.Equals(obj);
         }
 
