@@ -154,7 +154,7 @@ namespace Ox.WinCRUDServices
 
                 foreach (Match loopMatch in matchesTaxRates)
                 {
-                    if (!taxRules.TaxRates.Contains("[" + loopMatch.Groups[1].Value + "]"))
+                    if (taxRules.TaxRates == null || !taxRules.TaxRates.Contains("[" + loopMatch.Groups[1].Value + "]"))
                     {
                         return true;
                     }
@@ -165,7 +165,7 @@ namespace Ox.WinCRUDServices
                 // not their contents.
                 if(checkTaxRates)
                 {
-                    MatchCollection matchesTaxRatesInput = _Regex.Matches(taxRules.TaxRates);
+                    MatchCollection matchesTaxRatesInput = _Regex.Matches(taxRules.TaxRates ?? string.Empty);
 
                     if(matchesTaxRates.Count != matchesTaxRatesInput.Count)
                     {
@@ -183,7 +183,7 @@ namespace Ox.WinCRUDServices
 
                 foreach (Match loopMatch in matchesUserTaxClasses)
                 {
-                    if (!taxRules.UserTaxClasses.Contains("[" + loopMatch.Groups[1].Value + "]"))
+                    if (taxRules.UserTaxClasses == null || !taxRules.UserTaxClasses.Contains("[" + loopMatch.Groups[1].Value + "]"))
                     {
                         return true;
                     }
