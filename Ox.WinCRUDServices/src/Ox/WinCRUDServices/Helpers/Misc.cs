@@ -973,9 +973,9 @@ namespace Ox.WinCRUDServices.Helpers
         {
             var path = DataHelper.ValnetiaApplicationData.Data;
 
-            // This path is built but not used by the return on the next line.
+            // The account's script folder path is built here and used by the return on the next line.
             path = DirUtils.CompleteDirName(DirUtils.CompleteDirName(DataHelper.GetDataBasePath()) + OpenScriptDir) + DirUtils.CompleteDirName(AccountId.ToString());
-            return DirUtils.CompleteDirName(ScriptsDir) + "OpenScriptConfig.xml";
+            return path + DirUtils.CompleteDirName(ScriptsDir) + "OpenScriptConfig.xml";
         }
 
         /// <summary>
@@ -2581,9 +2581,9 @@ namespace Ox.WinCRUDServices.Helpers
                     }
                     else
                     {
-                        // This branch only adopts the incoming list when the stored list is null.
-                        // A stored list that exists but is empty is left empty and saved as is.
-                        if (configEntity.ConnectorsByOpenScriptConfigList != null && configEntity.ConnectorsByOpenScriptConfigList.Count > 0 && configCurrentEntity.ConnectorsByOpenScriptConfigList == null)
+                        // This branch adopts the incoming list when the stored list is null or
+                        // empty.
+                        if (configEntity.ConnectorsByOpenScriptConfigList != null && configEntity.ConnectorsByOpenScriptConfigList.Count > 0 && (configCurrentEntity.ConnectorsByOpenScriptConfigList == null || configCurrentEntity.ConnectorsByOpenScriptConfigList.Count == 0))
                             configCurrentEntity.ConnectorsByOpenScriptConfigList = configEntity.ConnectorsByOpenScriptConfigList;
                     }
                     // The merged entity is written back even when nothing changed.
