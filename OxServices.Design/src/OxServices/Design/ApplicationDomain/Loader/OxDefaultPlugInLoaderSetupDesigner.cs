@@ -81,8 +81,8 @@ namespace OxServices.Design.ApplicationDomain.Loader
         {
             if (setup == null) throw new OxArgumentNullException("setup");
             this.ApplicationName = setup.ApplicationName;
-            // Title is copied from ApplicationName, not from setup.Title.
-            this.Title = this.ApplicationName;
+            // Title is copied from setup.Title.
+            this.Title = setup.Title;
             this.AllowSharingAssembly = setup.AllowSharingAssembly;
             // Informations and PluginName exist only on this class, so they are copied only when
             // the source is the same type.
@@ -239,11 +239,16 @@ namespace OxServices.Design.ApplicationDomain.Loader
             get
             {
                 ITCList<OxSRTitlePlugIn> titles = (ITCList<OxSRTitlePlugIn>)_SRTitles;
-                // The lookup uses the full current UI culture name (for example "fr-FR"), while
-                // pack keeps only neutral Ids (for example "fr"), so a specific culture falls back
-                // to Title.
-                if (titles.Contains((object)CultureInfo.CurrentUICulture.Name))
-                    return titles.Find((object)CultureInfo.CurrentUICulture.Name).Title;
+                // The lookup walks from the current UI culture (for example "fr-FR") up through its
+                // parents, so the neutral Ids kept by pack (for example "fr") are matched; when none
+                // matches it falls back to Title.
+                CultureInfo culture = CultureInfo.CurrentUICulture;
+                while (culture != null && !STRUtils.IsNullOrWhiteSpace(culture.Name))
+                {
+                    if (titles.Contains((object)culture.Name))
+                        return titles.Find((object)culture.Name).Title;
+                    culture = culture.Parent;
+                }
                 return Title;
             }
         }
