@@ -856,6 +856,12 @@ namespace Ox.SageMuranoConnector.CallBackClass
                     value = value.ToString();
                 }
 
+                if (isToString)
+                {
+                    return
+                        new DataResultService<object>(value);
+                }
+
                 return
                     DoConverter(value);
             }
