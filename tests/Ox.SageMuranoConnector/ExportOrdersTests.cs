@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 namespace Ox.Tests.SageMurano
@@ -54,6 +55,23 @@ namespace Ox.Tests.SageMurano
             string[] results = session.ExportOrders("es");
 
             Assert.True(session.CountedToPutOnline(2904) == 0, string.Join(" | ", results));
+        }
+
+        /// <summary>
+        /// A buyer unknown to the ERP gets a new customer code, not the stored next code when a
+        /// customer of the ERP already has it (that customer's code was given to the buyer before).
+        /// </summary>
+        [Fact]
+        public void ABuyerUnknownToTheErpGetsACodeNoCustomerHas()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, IdCliente, IndicadorIva) VALUES (1, '4300010', 'AF9619FF-8B86-D011-B42D-00C04FC964FF', 'G')",
+                "INSERT INTO lsysIni (sysUsuario, sysGrupo, sysFicheroIni, sysSeccion, sysItem, sysContenidoIni) VALUES (0, 1, 'Cuestionario', 'GES', 'longCliPro', '7')");
+            session.Order("es", 2905, "nuevo@example.com", "", "MUR-1");
+            session.Local("UPDATE SageMuranoExportOrdersSettings SET CustomerAccountNumberPrefix = '430', CustomerNextID = '4300010' WHERE AccountsId = @A");
+
+            string[] results = session.ExportOrders("es");
+
+            Assert.Equal(new object[] { "4300011" }, session.ErpRows("SELECT CodigoCliente FROM TmpIME_CabeceraDocumento WHERE SuPedidoWeb = '2905'").SingleOrDefault() ?? results);
         }
 
         [Fact]

@@ -612,7 +612,7 @@ namespace Ox.SageMuranoConnector.Helper {
         internal IDataResult<Int32> CreateTmpCustomer(DataOrder dataOrder) {
 
             String indicadorIva = null;
-            if (!InnerServicesHelper.FindCustomer(_dataMuranoExportOrdersSettings.CustomerNextID, ref indicadorIva).IsError) {
+            if (!STRUtils.IsNullOrEmptyOrWhiteSpace(_dataMuranoExportOrdersSettings.CustomerNextID) && InnerServicesHelper.FindCustomer(_dataMuranoExportOrdersSettings.CustomerNextID, ref indicadorIva).IsError) {
                 _CustomerID = _dataMuranoExportOrdersSettings.CustomerNextID;
             }
             else {
@@ -967,7 +967,10 @@ namespace Ox.SageMuranoConnector.Helper {
                                                                                                                             new ITCEqualExpression("OrderDetailID", dataOrderDetail.Id));
                             if (CollectionUtils.IsElementListe(dataOrderBundleDetailsList)) {
                                 foreach (IDataOrderBundleDetails dataOrderBundleDetails in dataOrderBundleDetailsList) {
-                                    CreateTmpOrderBundledItemsLine(dataOrder, dataOrderBundleDetails);
+                                    IDataResult<Int32> bundleResult = CreateTmpOrderBundledItemsLine(dataOrder, dataOrderBundleDetails);
+                                    if (bundleResult.IsError) {
+                                        return bundleResult;
+                                    }
                                 }
                             }
                         }
@@ -1266,6 +1269,10 @@ namespace Ox.SageMuranoConnector.Helper {
                                     // traiter tous les enregistrements
                                     foreach (DataOrder dataOrder in dataOrderList) {
 
+                                        if (backgroundWorker != null && backgroundWorker.CancellationPending) {
+                                            break;
+                                        }
+
                                         // Création du GUID si il est absent
                                         if (dataOrder.InternalGUID == Guid.Empty) {
                                             dataOrder.InternalGUID = Guid.NewGuid();
@@ -1335,6 +1342,9 @@ namespace Ox.SageMuranoConnector.Helper {
                                         backgroundWorker.ReportProgress(_progressCount++);
 
                                         if (backgroundWorker.CancellationPending) {
+                                            if (_ProcessGuid != Guid.Empty) {
+                                                InvokeProcess(result);
+                                            }
                                             ResultService resultAnnulation = new ResultService(200, SR.TaskCanceled);
                                             result.Add(resultAnnulation);
                                             return result;
