@@ -140,8 +140,10 @@ namespace Ox.DataPlug.Application.Helper
                                     }
                                 }
                             }
-                            catch
+                            catch (Exception ex)
                             {
+                                if (resultService != null)
+                                    resultService.Add(new ResultService(WSStatusCodes.InternalError, STRUtils.Format("{0} : {1}", ex.Message, imageFileInfo.FileInfo.FullName)));
                             }
                         }
                     }

@@ -80,10 +80,12 @@ namespace Ox.SageMuranoConnector.Helper
                                     ImportedImagesCount = ImportedImagesCount + 1;
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
-
-
+                                if (resultService != null)
+                                {
+                                    resultService.Add(new ResultService(500, STRUtils.Format("{0} : {1}", ex.Message, imageFileInfo.FileInfo.FullName)));
+                                }
                             }
 
                         }
