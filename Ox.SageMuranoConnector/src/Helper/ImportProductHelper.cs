@@ -586,7 +586,7 @@ namespace Ox.SageMuranoConnector.Helper
                                     {
                                       // A price row specific to this size and colour takes
                                       // precedence over the generic per-price discount rule.
-                                      if (PriceHelper.GetPriceByItemSizeColorDataRow(dataResultProduct.Data.ParentItemSKU, dataResultProduct.Data.SageMuranoProductSizeGroup.ToString(), dataResultProduct.Data.OptionValues1.Code, dataResultProduct.Data.OptionValues2.Code, k + 1) != null)
+                                      if (PriceHelper.GetPriceByItemSizeColorDataRow(dataResultProduct.Data.ParentItemSKU, dataResultProduct.Data.SageMuranoProductSizeGroup.ToString(), dataResultProduct.Data.OptionValues1 != null ? dataResultProduct.Data.OptionValues1.Code : null, dataResultProduct.Data.OptionValues2 != null ? dataResultProduct.Data.OptionValues2.Code : null, k + 1) != null)
                                       {
                                         resultDiscountRules = PriceHelper.SetDiscountRulePerPriceSizeColor(dataResultProduct.Data, itemPriceIndex[k].Value, k + 1, showStrikethrouhgPrices);
                                       }
