@@ -435,9 +435,9 @@ namespace Ox.SageMuranoConnector.Helper
                                             InnerServicesHelper.Identity, entityResult.Data.Id);
                                         if (l_result.IsError)
                                         {
-                                            // Appends the user update result, not the failed
-                                            // flagging result, and then aborts the whole import.
-                                            resultService.Add(Result);
+                                            // Appends the failed flagging result and then aborts
+                                            // the whole import.
+                                            resultService.Add(l_result);
                                             return false;
                                         }
 
@@ -495,9 +495,8 @@ namespace Ox.SageMuranoConnector.Helper
                     // result carrying the cancel message.
                     if (BackgroundWorker != null)
                     {
-                        // entityResult.Data is dereferenced here even when the entity conversion
-                        // failed.
-                        BackgroundWorker.ReportProgress(_progressCount++, entityResult.Data.Email);
+                        // entityResult.Data may be null when the entity conversion failed.
+                        BackgroundWorker.ReportProgress(_progressCount++, entityResult.Data != null ? entityResult.Data.Email : null);
                         if (BackgroundWorker.CancellationPending)
                         {
                             ResultService l_Result = new ResultService(WSStatusCodes.Ok, SR.TaskCanceled);
