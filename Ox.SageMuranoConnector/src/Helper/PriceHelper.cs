@@ -680,6 +680,7 @@ namespace Ox.SageMuranoConnector.Helper
                                         discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.Active = true;
                                         discountRuleProductFamilyCustomPriceEntity.UserIdEntity.OxId = user.Id;
                                         discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.StopProcessingDiscount = false;
+                                        InitDiscountRuleGridValues(discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity);
                                         discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity.GridDiscountType = GridDiscountType.Percentage;
 
                                         SetDiscountRule(discountRuleProductFamilyCustomPriceEntity.DiscountRuleEntity, discountRuleProductFamilyCustomPriceEntity.FamilyName, user, showStrikethroughPrices);                                                                                
