@@ -1209,14 +1209,17 @@ namespace Ox.SageMuranoConnector
 		#region ... object ExecuteSQLCommand(IDbTransaction transaction,IITCSQLCommande command) ...
         public object ExecuteSQLCommand(IDbTransaction transaction,IITCSQLCommande command)
         {
-            // The command is created on the transaction's connection but Transaction is never set
-            // on it. The connection is then opened and closed around the call, which conflicts
-            // with a transaction from BeginTransaction that already holds that connection open.
+            // The command is created on the transaction's connection and enlisted in the
+            // transaction. The connection is opened and closed only when it was found closed, so
+            // a transaction from BeginTransaction keeps its connection open.
             IDbCommand sqlCommand = CreateTransactionCommand(transaction, command);
             PreparCommand(sqlCommand, command);
+            sqlCommand.Transaction = transaction;
+            bool isOpen = sqlCommand.Connection.State == ConnectionState.Open;
             try
             {
-                sqlCommand.Connection.Open();
+                if (!isOpen)
+                    sqlCommand.Connection.Open();
                 switch (command.TypeRequete)
                 {
                     case ITCTypeRequete.Query:
@@ -1235,7 +1238,8 @@ namespace Ox.SageMuranoConnector
             }
             finally
             {
-                sqlCommand.Connection.Close();
+                if (!isOpen)
+                    sqlCommand.Connection.Close();
                 sqlCommand.Dispose();
                 sqlCommand = null;
             }           
