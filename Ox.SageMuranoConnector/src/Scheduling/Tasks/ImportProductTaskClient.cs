@@ -28,6 +28,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
 
             // One helper serves every language and is disposed only after the last one, so
             // per-language imports share it.
+            if (InnerServicesHelper.DataSageMuranoSettings != null)
             using (ImportProductHelper importProductHelper = new ImportProductHelper())
             {
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsDE)

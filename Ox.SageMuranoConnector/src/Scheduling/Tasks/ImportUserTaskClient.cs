@@ -27,6 +27,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
 
             // The variable keeps the product name but holds the user import helper, shared across
             // all languages and disposed after the last.
+            if (InnerServicesHelper.DataSageMuranoSettings != null)
             using (ImportUserHelper importProductHelper = new ImportUserHelper())
             {
                 if (InnerServicesHelper.DataSageMuranoSettings.ItemsDE)
