@@ -21,9 +21,10 @@ namespace Ox.SageMuranoConnector.UI
             {
                 // Shrinks the font linearly with text length, e.g. 60 characters give 29.25 - 13.5
                 // = 15.75 pt and 100 give 6.75 pt; at 130 or more characters the size reaches zero
-                // or below, which Font rejects.
+                // or below, which Font rejects, so the label then keeps its font.
                 float size = (float)(-0.225 * textLabel.Text.Length + 29.25);
-                textLabel.Font = new System.Drawing.Font(textLabel.Font.FontFamily, size);
+                if (size > 0)
+                    textLabel.Font = new System.Drawing.Font(textLabel.Font.FontFamily, size);
                 // Reassigns the text after the font change so the label lays out again with the
                 // new size.
                 textLabel.Text = textLabel.Text;
