@@ -96,9 +96,9 @@ namespace Ox.SageMuranoConnector.UI.UC
             // Translate and shared-by-all-languages exclude each other: ticking one clears the
             // other in the same row. Clearing fires CellValueChanged again for the other column,
             // but that pass finds a false value and stops, so the two never bounce back and forth.
-            if (grid.Columns[grid.CurrentCell.ColumnIndex] == ToTranslate)
+            if (grid.Columns[e.ColumnIndex] == ToTranslate)
             {
-                DataGridViewCell cell = grid.CurrentRow.Cells[grid.CurrentCell.ColumnIndex];
+                DataGridViewCell cell = grid.CurrentRow.Cells[e.ColumnIndex];
 
                 // Only a tick clears the partner; unticking leaves both false, which is allowed.
                 if (cell != null && ((bool)cell.Value))
@@ -112,9 +112,9 @@ namespace Ox.SageMuranoConnector.UI.UC
                     }
                 } 
             }
-            else if (grid.Columns[grid.CurrentCell.ColumnIndex] == SupportAllLanguages)
+            else if (grid.Columns[e.ColumnIndex] == SupportAllLanguages)
             {
-               DataGridViewCell cell = grid.CurrentRow.Cells[grid.CurrentCell.ColumnIndex];
+               DataGridViewCell cell = grid.CurrentRow.Cells[e.ColumnIndex];
 
                if (cell != null && ((bool)cell.Value))
                {
