@@ -77,15 +77,15 @@ namespace Ox.SageMuranoConnector.UI.UC
                     // Columns are matched by reference, so renaming or reordering columns in the
                     // designer keeps this mapping valid.
                     if (dg.Columns[dgc.ColumnIndex] == this.Language)
-                        stt.Language = (string)dgc.Value;
+                        stt.Language = dgc.Value as string;
                     else if (dg.Columns[dgc.ColumnIndex] == this.iDDataGridViewTextBoxColumn)
-                        stt.Id = (int)dgc.Value;
+                        stt.Id = dgc.Value is int ? (int)dgc.Value : 0;
                     else if (dg.Columns[dgc.ColumnIndex] == this.wareHouseNameDataGridViewTextBoxColumn)
-                        stt.WareHouseName = (string)dgc.Value;
+                        stt.WareHouseName = dgc.Value as string;
                     else if (dg.Columns[dgc.ColumnIndex] == this.wareHouseIDDataGridViewTextBoxColumn)
-                        stt.WareHouseID = (string)dgc.Value;
+                        stt.WareHouseID = dgc.Value as string;
                     else if (dg.Columns[dgc.ColumnIndex] == this.selectedDataGridViewCheckBoxColumn)
-                        stt.Selected = (bool)dgc.Value;
+                        stt.Selected = dgc.Value is bool && (bool)dgc.Value;
                     }
 
                 //update info in db
