@@ -153,7 +153,8 @@ namespace IxdeNia.Sys.ComposantModel
             // WorkerSupportsCancellation is false. Returns true at once if no thread is recorded
             // or it has already ended.
             CancelAsync();
-            return startedThread == null || !startedThread.IsAlive || startedThread.Join(millisecondsTimeOut);
+            Thread thread = startedThread;
+            return thread == null || !thread.IsAlive || thread.Join(millisecondsTimeOut);
         }
 
         public void Join()
@@ -163,8 +164,9 @@ namespace IxdeNia.Sys.ComposantModel
             CancelAsync();
 
             // attente de la fin de l'autre thread
-            if (startedThread != null && startedThread.IsAlive)
-                startedThread.Join();
+            Thread thread = startedThread;
+            if (thread != null && thread.IsAlive)
+                thread.Join();
         }
 
         /// <summary>
