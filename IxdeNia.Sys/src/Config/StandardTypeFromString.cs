@@ -195,6 +195,10 @@ namespace IxdeNia.Sys.Config
 
                     case ITCTypeDotNet.tdn_I64:
                         {
+                            Int64 l;
+                            if (Int64.TryParse(textValue, NumberStyles.Integer | NumberStyles.AllowThousands, numberFormatInfo, out l))
+                                return l;
+
                             Double d = Convert.ToDouble (textValue, numberFormatInfo);
 
                             d = Math.Floor(d);
@@ -250,6 +254,10 @@ namespace IxdeNia.Sys.Config
 
                     case ITCTypeDotNet.tdn_U64:
                         {
+                            UInt64 ul;
+                            if (UInt64.TryParse(textValue, NumberStyles.Integer | NumberStyles.AllowThousands, numberFormatInfo, out ul))
+                                return ul;
+
                             return Convert.ToUInt64(Math.Floor(Convert.ToDouble(textValue, numberFormatInfo)));
                         }
 
