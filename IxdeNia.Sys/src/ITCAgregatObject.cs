@@ -50,9 +50,11 @@ namespace IxdeNia.Sys {
         /// <returns></returns>
         public override bool Equals(object obj) {
             if (data != null) {
-                // Compares the data with obj itself, not with obj's data, so
-                // wrapper.Equals(otherWrapper) is false unless the data's own Equals accepts a
-                // wrapper, and the relation is not symmetric.
+                // Compares the data with obj's data when obj is a wrapper, otherwise with obj itself.
+                ITCAgregatObject<T> other = obj as ITCAgregatObject<T>;
+                if (other != null) {
+                    return this.Data.Equals(other.Data);
+                }
                 return this.Data.Equals(obj);
             } else {
                 return base.Equals(obj);
