@@ -121,7 +121,7 @@ namespace IxdeNia.Sys.ITCCaching
 
         public static bool IsRegistryCacheService(IITCCacheInfo info)
         {
-            return registriesCacheService.ContainsKey(info);
+            return registriesCacheService.ContainsKey(info.Id);
         }
 
         public static bool IsRegistryCacheService( IITCCacheService cacheservice )
@@ -171,10 +171,9 @@ namespace IxdeNia.Sys.ITCCaching
                     if (ReferenceEquals( defaultCacheDependencyFactory , value))
                         return ;
 
-                    // value must not be null, because its Id is read. When the new default is not
-                    // a registered factory, the previous default goes through
+                    // When the previous default is not a registered factory, it goes through
                     // ClassUtils.FreeAndNull before being replaced.
-                    if (!IsRegistryCacheDependencyFactoryService(value.Id))
+                    if (defaultCacheDependencyFactory != null && !IsRegistryCacheDependencyFactoryService(defaultCacheDependencyFactory.Id))
                         ClassUtils.FreeAndNull<IITCCacheDependencyFactoryService>(ref defaultCacheDependencyFactory);
 
                     defaultCacheDependencyFactory = value;
@@ -197,9 +196,9 @@ namespace IxdeNia.Sys.ITCCaching
                     if (ReferenceEquals( defaultCacheService , value))
                         return ;
 
-                    // value must not be null. When the new default is not registered, the previous
-                    // default goes through ClassUtils.FreeAndNull before the new one is stored.
-                    if (!IsRegistryCacheService(value.Id))
+                    // When the previous default is not registered, it goes through
+                    // ClassUtils.FreeAndNull before the new one is stored.
+                    if (defaultCacheService != null && !IsRegistryCacheService(defaultCacheService.Id))
                         ClassUtils.FreeAndNull<IITCCacheService> ( ref defaultCacheService);
 
                     defaultCacheService = value;
