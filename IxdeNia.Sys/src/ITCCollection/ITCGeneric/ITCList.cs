@@ -283,12 +283,11 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
             List<T> list = innerList.FindAll(match);
             try
             {
-                // Items are disposed before removal, so match is evaluated again on disposed
-                // items; a predicate reading disposed state can give a different result the second
-                // time.
+                // Items are removed before disposal, so match is only evaluated on live items.
+                Int32 res = innerList.RemoveAll(match);
                 if (CollectionUtils.IsElementListe<T>(list))
                     CollectionUtils.ClearAndDispose<T>(list);
-                return innerList.RemoveAll(match);
+                return res;
             }
             finally { list = null; }
         }
@@ -418,11 +417,12 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
             }
             set
             {
-                // The old item is disposed after being replaced; assigning the same instance again
-                // disposes the item that is still in the list.
+                // The old item is disposed after being replaced, unless the same instance is
+                // assigned again.
                 T oldValue = innerList[index];
                 innerList[index] = value;
-                ClassUtils.FreeObject(oldValue);
+                if (!Object.ReferenceEquals(oldValue, value))
+                    ClassUtils.FreeObject(oldValue);
             }
         }
 
@@ -484,8 +484,8 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
 
         Boolean IITCMethodList.Extract(Object item)
         {
-            // Despite the Extract name, this path calls Remove and so disposes the item.
-            return TypeUtils.IsCompatibleObject<T>(item) && Remove((T)item);
+            // Removes the item without disposing it; ownership passes to the caller.
+            return TypeUtils.IsCompatibleObject<T>(item) && Extract((T)item);
         }
 
         #endregion
