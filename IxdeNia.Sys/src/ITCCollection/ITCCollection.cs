@@ -200,12 +200,12 @@ public int Add(object value) {
 }
 
 /// <summary>
-/// Contains, IndexOf and the indexer getter read without locking, so they may run alongside a
-/// locked write.
+/// Contains reads without locking, so it may run alongside a locked write; IndexOf and the
+/// indexer getter take SyncRoot.
 /// </summary>
 public bool Contains(object value) { return List.Contains(value); } 
 
-public int IndexOf(object value) { return List.IndexOf(value) ; } 
+public int IndexOf(object value) { lock (SyncRoot) { return List.IndexOf(value) ; } } 
 
 public void Insert(int index,object value) {
   object syncRoot = SyncRoot ;
@@ -255,7 +255,7 @@ public void RemoveAt(int index){
 /// Accède l'élément à la position spécifiée.
 /// </summary>
 public object this[int index] {
-  get { return List[index]; }
+  get { lock (SyncRoot) { return List[index]; } }
   set {
     object syncRoot = SyncRoot ;
     

@@ -27,12 +27,15 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
             : base(syncRoot, list) { }
 
         /// <summary>
-        /// Reads are not locked; only writes take SyncRoot, so a read can see a list being changed
+        /// Reads and writes both take SyncRoot, so a read does not see a list being changed
         /// by another thread.
         /// </summary>
         public int IndexOf(T item)
         {
-            return List.IndexOf(item);
+            lock (SyncRoot)
+            {
+                return List.IndexOf(item);
+            }
         }
 
         public void Insert(int index, T item)
@@ -56,7 +59,10 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
         {
             get
             {
-                return List[index];
+                lock (SyncRoot)
+                {
+                    return List[index];
+                }
             }
             set
             {
