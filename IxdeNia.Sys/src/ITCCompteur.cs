@@ -119,14 +119,16 @@ namespace IxdeNia.Sys {
         public Int32 Inc() {
             System.Threading.Monitor.Enter(this);
             try {
-                // Unchecked arithmetic: at Int32.MaxValue the value wraps to Int32.MinValue. Step
+                // At Int32.MaxValue the value stays at Int32.MaxValue. Step
                 // is ignored, and the value always moves by 1.
-                this._Compteur++;
+                if (this._Compteur < Int32.MaxValue) {
+                    this._Compteur++;
+                }
                 // The subclass may change the value through ref before the limit test runs.
                 DoIncCompteur(ref _Compteur);
-                // Tested against the value after the hook has run; with the default Max,
-                // DoLimiteMax is called on every increment.
-                if (FMax >= Compteur) {
+                // Tested against the value after the hook has run; DoLimiteMax is called
+                // once the counter reaches or passes Max.
+                if (Compteur >= FMax) {
                     DoLimiteMax(_Compteur);
                 }
                 return this._Compteur;
@@ -143,8 +145,8 @@ namespace IxdeNia.Sys {
             try {
                 this._Compteur--;
                 DoDecCompteur(ref _Compteur);
-                // With the default Min, DoLimiteMin is called on every decrement.
-                if (FMin <= Compteur) {
+                // DoLimiteMin is called once the counter reaches or passes Min.
+                if (Compteur <= FMin) {
                     DoLimiteMin(_Compteur);
                 }
                 return this._Compteur;
