@@ -297,9 +297,8 @@ namespace IxdeNia.Sys.ITCSecurity {
       /// </summary>
       public SessionContextSecurity() {
         user = Environment.UserDomainName + "\\" + Environment.UserName;
-        // A Deny rule on Synchronize blocks that account from waiting on the mutex; deny entries
-        // take precedence over allow entries in the same access list.
-        MutexAccessRule mutexAccessRule = new MutexAccessRule(user, MutexRights.Synchronize, AccessControlType.Deny);
+        // An Allow rule on Synchronize and Modify lets that account wait on and release the mutex.
+        MutexAccessRule mutexAccessRule = new MutexAccessRule(user, MutexRights.Synchronize | MutexRights.Modify, AccessControlType.Allow);
         Security.AddAccessRule(mutexAccessRule);
       }
       #endregion
@@ -331,9 +330,9 @@ namespace IxdeNia.Sys.ITCSecurity {
       /// Constructeur
       /// </summary>
       public AllSessionContextSecurity() {
-        // BuiltinUsersSid covers every ordinary user account on the machine, so the Deny applies
+        // BuiltinUsersSid covers every ordinary user account on the machine, so the rule applies
         // across sessions rather than to one user.
-        MutexAccessRule mutexAccessRule = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), MutexRights.Synchronize, AccessControlType.Deny);
+        MutexAccessRule mutexAccessRule = new MutexAccessRule(new SecurityIdentifier(WellKnownSidType.BuiltinUsersSid, null), MutexRights.Synchronize | MutexRights.Modify, AccessControlType.Allow);
         Security.AddAccessRule(mutexAccessRule);
       }
       #endregion
