@@ -137,6 +137,7 @@ namespace IxdeNia.Sys.ITCSecurity {
         InnerRealseMutex();//Libére le mutex
         LockError = null;
         isLock = false;//Positionne manuellement l'état
+        resum.IsLock = false;
       }
     }
     #endregion
