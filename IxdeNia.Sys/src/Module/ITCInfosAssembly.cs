@@ -186,8 +186,8 @@ namespace IxdeNia.Sys.Module
             // Comparer deux version d'un assembly pour savoir laquelle est inférieure.
             if (!v1.Equals(v2)) { return false; }
             // Every comparison operator first requires v1.Equals(v2), meaning the same Id. For two
-            // different modules each operator, == and != included, returns false. A null v1 throws
-            // NullReferenceException. Versions are compared under v1's rule only.
+            // different modules each operator except != returns false. A null v1 throws
+            // NullReferenceException, except in == and !=. Versions are compared under v1's rule only.
             return  _ClassUtils.CompareVersion(v1.SignificantVersionRule, v1.significantVersion, v2.significantVersion) < 0;
         }
 
@@ -211,15 +211,14 @@ namespace IxdeNia.Sys.Module
         /// </summary>
         /// <param name="v1">la première version à comparer.</param>
         /// <param name="v2">la deuxième version à comparer.</param>
-        /// <returns>Retourne false si v1 et v2 ne sont pas du même type; sinon retourne true si les versions sont différentes.</returns>
+        /// <returns>Retourne true si v1 et v2 ne sont pas égaux au sens de l'opérateur ==; sinon retourne false.</returns>
         public static bool operator !=(ITCInfosAssembly v1, ITCInfosAssembly v2)
         {
             
             // Comparer deux version d'un assembly pour savoir si elles diffèrent.
-            if (!v1.Equals(v2)) { return false; }
-            // For the same module this is true only when the significant versions differ; for
-            // different modules it is false, like ==.
-            return _ClassUtils.CompareVersion(v1.SignificantVersionRule, v1.significantVersion, v2.significantVersion) != 0;
+            // This is the negation of ==, so it is true for different modules, when only one
+            // operand is null, or when the significant versions differ.
+            return !(v1 == v2);
         }
 
         /// <summary>
@@ -231,6 +230,7 @@ namespace IxdeNia.Sys.Module
         public static bool operator ==(ITCInfosAssembly v1, ITCInfosAssembly v2)
         {
             // Comparer deux version d'un assembly pour savoir si elles sont égales.
+            if (object.ReferenceEquals(v1, null)) { return object.ReferenceEquals(v2, null); }
             if (!v1.Equals(v2)) { return false; }
             // For the same module this is true when the significant versions compare equal under
             // v1's rule.
