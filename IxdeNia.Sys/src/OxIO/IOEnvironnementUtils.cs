@@ -287,12 +287,12 @@ namespace IxdeNia.Sys.OxIO
 			}
 
 		/// <summary>
-		/// The result is true when the variable names its own factory, which is the opposite of
-		/// what the method name says.
+		/// The result is true when the variable names no factory of its own, so the default
+		/// factory is used.
 		/// </summary>
 		public static bool IsDefautFactory(String in_NameVar)
 			{
-			return (TypeFactoryVarEnvironnement(CheckDoGetVarEnvironnement(in_NameVar).NameFactory) != null);
+			return (TypeFactoryVarEnvironnement(CheckDoGetVarEnvironnement(in_NameVar).NameFactory) == null);
 			}
 
 		public static IITCDirInfo GetDirInfo(String in_NameVar)
