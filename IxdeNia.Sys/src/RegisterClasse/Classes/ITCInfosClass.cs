@@ -283,9 +283,8 @@ namespace IxdeNia.Sys.RegisterClasse.Classes
 
         IITCInfosModule IITCInfosClass.InfosModule
         {
-            // Returns the raw field, which stays null until the public InfosModule property has
-            // been read once.
-            get { return infosModule; }
+            // Returns the public InfosModule property, which builds the module info on first read.
+            get { return InfosModule; }
         }
 
         #endregion
