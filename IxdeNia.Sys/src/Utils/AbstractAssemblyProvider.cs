@@ -170,9 +170,9 @@ namespace IxdeNia.Sys.Utils
 
 			foreach (Assembly assembly in assemblies)
 			{
-				// throwOnError is passed down, so with true the first assembly that lacks the type
-				// throws, even if a later assembly would have matched.
-				Type localType = this.FindTypeInAssembly(assembly, typeName, throwOnError, ignoreCase);
+				// Each assembly is searched without throwing, so a later assembly can still match;
+				// throwOnError is applied once all assemblies have been searched.
+				Type localType = this.FindTypeInAssembly(assembly, typeName, false, ignoreCase);
 
 				if (localType != null)
 				{
@@ -184,6 +184,11 @@ namespace IxdeNia.Sys.Utils
 					}
 					type = localType;
 				}
+			}
+
+			if (type == null && throwOnError)
+			{
+				throw TypeNotFoundError(null, typeName);
 			}
 
 			// Null when no assembly held the type.
