@@ -67,7 +67,7 @@ namespace IxdeNia.Sys.Utils.Classes.Configuration
 
 		public override bool CanConvertFrom(ITypeDescriptorContext ctx, Type type)
 		{
-            return type.IsEnum || typeof(int) == type;
+            return type.IsEnum || typeof(int) == type || typeof(string) == type;
 		}
 
 
