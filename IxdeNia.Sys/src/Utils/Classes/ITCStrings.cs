@@ -94,7 +94,7 @@ namespace IxdeNia.Sys.Utils.Classes
             get { return ComposeString(this.Strings); }
             // Assigning text replaces all lines. For example, with the "\n" separator, "a\nb"
             // gives two lines, "a" and "b".
-            set { Strings = DecomposeString(ref value); }
+            set { StringsAddRange(DecomposeString(ref value), StringsOption.Clear); }
         }
         [NonSerialized()]
         private Encoding enncoding = Encoding.Default;
@@ -242,7 +242,7 @@ namespace IxdeNia.Sys.Utils.Classes
                 string s;
                 while( (s = sr.ReadLine()) != null  )
                 {
-                    sb.Append(s + separateurline);
+                    sb.Append(s + SeparateurLine);
                 }
                 switch(in_Option)
                 {
@@ -386,20 +386,20 @@ namespace IxdeNia.Sys.Utils.Classes
         #region Implemented MEMBERS
         #region IEnumerable<string>
         /// <summary>
-        /// The enumerators walk this field directly. They bypass _Strings, so on the synchronized
-        /// wrapper they read the wrapper's own list and not the wrapped one.
+        /// The enumerators walk the list through _Strings, so on the synchronized
+        /// wrapper they read the wrapped list.
         /// </summary>
         private List<string> strings;
         public IEnumerator GetEnumerator()
         {
-            foreach (string s in strings)
+            foreach (string s in _Strings)
             {
                 yield return s;
             }
         }
         IEnumerator<string> IEnumerable<string>.GetEnumerator()
         {
-            foreach (string s in strings)
+            foreach (string s in _Strings)
             {
                 yield return s;
             }
@@ -576,7 +576,9 @@ namespace IxdeNia.Sys.Utils.Classes
             }
             public SyncITCStrings(string[] Values)
                 : base(Values)
-            { }
+            {
+                _ITCStrings = new ITCStrings(Values);
+            }
         }
         #endregion SUBCLASS
     }
