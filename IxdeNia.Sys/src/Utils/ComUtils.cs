@@ -138,7 +138,7 @@ namespace IxdeNia.Sys.Utils
 		/// </summary>
 		public static Type[] GetImplementedTypeForComObject( object comObject, params Type[] types )
 		{
-			// The IUnknown pointer is the identity used for the comparison below.
+			// The IUnknown pointer is the one queried for each interface below.
 			IntPtr punk = Marshal.GetIUnknownForObject(comObject);
 
 			List<Type> interfaces = new List<Type>(types.Length);
@@ -150,15 +150,19 @@ namespace IxdeNia.Sys.Utils
 				if ( type.IsInterface && ( interfaceGUID != Guid.Empty ) )
 				{
 					IntPtr ptr = new IntPtr();
-					Marshal.QueryInterface(punk, ref interfaceGUID, out ptr);
-					// A type counts only when QueryInterface returns the same pointer as IUnknown.
-					// Interfaces served from a different pointer are left out.
-					if (ptr == punk)
+					int hr = Marshal.QueryInterface(punk, ref interfaceGUID, out ptr);
+					// A type counts when QueryInterface succeeds, whatever pointer it returns.
+					if (hr == 0)
 					{
 						interfaces.Add( type );
 					}
+					if (ptr != IntPtr.Zero)
+					{
+						Marshal.Release(ptr);
+					}
 				}
 			}
+			Marshal.Release(punk);
 			return interfaces.ToArray();
 		}
 
