@@ -235,9 +235,9 @@ namespace IxdeNia.Sys.Utils
         /// <returns>Premier jour de la semaine de la date</returns>
         public static DateTime PremierJourSemaine(DateTime dateTime)
         {
-            // The year of the date is paired with its week number. Around New Year, an ISO week
+            // The year of the week's Thursday is paired with its week number. Around New Year, an ISO week
             // can belong to the neighbouring year.
-            return PremierJourSemaine(NumeroSemaine(dateTime), dateTime.Year);
+            return PremierJourSemaine(NumeroSemaine(dateTime), dateTime.AddDays(3 - ((int)dateTime.DayOfWeek + 6) % 7).Year);
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace IxdeNia.Sys.Utils
         /// <returns>dernier jour de la semaine</returns>
         public static DateTime DernierJourSemaine(DateTime dateTime)
         {
-            return DernierJourSemaine(NumeroSemaine(dateTime), dateTime.Year);
+            return DernierJourSemaine(NumeroSemaine(dateTime), dateTime.AddDays(3 - ((int)dateTime.DayOfWeek + 6) % 7).Year);
         }
 
         /// <summary>
