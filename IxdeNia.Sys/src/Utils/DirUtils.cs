@@ -218,8 +218,9 @@ namespace IxdeNia.Sys.Utils {
 			//-----------------
 			// new
 			//-----------------
-			if((action & GetFileMethod.New) != GetFileMethod.New) {
-				if(filesRef.Length > files.Length) {
+			// New is zero, so it is asked for by New alone or by All.
+			if(action == GetFileMethod.New || action == GetFileMethod.All) {
+				if(filesRef.Length > 0) {
 					foreach(var fileR in filesRef) {
 						var nouveauFile = true;
 						foreach(var file in files) {
