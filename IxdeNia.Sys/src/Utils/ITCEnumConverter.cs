@@ -140,9 +140,8 @@ namespace IxdeNia.Sys.Utils
 				IITCEnumInformation oEnumInformation = this.FindValue(value);
 				if (oEnumInformation == null)
 				{
-					// An unknown value is returned as is, not as a string, even though the
-					// requested type is string.
-					return value;
+					// An unknown value is returned as its default string form.
+					return Convert.ToString(value, culture);
 				}
 				return oEnumInformation.Libelle;
 			}
@@ -152,7 +151,7 @@ namespace IxdeNia.Sys.Utils
 				{
 					return value;
 				}
-				return this.FindValue(value).Libelle;
+				return this.FindValue(value);
 			}
 			return base.ConvertTo(context, culture, value, destinationType);
 		}
