@@ -18,14 +18,18 @@ namespace IxdeNia.Sys.Utils {
 		}
 
 		#region AleaNum
+		private static readonly Random NombreAleaPartage = new Random();
+
 		public static int AleaNum(int min, int max) {
-			var nombreAlea = new Random();
-			return nombreAlea.Next(min, max);
+			lock(NombreAleaPartage) {
+				return NombreAleaPartage.Next(min, max);
+			}
 		}
 
 		public static double AleaNum() {
-			var nombreAlea = new Random();
-			return nombreAlea.NextDouble();
+			lock(NombreAleaPartage) {
+				return NombreAleaPartage.NextDouble();
+			}
 		}
 		#endregion
 
