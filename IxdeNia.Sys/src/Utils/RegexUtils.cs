@@ -114,7 +114,7 @@ namespace IxdeNia.Sys.Utils
         /// </summary>
         public const string Pattern_DomaineDNS = @"^[a-zA-Z0-9\-\.]+\.[a-zA-Z]{2,3}(/\S*)?$";
 
-        public const string Pattern_HTTPAdresse = @"^\s*(?:https?:\/\/)(?:[-a-zA-Z0-9]+\.?)+([-a-zA-Z0-9]+)(?:\/.*)?";
+        public const string Pattern_HTTPAdresse = @"^\s*(?:https?:\/\/)(?:[-a-zA-Z0-9]+\.)*([-a-zA-Z0-9]+)(?::[0-9]+)?(?:[\/?#].*)?$";
 
         public const string Pattern_IPAdresse = @"^(25[0-5]|2[0-4]\d|[0-1]?\d?\d)(\.(25[0-5]|2[0-4]\d|[0-1]?\d?\d)){3}$";
 
@@ -129,7 +129,7 @@ namespace IxdeNia.Sys.Utils
 
         public const string Pattern_FullNameType = @"^[_a-zA-Z0-9\.]+$";
 
-        public const string Pattern_FileNameUnix = @"^[a-zA-Z0-9_-]*.[a-zA-Z0-9_-]+$";
+        public const string Pattern_FileNameUnix = @"^[a-zA-Z0-9_-]*\.[a-zA-Z0-9_-]+$";
 
         public const string Pattern_NameUnixWithoutExt = @"^[a-zA-Z0-9_]+$";
 
