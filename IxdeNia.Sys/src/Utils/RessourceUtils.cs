@@ -189,8 +189,10 @@ namespace IxdeNia.Sys.Utils
                 GraphiqueUtils.MakeTransparent(_Img, transparentPixel);
             // The stream is closed only after a successful decode. If the Bitmap constructor or
             // MakeTransparent throws, this line is not reached.
+            Bitmap _Copy = new Bitmap(_Img);
+            _Img.Dispose();
             _Stm.Close();
-            return _Img;
+            return _Copy;
         }
     }
 }
