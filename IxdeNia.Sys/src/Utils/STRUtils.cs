@@ -1700,6 +1700,11 @@ namespace IxdeNia.Sys.Utils
                 _STRTMP[k] = '¤';
             }
 
+            if (_STRTMP.Length == 0)
+            {
+                return _RESULT;
+            }
+
             i = _CHAINESEARCH.IndexOf(_OldSEARCH);
 
             while (i != -1)
@@ -2501,7 +2506,7 @@ namespace IxdeNia.Sys.Utils
                     }
                 }
 
-                if (enCoupure)
+                if (enCoupure && _lMax > 1)
                 {
                     // Keeps one column free for the hyphen, so the hyphenated line is still
                     // charPerLigne long. Example: "abcdefghi" with charPerLigne 4 gives "abc-",
@@ -2609,8 +2614,8 @@ namespace IxdeNia.Sys.Utils
         {
             if (!IsNullOrEmpty(value))
             {
-                // Only a negative size is rejected here.
-                if (charPerLigne < SYSNUM.NUM_0)
+                // A size of zero or less is rejected here.
+                if (charPerLigne <= SYSNUM.NUM_0)
                 {
                     throw new ITCIndexOutOfRangeException(STR_CharPerLigne);
                 }
@@ -2724,14 +2729,13 @@ namespace IxdeNia.Sys.Utils
                 value = string.Empty;
             }
 
-            // length is first clamped to the string length. start is then compared with that
-            // clamped length, not with the characters left after start.
-            lenght = Math.Min(value.Length, lenght);
+            // length is first clamped to the characters left after start. start is then
+            // compared with the string length.
+            lenght = Math.Min(value.Length - start, lenght);
 
-            // Example: Substring("abcdef", 2, 10) clamps length to 6, passes this check, and then
-            // String.Substring(2, 6) itself throws because 2 + 6 > 6. Substring("abc", 0, 10)
-            // returns "abc".
-            if (start > lenght)
+            // Example: Substring("abcdef", 2, 10) clamps length to 4 and returns "cdef".
+            // Substring("abc", 0, 10) returns "abc".
+            if (start > value.Length)
             {
                 throw new ITCArgumentException("start is greater than length");
             }
