@@ -224,7 +224,7 @@ namespace IxdeNia.Sys.Utils
 		public static object LoadObjectSOAP(string FileName)
 		{   object result;
 
-            using (FileStream FS = new FileStream(FileName, FileMode.Open))
+            using (FileStream FS = new FileStream(FileName, FileMode.Open, FileAccess.Read))
             {   SoapFormatter formatter = new SoapFormatter();
 
                 result = formatter.Deserialize(FS);
@@ -301,7 +301,7 @@ namespace IxdeNia.Sys.Utils
 		/// <returns></returns>
 		public static object LoadObjectBinnary(string FileName)
 		{	object result;
-			using (FileStream FS = new FileStream(FileName, FileMode.Open))
+			using (FileStream FS = new FileStream(FileName, FileMode.Open, FileAccess.Read))
 			{	BinaryFormatter formatter = new BinaryFormatter();
 				result = formatter.Deserialize(FS);
             }
