@@ -823,6 +823,7 @@ namespace IxdeNia.Sys.Utils
 					types.Add(typeof(Byte));
 					types.Add(typeof(UInt16));
 					types.Add(typeof(Int32));
+					types.Add(typeof(UInt32));
 					goto case ITCTypeDotNet.tdn_Object;
 
 				case ITCTypeDotNet.tdn_U64:
@@ -971,6 +972,7 @@ namespace IxdeNia.Sys.Utils
 					Types.Add(DbType.Byte);
 					Types.Add(DbType.UInt16);
 					Types.Add(DbType.Int32);
+					Types.Add(DbType.UInt32);
 					goto case ITCTypeDotNet.tdn_Char;
 
 				case ITCTypeDotNet.tdn_U64:
