@@ -44,8 +44,8 @@ namespace IxdeNia.Sys.Utils
 
         public static string Dir_UserTemp()
         {
-            string dir = DirUtils.CompleteDirName(System.IO.Directory.GetParent(Dir_History()).FullName);
-            dir = dir + ITCTempUserLocal;
+            string dir = DirUtils.CompleteDirName(System.IO.Directory.GetParent(Dir_History().TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar)).FullName);
+            dir = DirUtils.CompleteDirName(dir + ITCTempUserLocal);
             // The folder is created on demand, so this getter writes to disk and can throw if the
             // parent is not writable.
             if (!System.IO.Directory.Exists(dir))
