@@ -220,8 +220,11 @@ namespace Ox.Sys.OxServices.Scheduling
                 {
                     this._TimerQueue.Enabled = false;
                     this.enabled = false;
-                    InnerHaltTasks(HaltTaskReason.None);
-                    InnerWaitProcessEnd();
+                }
+                InnerHaltTasks(HaltTaskReason.None);
+                InnerWaitProcessEnd();
+                lock (syncRoot)
+                {
                     ClassUtils.FreeAndNull<System.Timers.Timer>(ref this._TimerQueue);
                     if (this.isInit)
                     {
@@ -436,8 +439,9 @@ namespace Ox.Sys.OxServices.Scheduling
             lock (syncRoot)
             {
                 IOxSchedulerClient client = (IOxSchedulerClient)sender;
+                IOxScheduleTask task = client.CurrentTask;
                 InnerRemoveProcessus(client);
-                client.CurrentTask.NextStart = OxRuntimeScheduler.CalculateNextInvokeTime(client.CurrentTask.NextStart, client.CurrentTask.Setting);
+                task.NextStart = OxRuntimeScheduler.CalculateNextInvokeTime(task.NextStart, task.Setting);
                 if (this.disableRequested)
                 {
                     this.Enabled = false;
