@@ -286,6 +286,7 @@ namespace Ox.Sys.OxServices.Scheduling
             if (WorkStarted != null)
                 WorkStarted(this, args);
             OnWork(args);
+            e.Result = args.Result;
         }
         #endregion
 
