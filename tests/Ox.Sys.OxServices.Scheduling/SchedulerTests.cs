@@ -206,5 +206,15 @@ namespace Ox.Tests.Scheduling
             Assert.IsType<InvalidOperationException>(Assert.Single(TestLogErrorService.Logged));
             Assert.True(WaitFor(() => OxRuntimeScheduler.ProcessCount == 0));
         }
+
+        [Fact]
+        public void NightWindowTakesTheHoursAfterMidnight()
+        {
+            var setting = new TestSetting { FromTimeSpan = new TimeSpan(22, 0, 0), ToTimeSpan = new TimeSpan(6, 0, 0) };
+
+            Assert.True(OxRuntimeScheduler.IsInvokeTimeInTimeRange(new DateTime(2024, 3, 5, 23, 0, 0), setting));
+            Assert.True(OxRuntimeScheduler.IsInvokeTimeInTimeRange(new DateTime(2024, 3, 5, 2, 0, 0), setting));
+            Assert.False(OxRuntimeScheduler.IsInvokeTimeInTimeRange(new DateTime(2024, 3, 5, 12, 0, 0), setting));
+        }
     }
 }

@@ -343,14 +343,14 @@ namespace Ox.Sys.OxServices.Scheduling {
 				return nextTime.TimeOfDay >= setting.FromTimeSpan && nextTime.TimeOfDay <= setting.ToTimeSpan;
 			} else {
 				// Wrapping window such as 22:00–06:00: accepted from today's start up to the end
-				// time on the next day.
+				// time on the next day, or up to today's end time after midnight.
 				DateTime from;
 				DateTime dt = nextTime.Subtract(nextTime.TimeOfDay);
 				from = dt.Add(setting.FromTimeSpan);
 				dt = nextTime.AddDays(1);
 				dt = dt.Subtract(nextTime.TimeOfDay);
 				DateTime to = dt.Add(setting.ToTimeSpan);
-				return nextTime >= from && nextTime <= to;
+				return (nextTime >= from && nextTime <= to) || nextTime.TimeOfDay <= setting.ToTimeSpan;
 			}
 		}
 
