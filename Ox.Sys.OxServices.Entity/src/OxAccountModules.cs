@@ -109,7 +109,7 @@ namespace Ox.Sys.OxServices.Entity {
         private string serviceName;
 
         [XmlIgnore]
-        public override object SyncRoot { get { return syncRoot; } }
+        public override object SyncRoot { get { if (syncRoot == null) System.Threading.Interlocked.CompareExchange(ref syncRoot, new object(), null); return syncRoot; } }
 
         [XmlIgnore]
         public override bool IsSynchronized { get { return false; } }
