@@ -25,7 +25,7 @@ namespace Ox.Sys.OxServices.Entity {
 
         /// <summary>
         /// Only public methods are kept, even from a list that was already filtered. A null or
-        /// empty array still gets an empty list, but the loop below needs a non-null array.
+        /// empty array gets an empty list.
         /// </summary>
         internal OxWSDefinition(
             IOxWSInfos wsInfos,
@@ -37,7 +37,7 @@ namespace Ox.Sys.OxServices.Entity {
                 _wsMethos = new ITCInterfaceList<OxWSMethodDefinition, IOxWSMethodDefinition>();
             }
 
-            foreach(IOxIdMethodInfo idMethodInfo in wsIdMethos) {
+            foreach(IOxIdMethodInfo idMethodInfo in wsIdMethos ?? new IOxIdMethodInfo[0]) {
                 if (idMethodInfo.WSMethodInfos.Public) {
                     _wsMethos.Add(
                         EntitySecurityFactories.WSMethodDefinitionFactory.NewWSMethodDefinition(
