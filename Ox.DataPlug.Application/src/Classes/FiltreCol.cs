@@ -192,11 +192,12 @@ namespace Ox.DataPlug.Application.Classes
             if (!STRUtils.IsNullOrEmpty(in_Value))
             {
                 double number;
-                // Invariant culture is tried first, then the current one; the raw input, not the
-                // parsed number, is what goes into the condition.
+                // Invariant culture is tried first, then the current one; the parsed number, written
+                // in invariant culture, is what goes into the condition.
                 if (!double.TryParse(in_Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number)
                     && !double.TryParse(in_Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out number))
                     return string.Empty;
+                in_Value = number.ToString("R", CultureInfo.InvariantCulture);
                 switch (_TypeFiltre)
                 {
                     case TypeNombreFiltreCol.Inf:
