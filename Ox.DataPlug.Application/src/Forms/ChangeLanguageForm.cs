@@ -165,8 +165,8 @@ namespace Ox.DataPlug.Application.Forms
             // or target list from launching.
             if (ddlSourceLanguage.SelectedValue != null && ddlTargetLanguage.SelectedValue != null)
             {
-                // Hiding the button prevents a second launch. Nothing shown here makes it visible
-                // again.
+                // Hiding the button prevents a second launch. It is shown again only if the
+                // change fails.
                 btnLaunch.Visible = false;
 
                 prbExecution.Minimum = 0;
@@ -176,12 +176,22 @@ namespace Ox.DataPlug.Application.Forms
 
                 // Target keys come from Enum.GetNames, so parsing them back into LanguageEnum
                 // cannot fail.
-                InnerServicesHelper.ChangeLanguage(ddlSourceLanguage.SelectedValue.ToString(),
-                    (LanguageEnum)Enum.Parse(typeof(LanguageEnum), ddlTargetLanguage.SelectedValue.ToString()));
+                try
+                {
+                    InnerServicesHelper.ChangeLanguage(ddlSourceLanguage.SelectedValue.ToString(),
+                        (LanguageEnum)Enum.Parse(typeof(LanguageEnum), ddlTargetLanguage.SelectedValue.ToString()));
 
-                // The bar is shown full only after ChangeLanguage returns.
-                prbExecution.Style = ProgressBarStyle.Continuous;
-                prbExecution.Value = 100;
+                    // The bar is shown full only after ChangeLanguage returns.
+                    prbExecution.Style = ProgressBarStyle.Continuous;
+                    prbExecution.Value = 100;
+                }
+                catch (Exception ex)
+                {
+                    prbExecution.Style = ProgressBarStyle.Continuous;
+                    prbExecution.Visible = false;
+                    btnLaunch.Visible = true;
+                    MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
     }
