@@ -320,7 +320,7 @@ namespace Ox.DataPlug.Application.Forms
             {
                 if (settingResult.IsError)
                 {
-                    MessageBox.Show(this, SR.ResetSettingsTransformationImages, Parent.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(this, SR.ResetSettingsTransformationImages, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
                 
                 _SettingTransformationImage = settingResult.ExtractData();
@@ -463,7 +463,7 @@ namespace Ox.DataPlug.Application.Forms
                         if (saveSettingResult.IsError)
                         {
                             // Erreur non bloquante
-                            MessageBox.Show(this, saveSettingResult.ErrorDetails, Parent.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            MessageBox.Show(this, saveSettingResult.ErrorDetails, Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         }
                     }
                 }
@@ -504,7 +504,7 @@ namespace Ox.DataPlug.Application.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, Parent.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             finally
