@@ -190,6 +190,27 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// The same wizard with a second image folder, active, taking PNG where the first takes
+        /// JPEG only: Next, Back and Next again (the second scan sets the progress bar's maximum
+        /// to the count of files) and on to the end imports the second folder's images too.
+        /// </summary>
+        [Fact]
+        public void ImportImageWizardImportsTheSecondFolderByItsOwnImageTypes()
+        {
+            const int account = 3905;
+            ImageFolderAccount(account, "desk.jpg");
+            string folder = Path.Combine(Path.GetTempPath(), "OxTests039Images_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string image in new[] { "shelf.png", "stool.png" })
+                using (Bitmap bitmap = new Bitmap(600, 450))
+                    bitmap.Save(Path.Combine(folder, image), ImageFormat.Png);
+            InnerServicesHelper.DataAccount.ActivateSecondImagesPath = InnerServicesHelper.DataAccount.SecondSourceImagePNG = true;
+            InnerServicesHelper.DataAccount.SecondSourceImagesPath = InnerServicesHelper.DataAccount.SecondSourceImagesRefPath = folder;
+            RunImportImageWizard("rdbImageOnly", true);
+            Assert.Equal(new[] { "desk", "shelf", "stool" }, DataPlugTestContext.Select("SELECT Name FROM ImageGallery WHERE AccountsId = " + account).Where(n => !n.Contains("_")).OrderBy(n => n));
+        }
+
+        /// <summary>
         /// An account whose image folder holds one 600 x 450 JPEG, signed in as the program does.
         /// </summary>
         private static TestIdentity ImageFolderAccount(int account, string image)
@@ -209,8 +230,11 @@ namespace Ox.Tests.DataPlugApplication
             return identity;
         }
 
-        /// <summary>The import-images wizard in the given mode, Next to its last page.</summary>
-        private void RunImportImageWizard(string mode)
+        /// <summary>
+        /// The import-images wizard in the given mode, Next to its last page; with backOnce, Back
+        /// to the first page after the first Next, as a user may.
+        /// </summary>
+        private void RunImportImageWizard(string mode, bool backOnce = false)
         {
             using (ImportImageWizard form = new ImportImageWizard())
             {
@@ -221,6 +245,13 @@ namespace Ox.Tests.DataPlugApplication
                 try
                 {
                     OxWizard wizard = Find<OxWizard>(form, "imageWizardCtrl");
+                    if (backOnce)
+                    {
+                        wizard.Next();
+                        WaitFor(() => !wizard.IsBusy);
+                        wizard.Back();
+                        WaitFor(() => !wizard.IsBusy);
+                    }
                     for (int page = 0; page < wizard.Pages.Count && wizard.SelectedPage != wizard.Pages[wizard.Pages.Count - 1]; page++)
                     {
                         wizard.Next();

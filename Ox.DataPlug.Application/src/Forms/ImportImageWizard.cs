@@ -445,8 +445,8 @@ namespace Ox.DataPlug.Application.Forms
 		}
 
 		/// <summary>
-		/// Scans subfolders up to depth 5, the same depth GetFileInfo uses. The first folder's
-		/// JPG/GIF/PNG flags build the search pattern for all three folders.
+		/// Scans subfolders up to depth 5, the same depth GetFileInfo uses. Each folder's own
+		/// JPG/GIF/PNG flags build the search pattern for that folder.
 		/// </summary>
 		private void CountFilesAllDirectories()
 		{
@@ -466,7 +466,7 @@ namespace Ox.DataPlug.Application.Forms
 				&& DirUtils.Exists(InnerServicesHelper.DataAccount.SecondSourceImagesPath))
 			{
 				var depthDir = DirUtils.GetDepthDirectoryInfo(InnerServicesHelper.DataAccount.SecondSourceImagesPath);
-				_imagesCount += depthDir.CountFile(5, searchPattern);
+				_imagesCount += depthDir.CountFile(5, InnerServicesHelper.SearchPattern(InnerServicesHelper.DataAccount.SecondSourceImageJPG, InnerServicesHelper.DataAccount.SecondSourceImageGIF, InnerServicesHelper.DataAccount.SecondSourceImagePNG));
 			}
 
 			if (!InnerServicesHelper.DataAccount.ThirdSourceImagesPath.IsNullOrEmpty()
@@ -474,7 +474,7 @@ namespace Ox.DataPlug.Application.Forms
 				&& DirUtils.Exists(InnerServicesHelper.DataAccount.ThirdSourceImagesPath))
 			{
 				var depthDir = DirUtils.GetDepthDirectoryInfo(InnerServicesHelper.DataAccount.ThirdSourceImagesPath);
-				_imagesCount += depthDir.CountFile(5, searchPattern);
+				_imagesCount += depthDir.CountFile(5, InnerServicesHelper.SearchPattern(InnerServicesHelper.DataAccount.ThirdSourceImageJPG, InnerServicesHelper.DataAccount.ThirdSourceImageGIF, InnerServicesHelper.DataAccount.ThirdSourceImagePNG));
 			}
 		}
 
