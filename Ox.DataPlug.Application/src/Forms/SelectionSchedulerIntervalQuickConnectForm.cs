@@ -89,8 +89,8 @@ namespace Ox.DataPlug.Application.Forms
             }
             else if (_sharedConnectorState != null)
             {
-                // Below 3600 seconds this gives 0, which is under the control's minimum of 1.
-                this.intervalValueNumericUpDown.Value = (decimal)(_sharedConnectorState.SchedulerInterval / 3600);
+                // Below 3600 seconds the result is raised to the control's minimum of 1.
+                this.intervalValueNumericUpDown.Value = (decimal)Math.Max(1, _sharedConnectorState.SchedulerInterval / 3600);
             }
             else
             {
