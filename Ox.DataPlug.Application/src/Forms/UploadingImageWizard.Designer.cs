@@ -235,6 +235,7 @@ namespace Ox.DataPlug.Application.Forms
 			// 
 			// statusCodeDataGridViewTextBoxColumn
 			// 
+			this.statusCodeDataGridViewTextBoxColumn.DataPropertyName = "StatusCode";
 			resources.ApplyResources(this.statusCodeDataGridViewTextBoxColumn, "statusCodeDataGridViewTextBoxColumn");
 			this.statusCodeDataGridViewTextBoxColumn.Name = "statusCodeDataGridViewTextBoxColumn";
 			this.statusCodeDataGridViewTextBoxColumn.ReadOnly = true;
