@@ -495,6 +495,10 @@ namespace Ox.DataPlug.Application.Forms
                     {
                         this._connectorSelected = "8205df41defc4c4f8c8bfec3b610eaa6";
                     }
+                    else if (connectorRadioButton.EditValue.ToString() == InternalSR.SageGC100cv8)
+                    {
+                        this._connectorSelected = "e986c660c648433ea4265c02a514a0c4";
+                    }
 
                     // Picking a different connector than the one already loaded invalidates the
                     // earlier connection check.
@@ -1152,19 +1156,19 @@ namespace Ox.DataPlug.Application.Forms
             // install-conflict check. The first enabled connector is chosen in the order EBP, v5,
             // v6, v7, falling back to EBP.
             this.connectorRadioButton.EditValueChanged -= connectorRadioButton_EditValueChanged;
-            if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.EBP).Enabled)
+            if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.EBP) != null && this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.EBP).Enabled)
             {
                 this.connectorRadioButton.EditValue = InternalSR.EBP;
             }
-            else if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv5).Enabled)
+            else if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv5) != null && this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv5).Enabled)
             {
                 this.connectorRadioButton.EditValue = InternalSR.SageGC100cv5;
             }
-            else if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv6).Enabled)
+            else if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv6) != null && this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv6).Enabled)
             {
                 this.connectorRadioButton.EditValue = InternalSR.SageGC100cv6;
             }
-            else if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv7).Enabled)
+            else if (this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv7) != null && this.connectorRadioButton.Properties.Items.GetItemByValue(InternalSR.SageGC100cv7).Enabled)
             {
                 this.connectorRadioButton.EditValue = InternalSR.SageGC100cv7;
             }
@@ -1795,7 +1799,7 @@ namespace Ox.DataPlug.Application.Forms
         private void connectorRadioButton_EditValueChanged(object sender, EventArgs e)
         {
             object editValue = this.connectorRadioButton.EditValue;
-            if (editValue.ToString() == InternalSR.SageGC100cv5 || editValue.ToString() == InternalSR.SageGC100cv6 || editValue.ToString() == InternalSR.SageGC100cv7)
+            if (editValue.ToString() == InternalSR.SageGC100cv5 || editValue.ToString() == InternalSR.SageGC100cv6 || editValue.ToString() == InternalSR.SageGC100cv7 || editValue.ToString() == InternalSR.SageGC100cv8)
             {
                 AbstractPlugInIdentityEventsHandler pluginHandlerSageFR_100_c = null;
                 if (editValue.ToString() == InternalSR.SageGC100cv5)
