@@ -147,6 +147,39 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// An archive that holds no file (a backup of an empty folder) restores nothing: the
+        /// database folder stays as it was.
+        /// </summary>
+        [Fact]
+        public void RestoreWizardLeavesTheDatabaseInPlaceWhenTheArchiveIsEmpty()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "OxTests039_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            string dataDir = root + "DATA" + Path.DirectorySeparatorChar;
+            string archive = root + "empty" + DataHelper.BackupDataPlugExt;
+            Directory.CreateDirectory(dataDir);
+            Directory.CreateDirectory(root + "EMPTY");
+            // Made beforehand, as in BackupWizardArchivesTheDatabaseAndRestoreWizardPutsItBack.
+            Directory.CreateDirectory(root + "DATA_TMP");
+            File.WriteAllText(dataDir + DataHelper.cst_DataPlugFileData, "data");
+            Assert.True(new Valnetia.Framework.Compression.Compression().CompressDirectory(root + "EMPTY", archive).IsOk);
+            DataPlugTestContext.InitConfig();
+            try
+            {
+                DataHelper.SetDataBasePath(dataDir);
+                using (RestoreDataWizard restore = new RestoreDataWizard())
+                {
+                    RunWizard(restore, "restoreWizardCtrl", "sourceTextBox", archive, "resultLabel");
+                    Assert.False(restore.dataBaseRestored);
+                }
+                Assert.Equal("data", File.ReadAllText(dataDir + DataHelper.cst_DataPlugFileData));
+            }
+            finally
+            {
+                DataPlugTestContext.InitConfig();
+            }
+        }
+
+        /// <summary>
         /// The import-images wizard, as its menu entry opens it, lists the JPEG of the account's
         /// image folder, ticked; Next to the end imports it: each image mode of the account's
         /// default settings (main, large and thumbnail image) is made, copied into the account's

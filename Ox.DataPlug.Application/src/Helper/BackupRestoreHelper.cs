@@ -172,6 +172,7 @@ namespace Ox.DataPlug.Application.Helper
                 string dataFolderDirName = directoryInfo.FullName.TrimEnd('\\');
                 string dataTmpFolderPath = Path.Combine(directoryInfo.Parent.FullName, "DATA_TMP"); //temp path to decompress archive
                 string dataBackFolderPath = Path.Combine(directoryInfo.Parent.FullName, "DATA_BKP"); 
+                bool dataFolderMoved = false;
 
                 if (!DirUtils.Exists(dataTmpFolderPath))
                 {
@@ -185,7 +186,7 @@ namespace Ox.DataPlug.Application.Helper
                 });
                 compressor.DecompressToDirectory(sourcePath, dataTmpFolderPath);
 
-                if (!Directory.Exists(dataTmpFolderPath))
+                if (!Directory.Exists(dataTmpFolderPath) || Directory.GetFileSystemEntries(dataTmpFolderPath).Length == 0)
                 {
                     // The path is appended with no separator.
                     result = ResultServiceHelper.FormatNewError("File not found after decompress" + dataTmpFolderPath);
@@ -225,9 +226,14 @@ namespace Ox.DataPlug.Application.Helper
                     // Order matters. The live folder must be moved away before DATA_TMP can take
                     // its name.
                     directoryInfo.MoveTo(dataBackFolderPath);
+                    dataFolderMoved = true;
                     Directory.Move(dataTmpFolderPath, dataFolderDirName);
-                    //delete backup folder
-                    DeleteFileAttributeInfo(new DirectoryInfo(dataBackFolderPath), true);
+                    //delete backup folder; the restore is already in place, so a leftover entry is not undone
+                    try
+                    {
+                        DeleteFileAttributeInfo(new DirectoryInfo(dataBackFolderPath), true);
+                    }
+                    catch { }
 
                     if (disableScheduledTasks)
                     {
@@ -248,12 +254,13 @@ namespace Ox.DataPlug.Application.Helper
                 catch (Exception error)
                 {
                     // The new folder is only deleted when the backup still exists, so there is
-                    // never a state with no data folder at all.
-                    if (Directory.Exists(dataFolderDirName.ToString()) && Directory.Exists(dataBackFolderPath))
+                    // never a state with no data folder at all. A DATA_BKP left by an earlier
+                    // restore is not this run's backup, so it is not put back.
+                    if (dataFolderMoved && Directory.Exists(dataFolderDirName.ToString()) && Directory.Exists(dataBackFolderPath))
                     {
                         DeleteFileAttributeInfo(new DirectoryInfo(dataFolderDirName), true);
                     }
-                    if (Directory.Exists(dataBackFolderPath))
+                    if (dataFolderMoved && Directory.Exists(dataBackFolderPath))
                     {
                         Directory.Move(dataBackFolderPath, dataFolderDirName);
                     }
