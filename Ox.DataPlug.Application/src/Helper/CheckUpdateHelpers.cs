@@ -378,12 +378,9 @@ namespace Ox.DataPlug.Application.Helper
                     newVersionCompare = (!string.IsNullOrEmpty(newVersionArray[0]) ? newVersionArray[0] : "0") + "." + (!string.IsNullOrEmpty(newVersionArray[1]) ? newVersionArray[1] : "0");
                 }
 
-                double newVersionByTenThousand = Convert.ToDouble(UrlCheckVersion.StringReplace(".", string.Empty)) / 10000;
-                double existingVersionByTenThousand = Convert.ToDouble(ExistingVersion.StringReplace(".", string.Empty)) / 10000;
-
-                if ((newVersion.IsNullOrEmptyOrWhiteSpace() && ((newVersionByTenThousand > existingVersionByTenThousand) ||
-                                                                (!connectorVersion.IsNullOrEmptyOrWhiteSpace() && connectorVersion.CompareTo(UrlCheckVersion) < 0))) 
-                    || ((!currentVersionCompare.IsNullOrEmptyOrWhiteSpace() && !newVersionCompare.IsNullOrEmptyOrWhiteSpace()) && currentVersionCompare.CompareTo(newVersionCompare) < 0))
+                if ((newVersion.IsNullOrEmptyOrWhiteSpace() && ((CompareVersionStrings(UrlCheckVersion, ExistingVersion) > 0) ||
+                                                                (!connectorVersion.IsNullOrEmptyOrWhiteSpace() && CompareVersionStrings(connectorVersion, UrlCheckVersion) < 0))) 
+                    || ((!currentVersionCompare.IsNullOrEmptyOrWhiteSpace() && !newVersionCompare.IsNullOrEmptyOrWhiteSpace()) && CompareVersionStrings(currentVersionCompare, newVersionCompare) < 0))
                 {
                     Program.HideSplashForm();
                     var newversionArray = UrlCheckVersion.StringToArrayString('.');
@@ -395,7 +392,7 @@ namespace Ox.DataPlug.Application.Helper
                                                WFMessageBoxUtils.Show(SR.NewVersionDetected.Format(
                                                    !checkDownloadName.IsNullOrEmptyOrWhiteSpace() ? connectorName : SR.ValnetiaDataPlug,
                                                    newversionArray[0], newversionArray[1]),
-                                                   Form.ActiveForm.Text,
+                                                   Form.ActiveForm != null ? Form.ActiveForm.Text : SR.ApplicationIsActif_Caption,
                                                    MessageBoxButtons.YesNo,
                                                    MessageBoxIcon.Question,
                                                    MessageBoxStyle.SimpleMessageBox) == DialogResult.Yes))
@@ -410,7 +407,7 @@ namespace Ox.DataPlug.Application.Helper
                 if (messageDownload && newVersion.IsNullOrEmpty())
                 {
                     WFMessageBoxUtils.Show(SR.NoAvailableUpdates.Format(!checkDownloadName.IsNullOrEmptyOrWhiteSpace() ? connectorName : SR.ValnetiaDataPlug, SR.ApplicationIsActif_Caption),
-                        Form.ActiveForm.Text,
+                        Form.ActiveForm != null ? Form.ActiveForm.Text : SR.ApplicationIsActif_Caption,
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Information,
                         MessageBoxStyle.SimpleMessageBox);
@@ -428,6 +425,21 @@ namespace Ox.DataPlug.Application.Helper
                 DataHelper.SetUpdateFlag(false);
             }
             return null;
+        }
+
+        private static int CompareVersionStrings(string left, string right)
+        {
+            var leftParts = left.Split('.');
+            var rightParts = right.Split('.');
+            for (int i = 0; i < Math.Max(leftParts.Length, rightParts.Length); i++)
+            {
+                int l, r;
+                int.TryParse(i < leftParts.Length ? leftParts[i] : "0", out l);
+                int.TryParse(i < rightParts.Length ? rightParts[i] : "0", out r);
+                if (l != r)
+                    return l.CompareTo(r);
+            }
+            return 0;
         }
 
         public static void CheckAlert(ref string message, ref string url)
