@@ -119,8 +119,11 @@ namespace Ox.DataPlug.Application.Helper
                 {
                     // Not found, attempt to insert it
                     ((DataAccount)user.DataAccount).Init();    // Ensure that there is no data, so we are sure not to save wrong infos
-                    // On insert the account has just been reset by Init, so the caller's values
-                    // are not what gets added.
+                    // On insert the account has just been reset by Init, so the caller's token, id
+                    // and name are put back before it is added.
+                    user.DataAccount.Token = savedAccountData.Token;
+                    user.DataAccount.Id = savedAccountData.Id;
+                    user.DataAccount.Name = savedAccountData.Name;
                     IDataResult<int> insertResult = accountCRUDService.Add(user.DataAccount);
 
                     result.SetResult(insertResult);
