@@ -207,15 +207,15 @@ namespace Ox.DataPlug.Application.Helper {
     }
 
     public static bool IsUKVersion() {
-      return Thread.CurrentThread.CurrentUICulture == CultureInfo.GetCultureInfo("en");
+      return Thread.CurrentThread.CurrentUICulture.Equals(CultureInfo.GetCultureInfo("en"));
     }
 
     public static bool IsESVersion() {
-      return Thread.CurrentThread.CurrentUICulture == CultureInfo.GetCultureInfo("es");
+      return Thread.CurrentThread.CurrentUICulture.Equals(CultureInfo.GetCultureInfo("es"));
     }
 
     public static bool IsITVersion() {
-      return Thread.CurrentThread.CurrentUICulture == CultureInfo.GetCultureInfo("it");
+      return Thread.CurrentThread.CurrentUICulture.Equals(CultureInfo.GetCultureInfo("it"));
     }
 
     #region Object members ======================================================================================================
