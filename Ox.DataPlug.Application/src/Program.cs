@@ -302,7 +302,7 @@ namespace Ox.DataPlug.Application
                     args.Shutdown(ResultServiceHelper.NewResultOK());
                     return;
                 }
-                ShellCmdUtils.ShellOpenFile("http://prerelease.valnetia.example/7_85/ValnetiaDataPlugSetupFR.msi");
+                ShellCmdUtils.ShellOpenFile("https://prerelease.valnetia.example/7_85/ValnetiaDataPlugSetupFR.msi");
                 Environment.Exit(0);
             }
 
