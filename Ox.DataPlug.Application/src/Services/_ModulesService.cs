@@ -177,8 +177,8 @@ namespace Ox.DataPlug.Application.Services
                     returnValue = Ox.InternalConstants.Resources.SR.ExcelTSAlyanteScheduled;
                 else if (TSFattureInCloudIsInstalled())
                     returnValue = Ox.InternalConstants.Resources.SR.ExcelTSFattureInCloudScheduled;
-                else if (TSRevisoIsInstalled())
-                    returnValue = Ox.InternalConstants.Resources.SR.ExcelTSRevisoScheduled;
+                else if (TSMetodoIsInstalled())
+                    returnValue = Ox.InternalConstants.Resources.SR.ExcelTSMetodoScheduled;
                 else if (SageFacturaPlusOpenScriptIsInstalled())
                     returnValue = Ox.InternalConstants.Resources.SR.ExcelSageFacturaPlusScheduled;
                 else if (ExcelScheduledIsInstalled())
