@@ -114,8 +114,8 @@ namespace Ox.DataPlug.Application.UserControls
 									return;
 								}
 
-								// On a single-row no, the row is unselected so that the later
-								// DeleteSelectedRows leaves it in place.
+								// On a single-row no, the row is unselected and left in the
+								// grid.
 								gridView1.UnselectRow(selectedRows[rowCounter]);
 							}
 						}
@@ -126,7 +126,11 @@ namespace Ox.DataPlug.Application.UserControls
 			{
 				if (rows.Count > 0)
 				{
-					gridView1.DeleteSelectedRows();
+					rows.Sort();
+					for (int i = rows.Count - 1; i >= 0; i--)
+					{
+						gridView1.DeleteRow(rows[i]);
+					}
 				}
 
 				// The host is closed only when it is a CustomerListForm and the account has no

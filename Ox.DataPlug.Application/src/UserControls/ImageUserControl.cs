@@ -153,7 +153,7 @@ namespace Ox.DataPlug.Application.UserControls
                     else
                     {
                         // A no for several rows cancels the whole batch. A no for one row only
-                        // deselects it, so DeleteSelectedRows below cannot remove it.
+                        // deselects it.
                         if (lRowsHandle.Length > 1)
                             return;
 
@@ -162,9 +162,9 @@ namespace Ox.DataPlug.Application.UserControls
                 }
             }
 
-            // Grid rows are removed only when at least one delete succeeded, and the grid's
-            // current selection decides which rows go.
-            if (lAccGallery.Count > 0) gridView1.DeleteSelectedRows();
+            // Only the rows whose delete succeeded are removed, highest handle first.
+            lAccGallery.Sort();
+            for (int i = lAccGallery.Count - 1; i >= 0; i--) gridView1.DeleteRow(lAccGallery[i]);
             // Once the account has no images left, the hosting list form closes itself.
             if (Misc.ImagesCount(InnerServicesHelper.Identity) == 0)
             {

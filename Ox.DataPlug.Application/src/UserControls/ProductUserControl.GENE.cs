@@ -333,17 +333,16 @@ namespace Ox.DataPlug.Application.UserControls
                                     // the product being deleted.
                                     IDataResult<int> result = InnerProductHelper.DeleteProduct(InnerServicesHelper.Identity, dataProduct, productCrudService, InnerProductHelper.ProductLinkedToERPExistInDB(InnerServicesHelper.Identity) != null);
                                     // The first failure stops the whole pass. The failing row is
-                                    // unselected before returning, so the finally block's
-                                    // DeleteSelectedRows removes only rows that were already
-                                    // deleted, plus any selected rows not yet reached.
+                                    // unselected before returning, and the finally block removes
+                                    // only the rows already deleted.
                                     if (result.IsError)
                                     {
                                         System.Windows.Forms.MessageBox.Show(result.ErrorDetails, Resources.SR.ApplicationIsActif_Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                                         gridView1.UnselectRow(_index[i]);
                                         return;
                                     }
-                                    // Any successful deletion makes the finally block remove the
-                                    // selected rows from the grid.
+                                    // Each successful deletion makes the finally block remove its
+                                    // row from the grid.
                                     lstRow.Add(_index[i]);
                                     ID = 0;
                                 }
@@ -361,7 +360,11 @@ namespace Ox.DataPlug.Application.UserControls
                 // Runs on every exit path, including the early returns above. The grid is
                 // therefore updated for whatever was deleted before a failure or refusal.
                 if (lstRow.Count > 0)
-                    gridView1.DeleteSelectedRows();
+                {
+                    lstRow.Sort();
+                    for (int i = lstRow.Count - 1; i >= 0; i--)
+                        gridView1.DeleteRow(lstRow[i]);
+                }
                 // When the catalogue is now empty, the hosting ProductListForm is closed. Nothing
                 // happens if the parent is some other control.
                 if (WinCRUDServices.Helpers.Misc.ProductsCount(InnerServicesHelper.Identity, null) == 0)

@@ -409,7 +409,11 @@ namespace Ox.DataPlug.Application.UI.UC
 				// still removed from the grid.
 				if ( rows.Count > 0 )
 				{
-					gridView1.DeleteSelectedRows();
+					rows.Sort();
+					for ( int i = rows.Count - 1; i >= 0; i-- )
+					{
+						gridView1.DeleteRow(rows[i]);
+					}
 				}
 
 				// The count is taken again from the service after deleting; when no quotes remain,
