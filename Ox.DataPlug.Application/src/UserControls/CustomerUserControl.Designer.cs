@@ -167,7 +167,7 @@ namespace Ox.DataPlug.Application.UserControls
                 if (view.GetSelectedRows().Length > 0)
                 {
                     System.Data.DataRow row = view.GetDataRow(view.GetSelectedRows()[0]);
-                    if (row.ItemArray.Length > 0)
+                    if (row != null && row.ItemArray.Length > 0)
                     {
                         this.NewEntity();
                         for (int i = 0; i < row.ItemArray.Length; i++)

@@ -243,7 +243,7 @@ namespace Ox.DataPlug.Application.UserControls
             {
                 // Only the first selected row is previewed when several are selected.
                 DataRow lRow = vue.GetDataRow(vue.GetSelectedRows()[0]);
-                if (lRow.ItemArray.Length > 0)
+                if (lRow != null && lRow.ItemArray.Length > 0)
                 {
                     // Starts from a fresh entity, so values from the previously shown image cannot
                     // leak into this one.

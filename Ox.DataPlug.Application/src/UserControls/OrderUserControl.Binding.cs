@@ -165,7 +165,7 @@ namespace Ox.DataPlug.Application.UserControls
                 // Only the first selected row is used, so with several rows selected the others
                 // are ignored.
                 var l_Row = gridView3.GetDataRow(gridView3.GetSelectedRows()[0]);
-                if (l_Row.ItemArray.Length != 0)
+                if (l_Row != null && l_Row.ItemArray.Length != 0)
                 {
                     // Walks the row's values by index and takes the value whose index equals the
                     // ColumnHandle of the grid column bound to "AttachedFileName". This relies on

@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.UserControls
                 // Only the first selected row drives the detail panels when several rows are
                 // selected.
                 DataRow DR = view.GetDataRow(view.GetSelectedRows()[0]);
-                if (DR.ItemArray.Length > 0)
+                if (DR != null && DR.ItemArray.Length > 0)
                 {
                     // A fresh entity is started before the Id and SKU are filled in, so values
                     // from the previously selected product do not carry over.

@@ -230,7 +230,7 @@ namespace Ox.DataPlug.Application.UI.UC
                 return;
 
             System.Data.DataRow currentRow = gridView.GetDataRow(gridView.GetSelectedRows()[0]);
-            if (currentRow.ItemArray.Length == 0)
+            if (currentRow == null || currentRow.ItemArray.Length == 0)
                 return;
 
             // A fresh entity replaces the previous one, so values from the last selected quotation
@@ -372,7 +372,7 @@ namespace Ox.DataPlug.Application.UI.UC
             if (gridView2.GetSelectedRows().Length != 0)
             {
                 System.Data.DataRow currentRow = gridView2.GetDataRow(gridView2.GetSelectedRows()[0]);
-                if (currentRow.ItemArray.Length != 0)
+                if (currentRow != null && currentRow.ItemArray.Length != 0)
                 {
                     for (int i = 0; i < currentRow.ItemArray.Length; i++)
                     {
@@ -433,7 +433,7 @@ namespace Ox.DataPlug.Application.UI.UC
             if (gridView2.GetSelectedRows().Length != 0)
             {
                 System.Data.DataRow currentRow = gridView2.GetDataRow(gridView2.GetSelectedRows()[0]);
-                if (currentRow.ItemArray.Length != 0)
+                if (currentRow != null && currentRow.ItemArray.Length != 0)
                 {
                     for (int i = 0; i < currentRow.ItemArray.Length; i++)
                     {
