@@ -294,7 +294,7 @@ namespace Ox.DataPlug.Application.UserControls
                 shippingParam2TextBox.DataBindings.Add(OxBinding.NewBinding(shippingParam2TextBox, e.BindingSourceEntity, "ShippingParam2"));
                 instructionsTextBox.DataBindings.Add(OxBinding.NewBinding(instructionsTextBox, e.BindingSourceEntity, "SpecialInstructions"));
                 shippingInfoTextBox.DataBindings.Add(OxBinding.NewBinding(shippingInfoTextBox, e.BindingSourceEntity, "ShippingInfo"));
-                totalWeightCalcEdit.DataBindings.Add(OxBinding.NewBinding(shippingInfoTextBox, e.BindingSourceEntity, "TotalWeight"));
+                totalWeightCalcEdit.DataBindings.Add(OxBinding.NewBinding(totalWeightCalcEdit, e.BindingSourceEntity, "TotalWeight"));
                 cartCouponTextBox.DataBindings.Add(OxBinding.NewBinding(shippingInfoTextBox, e.BindingSourceEntity, "CartCoupon"));
 
                 shippingVATAmountCalcEdit.DataBindings.Add(OxBinding.NewBinding(shippingVATAmountCalcEdit, e.BindingSourceEntity, "ShippingVATAmount"));
