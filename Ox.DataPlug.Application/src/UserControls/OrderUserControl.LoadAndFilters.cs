@@ -312,12 +312,13 @@ namespace Ox.DataPlug.Application.UserControls
             }
             finally
             {
-                // Deletes run on the selected rows, and the finally block runs even after an early
-                // return or an exception, so orders already deleted in the database are also
-                // removed from the grid.
+                // Deletes run only on the rows deleted in the database, highest handle first, and
+                // the finally block runs even after an early return or an exception, so orders
+                // already deleted in the database are also removed from the grid.
                 if (selectedRows.Count > 0)
                 {
-                    this.gridView1.DeleteSelectedRows();
+                    foreach (int rowHandle in selectedRows.OrderByDescending(h => h))
+                        this.gridView1.DeleteRow(rowHandle);
                 }
                 // When the database has no order left, the hosting order list form is closed; if
                 // the parent is not that form, nothing is closed.
