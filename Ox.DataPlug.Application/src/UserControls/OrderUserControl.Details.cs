@@ -45,7 +45,7 @@ namespace Ox.DataPlug.Application.UserControls
             if (view.GetSelectedRows().Length > 0)
             {
                 DataRow da = view.GetDataRow(view.GetSelectedRows()[0]);
-                if (da.ItemArray.Length > 0)
+                if (da != null && da.ItemArray.Length > 0)
                 {
                     NewEntity();
                     DataPlugOrderEntity vOrder = (DataPlugOrderEntity)Entity;
@@ -237,7 +237,7 @@ namespace Ox.DataPlug.Application.UserControls
             if (gridView2.GetSelectedRows().Length > 0)
             {
                 DataRow da = gridView2.GetDataRow(gridView2.GetSelectedRows()[0]);
-                if (da.ItemArray.Length > 0)
+                if (da != null && da.ItemArray.Length > 0)
                 {
                     for (var i = 0; i < da.ItemArray.Length; i++)
                     {
@@ -300,7 +300,7 @@ namespace Ox.DataPlug.Application.UserControls
             if (gridView2.GetSelectedRows().Length > 0)
             {
                 DataRow da = gridView2.GetDataRow(gridView2.GetSelectedRows()[0]);
-                if (da.ItemArray.Length > 0)
+                if (da != null && da.ItemArray.Length > 0)
                 {
                     for (var i = 0; i < da.ItemArray.Length; i++)
                     {
