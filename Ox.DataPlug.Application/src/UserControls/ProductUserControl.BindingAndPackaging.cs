@@ -231,8 +231,11 @@ namespace Ox.DataPlug.Application.UserControls
 				// As with the initial load, an empty result adds no grid.
 				if (_productPackagingDataTable != null && _productPackagingDataTable.Rows.Count > 0)
 				{
+					for (int i = e.Page.Controls.Count - 1; i >= 0; i--)
+						if (e.Page.Controls[i] is DataGridView)
+							e.Page.Controls[i].Dispose();
 					DataGridView productPackagingDataTable = CreateNewProductPackagingGridView();
-					((XtraTabControl)sender).Controls.Add(productPackagingDataTable);
+					e.Page.Controls.Add(productPackagingDataTable);
 				}
 			}
 		}
