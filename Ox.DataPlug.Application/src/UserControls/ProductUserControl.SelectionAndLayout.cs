@@ -87,6 +87,8 @@ namespace Ox.DataPlug.Application.UserControls
                         // sections of the product still load and display.
                         try
                         {
+                            if (_productPricePackagingDataTable != null)
+                                _productPricePackagingDataTable.Clear();
                             if (productPrices._ProductPrices != null && productPrices._ProductPrices.Rows.Count > 0)
                             {
                                 DataHelper.LoadDataTable(this, cst_Req_ProductPriceIndexPackaging, _productPricePackagingDataTable,
@@ -129,9 +131,8 @@ namespace Ox.DataPlug.Application.UserControls
                             new KeyValuePair<string, object>("AccountID", InnerServicesHelper.Identity.AccountId),
                             new KeyValuePair<string, object>("ProductID", product.Id));
 
-                        // The packaging tab is removed only when the packaging query returned an
-                        // empty table; if the query was skipped, the table keeps whatever the
-                        // previously selected product loaded.
+                        // The packaging tab is removed only when the packaging table is empty; it
+                        // is cleared before loading, so a skipped query leaves it empty.
                         if (_productPricePackagingDataTable != null && _productPricePackagingDataTable.Rows.Count == 0)
                         {
                             itemTabControl.TabPages.Remove(packagingTabPage);
