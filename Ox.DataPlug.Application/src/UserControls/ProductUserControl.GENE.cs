@@ -39,6 +39,9 @@ namespace Ox.DataPlug.Application.UserControls
 
             System.Drawing.Image mainPicture = null;
             System.Drawing.Image smallPicture = null;
+            // The images the boxes showed before are freed once they are replaced.
+            System.Drawing.Image previousMainPicture = mainPictureBox.Image;
+            System.Drawing.Image previousSmallPicture = thumbnailPictureBox.Image;
             try
             {
                 // The gallery service only resolves file paths, and it is disposed before the
@@ -83,8 +86,14 @@ namespace Ox.DataPlug.Application.UserControls
             }
             finally
             {
-                ClassUtils.FreeAndNull(ref mainPicture);
-                ClassUtils.FreeAndNull(ref smallPicture);
+                if (mainPictureBox.Image != mainPicture)
+                    ClassUtils.FreeAndNull(ref mainPicture);
+                if (thumbnailPictureBox.Image != smallPicture)
+                    ClassUtils.FreeAndNull(ref smallPicture);
+                if (mainPictureBox.Image != previousMainPicture)
+                    ClassUtils.FreeAndNull(ref previousMainPicture);
+                if (thumbnailPictureBox.Image != previousSmallPicture)
+                    ClassUtils.FreeAndNull(ref previousSmallPicture);
             }
         }
         /// <summary>
@@ -100,6 +109,8 @@ namespace Ox.DataPlug.Application.UserControls
             if (product.ImagesList.Length > 0 && imageIndex < product.ImagesList.Length)
             {
                 Image image = null;
+                // The image the slot showed before is freed once it is replaced.
+                Image previousImage = imagePictureBox.Image;
                 try
                 {
                     if (thumbnail && !product.ImagesList[imageIndex].ThumbnailImgFileName.IsNullOrEmpty())
@@ -155,7 +166,10 @@ namespace Ox.DataPlug.Application.UserControls
                 finally
                 {
 
-                    ClassUtils.FreeAndNull(ref image);
+                    if (imagePictureBox.Image != image)
+                        ClassUtils.FreeAndNull(ref image);
+                    if (imagePictureBox.Image != previousImage)
+                        ClassUtils.FreeAndNull(ref previousImage);
                 }
             }
         }
