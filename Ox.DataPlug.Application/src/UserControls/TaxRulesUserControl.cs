@@ -319,6 +319,8 @@ namespace Ox.DataPlug.Application.UserControls
                 if (_view.GetSelectedRows().Length != 0)
                 {
                     System.Data.DataRow _dataRow = _view.GetDataRow(_view.GetSelectedRows()[0]);
+                    if (_dataRow == null)
+                        return;
                     using (ITCEqualExpression crit = new ITCEqualExpression("ID", _dataRow["ID"]))
                     {
                         IList<IDataTaxRules> _dataTaxRules = _TaxRulesCRUDService.Select(Helper.InnerServicesHelper.Identity, crit, null);
@@ -337,13 +339,12 @@ namespace Ox.DataPlug.Application.UserControls
 
                             foreach (GridColumn col in this.gridTaxRulesView.Columns)
                             {
-                                // Columns are indexed by VisibleIndex here, not by ColumnHandle,
-                                // so this relies on the visible order matching the column
-                                // collection order.
+                                // Columns are indexed by ColumnHandle here, so the visible order
+                                // does not matter.
                                 if (col.FieldName != "Name" && col.Visible)
                                 {
-                                    this.gridTaxRulesView.Columns[col.VisibleIndex].OptionsColumn.AllowEdit = false;
-                                    this.gridTaxRulesView.Columns[col.VisibleIndex].OptionsColumn.ReadOnly = true;
+                                    this.gridTaxRulesView.Columns[col.ColumnHandle].OptionsColumn.AllowEdit = false;
+                                    this.gridTaxRulesView.Columns[col.ColumnHandle].OptionsColumn.ReadOnly = true;
                                 }
                             }
 
@@ -453,6 +454,8 @@ namespace Ox.DataPlug.Application.UserControls
             // a rule is selected.
             if (e.Column.FieldName == "Name" && (_dataTaxRule != null))
             {
+                var _previousName = _dataTaxRule.Name;
+                var _previousUploaded = _dataTaxRule.Uploaded;
                 _dataTaxRule.Name = _dataRow["Name"].ToString();
                 _dataTaxRule.Uploaded = null;
 
@@ -468,10 +471,11 @@ namespace Ox.DataPlug.Application.UserControls
                         // The warning uses the parent's caption as its title, so the control must
                         // be hosted in a parent by the time a rename is made.
                         MessageBox.Show(this, STRUtils.Format(Resources.SR.TaxRuleNameAlreadyExists, _dataTaxRule.Name), this.Parent.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        // This only reverts the grid row. _dataTaxRule already holds the rejected
-                        // name and a null Uploaded in memory, and a later toggle on this rule
-                        // saves both.
+                        // This reverts the grid row, and _dataTaxRule gets back its previous
+                        // name and Uploaded value in memory.
                         _view.CancelUpdateCurrentRow();
+                        _dataTaxRule.Name = _previousName;
+                        _dataTaxRule.Uploaded = _previousUploaded;
                     }
                 }
             }
@@ -516,9 +520,9 @@ namespace Ox.DataPlug.Application.UserControls
             // With no rule selected there is nothing to clear or save.
             if (_dataTaxRule == null)
                 return;
-            // Setting this to null includes every rate. Unlike the other buttons, this one saves
-            // without clearing Uploaded.
+            // Setting this to null includes every rate. Uploaded is cleared before saving.
             _dataTaxRule.TaxRatesToExclude = null;
+            _dataTaxRule.Uploaded = null;
             _TaxRulesCRUDService.Update(_dataTaxRule);
             TaxRatesDataTable(_dataTaxRule.TaxRates, _dataTaxRule.TaxRatesToExclude);
             gridTaxRatesControl.DataSource = _TaxRatesDataTable;
@@ -537,7 +541,7 @@ namespace Ox.DataPlug.Application.UserControls
                 if (_dataTaxRule.TaxRatesToExclude == null || (_dataTaxRule.TaxRatesToExclude != null && !STRUtils.Contains(_dataTaxRule.TaxRatesToExclude, STRUtils.Format("[{0}]", Convert.ToInt32(row["ID"])))))
                     _dataTaxRule.TaxRatesToExclude += STRUtils.Format("[{0}]", Convert.ToInt32(row["ID"]));
             }
-            // Of the exclude-all buttons, only this one clears Uploaded before saving.
+            // Uploaded is cleared before saving.
             _dataTaxRule.Uploaded = null;
             _TaxRulesCRUDService.Update(_dataTaxRule);
             TaxRatesDataTable(_dataTaxRule.TaxRates, _dataTaxRule.TaxRatesToExclude);
@@ -549,9 +553,10 @@ namespace Ox.DataPlug.Application.UserControls
         {
             if (_dataTaxRule == null)
                 return;
-            // This saves without clearing Uploaded. The grid is then rebuilt from the stored
+            // This clears Uploaded and saves. The grid is then rebuilt from the stored
             // strings so the checkboxes match the saved state.
             _dataTaxRule.ProductTaxClassesToExclude = null;
+            _dataTaxRule.Uploaded = null;
             _TaxRulesCRUDService.Update(_dataTaxRule);
             ProductTaxClassesDataTable(_dataTaxRule.ProductTaxClasses, _dataTaxRule.ProductTaxClassesToExclude);
             gridProductTaxClassesControl.DataSource = _ProductTaxClassesDataTable;
@@ -567,7 +572,8 @@ namespace Ox.DataPlug.Application.UserControls
                 if (_dataTaxRule.ProductTaxClassesToExclude == null || (_dataTaxRule.ProductTaxClassesToExclude != null && !STRUtils.Contains(_dataTaxRule.ProductTaxClassesToExclude, STRUtils.Format("[{0}]", Convert.ToInt32(row["ID"])))))
                     _dataTaxRule.ProductTaxClassesToExclude += STRUtils.Format("[{0}]", Convert.ToInt32(row["ID"]));
             }
-            // Uploaded is not cleared here, unlike when a single product tax class is toggled.
+            // Uploaded is cleared here, as when a single product tax class is toggled.
+            _dataTaxRule.Uploaded = null;
             _TaxRulesCRUDService.Update(_dataTaxRule);
             ProductTaxClassesDataTable(_dataTaxRule.ProductTaxClasses, _dataTaxRule.ProductTaxClassesToExclude);
             gridProductTaxClassesControl.DataSource = _ProductTaxClassesDataTable;
@@ -578,8 +584,9 @@ namespace Ox.DataPlug.Application.UserControls
         {
             if (_dataTaxRule == null)
                 return;
-            // Setting this to null includes every user tax class. Uploaded is left as it was.
+            // Setting this to null includes every user tax class. Uploaded is cleared.
             _dataTaxRule.UserTaxClassesToExclude = null;
+            _dataTaxRule.Uploaded = null;
             _TaxRulesCRUDService.Update(_dataTaxRule);
             UserTaxClassesDataTable(_dataTaxRule.UserTaxClasses, _dataTaxRule.UserTaxClassesToExclude);
             gridUserTaxClassesControl.DataSource = _UserTaxClassesDataTable;
@@ -595,8 +602,9 @@ namespace Ox.DataPlug.Application.UserControls
                 if (_dataTaxRule.UserTaxClassesToExclude == null || (_dataTaxRule.UserTaxClassesToExclude != null && !STRUtils.Contains(_dataTaxRule.UserTaxClassesToExclude, STRUtils.Format("[{0}]", Convert.ToInt32(row["ID"])))))
                     _dataTaxRule.UserTaxClassesToExclude += STRUtils.Format("[{0}]", Convert.ToInt32(row["ID"]));
             }
-            // Uploaded is not cleared before this save, unlike when a single user tax class is
+            // Uploaded is cleared before this save, as when a single user tax class is
             // toggled.
+            _dataTaxRule.Uploaded = null;
             _TaxRulesCRUDService.Update(_dataTaxRule);
             UserTaxClassesDataTable(_dataTaxRule.UserTaxClasses, _dataTaxRule.UserTaxClassesToExclude);
             gridUserTaxClassesControl.DataSource = _UserTaxClassesDataTable;
