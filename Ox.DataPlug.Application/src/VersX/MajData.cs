@@ -151,11 +151,10 @@ namespace Ox.DataPlug.Application.VersX
                 if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmd) == 0)
                     return (ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase));
                 }
-                // The result of VerifyOldRelease is not checked, so Execute returns OK even when
-                // the 1.60 repair step reports an error. The probe runs only after ShippingID has
+                // The result of VerifyOldRelease is returned, so an error from the 1.60 repair
+                // step is reported to the caller. The probe runs only after ShippingID has
                 // been added successfully.
-                VerifyOldRelease(sender, args);
-                return (ResultServiceHelper.NewResultOK());
+                return VerifyOldRelease(sender, args);
             }
 
             /// <summary>
