@@ -52,9 +52,13 @@ namespace Ox.DataPlug.Application.VersX
                 foreach (FileInfo fi in _DephDirectoryInfos.GetFileInfo(Int32.MaxValue, "*.oximport"))
                 {
                     // Overwrite is enabled, so running the step again replaces any earlier backup
-                    // of the same version. Two files with the same name in different subfolders
-                    // end up as a single backup file.
-                    fi.CopyTo(backupDir + fi.Name + ".old", true);
+                    // of the same version. The subfolder path is kept, so files with the same name
+                    // in different subfolders get separate backup files.
+                    string relPath = fi.FullName.StartsWith(dataPath, StringComparison.OrdinalIgnoreCase)
+                        ? fi.FullName.Substring(dataPath.Length) : fi.Name;
+                    string target = backupDir + relPath + ".old";
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    fi.CopyTo(target, true);
                 }
                 return ResultServiceHelper.NewResultOK();
             }
