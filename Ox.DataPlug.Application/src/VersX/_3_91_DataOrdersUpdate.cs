@@ -20,7 +20,7 @@ namespace Ox.DataPlug.Application.VersX
         // ------------------------------------------------------------------------------------------------------
         private const string cst_AlterCurrencyISOCode = "ALTER TABLE Orders ADD CurrencyISOCode [NVARCHAR](3) NULL";
         /// <summary>
-        /// This drop runs first, before CurrencyISOCode is added.
+        /// This drop runs last, after CurrencyISOCode is added.
         /// </summary>
         private const string cst_DropCurrencyCode = "ALTER TABLE Orders DROP COLUMN CurrencyCode";
         #endregion
@@ -45,21 +45,21 @@ namespace Ox.DataPlug.Application.VersX
         /// <exception cref="InvalidCastException"></exception>
         public IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            // Orders.CurrencyCode is dropped, and none of its values are copied. If
-            // ExecuteNonQuery returns zero, CurrencyISOCode is never added.
-            ITCSQLCommande myCommande = new ITCSQLCommande(cst_DropCurrencyCode);
+            // CurrencyISOCode is added, and only then is CurrencyCode dropped. If the add returns
+            // zero, nothing else runs.
+            ITCSQLCommande myCommande = new ITCSQLCommande(cst_AlterCurrencyISOCode);
             if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
             {
                 // CurrencyISOCode holds up to 3 characters and is nullable, so existing orders
-                // start with no value in it.
-                myCommande = new ITCSQLCommande(cst_AlterCurrencyISOCode);
+                // start with no value in it; the numeric CurrencyCode is not an ISO code.
+                myCommande = new ITCSQLCommande(cst_DropCurrencyCode);
                 if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
                 {
                     // Success only when both commands return a nonzero value.
                     return ResultServiceHelper.NewResultOK();
                 }
             }
-            // A failure after the drop leaves Orders with neither currency column.
+            // A failure before the drop leaves CurrencyCode in place.
             return ResultServiceHelper.NewError(SR.ErrorUpdatingDatabase);
         }
 
