@@ -36,16 +36,32 @@ namespace Ox.Tests.DataPlugApplication
             // Current version: the exe's file version; latest: the last step's version.
             Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, ProgramTables));
         }
+
+        [Fact]
+        public void AProductsPricesAndTaxRateKeepTheirDecimalsThroughTheUpgrade()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+
+            // A product of the embedded (1.0) database, priced before the 4.01 step moves its prices to ProductPrices.
+            Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "ProductPrices",
+                "INSERT INTO Products (AccountsID, ItemSKU, Created, Modified) VALUES (1, 'LAMP-01', getdate(), getdate())",
+                "INSERT INTO ProductsExt (AccountsID, ProductID, Language, Name, PriceVATExcluded, PriceVATIncluded, TaxRateValue, Created, Modified) VALUES (1, 1, 'FR', 'Lampe laiton', 12.5, 13.19, 5.5, getdate(), getdate())"));
+            Assert.Equal(new List<string> { "12.5" }, runner.Select("SELECT CAST(PriceVATExcluded AS nvarchar) FROM ProductPrices WHERE PriceIndex = 1"));
+            Assert.Equal(new List<string> { "13.19" }, runner.Select("SELECT CAST(PriceVATIncluded AS nvarchar) FROM ProductPrices WHERE PriceIndex = 1"));
+            Assert.Equal(new List<string> { "5.5" }, runner.Select("SELECT CAST(TaxRateValue AS nvarchar) FROM ProductPrices WHERE PriceIndex = 1"));
+        }
     }
 
     /// <summary>In the test's domain: the program's exe as entry assembly, its local database in a temp folder.</summary>
     public sealed class DatabaseRunner : MarshalByRefObject
     {
         /// <summary>
-        /// Copies the embedded file named dataFile, runs the upgrade; returns the stored current and
-        /// latest versions and the given tables missing, or the upgrade's error.
+        /// Copies the embedded file named dataFile, runs the given statements on it, runs the upgrade;
+        /// returns the stored current and latest versions and the given tables missing, or the
+        /// upgrade's error.
         /// </summary>
-        public string CreateFromNothing(string dataFile, string tables)
+        public string CreateFromNothing(string dataFile, string tables, params string[] before)
         {
             Ox.Tests.Sys.SysTestContext.Init();
             AppDomain.CurrentDomain.Load("ZalteRix");
@@ -57,6 +73,8 @@ namespace Ox.Tests.DataPlugApplication
             using (IDataResult<bool> copy = DataHelper.CopyBDD(FilesResources.MiroVanPlug, DataHelper.GetDataBasePathFile()))
                 if (!copy.Data)
                     return copy.ErrorDetails;
+            foreach (string sql in before)
+                DataPlugTestContext.Execute(sql);
             using (IResult result = DataHelper.MajDataBase())
                 if (!result.IsOk)
                     return result.ErrorDetails;
@@ -73,6 +91,12 @@ namespace Ox.Tests.DataPlugApplication
                 }
             }
             return found;
+        }
+
+        /// <summary>The first column of the rows the query returns, from the database of this domain.</summary>
+        public List<string> Select(string sql)
+        {
+            return DataPlugTestContext.Select(sql);
         }
 
         private sealed class ProgramEntryAssemblyProvider : IxdeNia.Sys.Utils.AbstractAssemblyProvider

@@ -119,11 +119,11 @@ namespace Ox.DataPlug.Application.VersX
                 oBuilder.SetValue("ValnetiaId", DBUtils.Cast<int>(rowProductExt["ValnetiaId"]));
                 // Packaging comes from the Products row; every other value comes from ProductsExt.
                 oBuilder.SetValue("PackagingUnit", DBUtils.Cast<byte>(rowProduct["ObsoletePackagingQty"]));
-                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<int>(rowProductExt["ObsoleteTaxRateValue"]));
+                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<double>(rowProductExt["ObsoleteTaxRateValue"]));
 
                 oBuilder.SetValue("PriceIndex", 1);
-                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice1VATExcluded"]));
-                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice1VATIncluded"]));
+                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice1VATExcluded"]));
+                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice1VATIncluded"]));
 
                 // The legacy data has no strikethrough price, so both columns start out null.
                 oBuilder.SetValue("StrikethroughPriceVATExcluded", (float?)null);
@@ -151,11 +151,11 @@ namespace Ox.DataPlug.Application.VersX
                 oBuilder.SetValue("ProductID", DBUtils.Cast<int>(rowProductExt["ProductID"]));
                 oBuilder.SetValue("ValnetiaId", DBUtils.Cast<int>(rowProductExt["ValnetiaId"]));
                 oBuilder.SetValue("PackagingUnit", DBUtils.Cast<byte>(rowProduct["ObsoletePackagingQty"]));
-                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<int>(rowProductExt["ObsoleteTaxRateValue"]));
+                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<double>(rowProductExt["ObsoleteTaxRateValue"]));
 
                 oBuilder.SetValue("PriceIndex", 2);
-                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice2VATExcluded"]));
-                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice2VATIncluded"]));
+                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice2VATExcluded"]));
+                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice2VATIncluded"]));
 
                 oBuilder.SetValue("StrikethroughPriceVATExcluded", (float?)null);
                 oBuilder.SetValue("StrikethroughPriceVATIncluded", (float?)null);
@@ -182,11 +182,11 @@ namespace Ox.DataPlug.Application.VersX
                 oBuilder.SetValue("ProductID", DBUtils.Cast<int>(rowProductExt["ProductID"]));
                 oBuilder.SetValue("ValnetiaId", DBUtils.Cast<int>(rowProductExt["ValnetiaId"]));
                 oBuilder.SetValue("PackagingUnit", DBUtils.Cast<byte>(rowProduct["ObsoletePackagingQty"]));
-                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<int>(rowProductExt["ObsoleteTaxRateValue"]));
+                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<double>(rowProductExt["ObsoleteTaxRateValue"]));
 
                 oBuilder.SetValue("PriceIndex", 3);
-                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice3VATExcluded"]));
-                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice3VATIncluded"]));
+                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice3VATExcluded"]));
+                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice3VATIncluded"]));
 
                 oBuilder.SetValue("StrikethroughPriceVATExcluded", (float?)null);
                 oBuilder.SetValue("StrikethroughPriceVATIncluded", (float?)null);
@@ -213,11 +213,11 @@ namespace Ox.DataPlug.Application.VersX
                 oBuilder.SetValue("ProductID", DBUtils.Cast<int>(rowProductExt["ProductID"]));
                 oBuilder.SetValue("ValnetiaId", DBUtils.Cast<int>(rowProductExt["ValnetiaId"]));
                 oBuilder.SetValue("PackagingUnit", DBUtils.Cast<byte>(rowProduct["ObsoletePackagingQty"]));
-                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<int>(rowProductExt["ObsoleteTaxRateValue"]));
+                oBuilder.SetValue("TaxRateValue", DBUtils.Cast<double>(rowProductExt["ObsoleteTaxRateValue"]));
 
                 oBuilder.SetValue("PriceIndex", 4);
-                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice4VATExcluded"]));
-                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<int>(rowProductExt["ObsoletePrice4VATIncluded"]));
+                oBuilder.SetValue("PriceVATExcluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice4VATExcluded"]));
+                oBuilder.SetValue("PriceVATIncluded", DBUtils.Cast<double>(rowProductExt["ObsoletePrice4VATIncluded"]));
 
                 oBuilder.SetValue("StrikethroughPriceVATExcluded", (float?)null);
                 oBuilder.SetValue("StrikethroughPriceVATIncluded", (float?)null);
