@@ -13,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
 	internal sealed class _5_20_EBPSettingScheduleTask : AbstractDbVerXCallBack
 	{
 		//-----------------------------------------------------------------------------
-		private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'EBPSettingScheduleTask' and Column_Name='AccountsID'";
+		private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'EBPSettingScheduleTask' and Column_Name='AccountsId'";
 
 		//-----------------------------------------------------------------------------
 		private const string cst_CreateEBPSettingScheduleTask = @"CREATE TABLE EBPSettingScheduleTask(
@@ -55,10 +55,9 @@ namespace Ox.DataPlug.Application.VersX
 	ToTime datetime NULL)";
 
 		/// <summary>
-		/// Set by Init from the probe on the AccountsID column, while the table declares
-		/// AccountsId. The information_schema comparison therefore matches only under a
-		/// case-insensitive collation. Under a case-sensitive one the count stays 0 and Execute
-		/// tries the CREATE again.
+		/// Set by Init from the probe on the AccountsId column, cased as the table declares
+		/// it. The information_schema comparison therefore matches under any collation.
+		/// When the count is 0, Execute runs the CREATE.
 		/// </summary>
 		private bool _Exists;
 		//-----------------------------------------------------------------------------
