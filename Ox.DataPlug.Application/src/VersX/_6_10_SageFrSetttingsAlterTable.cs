@@ -16,7 +16,12 @@ namespace Ox.DataPlug.Application.VersX
         /// <summary>
         /// Requête pour savoir si des colonnes sont existantes
         /// </summary>
-        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name='MigrationAllProducts'";
+        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name in ('MigrationAllProducts','MigrationFilterCategory1','MigrationFilterCategory2','MigrationFilterCategory3','MigrationFilterCodeProductStart','MigrationFilterCodeProductEnd','MigrationFilterCodeFamilyStart','MigrationFilterCodeFamilyEnd')";
+
+        /// <summary>
+        /// Requête pour savoir si une colonne est existante
+        /// </summary>
+        private const string cst_OneColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name=@ColumnName";
 
         /// <summary>
         /// Flag interne pour maj réalisée ou non
@@ -47,16 +52,15 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns></returns>
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
-            // Only MigrationAllProducts is probed, and its presence stands for all eight columns
-            // added by this step.
+            // All eight columns added by this step are probed together.
             using (ITCSQLCommande cmd = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 // A null or non-Int32 scalar leaves _Exists false, so the whole list is attempted.
                 Nullable<Int32> RetVal = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Nullable<Int32>;
                 if (RetVal.HasValue)
                 {
-                    // Only an exact count of 1 marks the group as present.
-                    if (RetVal == 1)
+                    // Only an exact count of 8 marks the group as present.
+                    if (RetVal == 8)
                     {
                         _Exists = true;
                     }
@@ -73,13 +77,12 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns></returns>
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            // When MigrationAllProducts exists, the whole list is skipped even if some filter
-            // column is missing.
+            // When all eight columns exist, the whole list is skipped.
             if (_Exists == false)
             {
                 // Statements run in list order and stop at the first zero result. Columns already
                 // added stay in place.
-                foreach (ITCSQLCommande cmdt in CommandList())
+                foreach (ITCSQLCommande cmdt in CommandList(args))
                 {
                     // A zero return from any statement ends the step with the update error result.
                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdt) == 0)
@@ -96,21 +99,31 @@ namespace Ox.DataPlug.Application.VersX
         /// <para>Ici on ajoute des colonnes à la table SageFrSettings</para>
         /// </summary>
         /// <returns>List de ITCSQLCommande</returns>
-        private List<ITCSQLCommande> CommandList()
+        private List<ITCSQLCommande> CommandList(IOxDbVersXCallBackArgs args)
         {
-            // MigrationAllProducts is first because it is the probed column. A partial run leaves
-            // it present, so a rerun skips the remaining filter columns.
-            return new List<ITCSQLCommande>()
+            // Only the missing columns are added, so a rerun completes a partial run.
+            List<ITCSQLCommande> commands = new List<ITCSQLCommande>();
+            if (!ColumnExists(args, "MigrationAllProducts")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationAllProducts, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCategory1")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory1, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCategory2")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory2, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCategory3")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory3, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCodeProductStart")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductStart, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCodeProductEnd")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductEnd, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCodeFamilyStart")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyStart, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "MigrationFilterCodeFamilyEnd")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyEnd, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            return commands;
+        }
+
+        /// <summary>
+        /// Vrai si la colonne existe déjà dans SageFRSettings
+        /// </summary>
+        private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
+        {
+            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_OneColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
-                new ITCSQLCommande(cst_AlterAddMigrationAllProducts, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory1, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory2, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCategory3, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductStart, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductEnd, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyStart, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyEnd, System.Data.CommandType.Text, ITCTypeRequete.Query)
-            };
+                cmd.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Nullable<Int32>) > 0;
+            }
         }
     }
 }
