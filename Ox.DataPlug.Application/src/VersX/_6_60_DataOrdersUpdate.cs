@@ -18,7 +18,9 @@ namespace Ox.DataPlug.Application.VersX
     {
         #region Constantes
         // Pour vérifier si le champs exists 
-        private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'Orders' and Column_Name='ExportDocumentTypeID'";
+        private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'Orders' and Column_Name='CustomFieldDate'";
+        // Pour vérifier si un champ ajouté par l'étape existe déjà
+        private const string cst_OneColumnExists = @"select Count(1) from information_schema.columns where table_name = 'Orders' and Column_Name=@ColumnName";
 
         /// <summary>
         /// These column additions run one at a time, in the order Execute nests them, not in the
@@ -27,8 +29,8 @@ namespace Ox.DataPlug.Application.VersX
         private const string cst_AlterAddInternalGUID = @"ALTER TABLE Orders ADD InternalGUID [uniqueidentifier] NULL";
         private const string cst_AlterAddProcessGUID = @"ALTER TABLE Orders ADD ProcessGUID [uniqueidentifier] NULL";
         /// <summary>
-        /// ExportDocumentTypeID is the column that Init tests. It is added first, so its presence
-        /// is what marks this whole step as applied.
+        /// ExportDocumentTypeID is added first. Init tests CustomFieldDate, the last column added,
+        /// so its presence is what marks this whole step as applied.
         /// </summary>
         private const string cst_AlterAddExportDocumentTypeID = @"ALTER TABLE Orders ADD ExportDocumentTypeID [int] NULL";
         private const string cst_AlterAddExportDocumentTypeName = @"ALTER TABLE Orders ADD ExportDocumentTypeName [nvarchar](30)  NULL";
@@ -55,12 +57,12 @@ namespace Ox.DataPlug.Application.VersX
         #region Variables locales
 
         /// <summary>
-        /// This flag is set in Init when the Orders table already has ExportDocumentTypeID, and it
+        /// This flag is set in Init when the Orders table already has CustomFieldDate, and it
         /// makes Execute skip every ALTER.
         /// </summary>
         private bool _Exists;
 		
-		// Pour vérifier si l'ExportDocumentTypeID existe déjà  
+		// Pour vérifier si le CustomFieldDate existe déjà  
         #endregion
          
         #region Constructeurs
@@ -82,8 +84,8 @@ namespace Ox.DataPlug.Application.VersX
         public override IResult Init(object sender, IOxDbVersXCallBackArgs args)
         {
 
-            // COUNT(1) returns 1 only when Orders has an ExportDocumentTypeID column. None of the
-            // other columns this step adds are checked.
+            // COUNT(1) returns 1 only when Orders has a CustomFieldDate column, the last one this
+            // step adds.
             using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
 			{ 
 				// A scalar that is not a boxed int becomes null and is treated the same as "column
@@ -107,7 +109,7 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns></returns>
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            // Every ALTER runs only when ExportDocumentTypeID was absent at Init time, so Init
+            // Every ALTER runs only when CustomFieldDate was absent at Init time, so Init
             // must be called first.
             if (!_Exists)
             { 
@@ -117,28 +119,28 @@ namespace Ox.DataPlug.Application.VersX
                 // fields, and the date.
                 using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_AlterAddExportDocumentTypeID, CommandType.Text, ITCTypeRequete.tr_Select))
                 {
-                    // Each ALTER TABLE ADD would fail if its column already existed, which is why
-                    // the whole chain is guarded by the single existence check.
-                    int liExits = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande);
+                    // Each ALTER TABLE ADD is skipped when its column already exists, so a
+                    // partly applied chain can be run again; a skipped one counts as done.
+                    int liExits = ColumnExists(args, "ExportDocumentTypeID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande);
                     if (liExits != 0)
                     {
                         // The type name is added right after the type ID; it is nvarchar(30) and
                         // nullable.
                         using (ITCSQLCommande lITCSQLCommande2 = new ITCSQLCommande(cst_AlterAddExportDocumentTypeName, CommandType.Text, ITCTypeRequete.tr_Select))
                         {
-                            int liExits2 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande2);
+                            int liExits2 = ColumnExists(args, "ExportDocumentTypeName") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande2);
                             if (liExits2 != 0)
                             {
                                 // The status ID and status name come next, mirroring the type
                                 // pair.
                                 using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusID, CommandType.Text, ITCTypeRequete.tr_Select))
                                 {
-                                    int liExits3 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande3);
+                                    int liExits3 = ColumnExists(args, "ExportDocumentStatusID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande3);
                                     if (liExits3 != 0)
                                     {
                                         using (ITCSQLCommande lITCSQLCommande4 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusName, CommandType.Text, ITCTypeRequete.tr_Select))
                                         {
-                                            int liExits4 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande4);
+                                            int liExits4 = ColumnExists(args, "ExportDocumentStatusName") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande4);
                                             if (liExits4 != 0)
                                             {
                                                 // InternalGUID and ProcessGUID are nullable
@@ -146,44 +148,44 @@ namespace Ox.DataPlug.Application.VersX
                                                 // given values.
                                                 using (ITCSQLCommande lITCSQLCommande5 = new ITCSQLCommande(cst_AlterAddInternalGUID, CommandType.Text, ITCTypeRequete.tr_Select))
                                                 {
-                                                    int liExits5 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande5);
+                                                    int liExits5 = ColumnExists(args, "InternalGUID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande5);
                                                     if (liExits5 != 0)
                                                     {
                                                         using (ITCSQLCommande lITCSQLCommande6 = new ITCSQLCommande(cst_AlterAddProcessGUID, CommandType.Text, ITCTypeRequete.tr_Select))
                                                         {
-                                                            int liExits6 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande6);
+                                                            int liExits6 = ColumnExists(args, "ProcessGUID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande6);
                                                             if (liExits6 != 0)
                                                             {
                                                                 // The custom fields come next: Text1 to Text4, then
                                                                 // Numeric1 and Numeric2, then Date.
                                                                 using (ITCSQLCommande lITCSQLCommande7 = new ITCSQLCommande(cst_AlterAddCustomFieldText1, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                 {
-                                                                    int liExits7 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande7);
+                                                                    int liExits7 = ColumnExists(args, "CustomFieldText1") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande7);
                                                                     if (liExits7 != 0)
                                                                     {
                                                                         using (ITCSQLCommande lITCSQLCommande8 = new ITCSQLCommande(cst_AlterAddCustomFieldText2, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                         {
-                                                                            int liExits8 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande8);
+                                                                            int liExits8 = ColumnExists(args, "CustomFieldText2") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande8);
                                                                             if (liExits8 != 0)
                                                                             {
                                                                                 using (ITCSQLCommande lITCSQLCommande9 = new ITCSQLCommande(cst_AlterAddCustomFieldText3, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                 {
-                                                                                    int liExits9 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande9);
+                                                                                    int liExits9 = ColumnExists(args, "CustomFieldText3") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande9);
                                                                                     if (liExits9 != 0)
                                                                                     {
                                                                                         using (ITCSQLCommande lITCSQLCommande10 = new ITCSQLCommande(cst_AlterAddCustomFieldText4, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                         {
-                                                                                            int liExits10 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande10);
+                                                                                            int liExits10 = ColumnExists(args, "CustomFieldText4") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande10);
                                                                                             if (liExits10 != 0)
                                                                                             {
                                                                                                 using (ITCSQLCommande lITCSQLCommande11 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat1, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                 {
-                                                                                                    int liExits11 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande11);
+                                                                                                    int liExits11 = ColumnExists(args, "CustomFieldNumeric1") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande11);
                                                                                                     if (liExits11 != 0)
                                                                                                     {
                                                                                                         using (ITCSQLCommande lITCSQLCommande12 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat2, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                         {
-                                                                                                            int liExits12 = ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande12);
+                                                                                                            int liExits12 = ColumnExists(args, "CustomFieldNumeric2") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande12);
                                                                                                             if (liExits12 != 0)
                                                                                                             {
                                                                                                                 using (ITCSQLCommande lITCSQLCommande13 = new ITCSQLCommande(cst_AlterAddCustomFieldDate, CommandType.Text, ITCTypeRequete.tr_Select))
@@ -230,6 +232,18 @@ namespace Ox.DataPlug.Application.VersX
             // This return is reached when the column already existed and also when any step in the
             // chain returned 0; no error result is built in either case.
             return ResultServiceHelper.NewResultOK();
+        }
+
+        /// <summary>
+        /// Vrai si la colonne existe déjà dans Orders
+        /// </summary>
+        private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
+        {
+            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
+            {
+                lITCSQLCommande.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, lITCSQLCommande) as int?) > 0;
+            }
         }
     }
 }
