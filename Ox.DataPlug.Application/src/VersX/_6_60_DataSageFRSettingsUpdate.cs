@@ -16,16 +16,19 @@ namespace Ox.DataPlug.Application.VersX
     {
         #region Constants
         /// <summary>
-        /// Looks only for OrderProgressStateStartDate, the first of the seven columns this step
-        /// adds. Its presence is taken to mean all seven are already there.
+        /// Looks for all seven columns this step adds. A count of seven means all are already there.
         /// </summary>
-        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name='OrderProgressStateStartDate'";
+        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name in ('OrderProgressStateStartDate','SagePDFDocumentsFolder','SagePDFDocumentNamePrefix','SagePDFDocumentNameSeparator','SagePDFDocumentNameSuffix','ItemsCA','TaxCACountryISOCode')";
+        /// <summary>
+        /// Looks for the one column named by the parameter.
+        /// </summary>
+        private const string cst_OneColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name=@ColumnName";
         #endregion
 
         #region Private variables
         /// <summary>
         /// Set only by Init and read by Execute, so Init must run first on the same instance. It
-        /// stays false unless the check query returns exactly 1.
+        /// stays false unless the check query returns exactly 7.
         /// </summary>
         private bool _Exists;
         #endregion
@@ -33,7 +36,7 @@ namespace Ox.DataPlug.Application.VersX
         #region Constants
         /// <summary>
         /// The seven ALTER statements run in this order. A failure stops the chain, and the columns
-        /// added before it stay in place.
+        /// added before it stay in place. Each statement is skipped when its column already exists.
         /// </summary>
         private const string cst_AlterAddOrderProgressStateStartDate = "ALTER TABLE SageFRSettings ADD OrderProgressStateStartDate [dateTime] NULL";
         /// <summary>
@@ -76,9 +79,9 @@ namespace Ox.DataPlug.Application.VersX
                 // the column is treated as missing.
                 if (i_Result.HasValue == true)
                 {
-                    // Only a count of exactly 1 sets the flag. A count of 0 or anything else
+                    // Only a count of exactly 7 sets the flag. Any other count
                     // leaves it false, and Execute then runs the ALTERs.
-                    if (i_Result == 1)
+                    if (i_Result == 7)
                         _Exists = true;
                 }
             }
@@ -94,39 +97,39 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns></returns>
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            // When the first column already exists, none of the seven ALTERs run, including those
-            // for the PDF, ItemsCA and TaxCACountryISOCode columns.
+            // When all seven columns already exist, none of the ALTERs run.
             if (_Exists == false)
             {
                 using (ITCSQLCommande cmnd = new ITCSQLCommande(cst_AlterAddOrderProgressStateStartDate, CommandType.Text, ITCTypeRequete.BatchCommand))
                 {   // Exécution
-                    // Any nonzero value returned by ExecuteNonQuery, negative included, counts as
-                    // success and lets the next ALTER run. A return of 0 ends the chain.
-                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd) != 0)
+                    // A column already there, or any nonzero value returned by ExecuteNonQuery,
+                    // negative included, counts as success and lets the next ALTER run. A return
+                    // of 0 ends the chain.
+                    if (ColumnExists(args, "OrderProgressStateStartDate") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd) != 0)
                     {
                         using (ITCSQLCommande cmnd2 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentsFolder, CommandType.Text, ITCTypeRequete.BatchCommand))
                         {
-                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd2) != 0)
+                            if (ColumnExists(args, "SagePDFDocumentsFolder") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd2) != 0)
                             {
                                 using (ITCSQLCommande cmnd3 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentNamePrefix, CommandType.Text, ITCTypeRequete.BatchCommand))
                                 {
-                                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd3) != 0)
+                                    if (ColumnExists(args, "SagePDFDocumentNamePrefix") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd3) != 0)
                                     {
                                         using (ITCSQLCommande cmnd4 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentNameSeparator, CommandType.Text, ITCTypeRequete.BatchCommand))
                                         {
-                                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd4) != 0)
+                                            if (ColumnExists(args, "SagePDFDocumentNameSeparator") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd4) != 0)
                                             {
                                                 using (ITCSQLCommande cmnd5 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentNameSuffix, CommandType.Text, ITCTypeRequete.BatchCommand))
                                                 {
-                                                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd5) != 0)
+                                                    if (ColumnExists(args, "SagePDFDocumentNameSuffix") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd5) != 0)
                                                     {
                                                         using (ITCSQLCommande cmnd6 = new ITCSQLCommande(cst_AlterAddItemsCA, CommandType.Text, ITCTypeRequete.BatchCommand))
                                                         {
-                                                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd6) != 0)
+                                                            if (ColumnExists(args, "ItemsCA") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd6) != 0)
                                                             {
                                                                 using (ITCSQLCommande cmnd7 = new ITCSQLCommande(cst_AlterAddTaxCACountryISOCode, CommandType.Text, ITCTypeRequete.BatchCommand))
                                                                 {
-                                                                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd7) != 0)
+                                                                    if (ColumnExists(args, "TaxCACountryISOCode") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd7) != 0)
                                                                     {
                                                                         // Success is reported only when all seven statements
                                                                         // have returned a nonzero value.
@@ -151,8 +154,20 @@ namespace Ox.DataPlug.Application.VersX
                 return ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase);
             }
 
-            // The column was already detected, so nothing is changed.
+            // The columns were already detected, so nothing is changed.
             return ResultServiceHelper.NewResultOK();
+        }
+
+        /// <summary>
+        /// True when SageFRSettings already has the column, which is then not added again.
+        /// </summary>
+        private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
+        {
+            using (ITCSQLCommande cmnd = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.BatchCommand))
+            {
+                cmnd.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmnd) as int?) > 0;
+            }
         }
         #endregion
     }
