@@ -62,24 +62,23 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (_Exists == false)
             {
-                // The four columns are added in a fixed chain: each ALTER runs only if the
-                // previous ExecuteNonQuery returned non-zero, so the first zero result stops the
-                // remaining ones.
+                // The four columns are added in a fixed chain; the affected-row count returned by
+                // each ExecuteNonQuery is not checked, so every ALTER runs in turn.
                 using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddPackagingQty, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                 {
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command) != 0)
+                    ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command);
                     {
                         using (ITCSQLCommande command1 = new ITCSQLCommande(cst_AlterAddPackagingName, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                         {
-                            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command1) != 0)
+                            ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command1);
                             {
                                 using (ITCSQLCommande command2 = new ITCSQLCommande(cst_AlterAddLinkedTo, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                                 {
-                                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command2) != 0)
+                                    ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command2);
                                     {
                                         using (ITCSQLCommande command3 = new ITCSQLCommande(cst_AlterAddValnetiaLineID, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                                         {
-                                            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command3) != 0)
+                                            ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command3);
                                             {
                                                 return ResultServiceHelper.NewResultOK();
                                             }
@@ -91,9 +90,8 @@ namespace Ox.DataPlug.Application.VersX
                     }
                 }                
             }
-            // Unlike the other steps, a failed or zero-returning ALTER here still ends in an OK
-            // result, so a partly applied chain is not reported; a rerun then sees PackagingQty
-            // and skips the rest.
+            // Unlike the other steps, the row counts of the ALTERs here are not checked, so the
+            // step ends in an OK result once the chain has run.
             return ResultServiceHelper.NewResultOK();
         }
     }
