@@ -14,9 +14,10 @@ namespace Ox.DataPlug.Application.VersX
     {
         /// <summary>
         /// The CASE yields exactly 1 or 0, so only the presence of EmailNotification gates this
-        /// step. The presence of the subject column is never checked.
+        /// step. The presence of the subject column is checked on its own before it is added.
         /// </summary>
         private const string cst_ColumnExists = "select case when exists((select * from information_schema.columns where table_name = 'Accounts' and column_name = 'EmailNotification')) then 1 else 0 end";
+        private const string cst_SubjectColumnExists = "select case when exists((select * from information_schema.columns where table_name = 'Accounts' and column_name = 'EmailNotificationSubject')) then 1 else 0 end";
         private const string cst_AlterAddEmailNotificationSubject = "ALTER TABLE Accounts ADD EmailNotificationSubject [nvarchar] (100) NULL";
         private const string cst_AlterAddEmailNotification = "ALTER TABLE Accounts ADD EmailNotification bit NULL";
 
@@ -57,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // A nonzero result is treated as success, and zero falls through to the error
                     // below.
-                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommande) != 0)
+                    if (SubjectExists(args) || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, sqlCommande) != 0)
                     {
                         using (ITCSQLCommande sql = new ITCSQLCommande(cst_AlterAddEmailNotification, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
                         {
@@ -73,6 +74,17 @@ namespace Ox.DataPlug.Application.VersX
             else
             {
                 return ResultServiceHelper.NewResultOK();
+            }
+        }
+
+        /// <summary>
+        /// True when a run stopped before EmailNotification left the subject column in place.
+        /// </summary>
+        private static bool SubjectExists(IOxDbVersXCallBackArgs args)
+        {
+            using (ITCSQLCommande sqlCommande = new ITCSQLCommande(cst_SubjectColumnExists, System.Data.CommandType.Text, ITCTypeRequete.tr_Scalar))
+            {
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommande) as int?) == 1;
             }
         }
     }
