@@ -20,11 +20,10 @@ namespace Ox.DataPlug.Application.VersX
 		#region Constant(s)
 
 		/// <summary>
-		/// The probe looks at table SageFRSettingsFR, while every ALTER below targets
-		/// SageFRSettings, so the two names decide independently whether this step runs and what it
-		/// changes.
+		/// The probe looks in table SageFRSettings, the table every ALTER below targets, for
+		/// LastProductSyncFR, the first column this step adds.
 		/// </summary>
-		const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettingsFR' and Column_Name='LastCustomerSync'";
+		const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name='LastProductSyncFR'";
 
 		/// <summary>
 		/// The drop runs first, so LastProductSync must exist; the 7.72 step adds it.
