@@ -21,15 +21,15 @@ namespace Ox.DataPlug.Application.VersX
 		private const string cst_AlterColQuantityInStockSetDefault = @"ALTER TABLE[ProductPackaging] ALTER COLUMN[Quantity] set DEFAULT(1)";
 		private const string cst_DropConstraint = @"ALTER TABLE ProductPackaging DROP CONSTRAINT [{0}]";
 		/// <summary>
-		/// Returns default constraint names for every column of ProductPackaging, not only
-		/// Quantity. ExecuteScalar takes the first row.
+		/// Returns the default constraint name of ProductPackaging.Quantity.
+		/// ExecuteScalar takes the first row.
 		/// </summary>
 		private const string cst_findConstraintName = @"SELECT 
                                                         dc.Name    
                                                         FROM sys.tables t
                                                         INNER JOIN sys.default_constraints dc ON t.object_id = dc.parent_object_id
                                                         INNER JOIN sys.columns c ON dc.parent_object_id = c.object_id AND c.column_id = dc.parent_column_id
-                                                        where t.name = 'ProductPackaging'";
+                                                        where t.name = 'ProductPackaging' AND c.name = 'Quantity'";
 		private const string cst_AlterAddConstraint = @"ALTER TABLE [ProductPackaging] ADD CONSTRAINT DEFAULTQTYVALUE DEFAULT 1 FOR QUANTITY";
 
 
