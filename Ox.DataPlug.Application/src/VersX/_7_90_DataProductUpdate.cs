@@ -38,9 +38,9 @@ namespace Ox.DataPlug.Application.VersX {
                     // altered stay altered, because no transaction wraps these steps.
                     return ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase);
                 }
-            // Reached only when the first ALTER returns zero. In that case the step still reports
-            // success.
-            return ResultServiceHelper.NewResultOK();
+            // Reached only when the first ALTER returns zero. In that case the step reports
+            // an error.
+            return ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase);
         }
     }
 }
