@@ -37,6 +37,9 @@ namespace Ox.DataPlug.Application.VersX
     
     private const string cst_AlterAddToExecute = @"ALTER TABLE [SageFRExportOrdersSettings] ADD [ToExecute] BIT default '1'";
 
+    // The default fills new rows only: the rows already there are given it here.
+    private const string cst_UpdateToExecute = @"UPDATE [SageFRExportOrdersSettings] SET [ToExecute] = 1 WHERE [ToExecute] IS NULL";
+
     private const string cst_AlterAddMapShippingTypeName = @"ALTER TABLE [SageFRExportOrdersSettings] ADD MapShippingTypeName nvarchar(35) NULL";
 
     private const string cst_AlterRenameTable = "sp_rename 'SageFRExportOrdersSettings', 'SageFRExportDocumentsSettings'";
@@ -79,6 +82,9 @@ namespace Ox.DataPlug.Application.VersX
             {
               if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand2) != 0)
               {
+                // No row to update is not a failure.
+                using (ITCSQLCommande SQLCommandUpdate = new ITCSQLCommande(cst_UpdateToExecute, CommandType.Text, ITCTypeRequete.tr_Update))
+                  ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommandUpdate);
                 using (ITCSQLCommande SQLCommand3 = new ITCSQLCommande(cst_AlterAddMapShippingTypeName, CommandType.Text, ITCTypeRequete.tr_Update))
                 {
                   if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, SQLCommand3) != 0)
