@@ -232,6 +232,13 @@ namespace Ox.DataPlug.Application.VersX {
             using(IDbCommand cmd = cn.CreateCommand()) {
                 foreach(ConnectorSettings setting in connectorSettings) {
                     // No transaction is needed here, because Init only reads.
+                    cmd.CommandText = "SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = @TableName";
+                    cmd.Parameters.Add(CreateParameter(cmd,"@TableName",setting.TableName));
+                    bool v_TableExists = Int32.TryParse(cmd.ExecuteScalar().ToString(),out Int32 number) && number > 0;
+                    cmd.Parameters.Clear();
+                    if(!v_TableExists) {
+                        continue;
+                    }
                     cmd.CommandText = setting.SelectQuery;
                     using(IDataReader dr = cmd.ExecuteReader()) {
                         while(dr.Read()) {
