@@ -13,7 +13,7 @@ namespace Ox.DataPlug.Application.VersX
 {
     /// <summary>
     /// Widens eight UsersAddresses columns to nvarchar(50) NULL. It runs only when Init counts
-    /// exactly two of the listed columns.
+    /// all eight of the listed columns.
     /// </summary>
     internal sealed class _8_00_DataUserAdressesUpdate: AbstractDbVerXCallBack
     {
@@ -59,9 +59,9 @@ namespace Ox.DataPlug.Application.VersX
 			using (ITCSQLCommande sqlCmd = new ITCSQLCommande(cst_ColumnsExists, CommandType.Text, ITCTypeRequete.SQLCommand))
 			{
 				Int32? iExists = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCmd) as Int32?;
-				// Only a count of exactly 2 sets _Exists. With 0, 1, or 3 to 8 matching columns
+				// Only a count of exactly 8 sets _Exists. With 0 to 7 matching columns
 				// the widening is skipped and the step still reports success.
-				if ((iExists.HasValue) && (iExists.Value == 2))
+				if ((iExists.HasValue) && (iExists.Value == 8))
 				{
 					_Exists = true;
 				}
