@@ -134,6 +134,7 @@ namespace Ox.DataPlug.Application.VersX
                                 CreateColumnAppId(cn, trans);
                                 UpdateColumnAppId(cn, trans);
                                 DropColumnConnectorName(cn, trans);
+                                DeleteTasksSettings(cn, trans);
                             }
 
                             // Runs even when AppId already existed, so only the tasks list
@@ -193,7 +194,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 cmd.Transaction = trans;
                 cmd.CommandType = CommandType.Text;
-                cmd.CommandText = "DELETE FROM TasksSettings";
+                cmd.CommandText = "DELETE FROM TasksSettings WHERE AppId IS NOT NULL";
                 cmd.ExecuteNonQuery();
             }
         }
@@ -287,6 +288,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 foreach (var setting in connectorSettings)
                 {
+                    bool readerOpened = false;
                     try
                     {
                         // The same command is reused with only its text changed; it is never given
@@ -294,6 +296,7 @@ namespace Ox.DataPlug.Application.VersX
                         cmd.CommandText = setting.SelectQuery;
                         using (var rd = cmd.ExecuteReader())
                         {
+                            readerOpened = true;
                             while (rd.Read())
                             {
                                 for (int i = 0; i < rd.FieldCount; i++)
@@ -349,6 +352,8 @@ namespace Ox.DataPlug.Application.VersX
                     }
                     catch
                     {
+                        if (readerOpened)
+                            throw;
                     }
                 }
             }
