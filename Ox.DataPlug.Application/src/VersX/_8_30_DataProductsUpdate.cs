@@ -19,10 +19,11 @@ namespace Ox.DataPlug.Application.VersX
 	{
 
 		/// <summary>
-		/// Marker for the whole step: only TextAttributeNeedToUpdate is probed, so a database
-		/// holding it is treated as fully upgraded even if later statements in the chain never ran.
+		/// Marker for the whole step: only TextAttributeNeedToUpdate is probed; it is added last in
+		/// the chain, so it is present only once the other column changes have been applied.
 		/// </summary>
 		const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name='TextAttributeNeedToUpdate'";
+		const string cst_OneColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name=@ColumnName";
 		bool _Exists;
 
 		const string cst_selectIndexSqlce = "SELECT DISTINCT INDEX_NAME FROM INFORMATION_SCHEMA.INDEXES WHERE PRIMARY_KEY='FALSE' AND INDEX_NAME = 'IDX_PRODUCTS_ACCOUNTSID_ITEMSKU_OPTIONVALUECODE1_LANGUAGE'";
@@ -75,18 +76,18 @@ namespace Ox.DataPlug.Application.VersX
                 catch
                 {
                 }
-                // Ajouter la colonne NeedToUpdateTextAttributes    
-                using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddTextAttributeNeedToUpdate, CommandType.Text, ITCTypeRequete.ReadOnly))
+                // Ajouter la colonne UpdatedByAppID    
+                using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddUpdatedByAppID, CommandType.Text, ITCTypeRequete.ReadOnly))
                 {
                     // Each statement runs only if the one before returned a nonzero count; the
                     // first zero falls through to the error result, leaving the columns added so
-                    // far in place.
-                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
+                    // far in place. A column added by an earlier run is not added again.
+                    if (ColumnExists(args, "UpdatedByAppID") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                     {
                         // On change en version xxx ... car IS7 EVO limite les textes a 50 chars
                         using (ITCSQLCommande commandCol = new ITCSQLCommande(cst_AlterAddTextAttribute, CommandType.Text, ITCTypeRequete.ReadOnly))
                         {
-                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandCol) != 0)
+                            if (ColumnExists(args, "TextAttribute") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandCol) != 0)
                             {
                                 // The index is dropped first because it covers OptionValueCode1,
                                 // whose type is changed here.
@@ -105,9 +106,9 @@ namespace Ox.DataPlug.Application.VersX
                                                     // rendre le champs OptionValueCode 3 nullable. Quand une valeur d attribut est '' la colonne est vide.
                                                     if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CommandCol3) != 0)
                                                     {
-                                                        using (ITCSQLCommande CommandCol4 = new ITCSQLCommande(cst_AlterAddUpdatedByAppID, CommandType.Text, ITCTypeRequete.ReadOnly))
+                                                        using (ITCSQLCommande CommandCol4 = new ITCSQLCommande(cst_AlterAddTextAttributeNeedToUpdate, CommandType.Text, ITCTypeRequete.ReadOnly))
                                                         {
-                                                            // ajouter la colonne UpdatedByAppID
+                                                            // ajouter la colonne TextAttributeNeedToUpdate en dernier
                                                             if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, CommandCol4) != 0)
                                                             {
                                                                 // recreer l index
@@ -144,6 +145,18 @@ namespace Ox.DataPlug.Application.VersX
 				return ResultServiceHelper.NewError(SR.ErrorUpdatingDatabase);
 			}
 			return ResultServiceHelper.NewResultOK();
+		}
+
+		/// <summary>
+		/// True when Products already has the column, as after a run that stopped part way.
+		/// </summary>
+		private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
+		{
+			using (ITCSQLCommande command = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.ReadOnly))
+			{
+				command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+				return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
+			}
 		}
 
 		#region Ctor.
