@@ -23,6 +23,9 @@ namespace Ox.DataPlug.Application.VersX
                                                   Column_Name='MapDimensionWidth' or
                                                   Column_Name='MapDimensionLength')";
 
+        // Vérifie si une colonne existe deja
+        private const string cst_OneColumnExists = @"select Count(1) from information_schema.columns where table_name = 'SageFRExportDocumentsSettings' and Column_Name=@ColumnName";
+
         // Ajout de la colonne MapTextAttributeValue
         private const string cst_AlterAddMapTextAttributeValue = @"ALTER TABLE [SageFRExportDocumentsSettings] ADD MapTextAttributeValue nvarchar(35) NULL";
 
@@ -52,8 +55,7 @@ namespace Ox.DataPlug.Application.VersX
                 int? nResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, sqlCommand) as int?;
 
                 // The step is skipped only when all six columns exist. With a partial set, for
-                // example 4 of 6, Execute runs every ALTER again, including those for columns
-                // already present.
+                // example 4 of 6, Execute adds the columns still missing.
                 if (nResult != null && nResult == 6)
                 {
                     _Exists = true;
@@ -69,7 +71,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The commands run in list order, and the first one that throws stops the step;
                 // columns added before it stay in place.
-                foreach (var item in CommandList())
+                foreach (var item in CommandList(args))
                 {
                     try
                     {
@@ -88,22 +90,32 @@ namespace Ox.DataPlug.Application.VersX
         }
 
         /// <summary>
-        /// The list order decides the order in which the columns are added. All six target the same
-        /// table as the count query above.
+        /// The list order decides the order in which the columns are added; a column already there
+        /// is left out. All six target the same table as the count query above.
         /// </summary>
-        private List<ITCSQLCommande> CommandList()
+        private List<ITCSQLCommande> CommandList(Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            var list = new List<ITCSQLCommande>()
-            {
-                new ITCSQLCommande(cst_AlterAddMapTextAttributeValue, CommandType.Text, ITCTypeRequete.Text),
-                new ITCSQLCommande(cst_AlterAddMapTextAttributeName, CommandType.Text, ITCTypeRequete.Text),
-                new ITCSQLCommande(cst_AlterAddMapWeight, CommandType.Text, ITCTypeRequete.Text),
-                new ITCSQLCommande(cst_AlterAddMapDimensionHeight, CommandType.Text, ITCTypeRequete.Text),
-                new ITCSQLCommande(cst_AlterAddMapDimensionWidth, CommandType.Text, ITCTypeRequete.Text),
-                new ITCSQLCommande(cst_AlterAddMapDimensionLength, CommandType.Text, ITCTypeRequete.Text),
-            };
+            var list = new List<ITCSQLCommande>();
+            if (!ColumnExists(args, "MapTextAttributeValue")) list.Add(new ITCSQLCommande(cst_AlterAddMapTextAttributeValue, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "MapTextAttributeName")) list.Add(new ITCSQLCommande(cst_AlterAddMapTextAttributeName, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "MapWeight")) list.Add(new ITCSQLCommande(cst_AlterAddMapWeight, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "MapDimensionHeight")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionHeight, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "MapDimensionWidth")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionWidth, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "MapDimensionLength")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionLength, CommandType.Text, ITCTypeRequete.Text));
 
             return list;
+        }
+
+        /// <summary>
+        /// True when the column is already on SageFRExportDocumentsSettings.
+        /// </summary>
+        private static bool ColumnExists(Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args, string columnName)
+        {
+            using (var command = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.Text))
+            {
+                command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
+            }
         }
 
         #endregion
