@@ -37,8 +37,8 @@ namespace Ox.DataPlug.Application.VersX
                 int? nb;
                 if ((nb = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) != null)
                 {
-                    // _Exists is set only when the count equals 16.
-                    if (nb == 16)
+                    // _Exists is set only when the count equals 3.
+                    if (nb == 3)
                     { // Les colonnes existent déjà
                         _Exists = true;
                     }
