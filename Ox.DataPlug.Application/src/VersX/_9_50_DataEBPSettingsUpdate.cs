@@ -32,12 +32,15 @@ namespace Ox.DataPlug.Application.VersX
         #region Constants
 
         /// <summary>
-        /// Probes only LastCustomerSync. The eight LastProductSync columns are assumed to be
-        /// present whenever this one is, so a database holding LastCustomerSync but missing a
-        /// language column skips all nine ALTERs.
+        /// Counts how many of the nine sync columns are present; all of them exist when the
+        /// count is 9.
         /// </summary>
         private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'EBPSettings' and 
-                                                   Column_Name='LastCustomerSync'";
+                                                   Column_Name in ('LastCustomerSync','LastProductSyncFR','LastProductSyncEN','LastProductSyncIT','LastProductSyncDE','LastProductSyncNL','LastProductSyncES','LastProductSyncCA','LastProductSyncPT')";
+        /// <summary>
+        /// Counts the one sync column named by the parameter.
+        /// </summary>
+        private const string cst_OneColumnExists = @"select Count(1) from information_schema.columns where table_name = 'EBPSettings' and Column_Name=@ColumnName";
         private const string cst_AlterAddLastCustomerSync = "ALTER TABLE EBPSettings ADD LastCustomerSync  DateTime NULL";
         private const string cst_AlterAddLastProductSyncFR = "ALTER TABLE EBPSettings ADD LastProductSyncFR  DateTime NULL";
         private const string cst_AlterAddLastProductSyncEN = "ALTER TABLE EBPSettings ADD LastProductSyncEN  DateTime NULL";
@@ -68,7 +71,7 @@ namespace Ox.DataPlug.Application.VersX
         #region Overrides
 
         /// <summary>
-        /// Records in _Exists whether LastCustomerSync is already on EBPSettings; Init always
+        /// Records in _Exists whether all nine sync columns are already on EBPSettings; Init always
         /// reports success.
         /// </summary>
         public override Ox.Sys.OxServices.Contracts.IResult Init(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
@@ -78,7 +81,7 @@ namespace Ox.DataPlug.Application.VersX
                 int? i = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, com) as int?;
                 if (i != null)
                 {
-                    if (i.Value == 1)
+                    if (i.Value == 9)
                     {
                         _Exists = true;
                     }
@@ -88,15 +91,15 @@ namespace Ox.DataPlug.Application.VersX
         }
 
         /// <summary>
-        /// Runs the nine ALTERs in list order. The first one that throws returns the localized
-        /// error, and the columns added before it stay in place. A rerun then finds
-        /// LastCustomerSync present and skips the rest.
+        /// Runs the nine ALTERs in list order, each skipped when its column already exists.
+        /// The first one that throws returns the localized error, and the columns added before
+        /// it stay in place. A rerun then adds the columns still missing.
         /// </summary>
         public override Ox.Sys.OxServices.Contracts.IResult Execute(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             if (!_Exists)
             {
-                foreach (ITCSQLCommande command in CommandList())
+                foreach (ITCSQLCommande command in CommandList(args))
                 {
                     try
                     {
@@ -115,23 +118,35 @@ namespace Ox.DataPlug.Application.VersX
         #region Privates
 
         /// <summary>
-        /// The order matters: LastCustomerSync comes first because it is the column the existence
-        /// check looks for. Every column is nullable DateTime, so existing rows are accepted
+        /// LastCustomerSync comes first, followed by the language columns; a column already
+        /// there is left out. Every column is nullable DateTime, so existing rows are accepted
         /// without a default.
         /// </summary>
-        private List<ITCSQLCommande> CommandList()
+        private List<ITCSQLCommande> CommandList(Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            return new List<ITCSQLCommande>(){
-                new ITCSQLCommande(cst_AlterAddLastCustomerSync, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncFR, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncEN, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncIT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncDE, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncNL, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncES, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncCA, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                new ITCSQLCommande(cst_AlterAddLastProductSyncPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery),
-                };
+            List<ITCSQLCommande> commands = new List<ITCSQLCommande>();
+            if (!ColumnExists(args, "LastCustomerSync")) commands.Add(new ITCSQLCommande(cst_AlterAddLastCustomerSync, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncFR")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncFR, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncEN")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncEN, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncIT")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncIT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncDE")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncDE, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncNL")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncNL, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncES")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncES, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncCA")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncCA, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "LastProductSyncPT")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            return commands;
+        }
+
+        /// <summary>
+        /// True when EBPSettings already has the column, which is then not added again.
+        /// </summary>
+        private static bool ColumnExists(Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args, string columnName)
+        {
+            using (ITCSQLCommande command = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
+            {
+                command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
+            }
         }
         #endregion
     }
