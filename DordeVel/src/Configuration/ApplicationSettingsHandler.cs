@@ -52,8 +52,8 @@ namespace DordeVel.Configuration
                 attrDico.Add(typeof(UserScopedSettingAttribute),
                     new UserScopedSettingAttribute());
 
-                // This declares a user-scoped bool with a default of false, stored as a string by
-                // the local file provider.
+                // This declares a writable user-scoped bool with a default of true, stored as a
+                // string by the local file provider.
                 SettingsProperty prop = new SettingsProperty(
                     PropertyName_UpgradeRequired,
                     typeof(bool),
@@ -66,9 +66,8 @@ namespace DordeVel.Configuration
                     false
                     );
                 Settings.Properties.Add(prop);
-                // The flag is set to true in memory, so the stored value decides. A new version's
+                // The default is true, so the stored value decides. A new version's
                 // settings file starts with the default, which makes the first run upgrade.
-                Settings[prop.Name] = true;
             }
         }
 
