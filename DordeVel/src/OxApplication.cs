@@ -1101,9 +1101,9 @@ namespace DordeVel
 		/// </summary>
 		public static void RestartDemoMode()
 		{
-			// Replays only the final init step and then reruns the message loop on the same
-			// context. This relies on currentApplication still being usable after the finalization
-			// above.
+			// When running, the application is finalized and then run again from the start, with
+			// the same configuration and start arguments. Otherwise this replays only the final
+			// init step and then reruns the message loop on the same context.
 			lock (typeof (OxApplication))
 			{
 				IResult shutdownReason = null;
@@ -1113,7 +1113,11 @@ namespace DordeVel
 				{
 					ExitApp = true;
 					OxRuntimeScheduler.HaltTasks(HaltTaskReason.TaskException);
-					currentApplication.InnerDoFinalinalize(ref shutdownReason, ref result);
+					IWrapperConfigManager confManager = currentApplication.contextApplication.ConfManager;
+					string[] args = currentApplication.contextApplication.Args;
+					DoFinalinalize(ref shutdownReason, ref result);
+					Run(confManager, args);
+					return;
 				}
 
 				List<StepRun> steps1 = new List<StepRun>();
