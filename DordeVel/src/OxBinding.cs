@@ -114,13 +114,13 @@ namespace DordeVel
             string[] memberArray = STRUtils.StringToArrayString(dataMember, '.');
             MemberInfo lastMemberInfo = null;
             Type lastMemberType = null;
-            // With a BindingSource the member path is resolved against Current, so an empty source
-            // with a null Current throws here.
+            // With a BindingSource the member path is resolved against Current; an empty source
+            // with a null Current resolves no member.
             BindingSource bindingSource = dataSource as BindingSource;
             if (bindingSource != null)
             {
                 // Cas où dataSource est un BindingSource
-                lastMemberType = bindingSource.Current.GetType();
+                lastMemberType = bindingSource.Current != null ? bindingSource.Current.GetType() : null;
             }
             else
             {
@@ -131,6 +131,10 @@ namespace DordeVel
             // the type reached by the previous segment.
             foreach (string item in memberArray)
             {
+                if (lastMemberType == null)
+                {
+                    break;
+                }
                 // il faut detecter si il s'agit ici d'un champ ou d'une propriété
                 MemberInfo[] membersFound =
                     lastMemberType.GetMember(
