@@ -29,7 +29,11 @@ namespace DordeVel.Scheduling {
 
         public OxBindingScheduledTaskDesign(IContainer container)
             : base(container) {
+            this.Disposed += new EventHandler(OxBindingScheduledTaskDesign_Disposed);
+        }
 
+        private void OxBindingScheduledTaskDesign_Disposed(object sender, EventArgs e) {
+            Watcher(false);
         }
 
         public OxBindingScheduledTaskDesign()

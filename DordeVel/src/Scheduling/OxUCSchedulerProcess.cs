@@ -55,6 +55,11 @@ namespace DordeVel.Scheduling {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            // The binding component is made outside components; disposing it unhooks it from the
+            // scheduler's events.
+            if (disposing && (BindingScheduledTaskDesign != null)) {
+                BindingScheduledTaskDesign.Dispose();
+            }
             base.Dispose(disposing);
         }
 
