@@ -75,7 +75,7 @@ namespace DordeVel.UI.CommonControls
             
             Rectangle rect = e.ClipRectangle;
 
-            using (Graphics g = e.Graphics)
+            Graphics g = e.Graphics;
             {
                 Rectangle wallpaper = e.ClipRectangle;
             
@@ -103,18 +103,13 @@ namespace DordeVel.UI.CommonControls
                      }
                      else
                      {
-                         // While hidden, the bitmap's own pixels are cleared to transparent, so
-                         // showing it again draws an empty image unless a new bitmap is assigned.
-                         Graphics g2 = Graphics.FromImage(_validationImage);
-                         if(g2!= null)
-                            g2.Clear(Color.Transparent);
+                         // While hidden, the bitmap is simply not drawn; its pixels are left as they are.
                          
 
                      }
 
                  }
                 
-              g.Dispose();
               sFormat.Dispose();
             }    
         }
