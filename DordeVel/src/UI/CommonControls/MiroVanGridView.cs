@@ -19,8 +19,8 @@ namespace DordeVel.UI.CommonControls {
         /// </summary>
         private string[] _Keys;
         /// <summary>
-        /// Cached key of the selected row; emptied on double-click so the next read rebuilds it
-        /// from the row now selected.
+        /// Cached key of the selected row; emptied on a selection change or double-click so the
+        /// next read rebuilds it from the row now selected.
         /// </summary>
         private ITCDataKey _DataKeySelect = ITCDataKey.Empty;
 
@@ -46,9 +46,8 @@ namespace DordeVel.UI.CommonControls {
                 // Only a single selected row yields a key; no selection or a multi-row selection
                 // returns Empty.
                 if (!DesignMode && SelectedRows.Count == 1) {
-                    // The key is built once and reused until OnCellDoubleClick clears it, so a
-                    // selection change without a double-click keeps returning the earlier row's
-                    // key.
+                    // The key is built once and reused until a selection change or
+                    // OnCellDoubleClick clears it.
                     if (_DataKeySelect.IsEmpty && _Keys.IsElementArray()) {
                         _DataKeySelect = InnerDataKeyHelper.NewDataKey(SelectedRows[0], _Keys);
                     }
@@ -63,6 +62,11 @@ namespace DordeVel.UI.CommonControls {
             // the row just double-clicked.
             _DataKeySelect = ITCDataKey.Empty;
             base.OnCellDoubleClick(e);
+        }
+
+        protected override void OnSelectionChanged(EventArgs e) {
+            _DataKeySelect = ITCDataKey.Empty;
+            base.OnSelectionChanged(e);
         }
 
         #endregion
