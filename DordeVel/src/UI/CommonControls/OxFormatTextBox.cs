@@ -66,10 +66,10 @@ namespace DordeVel.UI.CommonControls
             }
             set
             {
-                // A null value clears the text but keeps the previously stored value, which the
-                // getter still returns.
+                // A null value clears the text and the stored value.
                 if (value == null)
                 {
+                    this.value = null;
                     base.Text = String.Empty;
                     return;
                 }
