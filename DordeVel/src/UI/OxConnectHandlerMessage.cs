@@ -65,7 +65,11 @@ namespace DordeVel.UI {
             bool idIsempty = STRUtils.IsNullOrWhiteSpace(id);
             bool componentIsExist = this._RegisterComponents.ContainsKey(component);
             if (idIsempty & componentIsExist) {
+                IDisposable handler = this._RegisterComponents[component] as IDisposable;
                 this._RegisterComponents.Remove(component);
+                if (handler != null) {
+                    handler.Dispose();
+                }
                 return;
             }
             if (!componentIsExist && !idIsempty) {
