@@ -232,7 +232,7 @@ namespace DordeVel.UI
                                 {
                                     FileContainer.AddFileSystem(fsInfo.FullName);
                                 }
-                                else if (!fsInfo.IsFileSystem() && !fsInfo.IsHiddenFile() && !fsInfo.IsOfflineFile())
+                                else if (!fsInfo.IsDirectory() && !fsInfo.IsFileSystem() && !fsInfo.IsHiddenFile() && !fsInfo.IsOfflineFile())
                                 {
                                     FileContainer.AddFileSystem(fsInfo.FullName);
                                 }
@@ -574,6 +574,10 @@ namespace DordeVel.UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (fileSystemWatcher != null))
+            {
+                fileSystemWatcher.Dispose();
             }
             base.Dispose(disposing);
         }
