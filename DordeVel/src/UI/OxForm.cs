@@ -80,9 +80,9 @@ namespace DordeVel.UI
             try
             {
                 this._ITCDisposing = true;
-                // A finalizer call (disposing false) is recorded as ExpliciteDestroy and a
-                // Dispose() call as Any.
-                this._DestroyType = disposing ? ITCDestroyType.Any : ITCDestroyType.ExpliciteDestroy;
+                // A Dispose() call (disposing true) is recorded as ExpliciteDestroy and a
+                // finalizer call as Any.
+                this._DestroyType = disposing ? ITCDestroyType.ExpliciteDestroy : ITCDestroyType.Any;
                 // Subclass cleanup and ExpliciteDisposed run only on an explicit Dispose outside
                 // the designer; base.Dispose runs in every case, even if they throw.
                 if (disposing && !this.DesignMode)
