@@ -94,6 +94,8 @@ namespace DordeVel.UI {
         /// </summary>
         protected override void ExpliciteDipose() {
             try {
+                timer.Elapsed -= new ElapsedEventHandler(Pulse);
+                timer.Dispose();
                 Cleanup(null, null);
             } finally {
                 base.ExpliciteDipose();
@@ -118,7 +120,8 @@ namespace DordeVel.UI {
                 control_graphic = null;
             }
             control_graphic = new OxGraphicsBuffer();
-            if (control_graphic.CreateGraphicsBuffer(this.CreateGraphics(), ControlWidthHeight, ControlWidthHeight)) {
+            using (Graphics target = this.CreateGraphics())
+            if (control_graphic.CreateGraphicsBuffer(target, ControlWidthHeight, ControlWidthHeight)) {
                 control_graphic.Graphics.SmoothingMode = SmoothingMode.HighQuality;
                 Rectangle rect = this.ClientRectangle;
                 rect.Inflate(1, 1);
@@ -176,7 +179,8 @@ namespace DordeVel.UI {
             }
             indicator_graphic = new OxGraphicsBuffer();
             UpdateIndicatorGeometry();
-            if (indicator_graphic.CreateGraphicsBuffer(this.CreateGraphics(), ControlWidthHeight, ControlWidthHeight)) {
+            using (Graphics target = this.CreateGraphics())
+            if (indicator_graphic.CreateGraphicsBuffer(target, ControlWidthHeight, ControlWidthHeight)) {
                 Color ellipse_color = IndicatorColor;
                 Graphics g = indicator_graphic.Graphics;
                 g.SmoothingMode = SmoothingMode.HighQuality;
@@ -244,6 +248,7 @@ namespace DordeVel.UI {
             this.UpdateStyles();
             timer = new System.Timers.Timer();
             timer.Interval = refresh_rate;
+            timer.SynchronizingObject = this;
             timer.Elapsed += new ElapsedEventHandler(Pulse);
             timer.Start();
             timer.Enabled = true;
@@ -374,6 +379,9 @@ namespace DordeVel.UI {
                     control_width_height = Math.Min(Math.Max(control_width_height, Minimum_Ctrl_WIDTH_HEIGHT), Max_Ctrl_WIDTH_HEIGHT);
                     base.Width = control_width_height;
                     base.Height = control_width_height;
+                    if (indicator_diameter > control_width_height / 2) {
+                        indicator_diameter = (control_width_height / 2) & ~1;
+                    }
 
                     // Both buffers were built at the old size, so both are dropped.
                     Cleanup(null, null);
