@@ -41,6 +41,7 @@ namespace IxdeNia.Sys.Network.EMail
         {
             _MailMessage = new MailMessage(from, to, subject, body);
             SetInit(_MailMessage);
+            BodyText = body;
         }
 
         private MailMessage _MailMessage;
