@@ -13,7 +13,7 @@ namespace IxdeNia.Sys.Network.EMail
 
         public override string Format(string value)
         {
-            return value;
+            return STRUtils.IsNullOrEmpty(value) ? value : Uri.EscapeDataString(value);
         }
 
         public override void Validate(string value)
