@@ -92,7 +92,18 @@ namespace IxdeNia.Sys.Network.HTTPTransport.Utils
             try
             {
                 ValideDomaine(in_Domaine);
-                string[] parts = STRUtils.StringToArrayString(in_Domaine, new char[] { '.' });
+                string host = in_Domaine;
+                int schemeIndex = host.IndexOf("://");
+                if (schemeIndex >= 0)
+                {
+                    host = host.Substring(schemeIndex + 3);
+                }
+                int pathIndex = host.IndexOfAny(new char[] { '/', '?', '#', ':' });
+                if (pathIndex >= 0)
+                {
+                    host = host.Substring(0, pathIndex);
+                }
+                string[] parts = STRUtils.StringToArrayString(host, new char[] { '.' });
                 string extension = parts[parts.Length - 1];
                 string name = parts[parts.Length - 2];
                 return STRUtils.Format("www.{0}.{1}", new object[] { name, extension });
