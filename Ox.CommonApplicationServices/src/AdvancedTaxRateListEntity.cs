@@ -44,13 +44,16 @@ namespace Ox.CommonApplicationServices
             // ToArray returns a snapshot. Changing the returned array does not touch the stored
             // list.
             get { return this._TaxRateList.ToArray(); }
-            // Replacing the list disposes the old rates first. Rates passed in here are owned by
+            // Replacing the list disposes the old rates that are not passed in again. Rates passed in here are owned by
             // this entity from then on. A null value throws in AddRange after the old items are
             // already cleared.
             set
             {
-                CollectionUtils.ClearAndDispose(this._TaxRateList);
+                List<AdvancedTaxRateEntity> removed = new List<AdvancedTaxRateEntity>(this._TaxRateList);
+                this._TaxRateList.Clear();
                 this._TaxRateList.AddRange(value);
+                removed.RemoveAll(r => this._TaxRateList.Exists(n => ReferenceEquals(n, r)));
+                CollectionUtils.ClearAndDispose(removed);
             }
         }
 
