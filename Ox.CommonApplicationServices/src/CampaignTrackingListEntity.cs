@@ -68,10 +68,17 @@ namespace Ox.CommonApplicationServices
 			}
 			set
 			{
-				// Setting replaces the whole content: the old items are cleared with dispose
-				// before the new ones are added.
-				campaignTrackingList.Clear(true);
+				// Setting replaces the whole content: the old items are cleared, the new ones are
+				// added, and old items that are not part of the new content are disposed.
+				CampaignTrackingEntity[] oldItems = campaignTrackingList.ToArray();
+				campaignTrackingList.Clear(false);
 				campaignTrackingList.AddRange(value);
+				foreach (CampaignTrackingEntity oldItem in oldItems)
+				{
+					IDisposable disposable = oldItem as IDisposable;
+					if (disposable != null && (value == null || Array.IndexOf(value, oldItem) < 0))
+						disposable.Dispose();
+				}
 			}
 		}
 
