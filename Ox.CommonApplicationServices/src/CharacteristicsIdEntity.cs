@@ -52,6 +52,7 @@ namespace Ox.CommonApplicationServices
 			: base(entity)
 		{
 			_CharacteristicsId = new ITCInterfaceList<CharacteristicIdEntity, ICharacteristicIdEntity>();
+			ProductID = entity.ProductID;
 			if (extract)
 			{
 				AddRange(entity.ToArray(), false, false);
