@@ -647,6 +647,10 @@ namespace Ox.CommonApplicationServices
                                 {
                                     _ValuesTab.SetValue(null, i++);
                                 }
+                                else
+                                {
+                                    i++;
+                                }
                             }
 
                             Boolean defaultCharacteristic = false;

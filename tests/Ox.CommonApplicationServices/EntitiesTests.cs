@@ -160,5 +160,13 @@ namespace Ox.Tests.CommonApplicationServices
             Assert.True(bad.IsError);
             Assert.Null(bad.Data);
         }
+
+        [Fact]
+        public void CharacteristicValuesKeepTheirPlaceWhenOnlySomeHaveACode()
+        {
+            ICharacteristicEntity[] characteristics = EntityFactories.CharacteristicFactory.CharacteristicEntityFormat("Colour=Red;Blue[B]", "=", ";", "|");
+            Assert.Equal(new[] { "Red", "Blue" }, characteristics[0].Values);
+            Assert.Equal(new[] { "B" }, characteristics[0].ValueCodes);
+        }
     }
 }
