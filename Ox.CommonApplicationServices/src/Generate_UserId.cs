@@ -80,10 +80,17 @@ namespace Ox.CommonApplicationServices
       // This returns a copy of the list, so changing the returned array does not change the
       // entity's list.
       get { return userList.ToArray(); }
-      // The old items are cleared and disposed before the new array is added, so assigning the
-      // property replaces the list instead of appending to it. This means any element of the
-      // previous array that is passed in again has already been disposed when it is added.
-      set { CollectionUtils.ClearAndDispose(userList); userList.AddRange(value); }
+      // The old items are cleared before the new array is added, so assigning the property
+      // replaces the list instead of appending to it. Only the old items that are not passed in
+      // again are disposed; a null value leaves the list empty.
+      set
+      {
+        List<UserIdEntity> old = new List<UserIdEntity>(userList);
+        userList.Clear();
+        if (value != null) userList.AddRange(value);
+        old.RemoveAll(o => userList.Exists(n => ReferenceEquals(n, o)));
+        CollectionUtils.DisposeAll<UserIdEntity>(old);
+      }
     }
 
     ///<summary>
@@ -288,9 +295,16 @@ namespace Ox.CommonApplicationServices
     public Entity.ValnetiaEntity[] OxIDList
     {
       get { return _OxIDList.ToArray(); }
-      // As with the user list, assigning the property disposes the current ids and replaces them
-      // with the new array.
-      set { CollectionUtils.ClearAndDispose(_OxIDList); _OxIDList.AddRange(value); }
+      // As with the user list, assigning the property replaces the current ids with the new array
+      // and disposes the current ids that are not passed in again.
+      set
+      {
+        List<Entity.ValnetiaEntity> old = new List<Entity.ValnetiaEntity>(_OxIDList);
+        _OxIDList.Clear();
+        if (value != null) _OxIDList.AddRange(value);
+        old.RemoveAll(o => _OxIDList.Exists(n => ReferenceEquals(n, o)));
+        CollectionUtils.DisposeAll<Entity.ValnetiaEntity>(old);
+      }
     }
 
     ///<summary>
