@@ -153,9 +153,9 @@ namespace Ox.CommonApplicationServices.Helper
             }
 
             fileName = DirUtils.CompleteDirName(fileName) + @"Valnetia\MiroVanPlugConfig";
-            // OpenOrCreate does not truncate an existing file. The settings are written as XML
-            // over whatever file is already there.
-            GetFileStream fileStream = FilesUtils.NewFileStream(fileName, FileMode.OpenOrCreate, FileAccess.ReadWrite, false);
+            // Create truncates an existing file, so the settings written as XML replace
+            // whatever content was already there.
+            GetFileStream fileStream = FilesUtils.NewFileStream(fileName, FileMode.Create, FileAccess.ReadWrite, false);
             if (fileStream.IsError == false)
             {
                 SerializationUtils.SaveXMLToStream(typeof(ConfigEntity), configEntity, fileStream);
