@@ -469,9 +469,10 @@ namespace Ox.CommonApplicationServices
         {
             try
             {
-                // Throws if no image was ever loaded, since fileImageObject can be null; the
-                // finally block still runs the base dispose.
-                fileImageObject.FreeObject();
+                // Nothing is freed if no image was ever loaded, since fileImageObject can be null;
+                // the finally block still runs the base dispose.
+                if (fileImageObject != null)
+                    fileImageObject.FreeObject();
                 fileImageObject = null;
             }
             finally
