@@ -1186,12 +1186,13 @@ namespace Ox.CommonApplicationServices
             get { return orderTaxDetails.ToArray(); }
             set
             {
-                // Disposes the current items before adding the new ones. Items that were read
-                // earlier and are passed back in are therefore disposed first and then added
-                // again. A null value makes AddRange throw only after the old items have already
-                // been cleared.
+                // Disposes the current items that are not part of the new set, then adds the new
+                // ones. Items that were read earlier and are passed back in are kept as they are.
+                // A null value throws before the old items are touched.
+                var newItems = new System.Collections.Generic.List<OrderTaxDetailEntity>(value);
+                orderTaxDetails.RemoveAll(d => newItems.Exists(n => ReferenceEquals(n, d)));
                 orderTaxDetails.ClearAndDispose();
-                orderTaxDetails.AddRange(value);
+                orderTaxDetails.AddRange(newItems);
             }
         }
 
