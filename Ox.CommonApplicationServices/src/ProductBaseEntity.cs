@@ -290,7 +290,7 @@ namespace Ox.CommonApplicationServices
         {
             for (int i = 0; i < 10; i++)
             {
-                this.imagesList.Add(imagesListId);
+                this.imagesList.Add(new ImagesListIdEntity(imagesListId.ImgFileName, imagesListId.ThumbnailImgFileName, imagesListId.ZoomImgFileName));
             }
 
             this.additionalImagesZoomPosition = 4;
@@ -2077,7 +2077,9 @@ namespace Ox.CommonApplicationServices
         public object Clone()
         {
             ProductBaseEntity res = new ProductBaseEntity();
-            res = this;
+            res = (ProductBaseEntity)this.MemberwiseClone();
+            res.imagesList = this.imagesList != null ? new List<ImagesListIdEntity>(this.imagesList) : null;
+            res.taxAmountList = this.taxAmountList != null ? new List<TaxAmountEntity>(this.taxAmountList) : null;
             
             return res;
         }
