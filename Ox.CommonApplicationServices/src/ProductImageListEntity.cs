@@ -42,9 +42,11 @@ namespace Ox.CommonApplicationServices
             get { return this.imageList.ToArray(); }
             set
             {
-                // The old images are disposed before the new ones are added. Passing null clears
-                // the list and then throws.
-                CollectionUtils.ClearAndDispose(this.imageList);
+                // Old images that are not in the new array are disposed before the new ones are added.
+                // Passing null clears the list and then throws.
+                List<ImagesListEntity> removed = this.imageList.FindAll(image => value == null || Array.IndexOf(value, image) < 0);
+                this.imageList.Clear();
+                CollectionUtils.ClearAndDispose(removed);
                 this.imageList.AddRange(value);
             }
         }
