@@ -441,7 +441,7 @@ namespace Ox.CommonApplicationServices
             {
                 // Splits into levels, for example "A[/]B[/]C" gives 3 levels.
                 string[] strArray = STRUtils.StringToArrayString(categoryName, "[/]", System.StringSplitOptions.None, true);
-                if (strArray.Length >= 1 || STRUtils.Contains(categoryName, "Name[=]") ||
+                if (strArray.Length > 1 || STRUtils.Contains(categoryName, "Name[=]") ||
                     STRUtils.Contains(categoryName, "Img[=]") || STRUtils.Contains(categoryName, "Desc[=]") ||
                     STRUtils.Contains(categoryName, "Header[=]") ||
                     STRUtils.Contains(categoryName, "MobileHeader[=]") ||
