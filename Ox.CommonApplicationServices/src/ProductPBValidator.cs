@@ -84,6 +84,7 @@ namespace Ox.CommonApplicationServices
             val.Add(ValidateThumbnailChangeMode);
             val.Add(ValidateZoomPos);
             val.Add(ValidateZoomWidth);
+            val.Add(ValidateZoomHeight);
             val.Add(ValidateOptionsValues);
             val.Add(ValidateOptionsType);
             val.Add(ValidateLanguage);

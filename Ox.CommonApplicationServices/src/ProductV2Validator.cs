@@ -55,6 +55,7 @@ namespace Ox.CommonApplicationServices
             entityValidateHandlers.Add(ValidateThumbnailChangeMode);
             entityValidateHandlers.Add(ValidateZoomPos);
             entityValidateHandlers.Add(ValidateZoomWidth);
+            entityValidateHandlers.Add(ValidateZoomHeight);
             entityValidateHandlers.Add(ValidateOptionsValues);
             entityValidateHandlers.Add(ValidateOptionsType);
             entityValidateHandlers.Add(ValidateLanguage);

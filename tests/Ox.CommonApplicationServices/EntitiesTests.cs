@@ -66,6 +66,17 @@ namespace Ox.Tests.CommonApplicationServices
         }
 
         [Fact]
+        public void ProductValidatorRejectsAZoomHeightOverItsMaximum()
+        {
+            IProductV2Entity product = EntityFactories.ProductFactory.NewProductV2Entity();
+            product.ItemSKU = "SKU-1";
+            product.AdditionalImagesZoomHeight = 1000;
+            IResult bad = Validate(product);
+            Assert.True(bad.IsError);
+            Assert.Contains("SKU-1", bad.ErrorDetails);
+        }
+
+        [Fact]
         public void ProductCategoryPathsAreLimitedToTenLevels()
         {
             IProductV2Entity product = EntityFactories.ProductFactory.NewProductV2Entity();
