@@ -56,6 +56,7 @@ namespace Ox.CommonApplicationServices
             res.Add(new ValidateHandler<IProductEntity, ResultService>(ValidateThumbnailChangeMode));
             res.Add(new ValidateHandler<IProductEntity, ResultService>(ValidateZoomPos));
             res.Add(new ValidateHandler<IProductEntity, ResultService>(ValidateZoomWidth));
+            res.Add(new ValidateHandler<IProductEntity, ResultService>(ValidateZoomHeight));
 
             // Option values are checked before option types.
             res.Add(new ValidateHandler<IProductEntity, ResultService>(ValidateOptionsValues));
