@@ -1205,12 +1205,14 @@ namespace Ox.CommonApplicationServices
             get { return quotationTaxDetails.ToArray(); }
             set
             {
-                // Disposes the current items before adding the new ones. If the same objects are
-                // assigned back, the list will then hold items that are already disposed.
-                quotationTaxDetails.ClearAndDispose();
-                // A null value throws here (AddRange rejects null), and by then the old items are
-                // already cleared and disposed. Null entries inside the array are kept as they
-                // are.
+                // Disposes the current items that are not in the new array before adding the new
+                // ones, so objects assigned back stay usable.
+                List<QuotationTaxDetailEntity> removedDetails = quotationTaxDetails.FindAll(
+                    delegate(QuotationTaxDetailEntity detail) { return Array.IndexOf(value, detail) < 0; });
+                quotationTaxDetails.Clear();
+                removedDetails.ClearAndDispose();
+                // A null value throws (AddRange rejects null). Null entries inside the array are
+                // kept as they are.
                 quotationTaxDetails.AddRange(value);
             }
         }
