@@ -72,9 +72,10 @@ namespace Ox.CommonApplicationServices
 			get { return quotationDetails.ToArray(); }
 			set
 			{
-				// Existing lines are disposed before the new ones are added; do not pass back
-				// lines still held in this list.
-				this.quotationDetails.ClearAndDispose<QuotationDetailEntity>();
+				// Existing lines that are not passed back are disposed before the new ones are added.
+				List<QuotationDetailEntity> removed = this.quotationDetails.FindAll(d => Array.IndexOf(value, d) < 0);
+				removed.DisposeAll<QuotationDetailEntity>();
+				this.quotationDetails.Clear();
                 this.quotationDetails.AddRange(value);
 			}
 		}
