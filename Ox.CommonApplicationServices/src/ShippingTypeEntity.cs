@@ -108,10 +108,13 @@ namespace Ox.CommonApplicationServices
 			get { return shippingTypeList.ToArray(); }
 			set
 			{
-				// Existing items are disposed before the new ones are added; an item present in
-				// both the old and new arrays would be disposed and then kept. A null value makes
+				// Existing items not present in the new array are disposed before the new ones are
+				// added; items kept in the new array stay alive. A null value makes
 				// AddRange throw after the old items are already gone.
-				CollectionUtils.ClearAndDispose(shippingTypeList);
+				foreach (ShippingTypeEntity item in shippingTypeList)
+					if (value == null || Array.IndexOf(value, item) < 0)
+						item.Dispose();
+				shippingTypeList.Clear();
 				shippingTypeList.AddRange(value);
 			}
 		}
