@@ -1407,7 +1407,7 @@ namespace Ox.CommonApplicationServices
             this.Category3 = new CategoryEntity();
             this.Category4 = new CategoryEntity();
             this.taxClass = new TaxClassEntity();
-            // The catalog access list is created only here, and the property setter and
+            // The catalog access list is created here and copied in Clone, and the property setter and
             // AddCataglogAccessValue assume it exists. If it became null, both would throw a
             // NullReferenceException.
             catalogAccessValues = new List<CatalogAccessValueEntity>();
@@ -1500,12 +1500,14 @@ namespace Ox.CommonApplicationServices
 
         /// <summary>
         /// MemberwiseClone makes a shallow copy. The clone shares the same category objects, tax
-        /// class and catalog access list as the original, so disposing either one also disposes the
+        /// class and catalog access entries as the original, held in its own list, so disposing either one also disposes the
         /// catalog access entries seen by the other.
         /// </summary>
         public Object Clone()
         {
-            return this.MemberwiseClone();
+            UserEntity clone = (UserEntity)this.MemberwiseClone();
+            clone.catalogAccessValues = new List<CatalogAccessValueEntity>(this.catalogAccessValues);
+            return clone;
         }
 	}
 }
