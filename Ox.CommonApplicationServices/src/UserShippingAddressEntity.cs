@@ -505,9 +505,8 @@ namespace Ox.CommonApplicationServices
 
             set
             {
-                // Reads value.Value, so assigning null throws InvalidOperationException instead of
-                // clearing the field.
-                this.countryID = new System.Nullable<int>(value.Value);
+                // Assigning null clears the field.
+                this.countryID = value;
             }
         }
         #endregion Property CountryID
