@@ -21,6 +21,7 @@ namespace Ox.WinApplicationServices
         public bool StopContinuation { get; set; }
         private bool formLoadBlock = true;
         private bool ownerDisposed = false;
+        private readonly object ownerLock = new object();
 
 
         public AllSchedulersSync(Form parent) : this(parent, true)
@@ -92,10 +93,13 @@ namespace Ox.WinApplicationServices
             {
                 if (formLoadBlock)
                 {
-                    owner.Close();
                     // Marks the owner as gone so the completion callback does not BeginInvoke on a
                     // closed form.
-                    ownerDisposed = true;
+                    lock (ownerLock)
+                    {
+                        ownerDisposed = true;
+                    }
+                    owner.Close();
                 }
                 StopContinuation = true;
             }
@@ -120,9 +124,12 @@ namespace Ox.WinApplicationServices
 
         private void CallbackCloseRequest(IAsyncResult result)
         {
-            if (!ownerDisposed)
+            lock (ownerLock)
             {
-                owner.BeginInvoke(closeCaller);
+                if (!ownerDisposed)
+                {
+                    owner.BeginInvoke(closeCaller);
+                }
             }
         }
 
