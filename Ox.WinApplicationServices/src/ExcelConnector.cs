@@ -254,11 +254,17 @@ namespace Ox.WinApplicationServices
                 {
                     case ExcelConnector.STR_XLS:
                         setting.Format = ExcelFormat.Xls;
-                        workBook.read(filename);
+                        if (String.IsNullOrEmpty(pswd))
+                            workBook.read(filename);
+                        else
+                            workBook.read(filename, pswd);
                         break;
                     case ExcelConnector.STR_XLSX:
                         setting.Format = ExcelFormat.Xlsx;
-                        workBook.readXLSX(filename);
+                        if (String.IsNullOrEmpty(pswd))
+                            workBook.readXLSX(filename);
+                        else
+                            workBook.readXLSX(filename, pswd);
                         break;
                     case ExcelConnector.STR_CSV:
                     case ExcelConnector.STR_TXT:
@@ -811,7 +817,8 @@ namespace Ox.WinApplicationServices
             // the other reads it.
             lock (this)
             {
-                workbook.Dispose();
+                if (workbook != null)
+                    workbook.Dispose();
                 workbook = null;
                 var r = NewExcelWorksheet(fileName, pswd, setting);
                 result = new ResultService();
@@ -826,7 +833,8 @@ namespace Ox.WinApplicationServices
                     // The sheet chosen before the reload is selected again by its name; the sheet
                     // collection and Count are not rebuilt, so they still describe the file as
                     // first read.
-                    workbook.Sheet = workSheetNameCollection[workSheetName];
+                    if (workSheetName != null && workSheetNameCollection != null)
+                        workbook.Sheet = workSheetNameCollection[workSheetName];
                     var res = GetCanUsedGetNameColumn(this.workbook);
                     if (res.IsError)
                         result.SetResult(res);

@@ -6,6 +6,7 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using NPOI.HSSF.Record.Crypto;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -121,6 +122,33 @@ namespace SmartXLS
         {
             using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 Replace(new XSSFWorkbook(fs));
+        }
+
+        /// <summary>
+        /// Reads a password-protected Excel 97-2003 (.xls) file in place of the current content; NPOI
+        /// decrypts it with the password, a wrong one throws.
+        /// </summary>
+        public void read(string fileName, string password)
+        {
+            Biff8EncryptionKey.CurrentUserPassword = password;
+            try
+            {
+                read(fileName);
+            }
+            finally
+            {
+                Biff8EncryptionKey.CurrentUserPassword = null;
+            }
+        }
+
+        /// <summary>
+        /// Reads a password-protected Excel 2007 (.xlsx) file in place of the current content; NPOI
+        /// decrypts it with the password, a wrong one throws.
+        /// </summary>
+        public void readXLSX(string fileName, string password)
+        {
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                Replace(WorkbookFactory.Create(fs, password, false));
         }
 
         private void Replace(IWorkbook read)
