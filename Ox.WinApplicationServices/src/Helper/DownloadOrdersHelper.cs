@@ -135,12 +135,12 @@ namespace Ox.WinApplicationServices.Helper
                     int intervalValueToTime = (intervalValue_AttributeArray[0] as EnumIntervalValueAttribute).IntervalValue;
 
                     // Only hour-based members are compared; returns true when the span in hours is
-                    // at most the interval value. Month, Year and unknown units always return
+                    // greater than the interval value. Month, Year and unknown units always return
                     // false.
                     switch ((libelle_AttributeArray[0] as EnumLibelleAttribute).Libelle)
                     {
                         case HourCst:
-                            return (dateEnd - dateStart).TotalHours <= intervalValueToTime;
+                            return (dateEnd - dateStart).TotalHours > intervalValueToTime;
                         default:
                             return false;
                     }

@@ -47,9 +47,9 @@ namespace Ox.WinApplicationServices.Helpers
             return value;
         }
         /// <summary>
-        /// True only when the unit label is "Hour" and the span from dateStart to dateEnd is at
-        /// most that many hours; every other unit, or a field missing either attribute, gives
-        /// false.
+        /// True only when the unit label is "Hour" and the span from dateStart to dateEnd is
+        /// greater than that many hours; every other unit, or a field missing either attribute,
+        /// gives false.
         /// </summary>
         public static bool IntervalDateTimeExceedIntervalDefined(DateTime dateStart, DateTime dateEnd,IntervalTimeValueQuotationsEnum IntervalTimeValueQuotationsEnumDefined)
         {
@@ -67,7 +67,7 @@ namespace Ox.WinApplicationServices.Helpers
                     switch (enumAtt.Libelle)
                     {
                         case HourCst:
-                            return (dateEnd - dateStart).TotalHours <= value;
+                            return (dateEnd - dateStart).TotalHours > value;
                       default:
                             return false;
 
