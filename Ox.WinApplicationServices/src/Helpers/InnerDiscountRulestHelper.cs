@@ -242,10 +242,10 @@ namespace Ox.WinApplicationServices.Helpers
                                                                             // maximum set just above.
                                                                             nbTopIntegrationRestantes = 0;
 
-                                                                            // The count uses Uploaded and AccountsId, while the
-                                                                            // reset clears SentToValnetia by ProcessID only. The
-                                                                            // loop ends only when these resets bring the count
-                                                                            // to zero.
+                                                                            // The count uses Uploaded (mapped to the SentToValnetia
+                                                                            // column) and AccountsId, while the reset clears
+                                                                            // SentToValnetia by ProcessID only. The loop ends
+                                                                            // when these resets bring the count to zero.
                                                                             while (services.Count(jonc2) != 0)
                                                                             {
                                                                                 if (backgroundWorker != null) backgroundWorker.ReportProgress((int)++nbTopIntegrationRestantes, progInfos);
@@ -322,7 +322,7 @@ namespace Ox.WinApplicationServices.Helpers
                                                             }
 
                                                             // On enregistre les erreurs si il y en a
-                                                            if (dataResult.Data.Errors.Length > 0)
+                                                            if (dataResult.Data.Errors != null && dataResult.Data.Errors.Length > 0)
                                                             {
                                                                 // Any exception while writing the log or marking the
                                                                 // rules is swallowed, and the loop goes on to the
