@@ -495,7 +495,7 @@ namespace Ox.WinApplicationServices.Helpers
 						{
 							foreach (System.Text.RegularExpressions.Match elt in taxElement)
 							{
-								string strTaxVal = STRUtils.StringReplace(elt.Groups[1].Value, ".", ",", false);
+								string strTaxVal = STRUtils.StringReplace(elt.Groups[1].Value, ".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator, false);
 								dtRow[SR.TaxRate] = Convert.ToDouble(strTaxVal) * 100;
 							}
 						}
