@@ -123,7 +123,10 @@ namespace Ox.WinApplicationServices
 
 		public static object syncObject = new object();
 
-		public void SaveSettings(IWSIdentity identity)
+		/// <summary>
+		/// Gives the error when the settings file can't be written, so the caller can tell the user.
+		/// </summary>
+		public IResult SaveSettings(IWSIdentity identity)
 		{
 			lock (syncObject)
 			{
@@ -165,6 +168,7 @@ namespace Ox.WinApplicationServices
 				{
 					fileStreamResult.Dispose();
 				}
+				return errorResult;
 			}
 		}
 

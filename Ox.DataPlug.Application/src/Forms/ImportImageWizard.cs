@@ -1212,7 +1212,9 @@ namespace Ox.DataPlug.Application.Forms
 				}
 			}
 
-			imageProductSettings.SaveSettings(InnerServicesHelper.Identity);
+			IResult saveResult = imageProductSettings.SaveSettings(InnerServicesHelper.Identity);
+			if (saveResult.IsError)
+				BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, saveResult.ErrorDetails, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning)));
 			Settings.Default.Save();
 			return true;
 		}
