@@ -123,12 +123,10 @@ namespace Ox.WinApplicationServices.Scheduling
 													existingAccounts += ", ";
 												existingAccounts += element.InstanceID.ToString();
 											}
-											// The refusal is returned only when the task has a
-											// label. With an empty label the conflict is ignored
-											// and the save below still runs.
+											// The refusal names the task by its label, or by its
+											// name when the label is empty.
 											if (!OxTypeUtils.STRUtils.IsNullOrEmptyOrWhiteSpace(existingAccounts))
-												if (!OxTypeUtils.STRUtils.IsNullOrEmptyOrWhiteSpace(task.Libelle))
-													return OxServices.Helpers.ResultServiceHelper.FormatNewError(OxTypeUtils.STRUtils.Format(Resources.SR.TaskAlreadyScheduled, task.Libelle, existingAccounts));
+												return OxServices.Helpers.ResultServiceHelper.FormatNewError(OxTypeUtils.STRUtils.Format(Resources.SR.TaskAlreadyScheduled, !OxTypeUtils.STRUtils.IsNullOrEmptyOrWhiteSpace(task.Libelle) ? task.Libelle : task.Name, existingAccounts));
 										}
 									}
 								}
