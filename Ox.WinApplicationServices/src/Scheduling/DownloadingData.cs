@@ -443,17 +443,17 @@ namespace Ox.WinApplicationServices.Scheduling
 									for (Int32 i = 0; i < ordersListEntityList.Count; i++)
 									{
 										orderList = orderListResultArray[i] = OrderListCount(backgroundWorker, ordersListEntityList[i]);
+										// A failed list call records its error result and is not processed.
+										if (orderList.IsError)
+										{
+											out_result.Add(orderList);
+											continue;
+										}
 										// A null worker is passed here, so this path never reports
 										// progress and never checks for cancellation. OrdersCount
 										// adds up over every list in the loop.
 										IList<IResult> ordersResults = DownloadProcessOrders(null, orderList, _settingDownloadOrders.DownloadProductsDetails, _settingDownloadOrders.DownloadUsersDetails, continueOnError);
 										out_result.AddRange(ordersResults);
-										// A failed list call is still passed on for processing
-										// before its error result is recorded.
-										if (orderList.IsError)
-										{
-											out_result.Add(orderList);
-										}
 									}
 									_processEnd = DateTime.Now;
 									return out_result;
