@@ -32,7 +32,7 @@ namespace Ox.WinApplicationServices.Scheduling
         /// <summary>
         /// Pushes the cross-sell links of every product flagged RelatedItemsNeedToUpdate. Returns
         /// false when a delete call fails, when a product update fails or when cancellation is seen
-        /// after the loop. Otherwise it returns true. Per-link failures only stop the product from
+        /// during the links or after the loop. Otherwise it returns true. Per-link failures only stop the product from
         /// being marked as uploaded; they do not end the run.
         /// </summary>
         public bool UploadRelatedItems(IOxBackgroundWorker backgroundWorker, IList<IResult> out_ResultService, bool continueOnError)
@@ -166,15 +166,15 @@ namespace Ox.WinApplicationServices.Scheduling
                                                             SR.ProductRelatedItems +
                                                             " " + "{0}".Format(_deletedRelatedItemsCount));
 
-                                                    // Cancellation inside the product only records a
-                                                    // cancelled result. The loop continues, and the run
-                                                    // only returns false at the check after the loop.
+                                                    // Cancellation inside the product records a
+                                                    // cancelled result and stops the run at once.
                                                     if (backgroundWorker != null && backgroundWorker.CancellationPending)
                                                     {
                                                         ResultService result = new ResultService(cst_RemoteURLength,
                                                             SR.TaskCanceled);
 
                                                         out_ResultService.Add(result);
+                                                        return false;
                                                     }
                                                 }
                                                 else
@@ -247,6 +247,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                                     cst_RemoteURLength, SR.TaskCanceled);
 
                                                                 out_ResultService.Add(result);
+                                                                return false;
                                                             }
                                                         }
                                                     }
@@ -289,8 +290,8 @@ namespace Ox.WinApplicationServices.Scheduling
                                     }
                                 }
 
-                                // This is the only cancellation check that stops this method. It
-                                // runs once, after all products have been processed.
+                                // This cancellation check stops this method after all products
+                                // have been processed. It runs once.
                                 if (backgroundWorker != null && backgroundWorker.CancellationPending)
                                 {
                                     ResultService result = new ResultService(cst_RemoteURLength, SR.TaskCanceled);
