@@ -121,12 +121,12 @@ namespace Ox.WinApplicationServices.Scheduling
                           if (backgroundWorker == null && InnerServicesHelper.ViewEventsService != null && this._DisplayRunningTasks)
                             InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}", (object) this._deletedHigherEndItemsCount));
 
-                          // Cancellation here only adds a TaskCanceled result. The run stops at
-                          // the check after the product loop.
+                          // Cancellation here adds a TaskCanceled result and stops the run at once.
                           if (backgroundWorker != null && backgroundWorker.CancellationPending)
                           {
                             ResultService resultService = new ResultService(200, SR.TaskCanceled);
                             out_ResultService.Add((IResult) resultService);
+                            return false;
                           }
                         }
                         else
@@ -170,6 +170,7 @@ namespace Ox.WinApplicationServices.Scheduling
                               {
                                 ResultService resultService = new ResultService(200, SR.TaskCanceled);
                                 out_ResultService.Add((IResult) resultService);
+                                return false;
                               }
                             }
                           }
@@ -267,7 +268,7 @@ namespace Ox.WinApplicationServices.Scheduling
                   // "#null#" delete goes through the shared proxy.
                   using (ProxyProductApplicationService uploadProductService = new ProxyProductApplicationService())
                   {
-                    uploadProductService.AppId = this._ProxyProductV2ApplicationService.AppId = this.GetProductAppId(dataProduct);
+                    uploadProductService.AppId = this._ProxyProductApplicationService.AppId = this._ProxyProductV2ApplicationService.AppId = this.GetProductAppId(dataProduct);
 
                     if (!STRUtils.IsNullOrEmpty(dataProduct.LowerEndItems))
                     {
@@ -299,7 +300,7 @@ namespace Ox.WinApplicationServices.Scheduling
                           if (backgroundWorker == null && InnerServicesHelper.ViewEventsService != null && this._DisplayRunningTasks)
                             InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", (object) this._uploadedLowerEndItemsCount, (object) this._uploadLowerEndItemsToUpdateCount));
 
-                          // Unlike the loop that adds items, cancellation here returns at once.
+                          // As in the loop that adds items, cancellation here returns at once.
                           if (backgroundWorker != null && backgroundWorker.CancellationPending)
                           {
                             ResultService resultService = new ResultService(200, SR.TaskCanceled);
@@ -386,6 +387,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                   {
                                     ResultService resultService = new ResultService(200, SR.TaskCanceled);
                                     out_ResultService.Add((IResult) resultService);
+                                    return false;
                                   }
                                 }
                               }
