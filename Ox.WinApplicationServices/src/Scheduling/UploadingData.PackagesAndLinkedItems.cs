@@ -130,9 +130,10 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 return false;
                                             }
                                             dataProduct = productResult.ExtractData<DataProduct>();
-                                            // If the product comes back null, OxId stays unset,
-                                            // and the later dataProduct.ItemSKU and OxId.Value
-                                            // accesses assume the product was found.
+                                            // When the product is not found, the list is skipped
+                                            // and left for a later run.
+                                            if (dataProduct == null)
+                                                continue;
                                             if (dataProduct != null)
                                                 productPackagingV2Entity.OxId = dataProduct.ValnetiaId;
 
@@ -466,6 +467,8 @@ namespace Ox.WinApplicationServices.Scheduling
                                         }
                                         else
                                         {
+                                            if (linkedDataProduct == null)
+                                                continue;
                                             using (ILinkedProductV2Entity linkedProductEntity = EntityFactories.LinkedProductsFactory.NewLinkedProductV2Entity())
                                             {
                                                 linkedProductEntity.Item.OxId = dataProduct.ValnetiaId;
