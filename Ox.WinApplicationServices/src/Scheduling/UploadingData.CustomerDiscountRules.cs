@@ -292,11 +292,12 @@ namespace Ox.WinApplicationServices.Scheduling
                                     }
                                     else
                                     {
+                                       discountRuleService.AppId = dataUser.AppID;
                                        _dataToDisplay = entity.DiscountRuleEntity.Name;
 
                                        startDateTime = DateTime.Now;
-                                       // Unlike the product branch, AppId is not set here, so the
-                                       // proxy keeps whatever AppId the last product rule set.
+                                       // As in the product branch, AppId is set on the proxy just
+                                       // before the call, so the rule goes under its user's application id.
                                        IDataResult<int> result = discountRuleService.DiscountRuleProductFamilyUserUpdate(OxSecurityPrincipal.Principal.Identity, entity);
                                        endDateTime = DateTime.Now;
                                        _uploadTime += ((endDateTime - startDateTime).TotalSeconds);
