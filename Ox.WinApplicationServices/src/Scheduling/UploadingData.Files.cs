@@ -182,6 +182,11 @@ namespace Ox.WinApplicationServices.Scheduling
                                     out_ResultService.Add(resultService1);
                                     return;
                                 }
+                                foreach (DataProduct dataProduct in products)
+                                {
+                                    if (sIDToUpdate != null && sIDToUpdate.Length > 0) sIDToUpdate += ",";
+                                    sIDToUpdate += dataProduct.Id.ToString();
+                                }
                                 IDataResult<int> uploadResult = UploadFile(memoryStream.Name, sIDToUpdate, sIDToDelete, processID.ToString());
                                 if (uploadResult.IsError)
                                 {
@@ -198,7 +203,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 finally
                 {
                     // Always runs, even after an error or a cancel. It marks rows using whatever
-                    // ids were collected, which in this method stay null.
+                    // ids were collected.
                     UploadFile(memoryStream != null ? memoryStream.Name : null, sIDToUpdate, sIDToDelete, processID.ToString());
                     if (backgroundWorker != null)
                         backgroundWorker.ReportProgress(-1);
@@ -264,11 +269,11 @@ namespace Ox.WinApplicationServices.Scheduling
 
         /// <summary>
         /// Writes the lines to the discount-rule CSV, gzips it, uploads the bytes, marks or deletes
-        /// the local rows, then records a pending task holding the server's id. An empty list
-        /// returns Ok(0) without touching any file, which makes repeated calls from finally blocks
-        /// harmless.
+        /// the local rows of each id list, then records a pending task holding the server's id. An
+        /// empty list returns Ok(0) without touching any file, which makes repeated calls from
+        /// finally blocks harmless.
         /// </summary>
-        private IDataResult<int> GenerateAndUploadFile(List<ICSVLine> discountRuleLines, string idToUpdate, string idToDelete, string processID)
+        private IDataResult<int> GenerateAndUploadFile(List<ICSVLine> discountRuleLines, List<string> idsToUpdate, List<string> idsToDelete, string processID)
         {
             if(discountRuleLines.Count > 0)
             {
@@ -316,8 +321,10 @@ namespace Ox.WinApplicationServices.Scheduling
 
                     // The rows are marked only after the server accepted the file. processID is
                     // already a string, and ToString returns it unchanged.
-                    InnerDiscountRulestHelper.UpdateDiscountRule(idToUpdate, processID.ToString());
-                    DeleteDiscountRule(idToDelete);
+                    foreach (string idToUpdate in idsToUpdate)
+                        InnerDiscountRulestHelper.UpdateDiscountRule(idToUpdate, processID.ToString());
+                    foreach (string idToDelete in idsToDelete)
+                        DeleteDiscountRule(idToDelete);
 
                     // The server's returned id links this local task to the upload.
                     dataTaskRequested.ValnetiaId = uploadResult.Data;
@@ -398,6 +405,10 @@ namespace Ox.WinApplicationServices.Scheduling
                 _uploadedDiscountRuleCount = 0;
                 string sIDToUpdate = null;
                 string sIDToDelete = null;
+                // The id lists of the file being built, one per cst_WebBlockLength rules; they are
+                // marked or deleted once the file is sent.
+                List<string> blocksIDToUpdate = new List<string>();
+                List<string> blocksIDToDelete = new List<string>();
                 List<ICSVLine> discountRuleLines = new List<ICSVLine>();
                 IList<IDataDiscountRules> dataDiscountRules = null;
                 int totalCount = ProductDiscountRulesCount + CustomerDiscountRulesCount;
@@ -423,7 +434,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 expressionNull, null, blockingDiscountRules);
                         // The condition is re-evaluated after every file. Rows that stay matched
                         // by the filter are selected again, because a skipped rule keeps a null
-                        // Uploaded date and an inactive one remains inactive unless it is deleted.
+                        // Uploaded date; a block that gives no line at all ends the loop.
                         while (dataDiscountRules.Count > 0)
                         {
                             if (CollectionUtils.IsElementListe(dataDiscountRules))
@@ -439,12 +450,12 @@ namespace Ox.WinApplicationServices.Scheduling
                                     if ((productID == -1) || (userID == -1))
                                         continue;
                                     // Every cst_WebBlockLength rules, the ids collected so far are
-                                    // marked or deleted and the lists restart. The lines
-                                    // themselves keep accumulating into the same file.
+                                    // set aside until the file is sent and the lists restart. The
+                                    // lines themselves keep accumulating into the same file.
                                     if (lastCount == cst_WebBlockLength)
                                     {
-                                        InnerDiscountRulestHelper.UpdateDiscountRule(sIDToUpdate, processID.ToString());
-                                        DeleteDiscountRule(sIDToDelete);
+                                        blocksIDToUpdate.Add(sIDToUpdate);
+                                        blocksIDToDelete.Add(sIDToDelete);
                                         sIDToUpdate = null;
                                         sIDToDelete = null;
                                         lastCount = 0;
@@ -564,12 +575,20 @@ namespace Ox.WinApplicationServices.Scheduling
                                     else if (InnerServicesHelper.ViewEventsService != null && _DisplayRunningTasks)
                                         InnerServicesHelper.ViewEventsService.UploadDiscountRuleProcessOnProgress(STRUtils.Format("{0}/{1}", _uploadedDiscountRuleCount, totalCount));
                                 }
-                                IDataResult<int> dataResultUploadFile = GenerateAndUploadFile(discountRuleLines, sIDToUpdate, sIDToDelete, processID.ToString());
+                                if (discountRuleLines.Count == 0)
+                                    break;
+                                blocksIDToUpdate.Add(sIDToUpdate);
+                                blocksIDToDelete.Add(sIDToDelete);
+                                sIDToUpdate = null;
+                                sIDToDelete = null;
+                                IDataResult<int> dataResultUploadFile = GenerateAndUploadFile(discountRuleLines, blocksIDToUpdate, blocksIDToDelete, processID.ToString());
                                 if (dataResultUploadFile.IsError)
                                 {
                                     out_ResultService.Add(dataResultUploadFile);
                                     return;
                                 }
+                                blocksIDToUpdate.Clear();
+                                blocksIDToDelete.Clear();
                                 // The lists are replaced before the next select. The finally block
                                 // then sees either this new empty list or the lines of an
                                 // unfinished block, so a file already sent is never uploaded
@@ -586,7 +605,9 @@ namespace Ox.WinApplicationServices.Scheduling
                 {
                     // Sends whatever an interrupted block left over. Its result is not checked, so
                     // an error here is not reported.
-                    GenerateAndUploadFile(discountRuleLines, sIDToUpdate, sIDToDelete, processID.ToString());
+                    blocksIDToUpdate.Add(sIDToUpdate);
+                    blocksIDToDelete.Add(sIDToDelete);
+                    GenerateAndUploadFile(discountRuleLines, blocksIDToUpdate, blocksIDToDelete, processID.ToString());
                     if (backgroundWorker != null)
                         backgroundWorker.ReportProgress(-1);
                     // Only scheduled runs add the summary of uploaded rules to the results.
