@@ -669,9 +669,8 @@ namespace Ox.WinApplicationServices.Scheduling
                                 iDataMethodEntityParameters.EngineMode = (TaxEngineMode) ((Int32) dataAccount.TaxEngineVersion);
                                 iDataMethodEntityParameters.CountryISOCodeHoldingSite = dataAccount.CountryHoldingSite;
 
-                                // DefaultUserTaxClass is looked up only inside this block. When
-                                // DefaultUEUserTaxClass is 0, neither default user class is sent,
-                                // even if DefaultUserTaxClass is set.
+                                // Each default user class is looked up only when its own account
+                                // setting is not 0.
                                 if (dataAccount.DefaultUEUserTaxClass != 0)
                                 {
                                     using (
@@ -692,7 +691,10 @@ namespace Ox.WinApplicationServices.Scheduling
                                                 collectionItem[0].ValnetiaId;
                                         }
                                     }
+                                }
 
+                                if (dataAccount.DefaultUserTaxClass != 0)
+                                {
                                     using (
                                         ITCEqualExpression expression = new ITCEqualExpression("ID",
                                                                                                 dataAccount.
