@@ -1125,7 +1125,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 lResultString = IxdeNia.Sys.Utils.STRUtils.Format(SR.NoProductsUploaded);
 
             if (_deletedProductsCount != 0)
-                lResultString = IxdeNia.Sys.Utils.STRUtils.Format(SR.DeletedDataPlugProducts, _deletedProductsCount);
+                lResultString = (((_uploadedProductsCount != 0) || (_synchronizedProducts != 0)) ? lResultString.TrimEnd('\n') + "\n" : null) + IxdeNia.Sys.Utils.STRUtils.Format(SR.DeletedDataPlugProducts, _deletedProductsCount);
 
             return lResultString;
         }
