@@ -66,6 +66,9 @@ namespace Ox.WinApplicationServices.Services
                 {
                     foreach (DataCatalogAccessRights dataCatalogAccessRights in catalogAccessRightsDataList)
                     {
+                        // démarre la transaction
+                        catalogAccessRightsCRUDService.StartSession(identity);
+
                         IDataResult<Int32> result = catalogAccessRightsCRUDService.Delete(dataCatalogAccessRights);
 
                         // Each row is deleted and then ended or aborted on its own. A failure
