@@ -131,7 +131,10 @@ namespace Ox.WinApplicationServices.Services
                     var resultCopy = CopyEntityToData(identity, dataRecord, discountRuleLinkToProductPriceEntity);
 
                     if (resultCopy.IsError)
+                    {
                         resultService.SetResult(resultCopy);
+                        return resultService;
+                    }
 
                     resultService.SetResult(discountRulesCRUDService.Add(dataRecord));
                 }
@@ -141,7 +144,10 @@ namespace Ox.WinApplicationServices.Services
                     var resultCopy = CopyEntityToData(identity, dataNew, discountRuleLinkToProductPriceEntity);
 
                     if (resultCopy.IsError)
+                    {
                         resultService.SetResult(resultCopy);
+                        return resultService;
+                    }
 
                     // A fresh record is filled from the incoming entity only so its CompareHash
                     // can be matched against the stored record. The stored record is overwritten
@@ -152,7 +158,10 @@ namespace Ox.WinApplicationServices.Services
                         resultCopy = CopyEntityToData(identity, dataRecord, discountRuleLinkToProductPriceEntity);
 
                         if (resultCopy.IsError)
+                        {
                             resultService.SetResult(resultCopy);
+                            return resultService;
+                        }
 
                         // Uploaded is cleared only on the changed-content path. An unchanged or
                         // merely reactivated rule keeps its existing Uploaded value.
