@@ -170,6 +170,12 @@ namespace Ox.WinApplicationServices.Services
 
                                 }
                             }
+                            else
+                            {
+                                result.SetResult(new ResultService((int)System.Net.HttpStatusCode.InternalServerError,
+                                    STRUtils.Format(Ox.WinApplicationServices.Resources.SR.FileImageError,
+                                                    file.Name, fileDest.FullName)));
+                            }
                         }
 
                         // Set even when the copy or the record update failed, so callers must
