@@ -502,17 +502,21 @@ namespace Ox.WinApplicationServices.Services
                     // The cast throws if the order's OxId is null. Every line is keyed to the
                     // order through this value.
                     dataOrderDetail.ValnetiaId = (int)orderEntity.OxId;
-                    // Each Add replaces lResult. After the loop it reflects only the last line or
-                    // bundle written, and with no lines it stays at -1.
+                    // Each Add replaces lResult. The loop stops at the first failure; otherwise it
+                    // reflects the last line or bundle written, and with no lines it stays at -1.
                     lResult = lOrderDetailServices.Add(dataOrderDetail);
                     if (lResult.IsError && WinApplicationServices.IsError(identity))
                         lResult.SetResult(WinApplicationServices.Result(identity));
+                    if (lResult.IsError)
+                        break;
                     if (orderDetailEntity.OrderDetailBundledItems.Length > 0)
                     {
                         // lResult.Data from the line insert is taken as the new line's ID and
                         // becomes the parent key of its bundle rows. Bundle rows must therefore be
                         // written after their line.
                         lResult = AddOrderBundleDetails(identity, orderEntity, orderDetailEntity,lResult.Data);
+                        if (lResult.IsError)
+                            break;
                     }
                 }
             }
@@ -539,6 +543,8 @@ namespace Ox.WinApplicationServices.Services
                     lResult = lOrderBundleDetailsServices.Add(dataOrderBundleDetails);
                     if (lResult.IsError && WinApplicationServices.IsError(identity))
                         lResult.SetResult(WinApplicationServices.Result(identity));
+                    if (lResult.IsError)
+                        break;
                 }
             }
             Ox.Sys.OxServices.OxAbstractService.FreeService(lOrderBundleDetailsServices);
@@ -560,6 +566,8 @@ namespace Ox.WinApplicationServices.Services
                     lResult = lOrderTaxDetailService.Add(lDataOrderTaxDetail);
                     if (lResult.IsError && WinApplicationServices.IsError(identity))
                         lResult.SetResult(WinApplicationServices.Result(identity));
+                    if (lResult.IsError)
+                        break;
                 }
             }
             Ox.Sys.OxServices.OxAbstractService.FreeService(lOrderTaxDetailService);
@@ -624,6 +632,7 @@ namespace Ox.WinApplicationServices.Services
             finally
             {
                 Ox.Sys.OxServices.OxAbstractService.FreeService(lOrderServices);
+                Ox.Sys.OxServices.OxAbstractService.FreeService(lOrderDetailServices);
             }
         }
 
