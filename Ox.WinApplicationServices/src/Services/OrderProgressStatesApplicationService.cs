@@ -48,8 +48,8 @@ namespace Ox.WinApplicationServices.Services
                 // nothing was written.
                 var result = new Ox.Sys.OxServices.DataResultService<int>(-1);
 
-                // Matches on order and progress state together; a null state is passed into the
-                // criterion as it stands.
+                // Matches on order and progress state together; a null state is matched as 0, the
+                // value it is stored as.
                 var data = (DataOrderProgressStatesHistory)DataOrderProgressStatesRecordExists(identity, orderProgressStatesCRUDService, dataPlugOrderProgressStatesOrderEntity.OrderID, dataPlugOrderProgressStatesOrderEntity.ProgressStateID);
                 //données non exitantes
                 if (data == null)
@@ -97,7 +97,7 @@ namespace Ox.WinApplicationServices.Services
             //construction du critere
             using (var critereOrderId = new ITCEqualExpression("OrderID", orderID))
             {
-                using (var critereProgressStateID = new ITCEqualExpression("ProgressStateID", progressStateID))
+                using (var critereProgressStateID = new ITCEqualExpression("ProgressStateID", progressStateID ?? 0))
                 {
                     using (var critereAnd = new ITCAndExpression(critereProgressStateID, critereOrderId))
                     {
