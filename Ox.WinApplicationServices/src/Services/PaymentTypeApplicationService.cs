@@ -185,6 +185,7 @@ namespace Ox.WinApplicationServices.Services
             finally
             {
                 OxAbstractService.FreeService(service);
+                OxAbstractService.FreeService(service2);
             }
         }
 
@@ -251,12 +252,13 @@ namespace Ox.WinApplicationServices.Services
                             }
                             // The query is run again after the updates, because copying from a
                             // default whose own name is empty leaves those rows still unmapped. If
-                            // rows remain, control still falls through to the OK result below.
+                            // rows remain, the check fails and reports how many are still unmapped.
                             list = service.Select(identity, junction);
                             if (list.Count == 0)
                             {
                                 return ResultServiceHelper.FormatNewResultOK(new KeyValuePair<string, object[]>[0]);
                             }
+                            return ResultServiceHelper.FormatNewError(STRUtils.Format(SR.PaymentTypeNotMapped, new object[] { list.Count, ERPName }), new object[0]);
                         }
                     }
                 }
