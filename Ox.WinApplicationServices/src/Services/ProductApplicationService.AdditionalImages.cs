@@ -290,13 +290,13 @@ namespace Ox.WinApplicationServices.Services
         private static void CreateAdditionalImageImgFile(DataProductExt dataProductExt,
                                                          IDataPlugProductEntity product)
         {
-            // The three checks only reject null. Empty names still pass, and because an empty name
-            // never matches any slot, an empty set is always written into slot 1.
-            if (product.BigImgFileName != null)
+            // The three checks reject null and empty names, since an empty name never matches
+            // any slot and would otherwise always be written into slot 1.
+            if (!OxSys.Utils.STRUtils.IsNullOrEmpty(product.BigImgFileName))
             {
-                if (product.SmallImgFileName != null)
+                if (!OxSys.Utils.STRUtils.IsNullOrEmpty(product.SmallImgFileName))
                 {
-                    if (product.ZoomImgFileName != null)
+                    if (!OxSys.Utils.STRUtils.IsNullOrEmpty(product.ZoomImgFileName))
                     {
                         // The slots are tested in order 1 to 10, and the set goes into the first
                         // slot that does not already hold it. That slot is overwritten whatever it
