@@ -174,8 +174,8 @@ namespace Ox.WinApplicationServices.Services
 
             if (resultFnc.IsError)
             {
-                // This early return skips FreeService, so the CRUD service is not released on this
-                // path.
+                // The CRUD service is released before this early return.
+                OxAbstractService.FreeService(productCRUDService);
                 return ResultServiceHelper.NewDataResultEmptyError_InvalidData<IDataProduct>(resultFnc.ErrorDetails);
             }
 
@@ -271,7 +271,8 @@ namespace Ox.WinApplicationServices.Services
 
             if (resultFnc.IsError)
             {
-                // Like AddProduct, this early return leaves productExtCRUDService unreleased.
+                // Like AddProduct, productExtCRUDService is released before this early return.
+                OxAbstractService.FreeService(productExtCRUDService);
                 return ResultServiceHelper.NewDataResultEmptyError<IDataProductExt>(resultFnc.ErrorDetails);
             }
             IDataResult<IDataProductExt> result = productExtCRUDService.Add(productExt);
