@@ -91,6 +91,7 @@ namespace Ox.WinApplicationServices.Services
                                     if(resultPNE.IsError)
                                     {
                                         result.SetResult(resultPNE);
+                                        if (startSession) AbortSession(identity);
                                        return result;
                                     }
                                     var dataProductResult = productCrudSer.Update(l_DataProduct);
@@ -126,6 +127,7 @@ namespace Ox.WinApplicationServices.Services
                                                         if (resultProductExt.IsError)
                                                         {
                                                             result.SetResult(resultProductExt);
+                                                            if (startSession) AbortSession(identity);
                                                             return result;
                                                         }
                                                         if (CollectionUtils.IsElementListe(dataSyncResults))
