@@ -102,9 +102,9 @@ namespace Ox.WinApplicationServices.Services
 
 
             //Nomenclature
-            if (productEntity.OptionTypes1 != null && dataPlugProductEntity.OptionValues1 != null)
+            if (productEntity.OptionTypes1 != null && productEntity.OptionValues1 != null && dataPlugProductEntity.OptionValues1 != null)
             {
-                // This block runs only when the source has OptionTypes1 and the target already has
+                // This block runs only when the source has OptionTypes1 and OptionValues1 and the target already has
                 // OptionValues1. The target's OptionTypes1..3 are written through without their
                 // own null check, so they must already exist before this method is called.
                 dataPlugProductEntity.OptionTypes1.OxId = productEntity.OptionTypes1.OxId;
@@ -117,14 +117,14 @@ namespace Ox.WinApplicationServices.Services
                 // The option levels are nested. Level 2 is copied only if level 1 was, and level 3
                 // only if level 2 was. A source with levels 1 and 3 but no level 2 therefore
                 // copies only level 1.
-                if (productEntity.OptionTypes2 != null && dataPlugProductEntity.OptionValues2 != null)
+                if (productEntity.OptionTypes2 != null && productEntity.OptionValues2 != null && dataPlugProductEntity.OptionValues2 != null)
                 {
                     dataPlugProductEntity.OptionTypes2.OxId = productEntity.OptionTypes2.OxId;
                     dataPlugProductEntity.OptionTypes2.Name = productEntity.OptionTypes2.Name;
                     dataPlugProductEntity.OptionValues2.OxId = productEntity.OptionValues2.OxId;
                     dataPlugProductEntity.OptionValues2.Code = productEntity.OptionValues2.Code;
                     dataPlugProductEntity.OptionValues2.Name = productEntity.OptionValues2.Name;
-                    if (productEntity.OptionTypes3 != null && dataPlugProductEntity.OptionValues3 != null)
+                    if (productEntity.OptionTypes3 != null && productEntity.OptionValues3 != null && dataPlugProductEntity.OptionValues3 != null)
                     {
                         dataPlugProductEntity.OptionTypes3.OxId = productEntity.OptionTypes3.OxId;
                         dataPlugProductEntity.OptionTypes3.Name = productEntity.OptionTypes3.Name;
