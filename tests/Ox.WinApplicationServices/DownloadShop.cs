@@ -40,8 +40,8 @@ namespace Ox.Tests.WinApplicationServices
                 return int.Parse(client.UploadString("http://127.0.0.1:" + Port + "/test/placeOrder", SerializationUtils.SaveXMLToStr(typeof(OrderEntity), order)));
         }
 
-        /// <summary>The stand-in's own call: a quotation asked for by a shopper, with one line.</summary>
-        public int PlaceQuotation(string email, string sku)
+        /// <summary>The stand-in's own call: a quotation asked for by a shopper, with one line (of that weight).</summary>
+        public int PlaceQuotation(string email, string sku, double? weight = null)
         {
             var quotation = (QuotationEntity)EntityFactories.QuotationFactory.NewQuotationEntity();
             quotation.UserEmail = email;
@@ -49,6 +49,7 @@ namespace Ox.Tests.WinApplicationServices
             var detail = (QuotationDetailEntity)EntityFactories.QuotationFactory.NewQuotationDetailEntity();
             detail.ItemSKU = sku;
             detail.Quantity = 2;
+            detail.Weight = weight;
             quotation.QuotationDetails = new[] { detail };
             using (var client = new WebClient())
                 return int.Parse(client.UploadString("http://127.0.0.1:" + Port + "/test/placeQuotation", SerializationUtils.SaveXMLToStr(typeof(QuotationEntity), quotation)));
@@ -105,6 +106,19 @@ namespace Ox.Tests.WinApplicationServices
                 lines.Add(new ITCEqualExpression("DocType", quotation ? DocType.Quotation : DocType.Order));
                 int count = details.Select(identity, lines).Count;
                 return rows.Select(row => ((DataOrder)row).Email + "/" + count).ToArray();
+            }
+        }
+
+        /// <summary>The weights of the quotation lines of that shop id as stored locally.</summary>
+        public double?[] LocalQuotationLineWeights(int oxId)
+        {
+            SignIn();
+            using (var details = new OrderDetailCRUDService())
+            {
+                var lines = new ITCAndJunction();
+                lines.Add(new ITCEqualExpression("ValnetiaID", oxId));
+                lines.Add(new ITCEqualExpression("DocType", DocType.Quotation));
+                return details.Select(OxSecurityPrincipal.Principal.Identity, lines).Select(line => ((DataOrderDetail)line).Weight).ToArray();
             }
         }
 

@@ -79,6 +79,14 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         [Fact]
+        public void QuotationLineIsDownloadedWithItsWeight()
+        {
+            int id = shop.PlaceQuotation("asker4313@example.com", "SKU-4313", 1.5);
+            shop.Session.DownloadQuotations();
+            Assert.Equal(new double?[] { 1.5 }, shop.Session.LocalQuotationLineWeights(id));
+        }
+
+        [Fact]
         public void QuotationAlreadyDownloadedIsLeftAsItIs()
         {
             int id = shop.PlaceQuotation("asker4312@example.com", "SKU-4312");

@@ -645,15 +645,15 @@ namespace Ox.WinApplicationServices.Services
             // The line id is always assigned, even when the quotation line has no id, in which
             // case the target is cleared.
             DataOrderDetail.ValnetiaLineID = QuotationDetailV2Entity.OxId;
-            if ((DataOrderDetail.Weight).HasValue)
+            if ((QuotationDetailV2Entity.Weight).HasValue)
                 DataOrderDetail.Weight = QuotationDetailV2Entity.Weight;
 
-            if ((DataOrderDetail.DimensionHeight).HasValue)
+            if ((QuotationDetailV2Entity.DimensionHeight).HasValue)
                 DataOrderDetail.DimensionHeight = QuotationDetailV2Entity.DimensionHeight;
 
-            if ((DataOrderDetail.DimensionWidth).HasValue)
+            if ((QuotationDetailV2Entity.DimensionWidth).HasValue)
                 DataOrderDetail.DimensionWidth = QuotationDetailV2Entity.DimensionWidth;
-            if ((DataOrderDetail.DimensionLength).HasValue)
+            if ((QuotationDetailV2Entity.DimensionLength).HasValue)
                 DataOrderDetail.DimensionLength = QuotationDetailV2Entity.DimensionLength;
 
         }
@@ -751,14 +751,15 @@ namespace Ox.WinApplicationServices.Services
                     CopyQuotationDetailV2EntityToDataOrderDetail(quotationDetail, item);
                     quotationDetail.ValnetiaId = quotationEntity.OxId.Value;
 
-                    // Each add replaces the result, so what is returned is the result of the last
-                    // add performed, line or bundle item.
+                    // Each add replaces the result, and adding stops at the first error, so what is
+                    // returned is the result of the last add performed, line or bundle item.
                     lReturn = quotationDetailService.Add(quotationDetail);
 
                     if (lReturn.IsError)
                     {
                         if (IsError(identity))
                             lReturn.SetResult(Result(identity));
+                        break;
                     }
                     // The id of the record just added becomes the parent id of its bundled items.
                     int pQuotationDetailID = lReturn.Data;
@@ -767,6 +768,8 @@ namespace Ox.WinApplicationServices.Services
                     if (item.QuotationDetailBundledItems.Length != 0)
                     {
                         lReturn = AddQuotationBundleDetails(identity, quotationEntity, item, pQuotationDetailID);
+                        if (lReturn.IsError)
+                            break;
                     }
                 }
             }
@@ -780,7 +783,7 @@ namespace Ox.WinApplicationServices.Services
 		/// <summary>
 		/// Adds one bundle record per bundled item of a single quotation line, tying each to the
 		/// quotation through OxId and to its parent line record through the given detail id. With
-		/// no items the result stays at -1.
+		/// no items the result stays at -1; adding stops at the first error.
 		/// </summary>
 		public IDataResult<int> AddQuotationBundleDetails(IWSIdentity pIdentity, IQuotationV2Entity pQuotationEntity, IQuotationDetailV2Entity pQuotationDetailV2Entity, int pQuotationDetailID)
 		{
@@ -805,6 +808,7 @@ namespace Ox.WinApplicationServices.Services
 					{
 						if (IsError(pIdentity))
 							lReturn.SetResult(Result(pIdentity));
+						break;
 					}
 				}
 			}
@@ -814,7 +818,7 @@ namespace Ox.WinApplicationServices.Services
 
 		/// <summary>
 		/// Adds one tax record per tax line of the quotation. With no tax lines the result stays at
-		/// -1, and the returned result is that of the last add.
+		/// -1, and the returned result is that of the last add; adding stops at the first error.
 		/// </summary>
 		public IDataResult<int> AddQuotationTaxDetail(IWSIdentity identity, IQuotationV2Entity QuotationEntity)
         {
@@ -835,6 +839,7 @@ namespace Ox.WinApplicationServices.Services
                     {
                         if (IsError(identity))
                             lReturn.SetResult(Result(identity));
+                        break;
                     }
                 }
             }
