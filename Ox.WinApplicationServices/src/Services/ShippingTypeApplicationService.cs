@@ -383,6 +383,7 @@ namespace Ox.WinApplicationServices.Services
             finally
             {
                 OxAbstractService.FreeService(svc);
+                OxAbstractService.FreeService(orderSvc);
             }
         }
 
