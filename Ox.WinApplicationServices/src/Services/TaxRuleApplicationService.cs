@@ -188,10 +188,10 @@ namespace Ox.WinApplicationServices.Services
                             IList<IDataProductTaxClasses> productTaxClassesList = productTaxClassesCRUDService.Select(identity, null, null, null);
                             foreach (IDataProductTaxClasses productTaxClasses in productTaxClassesList)
                             {
-                                // This is a plain substring test on the bare id, so id 2 counts as
-                                // present when "[12]" is stored. It also fails if
-                                // ProductTaxClasses is null.
-                                if (!dataTaxRules.ProductTaxClasses.Contains(productTaxClasses.Id.ToString()))
+                                // The whole "[id]" token is matched, so id 2 does not count as
+                                // present when "[12]" is stored. A null ProductTaxClasses
+                                // counts as empty.
+                                if (dataTaxRules.ProductTaxClasses == null || !STRUtils.Contains(dataTaxRules.ProductTaxClasses, STRUtils.Format("[{0}]", productTaxClasses.Id)))
                                 {
                                     string contains = STRUtils.Format("[{0}]", productTaxClasses.Id);
                                     dataTaxRules.ProductTaxClasses += contains;
@@ -203,7 +203,7 @@ namespace Ox.WinApplicationServices.Services
                             IList<IDataTaxRatesV2> taxRatesList = taxRatesCRUDService.Select(identity, null, null, null );
                             foreach (IDataTaxRatesV2 taxRate in taxRatesList)
                             {
-                                if (!dataTaxRules.TaxRates.Contains(taxRate.Id.ToString()))
+                                if (dataTaxRules.TaxRates == null || !STRUtils.Contains(dataTaxRules.TaxRates, STRUtils.Format("[{0}]", taxRate.Id)))
                                 {
                                     string contains = STRUtils.Format("[{0}]", taxRate.Id);
                                     dataTaxRules.TaxRates += contains;
