@@ -509,6 +509,8 @@ namespace Ox.WinApplicationServices.Services
         public IDataResult<int> AddUser(IWSIdentity identity, IDataPlugUserEntity userEntity,bool syncData)
         {
             UserCRUDService serviceUser = InnerServicesHelper.UserCRUDService();
+            try
+            {
             DataUser dataUser = (DataUser)serviceUser.NewDataUser(identity);
             // SyncData is set before the copy so that the stored record knows whether to
             // synchronise.
@@ -534,10 +536,13 @@ namespace Ox.WinApplicationServices.Services
                 addUserResult.Data = -1;
             }else
                 addUserResult.Data = dtResult.Data;
-            // This is reached only after the copy has succeeded. An early return on a copy error,
-            // or an exception from Add, skips this release.
-            FreeService(serviceUser);
             return addUserResult;
+            }
+            finally
+            {
+                // The service is released on every exit path, including exceptions.
+                FreeService(serviceUser);
+            }
         }
 
         /// <summary>
@@ -591,9 +596,11 @@ namespace Ox.WinApplicationServices.Services
                                     // This opens the session that every exit below must close. An
                                     // error in the copy or in the update aborts it, and a
                                     // successful update ends it. An exception thrown in between,
-                                    // for example from the XML load, leaves through the finally
-                                    // without ending the session.
+                                    // for example from the XML load, aborts it before leaving.
                                     StartSession(identity, true);
+                                    IDataResult<int> updateUserResult;
+                                    try
+                                    {
                                     using (IITCCritere tableCritere = new ITCEqualExpression("TableName", "Users"))
                                     {
                                         using (IITCCritere idCritere = new ITCEqualExpression("ValnetiaID", dataUser.Id))
@@ -656,7 +663,13 @@ namespace Ox.WinApplicationServices.Services
                                         }
                                     }
 
-                                    IDataResult<int> updateUserResult = serviceUser.Update(dataUser);
+                                    updateUserResult = serviceUser.Update(dataUser);
+                                    }
+                                    catch
+                                    {
+                                        AbortSession(identity);
+                                        throw;
+                                    }
                                     if (!updateUserResult.IsError)
                                     {
                                         EndSession(identity);
