@@ -112,7 +112,7 @@ namespace Ox.WinApplicationServices.Services
             using (ITCEqualExpression equalExpExternalID = new ITCEqualExpression("ExternalID", externalID))
             {
                 IList<IDataUserTaxClasses> dataUserTaxClassesList = UserTaxClassesCRUDService.Select(identity, equalExpExternalID, null, null);
-                if (dataUserTaxClassesList.Count == 1)
+                if (dataUserTaxClassesList.Count >= 1)
                 {
                     return dataUserTaxClassesList[0];
                 }
