@@ -221,8 +221,7 @@ public class SettingConnectorExcel : ISettingConnectorExcel, OxConnectorEntity.I
     private bool fieldNameShown = true;
     private ExcelFormat format;
     /// <summary>
-    /// Never filled in this class; ContainExt returns false until something adds lowercase
-    /// extensions.
+    /// Filled in the constructor with the lowercase extensions ".csv" and ".txt".
     /// </summary>
     private StringCollection extensionList;
     #endregion
@@ -384,6 +383,8 @@ public class SettingConnectorExcel : ISettingConnectorExcel, OxConnectorEntity.I
     public SettingConnectorExcel()
     {
         extensionList = new StringCollection();
+        extensionList.Add(cst_Csv);
+        extensionList.Add(cst_Txt);
         // Sets the formula number format; without this call FormulaNumberFormat, NumberFormat and
         // GetFormat would see null.
         InnerSetDefault();
