@@ -1415,8 +1415,8 @@ namespace Ox.WinApplicationServices.WinEntity
             if (ImagesList.Length != 0 && sourceEntity.ImagesList.Length != 0)
             {
                 // At most ten slots are compared, to match the ten image fields per kind. The
-                // index is bounded by the incoming list's length only, so this.ImagesList must
-                // have at least as many entries as are read.
+                // index is bounded by the incoming list's length. A slot missing from
+                // this.ImagesList counts as differing when the incoming name is non-empty.
                 for (int i = 0; i < 10; i++)
                 {
                     if (i < sourceEntity.ImagesList.Length)
@@ -1425,7 +1425,7 @@ namespace Ox.WinApplicationServices.WinEntity
                         // An empty incoming name never clears a stored image.
                         if (!STRUtils.IsNullOrEmpty(sourceEntity.ImagesList[i].ImgFileName))
                         {
-                            if (this.ImagesList[i].ImgFileName != sourceEntity.ImagesList[i].ImgFileName)
+                            if (i >= this.ImagesList.Length || this.ImagesList[i].ImgFileName != sourceEntity.ImagesList[i].ImgFileName)
                             {
                                 // The flag is cleared before returning, so callers can tell that
                                 // the difference came from the images and not from the other
@@ -1436,7 +1436,7 @@ namespace Ox.WinApplicationServices.WinEntity
                         }
                         if (!STRUtils.IsNullOrEmpty(sourceEntity.ImagesList[i].ThumbnailImgFileName))
                         {
-                            if (this.ImagesList[i].ThumbnailImgFileName != sourceEntity.ImagesList[i].ThumbnailImgFileName)
+                            if (i >= this.ImagesList.Length || this.ImagesList[i].ThumbnailImgFileName != sourceEntity.ImagesList[i].ThumbnailImgFileName)
                             {
                                 sourceEntity.imageListIsUpToDate = false;
                                 return true;
@@ -1444,7 +1444,7 @@ namespace Ox.WinApplicationServices.WinEntity
                         }
                         if (!STRUtils.IsNullOrEmpty(sourceEntity.ImagesList[i].ZoomImgFileName))
                         {
-                            if (this.ImagesList[i].ZoomImgFileName != sourceEntity.ImagesList[i].ZoomImgFileName)
+                            if (i >= this.ImagesList.Length || this.ImagesList[i].ZoomImgFileName != sourceEntity.ImagesList[i].ZoomImgFileName)
                             {
                                 sourceEntity.imageListIsUpToDate = false;
                                 return true;
