@@ -127,7 +127,7 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         /// <summary>A user entered as a connector enters it (UserApplicationService.Update, kept for upload).</summary>
-        public string EnterUser(string email, string lastName)
+        public string EnterUser(string email, string lastName, string category = null)
         {
             SignIn();
             using (var service = new UserApplicationService())
@@ -135,6 +135,8 @@ namespace Ox.Tests.WinApplicationServices
                 var user = new DataPlugUserEntity();
                 user.Email = email;
                 user.LastName = lastName;
+                if (category != null)
+                    user.Category1.Name = category;
                 IDataResult<int> result = service.Update(OxSecurityPrincipal.Principal.Identity, new ITCEqualExpression("Email", email), user, true);
                 return result.StatusCode + ":" + result.ErrorDetails;
             }

@@ -92,6 +92,15 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         [Fact]
+        public void CategoryGivenAgainBeforeTheUploadIsOnTheShop()
+        {
+            Assert.StartsWith("200:", shop.Session.EnterUser("buyer4318@example.com", "Morel"));
+            Assert.StartsWith("200:", shop.Session.EnterUser("buyer4318@example.com", "Morel", "Retail4318"));
+            shop.Session.UploadUsers();
+            Assert.Contains("Retail4318", shop.Find("users", "Email", "buyer4318@example.com").ToString());
+        }
+
+        [Fact]
         public void ShopRefusingTheIdentityKeepsTheUserForTheNextRun()
         {
             Assert.StartsWith("200:", shop.Session.EnterUser("buyer4312@example.com", "Durand"));

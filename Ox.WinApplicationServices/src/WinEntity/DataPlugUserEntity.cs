@@ -381,10 +381,10 @@ namespace Ox.WinApplicationServices.WinEntity
             if ( this.BillingZipCode.IsNullOrEmpty() ) this.BillingZipCode = sourceEntity.BillingZipCode;
             // The category name is copied only under the condition shown, and this record's
             // Category objects must not be null.
-            if ( sourceEntity.Category1 != null && sourceEntity.Category1.Name.IsNullOrEmpty() ) this.Category1.Name = sourceEntity.Category1.Name;
-            if ( sourceEntity.Category2 != null && sourceEntity.Category2.Name.IsNullOrEmpty() ) this.Category2.Name = sourceEntity.Category2.Name;
-            if ( sourceEntity.Category3 != null && sourceEntity.Category3.Name.IsNullOrEmpty() ) this.Category3.Name = sourceEntity.Category3.Name;
-            if ( sourceEntity.Category4 != null && sourceEntity.Category4.Name.IsNullOrEmpty() ) this.Category4.Name = sourceEntity.Category4.Name;
+            if ( sourceEntity.Category1 != null && this.Category1.Name.IsNullOrEmpty() ) this.Category1.Name = sourceEntity.Category1.Name;
+            if ( sourceEntity.Category2 != null && this.Category2.Name.IsNullOrEmpty() ) this.Category2.Name = sourceEntity.Category2.Name;
+            if ( sourceEntity.Category3 != null && this.Category3.Name.IsNullOrEmpty() ) this.Category3.Name = sourceEntity.Category3.Name;
+            if ( sourceEntity.Category4 != null && this.Category4.Name.IsNullOrEmpty() ) this.Category4.Name = sourceEntity.Category4.Name;
             if ( this.Company.IsNullOrEmpty() ) this.Company = sourceEntity.Company;
             if ( this.FirstName.IsNullOrEmpty() ) this.FirstName = sourceEntity.FirstName;
             if ( this.LastName.IsNullOrEmpty() ) this.LastName = sourceEntity.LastName;
