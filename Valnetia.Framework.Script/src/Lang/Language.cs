@@ -18,10 +18,9 @@ namespace Valnetia.Framework.Script.Lang
         private List<Label> _source;
 
         /// <summary>
-        /// The lookup dictionary is filled from the first assigned list only, at assignment or, if that
-        /// list was still empty then, at the first lookup; later lists replace Labels
-        /// but not the dictionary. A duplicate or null Index throws while filling, and so does a
-        /// null list.
+        /// The lookup dictionary is filled from the assigned list, at assignment or, if that
+        /// list was still empty then, at the first lookup; a later list replaces the dictionary
+        /// too. A duplicate or null Index throws while filling, and so does a null list.
         /// </summary>
         public List<Label> Labels
         {
@@ -31,13 +30,11 @@ namespace Valnetia.Framework.Script.Lang
             }
             set
             {
-                if (_labels == null)
+                this._text.Clear();
+                _source = value;
+                foreach (Label l in value)
                 {
-                    _source = value;
-                    foreach (Label l in value)
-                    {
-                        this._text.Add(l.Index, l.Value);
-                    }
+                    this._text.Add(l.Index, l.Value);
                 }
                 _labels = value;
             }

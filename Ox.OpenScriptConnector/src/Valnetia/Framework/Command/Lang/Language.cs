@@ -15,18 +15,25 @@ namespace Valnetia.Framework.Command.Lang
         public List<Label> Labels
         {
             get { return _labels; }
-            // The label map is filled only on the first assignment, so assigning again replaces
-            // the list but leaves earlier lookups; a repeated Index throws from Dictionary.Add.
-            set { if (_labels == null) foreach (Label l in value)_text.Add(l.Index, l.Value); _labels = value; }
+            // The label map is rebuilt from the list on lookup after the list is assigned or filled;
+            // a repeated Index throws from Dictionary.Add.
+            set { _text.Clear(); _labels = value; }
         }
         private Dictionary<int, string> _text = new Dictionary<int, string>();
+        private void SyncText()
+        {
+            if (_labels == null || _text.Count == _labels.Count) return;
+            _text.Clear();
+            foreach (Label l in _labels) _text.Add(l.Index, l.Value);
+        }
         public string this[int index]
         {
             // Throws KeyNotFoundException for an unknown index, so call Contains first.
-            get { return _text[index]; }
+            get { SyncText(); return _text[index]; }
         }
         public bool Contains(int index)
         {
+            SyncText();
             return _text.ContainsKey(index);
         }
        
