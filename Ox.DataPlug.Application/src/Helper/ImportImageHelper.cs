@@ -75,7 +75,7 @@ namespace Ox.DataPlug.Application.Helper
 
         /// <summary>
         /// Validates and uploads one image, filing it under the given category or one derived from
-        /// its folder; returns the stored file name, or null when validation fails.
+        /// its folder; returns the stored file name, or null when validation or the upload fails.
         /// </summary>
         public static string ImportImageFile(ImageFileList imageFileInfo, string imageSource, string categoryName, List<IResult> resultService, bool startSession)
         {
@@ -105,9 +105,8 @@ namespace Ox.DataPlug.Application.Helper
                         }
                         else
                         {
-                            // The folder is passed as the file name, so GetCategoryName treats the
-                            // last folder as a file and uses its parent.
-                            imageFileEntity.Category.Name = GetCategoryName(imageFileInfo.SourceRefFilePath, imageFileInfo.FileInfo.DirectoryName);
+                            // The category is the file's folder relative to the source folder.
+                            imageFileEntity.Category.Name = GetCategoryName(imageFileInfo.SourceRefFilePath, imageFileInfo.FileInfo.FullName);
                         }
 
                         using (var imageGalleryApplicationService = new ImageGalleryApplicationService(imageFileInfo.SourceRefFilePath))
@@ -142,6 +141,7 @@ namespace Ox.DataPlug.Application.Helper
                             }
                             catch (Exception ex)
                             {
+                                fileName = null;
                                 if (resultService != null)
                                     resultService.Add(new ResultService(WSStatusCodes.InternalError, STRUtils.Format("{0} : {1}", ex.Message, imageFileInfo.FileInfo.FullName)));
                             }
