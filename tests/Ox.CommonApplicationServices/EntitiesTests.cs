@@ -66,6 +66,17 @@ namespace Ox.Tests.CommonApplicationServices
         }
 
         [Fact]
+        public void ProductValidatorRejectsAZoomHeightOverItsMaximum()
+        {
+            IProductV2Entity product = EntityFactories.ProductFactory.NewProductV2Entity();
+            product.ItemSKU = "SKU-1";
+            product.AdditionalImagesZoomHeight = 1000;
+            IResult bad = Validate(product);
+            Assert.True(bad.IsError);
+            Assert.Contains("SKU-1", bad.ErrorDetails);
+        }
+
+        [Fact]
         public void ProductCategoryPathsAreLimitedToTenLevels()
         {
             IProductV2Entity product = EntityFactories.ProductFactory.NewProductV2Entity();
@@ -159,6 +170,14 @@ namespace Ox.Tests.CommonApplicationServices
             IDataResult<IBundledItemEntity[]> bad = EntityFactories.BundleItemsFactory.BundledItemEntityFormat("=3;", "=", ";", ",");
             Assert.True(bad.IsError);
             Assert.Null(bad.Data);
+        }
+
+        [Fact]
+        public void CharacteristicValuesKeepTheirPlaceWhenOnlySomeHaveACode()
+        {
+            ICharacteristicEntity[] characteristics = EntityFactories.CharacteristicFactory.CharacteristicEntityFormat("Colour=Red;Blue[B]", "=", ";", "|");
+            Assert.Equal(new[] { "Red", "Blue" }, characteristics[0].Values);
+            Assert.Equal(new[] { "B" }, characteristics[0].ValueCodes);
         }
     }
 }

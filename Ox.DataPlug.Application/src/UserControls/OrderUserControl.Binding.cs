@@ -165,7 +165,7 @@ namespace Ox.DataPlug.Application.UserControls
                 // Only the first selected row is used, so with several rows selected the others
                 // are ignored.
                 var l_Row = gridView3.GetDataRow(gridView3.GetSelectedRows()[0]);
-                if (l_Row.ItemArray.Length != 0)
+                if (l_Row != null && l_Row.ItemArray.Length != 0)
                 {
                     // Walks the row's values by index and takes the value whose index equals the
                     // ColumnHandle of the grid column bound to "AttachedFileName". This relies on
@@ -294,7 +294,7 @@ namespace Ox.DataPlug.Application.UserControls
                 shippingParam2TextBox.DataBindings.Add(OxBinding.NewBinding(shippingParam2TextBox, e.BindingSourceEntity, "ShippingParam2"));
                 instructionsTextBox.DataBindings.Add(OxBinding.NewBinding(instructionsTextBox, e.BindingSourceEntity, "SpecialInstructions"));
                 shippingInfoTextBox.DataBindings.Add(OxBinding.NewBinding(shippingInfoTextBox, e.BindingSourceEntity, "ShippingInfo"));
-                totalWeightCalcEdit.DataBindings.Add(OxBinding.NewBinding(shippingInfoTextBox, e.BindingSourceEntity, "TotalWeight"));
+                totalWeightCalcEdit.DataBindings.Add(OxBinding.NewBinding(totalWeightCalcEdit, e.BindingSourceEntity, "TotalWeight"));
                 cartCouponTextBox.DataBindings.Add(OxBinding.NewBinding(shippingInfoTextBox, e.BindingSourceEntity, "CartCoupon"));
 
                 shippingVATAmountCalcEdit.DataBindings.Add(OxBinding.NewBinding(shippingVATAmountCalcEdit, e.BindingSourceEntity, "ShippingVATAmount"));

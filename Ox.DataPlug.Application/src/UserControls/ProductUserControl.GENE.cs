@@ -39,6 +39,9 @@ namespace Ox.DataPlug.Application.UserControls
 
             System.Drawing.Image mainPicture = null;
             System.Drawing.Image smallPicture = null;
+            // The images the boxes showed before are freed once they are replaced.
+            System.Drawing.Image previousMainPicture = mainPictureBox.Image;
+            System.Drawing.Image previousSmallPicture = thumbnailPictureBox.Image;
             try
             {
                 // The gallery service only resolves file paths, and it is disposed before the
@@ -83,8 +86,14 @@ namespace Ox.DataPlug.Application.UserControls
             }
             finally
             {
-                ClassUtils.FreeAndNull(ref mainPicture);
-                ClassUtils.FreeAndNull(ref smallPicture);
+                if (mainPictureBox.Image != mainPicture)
+                    ClassUtils.FreeAndNull(ref mainPicture);
+                if (thumbnailPictureBox.Image != smallPicture)
+                    ClassUtils.FreeAndNull(ref smallPicture);
+                if (mainPictureBox.Image != previousMainPicture)
+                    ClassUtils.FreeAndNull(ref previousMainPicture);
+                if (thumbnailPictureBox.Image != previousSmallPicture)
+                    ClassUtils.FreeAndNull(ref previousSmallPicture);
             }
         }
         /// <summary>
@@ -100,6 +109,8 @@ namespace Ox.DataPlug.Application.UserControls
             if (product.ImagesList.Length > 0 && imageIndex < product.ImagesList.Length)
             {
                 Image image = null;
+                // The image the slot showed before is freed once it is replaced.
+                Image previousImage = imagePictureBox.Image;
                 try
                 {
                     if (thumbnail && !product.ImagesList[imageIndex].ThumbnailImgFileName.IsNullOrEmpty())
@@ -155,7 +166,10 @@ namespace Ox.DataPlug.Application.UserControls
                 finally
                 {
 
-                    ClassUtils.FreeAndNull(ref image);
+                    if (imagePictureBox.Image != image)
+                        ClassUtils.FreeAndNull(ref image);
+                    if (imagePictureBox.Image != previousImage)
+                        ClassUtils.FreeAndNull(ref previousImage);
                 }
             }
         }
@@ -333,17 +347,16 @@ namespace Ox.DataPlug.Application.UserControls
                                     // the product being deleted.
                                     IDataResult<int> result = InnerProductHelper.DeleteProduct(InnerServicesHelper.Identity, dataProduct, productCrudService, InnerProductHelper.ProductLinkedToERPExistInDB(InnerServicesHelper.Identity) != null);
                                     // The first failure stops the whole pass. The failing row is
-                                    // unselected before returning, so the finally block's
-                                    // DeleteSelectedRows removes only rows that were already
-                                    // deleted, plus any selected rows not yet reached.
+                                    // unselected before returning, and the finally block removes
+                                    // only the rows already deleted.
                                     if (result.IsError)
                                     {
                                         System.Windows.Forms.MessageBox.Show(result.ErrorDetails, Resources.SR.ApplicationIsActif_Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                                         gridView1.UnselectRow(_index[i]);
                                         return;
                                     }
-                                    // Any successful deletion makes the finally block remove the
-                                    // selected rows from the grid.
+                                    // Each successful deletion makes the finally block remove its
+                                    // row from the grid.
                                     lstRow.Add(_index[i]);
                                     ID = 0;
                                 }
@@ -361,7 +374,11 @@ namespace Ox.DataPlug.Application.UserControls
                 // Runs on every exit path, including the early returns above. The grid is
                 // therefore updated for whatever was deleted before a failure or refusal.
                 if (lstRow.Count > 0)
-                    gridView1.DeleteSelectedRows();
+                {
+                    lstRow.Sort();
+                    for (int i = lstRow.Count - 1; i >= 0; i--)
+                        gridView1.DeleteRow(lstRow[i]);
+                }
                 // When the catalogue is now empty, the hosting ProductListForm is closed. Nothing
                 // happens if the parent is some other control.
                 if (WinCRUDServices.Helpers.Misc.ProductsCount(InnerServicesHelper.Identity, null) == 0)
