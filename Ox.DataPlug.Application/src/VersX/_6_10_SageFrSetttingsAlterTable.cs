@@ -18,10 +18,6 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name in ('MigrationAllProducts','MigrationFilterCategory1','MigrationFilterCategory2','MigrationFilterCategory3','MigrationFilterCodeProductStart','MigrationFilterCodeProductEnd','MigrationFilterCodeFamilyStart','MigrationFilterCodeFamilyEnd')";
 
-        /// <summary>
-        /// Requête pour savoir si une colonne est existante
-        /// </summary>
-        private const string cst_OneColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name=@ColumnName";
 
         /// <summary>
         /// Flag interne pour maj réalisée ou non
@@ -103,27 +99,16 @@ namespace Ox.DataPlug.Application.VersX
         {
             // Only the missing columns are added, so a rerun completes a partial run.
             List<ITCSQLCommande> commands = new List<ITCSQLCommande>();
-            if (!ColumnExists(args, "MigrationAllProducts")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationAllProducts, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCategory1")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory1, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCategory2")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory2, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCategory3")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory3, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCodeProductStart")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductStart, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCodeProductEnd")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductEnd, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCodeFamilyStart")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyStart, System.Data.CommandType.Text, ITCTypeRequete.Query));
-            if (!ColumnExists(args, "MigrationFilterCodeFamilyEnd")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyEnd, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationAllProducts")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationAllProducts, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCategory1")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory1, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCategory2")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory2, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCategory3")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCategory3, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCodeProductStart")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductStart, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCodeProductEnd")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeProductEnd, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCodeFamilyStart")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyStart, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!ColumnExists(args, "SageFRSettings", "MigrationFilterCodeFamilyEnd")) commands.Add(new ITCSQLCommande(cst_AlterAddMigrationFilterCodeFamilyEnd, System.Data.CommandType.Text, ITCTypeRequete.Query));
             return commands;
         }
 
-        /// <summary>
-        /// Vrai si la colonne existe déjà dans SageFRSettings
-        /// </summary>
-        private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
-        {
-            using (ITCSQLCommande cmd = new ITCSQLCommande(cst_OneColumnExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
-            {
-                cmd.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
-                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmd) as Nullable<Int32>) > 0;
-            }
-        }
     }
 }

@@ -20,7 +20,6 @@ namespace Ox.DataPlug.Application.VersX
         // Pour vérifier si le champs exists 
         private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'Orders' and Column_Name='CustomFieldDate'";
         // Pour vérifier si un champ ajouté par l'étape existe déjà
-        private const string cst_OneColumnExists = @"select Count(1) from information_schema.columns where table_name = 'Orders' and Column_Name=@ColumnName";
 
         /// <summary>
         /// These column additions run one at a time, in the order Execute nests them, not in the
@@ -121,26 +120,26 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // Each ALTER TABLE ADD is skipped when its column already exists, so a
                     // partly applied chain can be run again; a skipped one counts as done.
-                    int liExits = ColumnExists(args, "ExportDocumentTypeID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande);
+                    int liExits = ColumnExists(args, "Orders", "ExportDocumentTypeID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande);
                     if (liExits != 0)
                     {
                         // The type name is added right after the type ID; it is nvarchar(30) and
                         // nullable.
                         using (ITCSQLCommande lITCSQLCommande2 = new ITCSQLCommande(cst_AlterAddExportDocumentTypeName, CommandType.Text, ITCTypeRequete.tr_Select))
                         {
-                            int liExits2 = ColumnExists(args, "ExportDocumentTypeName") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande2);
+                            int liExits2 = ColumnExists(args, "Orders", "ExportDocumentTypeName") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande2);
                             if (liExits2 != 0)
                             {
                                 // The status ID and status name come next, mirroring the type
                                 // pair.
                                 using (ITCSQLCommande lITCSQLCommande3 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusID, CommandType.Text, ITCTypeRequete.tr_Select))
                                 {
-                                    int liExits3 = ColumnExists(args, "ExportDocumentStatusID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande3);
+                                    int liExits3 = ColumnExists(args, "Orders", "ExportDocumentStatusID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande3);
                                     if (liExits3 != 0)
                                     {
                                         using (ITCSQLCommande lITCSQLCommande4 = new ITCSQLCommande(cst_AlterAddExportDocumentStatusName, CommandType.Text, ITCTypeRequete.tr_Select))
                                         {
-                                            int liExits4 = ColumnExists(args, "ExportDocumentStatusName") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande4);
+                                            int liExits4 = ColumnExists(args, "Orders", "ExportDocumentStatusName") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande4);
                                             if (liExits4 != 0)
                                             {
                                                 // InternalGUID and ProcessGUID are nullable
@@ -148,44 +147,44 @@ namespace Ox.DataPlug.Application.VersX
                                                 // given values.
                                                 using (ITCSQLCommande lITCSQLCommande5 = new ITCSQLCommande(cst_AlterAddInternalGUID, CommandType.Text, ITCTypeRequete.tr_Select))
                                                 {
-                                                    int liExits5 = ColumnExists(args, "InternalGUID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande5);
+                                                    int liExits5 = ColumnExists(args, "Orders", "InternalGUID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande5);
                                                     if (liExits5 != 0)
                                                     {
                                                         using (ITCSQLCommande lITCSQLCommande6 = new ITCSQLCommande(cst_AlterAddProcessGUID, CommandType.Text, ITCTypeRequete.tr_Select))
                                                         {
-                                                            int liExits6 = ColumnExists(args, "ProcessGUID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande6);
+                                                            int liExits6 = ColumnExists(args, "Orders", "ProcessGUID") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande6);
                                                             if (liExits6 != 0)
                                                             {
                                                                 // The custom fields come next: Text1 to Text4, then
                                                                 // Numeric1 and Numeric2, then Date.
                                                                 using (ITCSQLCommande lITCSQLCommande7 = new ITCSQLCommande(cst_AlterAddCustomFieldText1, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                 {
-                                                                    int liExits7 = ColumnExists(args, "CustomFieldText1") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande7);
+                                                                    int liExits7 = ColumnExists(args, "Orders", "CustomFieldText1") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande7);
                                                                     if (liExits7 != 0)
                                                                     {
                                                                         using (ITCSQLCommande lITCSQLCommande8 = new ITCSQLCommande(cst_AlterAddCustomFieldText2, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                         {
-                                                                            int liExits8 = ColumnExists(args, "CustomFieldText2") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande8);
+                                                                            int liExits8 = ColumnExists(args, "Orders", "CustomFieldText2") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande8);
                                                                             if (liExits8 != 0)
                                                                             {
                                                                                 using (ITCSQLCommande lITCSQLCommande9 = new ITCSQLCommande(cst_AlterAddCustomFieldText3, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                 {
-                                                                                    int liExits9 = ColumnExists(args, "CustomFieldText3") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande9);
+                                                                                    int liExits9 = ColumnExists(args, "Orders", "CustomFieldText3") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande9);
                                                                                     if (liExits9 != 0)
                                                                                     {
                                                                                         using (ITCSQLCommande lITCSQLCommande10 = new ITCSQLCommande(cst_AlterAddCustomFieldText4, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                         {
-                                                                                            int liExits10 = ColumnExists(args, "CustomFieldText4") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande10);
+                                                                                            int liExits10 = ColumnExists(args, "Orders", "CustomFieldText4") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande10);
                                                                                             if (liExits10 != 0)
                                                                                             {
                                                                                                 using (ITCSQLCommande lITCSQLCommande11 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat1, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                 {
-                                                                                                    int liExits11 = ColumnExists(args, "CustomFieldNumeric1") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande11);
+                                                                                                    int liExits11 = ColumnExists(args, "Orders", "CustomFieldNumeric1") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande11);
                                                                                                     if (liExits11 != 0)
                                                                                                     {
                                                                                                         using (ITCSQLCommande lITCSQLCommande12 = new ITCSQLCommande(cst_AlterAddCustomFieldFloat2, CommandType.Text, ITCTypeRequete.tr_Select))
                                                                                                         {
-                                                                                                            int liExits12 = ColumnExists(args, "CustomFieldNumeric2") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande12);
+                                                                                                            int liExits12 = ColumnExists(args, "Orders", "CustomFieldNumeric2") ? -1 : ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lITCSQLCommande12);
                                                                                                             if (liExits12 != 0)
                                                                                                             {
                                                                                                                 using (ITCSQLCommande lITCSQLCommande13 = new ITCSQLCommande(cst_AlterAddCustomFieldDate, CommandType.Text, ITCTypeRequete.tr_Select))
@@ -234,16 +233,5 @@ namespace Ox.DataPlug.Application.VersX
             return ResultServiceHelper.NewResultOK();
         }
 
-        /// <summary>
-        /// Vrai si la colonne existe déjà dans Orders
-        /// </summary>
-        private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
-        {
-            using (ITCSQLCommande lITCSQLCommande = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.tr_Select))
-            {
-                lITCSQLCommande.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
-                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, lITCSQLCommande) as int?) > 0;
-            }
-        }
     }
 }

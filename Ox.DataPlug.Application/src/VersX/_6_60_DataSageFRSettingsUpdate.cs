@@ -19,10 +19,6 @@ namespace Ox.DataPlug.Application.VersX
         /// Looks for all seven columns this step adds. A count of seven means all are already there.
         /// </summary>
         private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name in ('OrderProgressStateStartDate','SagePDFDocumentsFolder','SagePDFDocumentNamePrefix','SagePDFDocumentNameSeparator','SagePDFDocumentNameSuffix','ItemsCA','TaxCACountryISOCode')";
-        /// <summary>
-        /// Looks for the one column named by the parameter.
-        /// </summary>
-        private const string cst_OneColumnExists = "select Count(1) from information_schema.columns where table_name = 'SageFRSettings' and Column_Name=@ColumnName";
         #endregion
 
         #region Private variables
@@ -105,31 +101,31 @@ namespace Ox.DataPlug.Application.VersX
                     // A column already there, or any nonzero value returned by ExecuteNonQuery,
                     // negative included, counts as success and lets the next ALTER run. A return
                     // of 0 ends the chain.
-                    if (ColumnExists(args, "OrderProgressStateStartDate") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd) != 0)
+                    if (ColumnExists(args, "SageFRSettings", "OrderProgressStateStartDate") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd) != 0)
                     {
                         using (ITCSQLCommande cmnd2 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentsFolder, CommandType.Text, ITCTypeRequete.BatchCommand))
                         {
-                            if (ColumnExists(args, "SagePDFDocumentsFolder") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd2) != 0)
+                            if (ColumnExists(args, "SageFRSettings", "SagePDFDocumentsFolder") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd2) != 0)
                             {
                                 using (ITCSQLCommande cmnd3 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentNamePrefix, CommandType.Text, ITCTypeRequete.BatchCommand))
                                 {
-                                    if (ColumnExists(args, "SagePDFDocumentNamePrefix") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd3) != 0)
+                                    if (ColumnExists(args, "SageFRSettings", "SagePDFDocumentNamePrefix") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd3) != 0)
                                     {
                                         using (ITCSQLCommande cmnd4 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentNameSeparator, CommandType.Text, ITCTypeRequete.BatchCommand))
                                         {
-                                            if (ColumnExists(args, "SagePDFDocumentNameSeparator") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd4) != 0)
+                                            if (ColumnExists(args, "SageFRSettings", "SagePDFDocumentNameSeparator") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd4) != 0)
                                             {
                                                 using (ITCSQLCommande cmnd5 = new ITCSQLCommande(cst_AlterAddSagePDFDocumentNameSuffix, CommandType.Text, ITCTypeRequete.BatchCommand))
                                                 {
-                                                    if (ColumnExists(args, "SagePDFDocumentNameSuffix") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd5) != 0)
+                                                    if (ColumnExists(args, "SageFRSettings", "SagePDFDocumentNameSuffix") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd5) != 0)
                                                     {
                                                         using (ITCSQLCommande cmnd6 = new ITCSQLCommande(cst_AlterAddItemsCA, CommandType.Text, ITCTypeRequete.BatchCommand))
                                                         {
-                                                            if (ColumnExists(args, "ItemsCA") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd6) != 0)
+                                                            if (ColumnExists(args, "SageFRSettings", "ItemsCA") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd6) != 0)
                                                             {
                                                                 using (ITCSQLCommande cmnd7 = new ITCSQLCommande(cst_AlterAddTaxCACountryISOCode, CommandType.Text, ITCTypeRequete.BatchCommand))
                                                                 {
-                                                                    if (ColumnExists(args, "TaxCACountryISOCode") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd7) != 0)
+                                                                    if (ColumnExists(args, "SageFRSettings", "TaxCACountryISOCode") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmnd7) != 0)
                                                                     {
                                                                         // Success is reported only when all seven statements
                                                                         // have returned a nonzero value.
@@ -158,17 +154,6 @@ namespace Ox.DataPlug.Application.VersX
             return ResultServiceHelper.NewResultOK();
         }
 
-        /// <summary>
-        /// True when SageFRSettings already has the column, which is then not added again.
-        /// </summary>
-        private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
-        {
-            using (ITCSQLCommande cmnd = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.BatchCommand))
-            {
-                cmnd.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
-                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmnd) as int?) > 0;
-            }
-        }
         #endregion
     }
 }

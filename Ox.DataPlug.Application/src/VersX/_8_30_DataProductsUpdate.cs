@@ -23,7 +23,6 @@ namespace Ox.DataPlug.Application.VersX
 		/// the chain, so it is present only once the other column changes have been applied.
 		/// </summary>
 		const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name='TextAttributeNeedToUpdate'";
-		const string cst_OneColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name=@ColumnName";
 		bool _Exists;
 
 		const string cst_selectIndexSqlce = "SELECT DISTINCT INDEX_NAME FROM INFORMATION_SCHEMA.INDEXES WHERE PRIMARY_KEY='FALSE' AND INDEX_NAME = 'IDX_PRODUCTS_ACCOUNTSID_ITEMSKU_OPTIONVALUECODE1_LANGUAGE'";
@@ -82,12 +81,12 @@ namespace Ox.DataPlug.Application.VersX
                     // Each statement runs only if the one before returned a nonzero count; the
                     // first zero falls through to the error result, leaving the columns added so
                     // far in place. A column added by an earlier run is not added again.
-                    if (ColumnExists(args, "UpdatedByAppID") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
+                    if (ColumnExists(args, "Products", "UpdatedByAppID") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                     {
                         // On change en version xxx ... car IS7 EVO limite les textes a 50 chars
                         using (ITCSQLCommande commandCol = new ITCSQLCommande(cst_AlterAddTextAttribute, CommandType.Text, ITCTypeRequete.ReadOnly))
                         {
-                            if (ColumnExists(args, "TextAttribute") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandCol) != 0)
+                            if (ColumnExists(args, "Products", "TextAttribute") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandCol) != 0)
                             {
                                 // The index is dropped first because it covers OptionValueCode1,
                                 // whose type is changed here.
@@ -145,18 +144,6 @@ namespace Ox.DataPlug.Application.VersX
 				return ResultServiceHelper.NewError(SR.ErrorUpdatingDatabase);
 			}
 			return ResultServiceHelper.NewResultOK();
-		}
-
-		/// <summary>
-		/// True when Products already has the column, as after a run that stopped part way.
-		/// </summary>
-		private static bool ColumnExists(IOxDbVersXCallBackArgs args, string columnName)
-		{
-			using (ITCSQLCommande command = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.ReadOnly))
-			{
-				command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
-				return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
-			}
 		}
 
 		#region Ctor.

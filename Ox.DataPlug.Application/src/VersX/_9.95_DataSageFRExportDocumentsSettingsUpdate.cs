@@ -24,7 +24,6 @@ namespace Ox.DataPlug.Application.VersX
                                                   Column_Name='MapDimensionLength')";
 
         // Vérifie si une colonne existe deja
-        private const string cst_OneColumnExists = @"select Count(1) from information_schema.columns where table_name = 'SageFRExportDocumentsSettings' and Column_Name=@ColumnName";
 
         // Ajout de la colonne MapTextAttributeValue
         private const string cst_AlterAddMapTextAttributeValue = @"ALTER TABLE [SageFRExportDocumentsSettings] ADD MapTextAttributeValue nvarchar(35) NULL";
@@ -96,26 +95,14 @@ namespace Ox.DataPlug.Application.VersX
         private List<ITCSQLCommande> CommandList(Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             var list = new List<ITCSQLCommande>();
-            if (!ColumnExists(args, "MapTextAttributeValue")) list.Add(new ITCSQLCommande(cst_AlterAddMapTextAttributeValue, CommandType.Text, ITCTypeRequete.Text));
-            if (!ColumnExists(args, "MapTextAttributeName")) list.Add(new ITCSQLCommande(cst_AlterAddMapTextAttributeName, CommandType.Text, ITCTypeRequete.Text));
-            if (!ColumnExists(args, "MapWeight")) list.Add(new ITCSQLCommande(cst_AlterAddMapWeight, CommandType.Text, ITCTypeRequete.Text));
-            if (!ColumnExists(args, "MapDimensionHeight")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionHeight, CommandType.Text, ITCTypeRequete.Text));
-            if (!ColumnExists(args, "MapDimensionWidth")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionWidth, CommandType.Text, ITCTypeRequete.Text));
-            if (!ColumnExists(args, "MapDimensionLength")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionLength, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "SageFRExportDocumentsSettings", "MapTextAttributeValue")) list.Add(new ITCSQLCommande(cst_AlterAddMapTextAttributeValue, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "SageFRExportDocumentsSettings", "MapTextAttributeName")) list.Add(new ITCSQLCommande(cst_AlterAddMapTextAttributeName, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "SageFRExportDocumentsSettings", "MapWeight")) list.Add(new ITCSQLCommande(cst_AlterAddMapWeight, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "SageFRExportDocumentsSettings", "MapDimensionHeight")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionHeight, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "SageFRExportDocumentsSettings", "MapDimensionWidth")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionWidth, CommandType.Text, ITCTypeRequete.Text));
+            if (!ColumnExists(args, "SageFRExportDocumentsSettings", "MapDimensionLength")) list.Add(new ITCSQLCommande(cst_AlterAddMapDimensionLength, CommandType.Text, ITCTypeRequete.Text));
 
             return list;
-        }
-
-        /// <summary>
-        /// True when the column is already on SageFRExportDocumentsSettings.
-        /// </summary>
-        private static bool ColumnExists(Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args, string columnName)
-        {
-            using (var command = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.Text))
-            {
-                command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
-                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
-            }
         }
 
         #endregion

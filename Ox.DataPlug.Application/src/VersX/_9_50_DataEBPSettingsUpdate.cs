@@ -37,10 +37,6 @@ namespace Ox.DataPlug.Application.VersX
         /// </summary>
         private const string cst_ColumnExists = @"select Count(1) from information_schema.columns where table_name = 'EBPSettings' and 
                                                    Column_Name in ('LastCustomerSync','LastProductSyncFR','LastProductSyncEN','LastProductSyncIT','LastProductSyncDE','LastProductSyncNL','LastProductSyncES','LastProductSyncCA','LastProductSyncPT')";
-        /// <summary>
-        /// Counts the one sync column named by the parameter.
-        /// </summary>
-        private const string cst_OneColumnExists = @"select Count(1) from information_schema.columns where table_name = 'EBPSettings' and Column_Name=@ColumnName";
         private const string cst_AlterAddLastCustomerSync = "ALTER TABLE EBPSettings ADD LastCustomerSync  DateTime NULL";
         private const string cst_AlterAddLastProductSyncFR = "ALTER TABLE EBPSettings ADD LastProductSyncFR  DateTime NULL";
         private const string cst_AlterAddLastProductSyncEN = "ALTER TABLE EBPSettings ADD LastProductSyncEN  DateTime NULL";
@@ -125,29 +121,18 @@ namespace Ox.DataPlug.Application.VersX
         private List<ITCSQLCommande> CommandList(Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
             List<ITCSQLCommande> commands = new List<ITCSQLCommande>();
-            if (!ColumnExists(args, "LastCustomerSync")) commands.Add(new ITCSQLCommande(cst_AlterAddLastCustomerSync, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncFR")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncFR, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncEN")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncEN, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncIT")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncIT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncDE")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncDE, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncNL")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncNL, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncES")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncES, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncCA")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncCA, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
-            if (!ColumnExists(args, "LastProductSyncPT")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastCustomerSync")) commands.Add(new ITCSQLCommande(cst_AlterAddLastCustomerSync, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncFR")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncFR, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncEN")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncEN, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncIT")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncIT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncDE")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncDE, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncNL")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncNL, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncES")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncES, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncCA")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncCA, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
+            if (!ColumnExists(args, "EBPSettings", "LastProductSyncPT")) commands.Add(new ITCSQLCommande(cst_AlterAddLastProductSyncPT, CommandType.Text, ITCTypeRequete.ExecuteNonQuery));
             return commands;
         }
 
-        /// <summary>
-        /// True when EBPSettings already has the column, which is then not added again.
-        /// </summary>
-        private static bool ColumnExists(Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args, string columnName)
-        {
-            using (ITCSQLCommande command = new ITCSQLCommande(cst_OneColumnExists, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
-            {
-                command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
-                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
-            }
-        }
         #endregion
     }
 }

@@ -49,6 +49,19 @@ namespace Ox.Sys.OxServices.Data.VerX
             }
             return ResultServiceHelper.NewResultOK();
         }
+        /// <summary>
+        /// True when the table already has the column, as after a step that stopped part way; a
+        /// step then adds only the columns it lacks.
+        /// </summary>
+        protected static bool ColumnExists(IOxDbVersXCallBackArgs args, string tableName, string columnName)
+        {
+            using (ITCSQLCommande command = new ITCSQLCommande("select Count(1) from information_schema.columns where table_name = @TableName and Column_Name = @ColumnName", CommandType.Text, ITCTypeRequete.Query))
+            {
+                command.AddParametre(args.ManagerDriver.NewDataParameter("TableName", tableName));
+                command.AddParametre(args.ManagerDriver.NewDataParameter("ColumnName", columnName));
+                return (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?) > 0;
+            }
+        }
         protected AbstractDbVerXCallBack()
             : base()
         {
