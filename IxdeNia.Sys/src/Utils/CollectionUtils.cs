@@ -355,11 +355,11 @@ namespace IxdeNia.Sys.Utils
 			{
 				ITCObject objectItit = item as ITCObject;
 				// Objects already being disposed are skipped so they are not disposed twice.
-				if ((object)objectItit != null && !objectItit.ITCDisposing)
+				if (objectItit != null && !objectItit.ITCDisposing)
 				{
 					objectItit.Dispose();
 				}
-				else if ((object)objectItit == null)
+				else if (objectItit == null)
 				{
 					item.Dispose();
 				}

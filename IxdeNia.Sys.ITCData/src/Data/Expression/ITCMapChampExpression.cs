@@ -410,7 +410,7 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
 			Type type = ITCMapChampExpression._GetTypeValue(info,in_Name);
 			if(type!=null)
 				return info.GetValue(in_Name,type);
-			return (object)null;
+			return null;
 		} 
 
 		/// <summary>
@@ -531,8 +531,8 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
 			string str = STRUtils.Format(ITCMapChampExpression.cst_TypeOfVal,new object[1]{in_Name});
 			// Both the value and its type key receive the null marker, so the value key still
 			// exists when it is read back.
-			info.AddValue(in_Name,(object) ITCMapChampExpression.cst_SValue_TypeofValeurNull);
-			info.AddValue(str,(object) ITCMapChampExpression.cst_SValue_TypeofValeurNull);
+			info.AddValue(in_Name,ITCMapChampExpression.cst_SValue_TypeofValeurNull);
+			info.AddValue(str,ITCMapChampExpression.cst_SValue_TypeofValeurNull);
 		}
 
 		/// <summary>

@@ -665,7 +665,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Collections
             {
                 // Each read creates a new instance of the mapped type. The cast assumes that
                 // mapped type can be cast to TypeItem.
-                return this[index, (TypeItem)(Object)RootMap.MapType.NewInstance()];
+                return this[index, (TypeItem)RootMap.MapType.NewInstance()];
             }
         }
         public TypeItem this[int index, TypeItem instance]
@@ -848,7 +848,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Collections
         }
         protected DataTable ExecuteSelect()
         {
-            return ExecuteSelect(RootMap, (object)null, null, (object)null);
+            return ExecuteSelect(RootMap, (object)null, null, null);
         }
         /// <summary>
         /// Rows.Find needs a primary key on the table. The key values come from the instance's
