@@ -1,5 +1,0 @@
-using System.Runtime;
-
-namespace IxdeNia.Sys.ITCReflection
-{
-}
