@@ -175,9 +175,9 @@ namespace DordeVel.OxPlugIn.UI
 			}
 		}
 		
-		protected virtual IDordeVelervice GetWindowsFormService()
+		protected virtual IWindowsFormService GetWindowsFormService()
 		{
-			return OxAppDomainHelper.FindService<IDordeVelervice>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Root);			
+			return OxAppDomainHelper.FindService<IWindowsFormService>(OxAppDomainManager.CurrentAppDomainContext, OxFindService.Root);			
 		}
 
 		/// <summary>
@@ -230,7 +230,7 @@ namespace DordeVel.OxPlugIn.UI
 						break;
 					case OxPlugInFormType.SDIForm:
 						{
-                            IDordeVelervice wfService;
+                            IWindowsFormService wfService;
 
 							using (IResult res = this.DoOnProcessing(formInfo, action))
 							{
@@ -245,7 +245,7 @@ namespace DordeVel.OxPlugIn.UI
 						    if (wfService != null)
 						        this.sdiForm.ShowSDIForm (wfService, formInfo.TypeOfForm);
 						    else
-						        throw new OxServiceTypeException(action.Text + "(" + action.Id.Id.ToString() + ") IDordeVelervice not defined (Processing.SDIForm)");
+						        throw new OxServiceTypeException(action.Text + "(" + action.Id.Id.ToString() + ") IWindowsFormService not defined (Processing.SDIForm)");
 						}
 						break;
 					case OxPlugInFormType.ExecuteAction:

@@ -35,7 +35,7 @@ namespace DordeVel.Helpers
         {
             // Returns null when no window service is registered for this mode, rather than
             // throwing.
-            IDordeVelervice wService = OxAppDomainHelper.FindService<IDordeVelervice>(
+            IWindowsFormService wService = OxAppDomainHelper.FindService<IWindowsFormService>(
                 OxAppDomainManager.CurrentAppDomainContext, findMode);
             // Returns null when the service exists but has no main window.
             return wService != null ? wService.MainForm : null;

@@ -10,7 +10,7 @@ using System.Runtime.CompilerServices;
 // The scheduler stop dialogs of Ox.WinApplicationServices build their owner window with WFMessageBoxUtils.NewForm.
 [assembly: InternalsVisibleTo("Ox.WinApplicationServices")]
 
-// The main window's service (IDordeVelervice), set when the application starts; the plug-in
+// The main window's service (IWindowsFormService), set when the application starts; the plug-in
 // domains find it in the root domain to own their windows.
 [assembly: Ox.Sys.OxComponentModel.OxAppDomainAuthorizedHandler(true)]
 [assembly: Ox.Sys.OxComponentModel.OxAppDomainHandlerRegistry(typeof(DordeVel.WindowsFormServiceHandler))]

@@ -16,11 +16,11 @@ namespace DordeVel.TorreVia
     /// </summary>
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(IDordeVelervice))]
+    [TorreVia(TypeOfContractService = typeof(IWindowsFormService))]
     [OxManageInstanceService]
-    sealed class _WindowsFormService : ITCMarshalByRefObject, IDordeVelervice
+    sealed class _WindowsFormService : ITCMarshalByRefObject, IWindowsFormService
     {
-        #region Proprieté de IDordeVelervice 
+        #region Proprieté de IWindowsFormService 
         #region Proprieté de WindowsFormService 
         /// <summary>
         /// Obtient la fenêtre principal de l'application

@@ -245,7 +245,7 @@ namespace DordeVel.UI
             }
         }
 
-        public Form ShowSDIForm(IDordeVelervice serviceComponent, Type typeofForm)
+        public Form ShowSDIForm(IWindowsFormService serviceComponent, Type typeofForm)
         {
             return this.ShowSDIForm(serviceComponent, typeofForm, this.defaultStartPosition);
         }
@@ -255,7 +255,7 @@ namespace DordeVel.UI
         /// registers a new one. A minimized window is restored from its saved settings or set back
         /// to Normal.
         /// </summary>
-        public Form ShowSDIForm(IDordeVelervice serviceComponent, Type typeofForm, FormStartPosition startPosition)
+        public Form ShowSDIForm(IWindowsFormService serviceComponent, Type typeofForm, FormStartPosition startPosition)
         {
             if (typeofForm == null)
             {
@@ -273,7 +273,7 @@ namespace DordeVel.UI
             // window of this domain, so this domain's windows run on a thread of their own.
             if (ITCRemotingServicesHelper.IsProxy(serviceComponent.MainForm) && this.SDILoop().InvokeRequired)
             {
-                return (Form) this.sdiLoop.Invoke(new Func<IDordeVelervice, Type, FormStartPosition, Form>(this.ShowSDIForm), serviceComponent, typeofForm, startPosition);
+                return (Form) this.sdiLoop.Invoke(new Func<IWindowsFormService, Type, FormStartPosition, Form>(this.ShowSDIForm), serviceComponent, typeofForm, startPosition);
             }
             Form child;
             lock (this.syncObject)
@@ -333,7 +333,7 @@ namespace DordeVel.UI
             }
         }
 
-        public T ShowSDIForm<T>(IDordeVelervice serviceComponent) where T: Form, new()
+        public T ShowSDIForm<T>(IWindowsFormService serviceComponent) where T: Form, new()
         {
             return this.ShowSDIForm<T>(serviceComponent, this.defaultStartPosition);
         }
@@ -343,7 +343,7 @@ namespace DordeVel.UI
             return this.ShowSDIForm<T>(owner, this.defaultStartPosition);
         }
 
-        public T ShowSDIForm<T>(IDordeVelervice serviceComponent, System.Windows.Forms.FormStartPosition startPosition) where T: Form, new()
+        public T ShowSDIForm<T>(IWindowsFormService serviceComponent, System.Windows.Forms.FormStartPosition startPosition) where T: Form, new()
         {
             if (serviceComponent == null)
             {

@@ -8,7 +8,7 @@ namespace DordeVel.TorreVia
     /// <summary>
     /// Exposes the main form to the service host.
     /// </summary>
-    public interface IDordeVelervice
+    public interface IWindowsFormService
     {
         System.Windows.Forms.Form MainForm { get; }
     }
