@@ -25,7 +25,7 @@ namespace Ox.DataPlug.Application.Forms
             this.Tag = SR.DemoForceStopScheduler;
             this.Text = SR.ValnetiaDataPlug;
 
-            this.intervalValueNumericUpDown.Minimum = (decimal)1;
+            this.intervalValueNumericUpDown.Minimum = 1;
 
             this._sharedConnectorState = sharedConnectorState;
             this._initialIntervalValue = sharedConnectorState.SchedulerInterval;
@@ -80,31 +80,31 @@ namespace Ox.DataPlug.Application.Forms
             {
                 if (_sharedConnectorState != null)
                 {
-                    this.intervalValueNumericUpDown.Value = (decimal)(_sharedConnectorState.SchedulerInterval / 60);
+                    this.intervalValueNumericUpDown.Value = _sharedConnectorState.SchedulerInterval / 60;
                 }
                 else
                 {
-                    this.intervalValueNumericUpDown.Value = (decimal)15;
+                    this.intervalValueNumericUpDown.Value = 15;
                 }
             }
             else if (_sharedConnectorState != null)
             {
                 // Below 3600 seconds the result is raised to the control's minimum of 1.
-                this.intervalValueNumericUpDown.Value = (decimal)Math.Max(1, _sharedConnectorState.SchedulerInterval / 3600);
+                this.intervalValueNumericUpDown.Value = Math.Max(1, _sharedConnectorState.SchedulerInterval / 3600);
             }
             else
             {
-                this.intervalValueNumericUpDown.Value = (decimal)2;
+                this.intervalValueNumericUpDown.Value = 2;
             }
 
             // Values of 1 or less use the singular unit label.
-            this.labelHours.Text = this.intervalValueNumericUpDown.Value <= (decimal)1 ? SR.DemoIntervalUnit : SR.DemoIntervalUnits;
+            this.labelHours.Text = this.intervalValueNumericUpDown.Value <= 1 ? SR.DemoIntervalUnit : SR.DemoIntervalUnits;
 
             // The handler is attached after the initial value is set, so loading does not raise
             // it.
             this.intervalValueNumericUpDown.ValueChanged += (s, o) =>
                 {
-                    this.labelHours.Text = this.intervalValueNumericUpDown.Value <= (decimal)1 ? SR.DemoIntervalUnit : SR.DemoIntervalUnits;
+                    this.labelHours.Text = this.intervalValueNumericUpDown.Value <= 1 ? SR.DemoIntervalUnit : SR.DemoIntervalUnits;
                 };
         }
 

@@ -257,7 +257,7 @@ namespace Ox.DataPlug.Application.VersX {
                                                 TaskID = CreateTaskId(setting,priority),
                                                 TaskName = (string) dr[columnName],
                                                 Active = (bool) dr["Active"],
-                                                AdvancedMode = (bool) false,
+                                                AdvancedMode = false,
                                                 ConnectorName = setting.AppId,
                                                 Priority = priority,
                                                 Interval = Int32.TryParse(dr["Interval"].ToString(),out Int32 interval) && interval <= 86340 ? interval : 86340, // 23 hours 59 minutes
