@@ -170,17 +170,17 @@ namespace DordeVel.OxPlugIn
                     case GroupByAssemblyDisplayMode.Title:
                         this.SubEntrySetValue(sub, ComponentProperty.Text, tree.Loader.SetupInformation.Title);
                         this.SubEntrySetValue(sub, ComponentProperty.ToolTip,
-                                              ((_IOxAddOnInformation)tree.Loader.Information).ToolTip);
+                                              tree.Loader.Information.ToolTip);
                         break;
                     case GroupByAssemblyDisplayMode.ApplicationName:
                         this.SubEntrySetValue(sub, ComponentProperty.Text, tree.Loader.SetupInformation.ApplicationName);
                         this.SubEntrySetValue(sub, ComponentProperty.ToolTip,
-                                              ((_IOxAddOnInformation)tree.Loader.Information).ToolTip);
+                                              tree.Loader.Information.ToolTip);
                         break;
                     case GroupByAssemblyDisplayMode.AssemblyTitle:
-                        this.SubEntrySetValue(sub, ComponentProperty.Text, ((_IOxAddOnInformation)tree.Loader.Information).Text);
+                        this.SubEntrySetValue(sub, ComponentProperty.Text, tree.Loader.Information.Text);
                         this.SubEntrySetValue(sub, ComponentProperty.ToolTip,
-                                              ((_IOxAddOnInformation)tree.Loader.Information).ToolTip);
+                                              tree.Loader.Information.ToolTip);
                         break;
                     case GroupByAssemblyDisplayMode.CallBack:
                         throw new OxNotImplementedException(this._GroupByAssemblyDisplay.ToString());
@@ -355,7 +355,7 @@ namespace DordeVel.OxPlugIn
                 && !this.DesignMode)
             {
                 this._SubEntry = new TSubEntry();
-                DoCreateSubEntry((IComponent)this.Component, this._SubEntry);
+                DoCreateSubEntry(this.Component, this._SubEntry);
                 SubEntrySetValue(this.SubEntry, ComponentProperty.Visible, false);
                 this._SubEntry.Disposed += new EventHandler(_SubEntryDisposed);
             }

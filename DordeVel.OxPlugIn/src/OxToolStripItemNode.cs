@@ -26,8 +26,8 @@ namespace DordeVel.OxPlugIn
                 this.ContainerNode.Click += new EventHandler(ItemOnClick);
                 this.ContainerNode.Tag = (this.Node as IOxPlugInActionNode).ActionInfo.Key;
             }
-            this.ContainerNode.Text = ((_IOxAddOnInformation)Node.Info).Text;
-            this.ContainerNode.ToolTipText = ((_IOxAddOnInformation)Node.Info).ToolTip;
+            this.ContainerNode.Text = Node.Info.Text;
+            this.ContainerNode.ToolTipText = Node.Info.ToolTip;
             ContainerNode.Visible = true;
             if (this.Parent is MenuStrip)
             {

@@ -764,10 +764,10 @@ namespace DordeVel.OxPlugIn
         /// </summary>
         void loader_OnLoadPlugIn(object sender, IOxPlugInComponentArgs args)
         {
-            ((IOxBaseAppDomain)args.AppDomainChild).PlugInLoader.AdditionalMenuGroup = GetAdditionalMenuGroup();
+            args.AppDomainChild.PlugInLoader.AdditionalMenuGroup = GetAdditionalMenuGroup();
 
             //Nodes
-            IOxTreeCommandId treeCommandId = ((IOxBaseAppDomain)args.AppDomainChild).PlugInLoader.TreeCommandId;
+            IOxTreeCommandId treeCommandId = args.AppDomainChild.PlugInLoader.TreeCommandId;
             IOxCommandIdNode[] nodes = treeCommandId.Nodes;
 
             //Ajout d'un commandid au ToolStripItem

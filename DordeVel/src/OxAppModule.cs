@@ -139,7 +139,7 @@ namespace DordeVel
         {
             // Modules are extracted from the collection before freeing, which leaves it empty
             // afterwards.
-            foreach (object m in (object[])ExtractAll())
+            foreach (object m in ExtractAll())
                 ClassUtils.FreeObject(m);
         }
 

@@ -589,7 +589,7 @@ namespace DordeVel
 			}
 			catch (Exception ep)
 			{
-				IOxServiceProvider sp = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+				IOxServiceProvider sp = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
 				if (sp != null)
 				{
 					SysServices.ILogErrorAppDomainService serviceLogError = (SysServices.ILogErrorAppDomainService)sp.GetService(typeof(SysServices.ILogErrorAppDomainService));

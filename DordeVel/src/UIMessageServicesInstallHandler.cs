@@ -18,7 +18,7 @@ namespace DordeVel
             if (sender is IOxApplication)
             {
                 // set services
-                IOxServiceProvider services = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+                IOxServiceProvider services = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
                 if (services != null)
                 {
                     IOxSetServiceProvider SetService = services as IOxSetServiceProvider;

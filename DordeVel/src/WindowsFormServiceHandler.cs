@@ -23,7 +23,7 @@ namespace DordeVel
             if (sender is IOxApplication)
             {
                 // set services
-                IOxServiceProvider services = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+                IOxServiceProvider services = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
                 // Registration is skipped quietly when there is no provider or it is not an
                 // IOxSetServiceProvider.
                 if (services != null)

@@ -200,7 +200,7 @@ namespace Ox.DataPlug.Application
                     if (Result.IsError == false) Result = Ox.Sys.OxServices.Data.DataHelper.TestConnection(new object());
                     if (Result.Data == false)
                     {
-                        args.Shutdown(Result as IResult);
+                        args.Shutdown(Result);
                         return;
                     }
                     ClassUtils.FreeAndNull(ref Result);
@@ -401,7 +401,7 @@ namespace Ox.DataPlug.Application
                 {
                     if (Temp.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     {
-                        args.Shutdown(ResultServiceHelper.NewDataResultOk(System.Windows.Forms.CloseReason.UserClosing) as IResult);
+                        args.Shutdown(ResultServiceHelper.NewDataResultOk(System.Windows.Forms.CloseReason.UserClosing));
                         return;
                     }
                 }
@@ -452,7 +452,7 @@ namespace Ox.DataPlug.Application
                 }
                 if (Result.StatusCode == (Int32)ExceptionCodesList.ClosedForm)
                 {
-                    args.Shutdown(ResultServiceHelper.NewDataResultOk(System.Windows.Forms.CloseReason.UserClosing) as IResult);
+                    args.Shutdown(ResultServiceHelper.NewDataResultOk(System.Windows.Forms.CloseReason.UserClosing));
                     return;
                 }
 
@@ -557,7 +557,7 @@ namespace Ox.DataPlug.Application
                     if (((IDataResult<System.Windows.Forms.CloseReason>)Result).Data != System.Windows.Forms.CloseReason.UserClosing)
                     {
                         InnerServicesHelper.ShowMessage(ContextMainForm, Result.ErrorDetails, SR.ApplicationIsActif_Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-                        IOxServiceProvider sp = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+                        IOxServiceProvider sp = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
                         if (sp != null)
                         {
                             ILogErrorAppDomainService _TCPService = (ILogErrorAppDomainService)sp.GetService(typeof(ILogErrorAppDomainService));
@@ -571,7 +571,7 @@ namespace Ox.DataPlug.Application
                 if (Result.StatusCode == (Int32)ExceptionCodesList.LockIsActif)
                 {
                     InnerServicesHelper.ShowMessage(ContextMainForm, STRUtils.Format(SR.ProcessLocked, InnerServicesHelper.DataAccount != null ? InnerServicesHelper.DataAccount.Id : InnerServicesHelper.Identity.AccountId), SR.ApplicationIsActif_Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-                    IOxServiceProvider sp = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+                    IOxServiceProvider sp = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
                     if (sp != null)
                     {
                         ILogErrorAppDomainService _TCPService = (ILogErrorAppDomainService)sp.GetService(typeof(ILogErrorAppDomainService));
@@ -584,7 +584,7 @@ namespace Ox.DataPlug.Application
                     if (STRUtils.IsNullOrEmptyOrWhiteSpace(Result.ErrorDetails) == false)
                         InnerServicesHelper.ShowMessage(ContextMainForm, Result.ErrorDetails, SR.ApplicationIsActif_Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 
-                    IOxServiceProvider sp = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+                    IOxServiceProvider sp = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
                     if (sp != null)
                     {
                         ILogErrorAppDomainService _TCPService = (ILogErrorAppDomainService)sp.GetService(typeof(ILogErrorAppDomainService));

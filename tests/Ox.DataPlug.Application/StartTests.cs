@@ -197,7 +197,7 @@ namespace Ox.Tests.DataPlugApplication
             AppDomain.CurrentDomain.Load("ZalteRix");
             DataPlugTestContext.InitConfig();
             IOxAppDomainContext context = OxAppDomainManager.CurrentAppDomainContext;
-            ((IOxSetServiceProvider)((IOxProxyServiceProvider)context).GetServiceProvider()).SetService(new _OxVersXService(), context.IdentityAppDomain);
+            ((IOxSetServiceProvider)context.GetServiceProvider()).SetService(new _OxVersXService(), context.IdentityAppDomain);
             ContextUrl.SetArgsContext = new[] { "NOSCHEDULER", "URL=http://127.0.0.1:" + shopPort + "/shop" };
 
             using (IDataResult<bool> copy = DataHelper.CopyBDD(FilesResources.MiroVanPlug, DataHelper.GetDataBasePathFile()))

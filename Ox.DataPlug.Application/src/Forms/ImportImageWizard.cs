@@ -1221,7 +1221,7 @@ namespace Ox.DataPlug.Application.Forms
 
 		private void TransformationImage_DoCompleted(object sender, DoCompletedEventArgs args)
 		{
-			var importImagePageComponent = ((DoEventTransformationImageArgs)args).Argument as ImportImageWizard;
+			var importImagePageComponent = args.Argument as ImportImageWizard;
 			if (importImagePageComponent != null)
 			{
 				if (args.isError || args.Cancelled)
@@ -1250,12 +1250,12 @@ namespace Ox.DataPlug.Application.Forms
 				// the source to the desktop data folder, imports the output into the gallery and
 				// records its file name on the current product for the current language.
 				case TransformationImageAction.SaveImage:
-					var importImagePageComponent = ((DoEventTransformationImageArgs)args).Argument as ImportImageWizard;
+					var importImagePageComponent = args.Argument as ImportImageWizard;
 					if (importImagePageComponent != null)
 					{
-						var tempPathFileName = Misc.DeskTopDataPathFileName(InnerServicesHelper.Identity) + FilesUtils.ExtractFileName(((DoEventTransformationImageArgs)args).PathFileName);
+						var tempPathFileName = Misc.DeskTopDataPathFileName(InnerServicesHelper.Identity) + FilesUtils.ExtractFileName(args.PathFileName);
 						FileInfo tempFileInfo = null;
-						var imageFileInfo = new FileInfo(((DoEventTransformationImageArgs)args).PathFileName);
+						var imageFileInfo = new FileInfo(args.PathFileName);
 						if (FilesUtils.Exists(tempPathFileName))
 						{
 							tempFileInfo = new FileInfo(tempPathFileName);
@@ -1282,9 +1282,9 @@ namespace Ox.DataPlug.Application.Forms
 						{
 							// Skips the copy when the source already is the temp copy, so a file
 							// is never copied onto itself.
-							if (tempPathFileName != ((DoEventTransformationImageArgs)args).PathFileName)
+							if (tempPathFileName != args.PathFileName)
 							{
-								DirUtils.CopyFile(((DoEventTransformationImageArgs)args).PathFileName, tempPathFileName, true);
+								DirUtils.CopyFile(args.PathFileName, tempPathFileName, true);
 							}
 							var imageFileList = new ImageFileList(new FileInfo(args.CurrentTransformationImageMode.PathFileNameDestination),
 																  Misc.DeskTopDataPathTempFileName(InnerServicesHelper.Identity, true), FilesUtils.ExtractDirFileName(args.CurrentTransformationImageMode.PathFileNameDestination));
@@ -1304,10 +1304,10 @@ namespace Ox.DataPlug.Application.Forms
 								}
 								else if (importImagePageComponent.imageCurrentFileInfo != null && !importImagePageComponent.imageCurrentFileInfo.SourceRefFilePath.IsNullOrEmpty() && string.IsNullOrEmpty(categoryPath))
 								{
-									categoryPath = ImportImageHelper.GetCategoryName(importImagePageComponent.imageCurrentFileInfo.SourceRefFilePath, ((DoEventTransformationImageArgs)args).PathFileName);
+									categoryPath = ImportImageHelper.GetCategoryName(importImagePageComponent.imageCurrentFileInfo.SourceRefFilePath, args.PathFileName);
 								}
 							}
-							imageTrans = ImportImageHelper.ImportImageFile(imageFileList, FilesUtils.ExtractFileName(((DoEventTransformationImageArgs)args).PathFileName), categoryPath, importImagePageComponent.result, true);
+							imageTrans = ImportImageHelper.ImportImageFile(imageFileList, FilesUtils.ExtractFileName(args.PathFileName), categoryPath, importImagePageComponent.result, true);
 							imagesImported.Add(imageFileList);
 
 							// Reports the count of checked files started so far, not the image
@@ -1320,15 +1320,15 @@ namespace Ox.DataPlug.Application.Forms
 							// The tag names must match the ones in the transformation settings. A
 							// mode with any other tag is imported but not linked to a product
 							// field.
-							if (((OxDrawingClass)args.CurrentTransformationImageMode).TagName == "globalTransformation_thumbnailMode" || ((OxDrawingClass)args.CurrentTransformationImageMode).TagName == "thumbnailMode")
+							if (args.CurrentTransformationImageMode.TagName == "globalTransformation_thumbnailMode" || args.CurrentTransformationImageMode.TagName == "thumbnailMode")
 							{
 								importImagePageComponent._currentProduct.ImageListEntities[currentLanguage].ThumbnailImgFileName = FilesUtils.ExtractFileName(args.CurrentTransformationImageMode.PathFileNameDestination);
 							}
-							else if (((OxDrawingClass)args.CurrentTransformationImageMode).TagName == "globalTransformation" || ((OxDrawingClass)args.CurrentTransformationImageMode).TagName == "mainImageMode")
+							else if (args.CurrentTransformationImageMode.TagName == "globalTransformation" || args.CurrentTransformationImageMode.TagName == "mainImageMode")
 							{
 								importImagePageComponent._currentProduct.ImageListEntities[currentLanguage].ImgFileName = FilesUtils.ExtractFileName(args.CurrentTransformationImageMode.PathFileNameDestination);
 							}
-							else if (((OxDrawingClass)args.CurrentTransformationImageMode).TagName == "globalTransformation_largeImageMode" || ((OxDrawingClass)args.CurrentTransformationImageMode).TagName == "largeImageMode")
+							else if (args.CurrentTransformationImageMode.TagName == "globalTransformation_largeImageMode" || args.CurrentTransformationImageMode.TagName == "largeImageMode")
 							{
 								importImagePageComponent._currentProduct.ImageListEntities[currentLanguage].ZoomImgFileName = FilesUtils.ExtractFileName(args.CurrentTransformationImageMode.PathFileNameDestination);
 							}

@@ -104,7 +104,7 @@ namespace Ox.DataPlug.Application.Forms
 						// each catalogue item.
 						IList<IDataProductExt> _productExtList =
 							_ProductExtCRUDService.Select(InnerServicesHelper.Identity,
-														  exprData as IITCCritere);
+														  exprData);
 
 						// Products with no extension row are skipped entirely: they are not
 						// updated, counted or reported. Only the first extension row is changed
@@ -114,7 +114,7 @@ namespace Ox.DataPlug.Application.Forms
 							// datarecord is written on the processing thread and read by the
 							// progress handler. The SKU shown there is the one most recently
 							// stored when the handler runs, which may be a later product.
-							datarecord = ((IDataIdentifProduct) dataproduct).ItemSKU;
+							datarecord = dataproduct.ItemSKU;
 
 							// Si images
 							if (imagesCheckBox.Checked)
@@ -200,7 +200,7 @@ namespace Ox.DataPlug.Application.Forms
 							// Products already saved earlier stay changed, and _UpdateRecords
 							// still holds their count.
 							Ox.CRUDServices.Helpers.SessionHelper.StartSession(InnerServicesHelper.Identity);
-							IResult result = _ProductExtCRUDService.Update(_productExtList[0] as IDataProductExt);
+							IResult result = _ProductExtCRUDService.Update(_productExtList[0]);
 							if (result.IsError)
 							{
 								Ox.CRUDServices.Helpers.SessionHelper.AbortSession(InnerServicesHelper.Identity);

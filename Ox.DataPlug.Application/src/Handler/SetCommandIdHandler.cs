@@ -16,7 +16,7 @@ namespace Ox.DataPlug.Application.Handler
         {
             if (sender is IOxApplication)
             {
-                ((IOxApplicationEvents)(IOxApplication)sender).CreateMainForm += new OxApplicationHandler(SetCommandId_CreateMainForm);
+                ((IOxApplication)sender).CreateMainForm += new OxApplicationHandler(SetCommandId_CreateMainForm);
             }
         }
 

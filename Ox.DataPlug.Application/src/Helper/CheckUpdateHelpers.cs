@@ -148,11 +148,11 @@ namespace Ox.DataPlug.Application.Helper
                         {
                             client.DownloadProgressChanged += new DownloadProgressChangedEventHandler((s, e) =>
                             {
-                                ((ITCBaseBackgroundWorker)installSageOM100cBackgroundWorker).ReportProgress(e.ProgressPercentage, client);
+                                installSageOM100cBackgroundWorker.ReportProgress(e.ProgressPercentage, client);
 
                                 downloadProgressCurrentValue = e.ProgressPercentage;
 
-                                if (((ITCBaseBackgroundWorker)installSageOM100cBackgroundWorker).CancellationPending)
+                                if (installSageOM100cBackgroundWorker.CancellationPending)
                                 {
                                     client.CancelAsync();
                                 }
@@ -260,7 +260,7 @@ namespace Ox.DataPlug.Application.Helper
                     {
                         if (installSageOM100cBackgroundWorker != null)
                         {
-                            ((ITCBaseBackgroundWorker)installSageOM100cBackgroundWorker).ReportProgress(-1, proc);
+                            installSageOM100cBackgroundWorker.ReportProgress(-1, proc);
                         }
 
                         proc.Start();

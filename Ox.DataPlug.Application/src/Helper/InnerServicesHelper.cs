@@ -958,9 +958,9 @@ namespace Ox.DataPlug.Application.Helper {
             int Count = schedulerTaskHistoryCRUDService.Count(criter);
             // More than 5000 task history rows for the account offers a reset. In service mode
             // ShowMessage returns Cancel, so the wizard never opens.
-            if ((Count > 5000) && ((DialogResult)ShowMessage(main, SR.TaskLogTooLarge.Format(Count),
+            if ((Count > 5000) && ShowMessage(main, SR.TaskLogTooLarge.Format(Count),
                 main.Text, MessageBoxButtons.YesNo,
-                MessageBoxIcon.Warning)) == DialogResult.Yes) {
+                MessageBoxIcon.Warning) == DialogResult.Yes) {
               using (ResetDataBaseWizard frm = new ResetDataBaseWizard(false, true)) {
                 frm.ShowDialog(main);
               }

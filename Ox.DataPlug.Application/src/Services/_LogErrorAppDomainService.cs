@@ -177,7 +177,7 @@ namespace Ox.DataPlug.Application.Services
             {
                 // This cast assumes args implements IOxAgregatResult<IResult>. If it does not, the
                 // exception text is logged instead.
-                buf.AppendLine(ErreursUtils.ExceptionToString(((IOxAgregatResult<IResult>)args).Result.Error, true));
+                buf.AppendLine(ErreursUtils.ExceptionToString(args.Result.Error, true));
             }
             catch (Exception exception)
             {

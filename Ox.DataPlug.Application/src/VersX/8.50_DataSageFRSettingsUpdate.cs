@@ -32,7 +32,7 @@ namespace Ox.DataPlug.Application.VersX
             // Test sur existance
             using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQL))
             {
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmdSQLExist) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                     this._Exists = true;
             }
@@ -51,7 +51,7 @@ namespace Ox.DataPlug.Application.VersX
                 using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_AlterAddDisableWizards, CommandType.Text, ITCTypeRequete.SQL))
                 {
                     // Only a zero return takes the error path below. Any other value is success.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist) != 0)
                         return ResultServiceHelper.NewResultOK();
                 }
                 return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);

@@ -34,7 +34,7 @@ namespace Ox.DataPlug.Application.VersX
             // Test sur existance
             using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQL))
             {
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmdSQLExist) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                     this._Exists = true;
             }
@@ -50,13 +50,13 @@ namespace Ox.DataPlug.Application.VersX
                 // after this ALTER returns non-zero.
                 using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_AlterAddDateOfAvailability, CommandType.Text, ITCTypeRequete.SQL))
                 {
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist) != 0)
                     {
                         // This runs only after the first ALTER succeeded. If it returns zero,
                         // DateOfAvailability stays added and the error below is returned.
                         using (ITCSQLCommande cmdSQLExist2 = new ITCSQLCommande(cst_AlterAddHighlightType, CommandType.Text, ITCTypeRequete.SQL))
                         {
-                            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist2) != 0)
+                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist2) != 0)
                             {
                                 return ResultServiceHelper.NewResultOK();
                             }

@@ -37,7 +37,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // A null or non-int scalar becomes null through "as int?", so the ALTER is
                 // attempted.
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmdSQLExist) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                     this._Exists = true;
             }
@@ -52,7 +52,7 @@ namespace Ox.DataPlug.Application.VersX
                 using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_AlterAddMapMapSourceOrderID, CommandType.Text, ITCTypeRequete.SQL))
                 {
                     // Only a zero return is a failure. Any other value ends the step with success.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist) != 0)
                         return ResultServiceHelper.NewResultOK();
                 }
                 return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);

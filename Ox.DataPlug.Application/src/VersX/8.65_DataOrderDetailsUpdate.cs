@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // If an earlier ALTER in the loop succeeded, it stays applied when a later one
                 // fails.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQL) == 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQL) == 0)
                     return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
             }
             return ResultServiceHelper.NewResultOK();

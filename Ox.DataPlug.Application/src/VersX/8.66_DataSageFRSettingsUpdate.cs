@@ -34,11 +34,11 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // A null or non-int scalar becomes null through "as int?", so the column is
                 // treated as absent.
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, (IITCSQLCommande)cmdSQLExist) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmdSQLExist) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                     _Exists = true;
             }
-            return (IResult)ResultServiceHelper.NewResultOK();
+            return ResultServiceHelper.NewResultOK();
         }
 
         /// <summary>
@@ -52,12 +52,12 @@ namespace Ox.DataPlug.Application.VersX
                 using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_AlterAddNoGapsOnComputingDocuments, CommandType.Text, ITCTypeRequete.SQL))
                 {
                     // Any non-zero value, including a negative one, counts as success.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, (IITCSQLCommande)cmdSQLExist) != 0)
-                        return (IResult)ResultServiceHelper.NewResultOK();
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist) != 0)
+                        return ResultServiceHelper.NewResultOK();
                 }
-                return (IResult)ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
+                return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);
             }
-            return (IResult)ResultServiceHelper.NewResultOK();
+            return ResultServiceHelper.NewResultOK();
         }
 
     }

@@ -37,7 +37,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The "as int?" cast turns a null or non-int result into null, which leaves
                 // _Exists false.
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmdSQLExist) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                     this._Exists = true;
             }
@@ -53,7 +53,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // Only a zero return is a failure. Any other value, negative included, lets
                     // the step succeed.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist) != 0)
                         return ResultServiceHelper.NewResultOK();
                 }
                 return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);

@@ -37,13 +37,13 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The "as" cast gives null for a null or non-int scalar. That leaves _Exists
                 // false.
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, (IITCSQLCommande)incSQLCommande) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, incSQLCommande) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                 {
                     this._Exists = true;
                 }
             }
-            return (IResult)ResultServiceHelper.NewResultOK();
+            return ResultServiceHelper.NewResultOK();
         }
 
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
@@ -56,14 +56,14 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // A zero return is the only outcome treated as failure. The first such command
                     // stops the loop, and any commands after it are not run.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, (IITCSQLCommande)incSQLCommande) == 0)
-                        return (IResult)ResultServiceHelper.NewError(new string[1]
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, incSQLCommande) == 0)
+                        return ResultServiceHelper.NewError(new string[1]
                         {
               Resources.SR.ErrorUpdatingDatabase
                         });
                 }
             }
-            return (IResult)ResultServiceHelper.NewResultOK();
+            return ResultServiceHelper.NewResultOK();
         }
 
         /// <summary>

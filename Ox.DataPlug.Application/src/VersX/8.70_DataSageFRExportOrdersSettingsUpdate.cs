@@ -31,7 +31,7 @@ namespace Ox.DataPlug.Application.VersX
             // Test sur existance
             using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_ColumnExists, CommandType.Text, ITCTypeRequete.SQL))
             {
-                int? iResult = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) as int?;
+                int? iResult = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, cmdSQLExist) as int?;
                 if (iResult.HasValue && iResult.Value == 1)
                     this._Exists = true;
             }
@@ -49,7 +49,7 @@ namespace Ox.DataPlug.Application.VersX
                 using (ITCSQLCommande cmdSQLExist = new ITCSQLCommande(cst_AlterAddIgnoreDeliveryDate, CommandType.Text, ITCTypeRequete.SQL))
                 {
                     // Only a zero return is treated as failure. Any other value is success.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, cmdSQLExist) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, cmdSQLExist) != 0)
                         return ResultServiceHelper.NewResultOK();
                 }
                 return ResultServiceHelper.NewError(Resources.SR.ErrorUpdatingDatabase);

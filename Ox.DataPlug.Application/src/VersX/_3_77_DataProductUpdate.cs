@@ -49,7 +49,7 @@ namespace Ox.DataPlug.Application.VersX
                 // A return of zero from ExecuteNonQuery counts as failure and becomes the database
                 // update error. Any other value counts as success. The cast to IOxDbVersXArgs
                 // throws InvalidCastException if args is another type.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs) args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     myResult = ResultServiceHelper.NewResultOK();
                 }

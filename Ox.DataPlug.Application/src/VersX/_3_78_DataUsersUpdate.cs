@@ -48,7 +48,7 @@ namespace Ox.DataPlug.Application.VersX
             ITCSQLCommande myCommande = new ITCSQLCommande(cst_AlterComment);
             // A zero return is taken as failure and gives the database update error. The cast
             // throws InvalidCastException when args does not implement IOxDbVersXArgs.
-            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
             {
                 myResult = ResultServiceHelper.NewResultOK();
             }

@@ -57,26 +57,26 @@ namespace Ox.DataPlug.Application.VersX
             // Adds the holding column first. If this returns zero, the method stops before any
             // data is touched.
             ITCSQLCommande myCommande = new ITCSQLCommande(cst_AlterTempCategory);
-            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
             {
                 myCommande = new ITCSQLCommande(cst_BackupCategory);
                 // The result of the backup is not checked. An empty table still goes on to the
                 // drop.
-                ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande);
+                ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande);
 
                 myCommande = new ITCSQLCommande(cst_AlterDropCategory);
                 // After a failed drop, the data is still in both columns, and the step reports an
                 // error.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     myCommande = new ITCSQLCommande(cst_AlterAddCategory);
                     // If the add fails after the drop, the values remain only in TempCategoryName.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                     {
                         myCommande = new ITCSQLCommande(cst_RestoreCategory);
                         // The result of the restore is not checked either. Success is reported
                         // whenever the add succeeded.
-                        ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande);
+                        ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande);
 
                         return ResultServiceHelper.NewResultOK();
                     }

@@ -62,33 +62,33 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The first column added is SageUKDataFolder. A zero return here leaves Accounts
                 // unchanged.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     // Runs only after SageUKDataFolder is in place.
                     using (ITCSQLCommande myCommande1 = new ITCSQLCommande(cst_AlterColSageUKUserName))
                     {
-                        if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande1) != 0)
+                        if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande1) != 0)
                         {
                             using (ITCSQLCommande myCommande2 = new ITCSQLCommande(cst_AlterColSageUKUserPassword))
                             {
-                                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande2) != 0)
+                                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande2) != 0)
                                 {
                                     // Runs after SageUKUserPassword.
                                     using (ITCSQLCommande myCommande3 = new ITCSQLCommande(cst_AlterColSageUKSaveUserPassword))
                                     {
-                                        if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande3) != 0)
+                                        if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande3) != 0)
                                         {
                                             // Runs after SageUKSaveUserPassword.
                                             using (ITCSQLCommande myCommande4 = new ITCSQLCommande(cst_AlterColSageUKCompany))
                                             {
-                                                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande4) != 0)
+                                                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande4) != 0)
                                                 {
                                                     // The last column is added only after all the others
                                                     // succeeded. If it fails, the five earlier columns
                                                     // stay in place.
                                                     using (ITCSQLCommande myCommande5 = new ITCSQLCommande(cst_AlterColSageUKAccountRefPrefix))
                                                     {
-                                                        if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande5) != 0)
+                                                        if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande5) != 0)
                                                         {
                                                             myResult = ResultServiceHelper.NewResultOK();
                                                         }

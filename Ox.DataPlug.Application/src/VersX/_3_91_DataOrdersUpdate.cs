@@ -48,12 +48,12 @@ namespace Ox.DataPlug.Application.VersX
             // CurrencyISOCode is added, and only then is CurrencyCode dropped. If the add returns
             // zero, nothing else runs.
             ITCSQLCommande myCommande = new ITCSQLCommande(cst_AlterCurrencyISOCode);
-            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
             {
                 // CurrencyISOCode holds up to 3 characters and is nullable, so existing orders
                 // start with no value in it; the numeric CurrencyCode is not an ISO code.
                 myCommande = new ITCSQLCommande(cst_DropCurrencyCode);
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     // Success only when both commands return a nonzero value.
                     return ResultServiceHelper.NewResultOK();

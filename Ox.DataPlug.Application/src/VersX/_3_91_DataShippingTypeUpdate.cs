@@ -47,7 +47,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // A zero return from ExecuteNonQuery is treated as failure. The cast throws
                 // InvalidCastException if args is not IOxDbVersXArgs.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     return ResultServiceHelper.NewResultOK();
                 }

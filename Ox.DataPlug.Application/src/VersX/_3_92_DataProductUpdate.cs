@@ -47,7 +47,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // A nonzero result is success, and zero becomes the database update error. A cast
                 // failure throws InvalidCastException.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     return ResultServiceHelper.NewResultOK();
                 }

@@ -56,7 +56,7 @@ namespace Ox.DataPlug.Application.VersX
                 // The step succeeds only when ExecuteNonQuery returns a nonzero value. A zero
                 // return gives the database update error. The cast throws InvalidCastException if
                 // args is not IOxDbVersXArgs.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     return ResultServiceHelper.NewResultOK();
                 }

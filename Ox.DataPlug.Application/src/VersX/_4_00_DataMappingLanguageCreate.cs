@@ -56,7 +56,7 @@ namespace Ox.DataPlug.Application.VersX
                 // Success requires a nonzero return from ExecuteNonQuery, and zero yields the
                 // database update error. If args is not an IOxDbVersXArgs, the cast throws
                 // InvalidCastException.
-                if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, myCommande) != 0)
+                if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, myCommande) != 0)
                 {
                     return ResultServiceHelper.NewResultOK();
                 }

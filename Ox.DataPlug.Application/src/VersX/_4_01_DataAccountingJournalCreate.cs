@@ -58,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX
 			{
 				// CREATE TABLE is judged by a non-zero return, as in the other steps; a zero
 				// return gives ErrorUpdatingDatabase.
-				if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lCommand) != 0)                        // GO!
+				if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lCommand) != 0)                        // GO!
 					return ResultServiceHelper.NewResultOK();
 			}
 

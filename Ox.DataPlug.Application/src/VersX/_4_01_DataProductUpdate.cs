@@ -107,12 +107,12 @@ namespace Ox.DataPlug.Application.VersX
 			{
 				// The success test is a non-zero return from ExecuteNonQuery; the steps already
 				// applied are not undone when a later one fails.
-				if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM) != 0)
+				if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM) != 0)
 				{
 					//add obsoletePackagingQty attribute
 					using (ITCSQLCommande lM2 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterAddObsoletePackagingQty, CommandType.Text, ITCTypeRequete.Query))
 					{
-						if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM2) != 0)
+						if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM2) != 0)
 						{
 							//seet value of obsoletePackagingQty attribute
 							using (ITCSQLCommande lM3 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterSetObsoletePackagingQty, CommandType.Text, ITCTypeRequete.Query))
@@ -120,34 +120,34 @@ namespace Ox.DataPlug.Application.VersX
 								// The copy into ObsoletePackagingQty has its result ignored,
 								// because on an empty Products table the UPDATE touches zero rows
 								// and that must not block the upgrade.
-								ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM3);
+								ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM3);
 
 								//drop PackagingQty attribute
 								using (ITCSQLCommande lM4 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterDropPackagingQty, CommandType.Text, ITCTypeRequete.Query))
 								{
 									// PackagingQty is dropped only after its values are copied, so
 									// reversing these two steps would lose the data.
-									if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM4) != 0)
+									if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM4) != 0)
 									{
 										//add RelatedItemsNeedToUpdate attribute
 										using (ITCSQLCommande lM5 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterAddRelatedItemsNeedToUpdate, CommandType.Text, ITCTypeRequete.Query))
 										{
-											if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM5) != 0)
+											if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM5) != 0)
 											{
 												//add RelatedItemOfNeedToUpdate attribute
 												using (ITCSQLCommande lM6 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterAddRelatedItemOfNeedToUpdate, CommandType.Text, ITCTypeRequete.Query))
 												{
-													if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM6) != 0)
+													if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM6) != 0)
 													{
 														//add LowerEndItemsNeedToUpdate attribute
 														using (ITCSQLCommande lM7 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterAddLowerEndItemsNeedToUpdate, CommandType.Text, ITCTypeRequete.Query))
 														{
-															if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM7) != 0)
+															if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM7) != 0)
 															{
 																//add HigherEndItemsNeedToUpdate attribute
 																using (ITCSQLCommande lM8 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterAddHigherEndItemsNeedToUpdate, CommandType.Text, ITCTypeRequete.Query))
 																{
-																	if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM8) != 0)
+																	if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM8) != 0)
 																	{
 																		//seet RelatedItemsNeedToUpdate attribute
 																		using (ITCSQLCommande lM9 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterSetRelatedItemsNeedToUpdate, CommandType.Text, ITCTypeRequete.Query))
@@ -157,7 +157,7 @@ namespace Ox.DataPlug.Application.VersX
 																			// rows. The copy reads from
 																			// RealtedItemsNeedToUpdate, which is spelled as the
 																			// column really is named.
-																			ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM9);
+																			ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM9);
 
 																			//drop RealtedItemsNeedToUpdate attribute
 																			using (ITCSQLCommande lM10 = new ITCSQLCommande(_4_01_DataProductUpdate.cst_AlterDropRealtedItemsNeedToUpdate, CommandType.Text, ITCTypeRequete.Query))
@@ -165,7 +165,7 @@ namespace Ox.DataPlug.Application.VersX
 																				// The misspelled column is dropped last, once its
 																				// values live in RelatedItemsNeedToUpdate; OK is
 																				// returned only when all ten steps passed.
-																				if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM10) != 0)
+																				if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM10) != 0)
 																					return ResultServiceHelper.NewResultOK();
 																			}
 																		}
@@ -204,10 +204,10 @@ namespace Ox.DataPlug.Application.VersX
 				DataTable lDT = null;
 				try
 				{
-					((IOxDbVersXArgs)args).ManagerDriver.StartTransaction();
+					args.ManagerDriver.StartTransaction();
 
 					#region GET PRODUCTS
-					using (ITCSQLCommandBuilder lQuery = new ITCSQLCommandBuilder(((IOxDbVersXArgs)args).ManagerDriver, ITCTypeRequete.tr_Select, SQLSelect_SelectProduct, false))
+					using (ITCSQLCommandBuilder lQuery = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Select, SQLSelect_SelectProduct, false))
 					{
 						// This reads every product at once; only the three link columns are needed
 						// to decide the flags.
@@ -242,7 +242,7 @@ namespace Ox.DataPlug.Application.VersX
 							if (!STRUtils.IsNullOrEmpty(DBUtils.Cast<String>(lRow["HigherEndItems"])))
 								lHigherEndItemsNeedToUpdate = true;
 
-							using (ITCSQLCommandBuilder lQueryUpdt = new ITCSQLCommandBuilder(((IOxDbVersXArgs)args).ManagerDriver, ITCTypeRequete.tr_Update, SQLUpdate_Product, false))
+							using (ITCSQLCommandBuilder lQueryUpdt = new ITCSQLCommandBuilder(args.ManagerDriver, ITCTypeRequete.tr_Update, SQLUpdate_Product, false))
 							{
 								// A new command is built for each row, so the ID and the three
 								// flags never carry over from the previous product.
@@ -257,7 +257,7 @@ namespace Ox.DataPlug.Application.VersX
 					}
 					#endregion
 
-					((IOxDbVersXArgs)args).ManagerDriver.Transaction_Commit();
+					args.ManagerDriver.Transaction_Commit();
 				}
 				finally
 				{
@@ -269,7 +269,7 @@ namespace Ox.DataPlug.Application.VersX
 			}
 			catch (Exception Ex)
 			{
-				((IOxDbVersXArgs)args).ManagerDriver.Transaction_RollBack();
+				args.ManagerDriver.Transaction_RollBack();
 				// The message is prefixed with the step name so the failing upgrade step can be
 				// found in the error.
 				lResult = ResultServiceHelper.GetDataResultError<Object>("4_01_DataProductUpdate : " + Ex.Message, Ex);

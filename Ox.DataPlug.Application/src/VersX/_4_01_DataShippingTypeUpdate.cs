@@ -50,11 +50,11 @@ namespace Ox.DataPlug.Application.VersX
 			// any zero return gives ErrorUpdatingDatabase.
 			using (ITCSQLCommande lM = new ITCSQLCommande(_4_01_DataShippingTypeUpdate.cst_AlterAddAccountNumber, CommandType.Text, ITCTypeRequete.Query))
 			{
-				if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM) != 0)
+				if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM) != 0)
 				{
 					using (ITCSQLCommande lM2 = new ITCSQLCommande(_4_01_DataShippingTypeUpdate.cst_AlterAddExternalShippingTypeName, CommandType.Text, ITCTypeRequete.Query))
 					{
-						if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM2) != 0)
+						if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM2) != 0)
 							return ResultServiceHelper.NewResultOK();
 					}
 				}

@@ -49,15 +49,15 @@ namespace Ox.DataPlug.Application.VersX
 			// and a partial failure leaves the earlier columns in place.
 			using (ITCSQLCommande lM = new ITCSQLCommande(_4_01_DataUserUpdate.cst_AlterAddAccountNumber, CommandType.Text, ITCTypeRequete.Query))
 			{
-				if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM) != 0)
+				if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM) != 0)
 				{
 					using (ITCSQLCommande lM2 = new ITCSQLCommande(_4_01_DataUserUpdate.cst_AlterAddRewardPoints, CommandType.Text, ITCTypeRequete.Query))
 					{
-						if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM2) != 0)
+						if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM2) != 0)
 						{
 							using (ITCSQLCommande lM3 = new ITCSQLCommande(_4_01_DataUserUpdate.cst_AlterAddSubscribeToSMSCampaign, CommandType.Text, ITCTypeRequete.Query))
 							{
-								if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, lM3) != 0)
+								if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, lM3) != 0)
 									return ResultServiceHelper.NewResultOK();
 							}
 						}

@@ -42,7 +42,7 @@ namespace Ox.DataPlug.Application.VersX
             // instance for the skip to work.
             using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.SQL))
             {
-                if ((ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, command) as Int32?) == 1)
+                if ((ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as Int32?) == 1)
                 {
                     _Exists = true;
                 }
@@ -58,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // A zero return from ExecuteNonQuery is reported as an update error; a
                     // non-zero return counts as success.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                     {
                         return ResultServiceHelper.NewResultOK();
                     }

@@ -48,7 +48,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // A null or non-int scalar is read as "not found", so Execute will try to create
                 // the table.
-                if ((ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, command) as Int32?) == 1)
+                if ((ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as Int32?) == 1)
                 {
                     _Exists = true;
                 }
@@ -64,7 +64,7 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // Success depends on ExecuteNonQuery returning non-zero for CREATE TABLE; a
                     // zero return produces the error result even if the table was created.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                     {
                         return ResultServiceHelper.NewResultOK();
                     }

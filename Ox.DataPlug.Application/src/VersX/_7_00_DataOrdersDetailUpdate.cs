@@ -43,7 +43,7 @@ namespace Ox.DataPlug.Application.VersX
             // called first on this instance.
             using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnExists, System.Data.CommandType.Text, ITCTypeRequete.SQL))
             {
-                if ((ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, command) as Int32?) == 1)
+                if ((ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as Int32?) == 1)
                 {
                     _Exists = true;
                 }
@@ -66,19 +66,19 @@ namespace Ox.DataPlug.Application.VersX
                 // each ExecuteNonQuery is not checked, so every ALTER runs in turn.
                 using (ITCSQLCommande command = new ITCSQLCommande(cst_AlterAddPackagingQty, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                 {
-                    ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command);
+                    ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command);
                     {
                         using (ITCSQLCommande command1 = new ITCSQLCommande(cst_AlterAddPackagingName, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                         {
-                            ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command1);
+                            ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
                             {
                                 using (ITCSQLCommande command2 = new ITCSQLCommande(cst_AlterAddLinkedTo, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                                 {
-                                    ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command2);
+                                    ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command2);
                                     {
                                         using (ITCSQLCommande command3 = new ITCSQLCommande(cst_AlterAddValnetiaLineID, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                                         {
-                                            ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command3);
+                                            ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command3);
                                             {
                                                 return ResultServiceHelper.NewResultOK();
                                             }

@@ -44,7 +44,7 @@ namespace Ox.DataPlug.Application.VersX
             {
                 // The scalar is compared as a nullable int, so a null result or a non-int result
                 // counts as "column missing" rather than throwing.
-                if ((ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver, command) as Int32?) == 1)
+                if ((ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as Int32?) == 1)
                 {
                     _Exists = true;
                 }
@@ -67,12 +67,12 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     // Execute treats a non-zero return from ExecuteNonQuery as success; the second
                     // column is attempted only after the first one is added.
-                    if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command) != 0)
+                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
                     {
 
                         using (ITCSQLCommande command1 = new ITCSQLCommande(cst_AlterAddTask13Priority, System.Data.CommandType.Text, ITCTypeRequete.SQL))
                         {
-                            if (ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver, command1) != 0)
+                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1) != 0)
                             {
                                 return ResultServiceHelper.NewResultOK();
                             }

@@ -24,13 +24,13 @@ namespace Ox.DataPlug.Application.VersX {
             // one returned non-zero. A zero result stops the chain and leads to the error return
             // inside the block.
             using(ITCSQLCommande v_CmdQuantityInStock = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQuantityInStock,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
-                if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQuantityInStock) != 0) {
+                if(ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdQuantityInStock) != 0) {
                     using(ITCSQLCommande v_CmdQuantityReorder = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQuantityReorder,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
-                        if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQuantityReorder) != 0) {
+                        if(ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdQuantityReorder) != 0) {
                             using(ITCSQLCommande v_CmdQtyInStockToAppend = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterQtyInStockToAppend,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
-                                if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQtyInStockToAppend) != 0) {
+                                if(ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdQtyInStockToAppend) != 0) {
                                     using(ITCSQLCommande v_CmdQtyReorderToAppend = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterColQtyReorderToAppend,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal))
-                                        if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdQtyReorderToAppend) != 0)
+                                        if(ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdQtyReorderToAppend) != 0)
                                             return ResultServiceHelper.NewResultOK();
                                 }
                         }

@@ -25,7 +25,7 @@ namespace Ox.DataPlug.Application.VersX {
             // _Exists is set only by Init, so Execute relies on Init having run first.
             if(!_Exists) {
                 using(ITCSQLCommande v_CmdAddIsDefault = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddIsDefault,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
-                    if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdAddIsDefault) != 0)
+                    if(ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdAddIsDefault) != 0)
                         return ResultServiceHelper.NewResultOK();
                     return ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase);
                 }
@@ -35,7 +35,7 @@ namespace Ox.DataPlug.Application.VersX {
 
         public override IResult Init(object sender,IOxDbVersXCallBackArgs args) {
             using(ITCSQLCommande v_CmdColumnExists = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
-                Int32? v_Res = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver,v_CmdColumnExists) as Int32?;
+                Int32? v_Res = ITCManagerDriver.ExecuteScalar(args.ManagerDriver,v_CmdColumnExists) as Int32?;
                 if(v_Res.HasValue && v_Res.GetValueOrDefault() == 1)
                     this._Exists = true;
             }

@@ -36,15 +36,15 @@ namespace Ox.DataPlug.Application.VersX {
                     // A zero result from the ALTER is treated as failure and falls through to the
                     // error below. The copy, the remap and the drop run only after the add
                     // succeeds.
-                    if(ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdAddColumnTaRates) != 0) {
+                    if(ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdAddColumnTaRates) != 0) {
                         using(ITCSQLCommande v_CmdSetGeographicZone = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterSetGeographicZone,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
-                            ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdSetGeographicZone);
+                            ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdSetGeographicZone);
                             using(ITCSQLCommande v_CmdSetGeographicZoneValue = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterSetGeographicZoneValue,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
-                                ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdSetGeographicZoneValue);
+                                ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdSetGeographicZoneValue);
                                 // The drop must come last, because both updates above read or
                                 // depend on the EUZone values.
                                 using(ITCSQLCommande v_CmdDropColumnTaRates = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterDropEUZone,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
-                                    ITCManagerDriver.ExecuteNonQuery(((IOxDbVersXArgs)args).ManagerDriver,v_CmdDropColumnTaRates);
+                                    ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver,v_CmdDropColumnTaRates);
                                     return ResultServiceHelper.NewResultOK();
                                 }
                             }
@@ -58,7 +58,7 @@ namespace Ox.DataPlug.Application.VersX {
 
         public override IResult Init(object sender,IOxDbVersXCallBackArgs args) {
             using(ITCSQLCommande v_CmdColumnExists = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_ColumnExists,System.Data.CommandType.Text,IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCTypeRequete.Normal)) {
-                Int32? v_Res = ITCManagerDriver.ExecuteScalar(((IOxDbVersXArgs)args).ManagerDriver,v_CmdColumnExists) as Int32?;
+                Int32? v_Res = ITCManagerDriver.ExecuteScalar(args.ManagerDriver,v_CmdColumnExists) as Int32?;
                 // The count query returns 1 only when the GeographicZone column is present on
                 // TaxRates.
                 if(v_Res.HasValue && v_Res.GetValueOrDefault() == 1)

@@ -159,7 +159,7 @@ namespace OxServices.Design.ApplicationDomain.Loader
                 {
                     // Passing true leaves closing to the finally block, so the file is closed on
                     // both success and failure.
-                    return LoadXML((Stream)dfs.Data, true);
+                    return LoadXML(dfs.Data, true);
                 }
                 finally
                 {
@@ -238,7 +238,7 @@ namespace OxServices.Design.ApplicationDomain.Loader
         {
             get
             {
-                ITCList<OxSRTitlePlugIn> titles = (ITCList<OxSRTitlePlugIn>)_SRTitles;
+                ITCList<OxSRTitlePlugIn> titles = _SRTitles;
                 // The lookup walks from the current UI culture (for example "fr-FR") up through its
                 // parents, so the neutral Ids kept by pack (for example "fr") are matched; when none
                 // matches it falls back to Title.
