@@ -236,7 +236,7 @@ namespace Ox.WinApplicationServices.Helpers
 
 			using (ProductPricesCRUDService productPricesRulesCRUDService = new ProductPricesCRUDService())
 			{
-				using (IDataResult<IDataProductPricesList> resPricesList = productPricesRulesCRUDService.Select(identity, (IDataIdentifProduct)dtProduct))
+				using (IDataResult<IDataProductPricesList> resPricesList = productPricesRulesCRUDService.Select(identity, dtProduct))
 				{
 					if (resPricesList.IsError)
 					{

@@ -121,7 +121,7 @@ namespace Ox.WinApplicationServices.Scheduling
                         if (ITCDataTableUtils.IsNotEmpty(table))
                         {
                             // The indexer fills the pre-built history from row 0 of the selection.
-                            history = (SchedulerTaskHistory)list[0, (IOxSchedulerTaskHistory)history];
+                            history = (SchedulerTaskHistory)list[0, history];
                         }
                         else
                         {

@@ -241,7 +241,7 @@ namespace Ox.WinApplicationServices.Scheduling
 
 				// The same object is attached to the task and kept in tasksAndSettings, so later
 				// changes through either reference are seen by both.
-				staticTask.Setting = (OxServices.Scheduling.IOxSettingScheduleTask)settingTask;
+				staticTask.Setting = settingTask;
 				var isetting = (OxServices.Scheduling.ISettingScheduleTask)settingTask;
 				tasksAndSettings.Add(isetting);
 			}

@@ -154,7 +154,7 @@ namespace Ox.WinApplicationServices.Scheduling
                     
                     IList<QuotationListEntity> quotationListList = new List<QuotationListEntity>();
 
-                        quotationListList.Add((QuotationListEntity)DownloadQuotationsHelper.CreateQuotationList(this._settingDownloadQuotations, true));
+                        quotationListList.Add(DownloadQuotationsHelper.CreateQuotationList(this._settingDownloadQuotations, true));
 
                     List<IResult> lOut = new List<IResult>();
 

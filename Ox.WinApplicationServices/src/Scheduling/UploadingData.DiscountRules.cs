@@ -143,7 +143,7 @@ namespace Ox.WinApplicationServices.Scheduling
                         foreach (DataDiscountRules dataDiscountRule in dataDicRules)
                         {
                             _dataToDisplay = Resources.SR.DiscountRules;
-                            if (backgroundWorker != null) backgroundWorker.ReportProgress(progressCount++, (object)dataDiscountRule.GetType());
+                            if (backgroundWorker != null) backgroundWorker.ReportProgress(progressCount++, dataDiscountRule.GetType());
                             else if (backgroundWorker == null && Helpers.InnerServicesHelper.ViewEventsService != null && _DisplayRunningTasks) Helpers.InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(Resources.SR.DiscountRules);
 
                             // A failed delete stops the whole run even when continueOnError is

@@ -45,11 +45,11 @@ namespace Ox.WinApplicationServices.Scheduling
       {
         using (ProductCRUDService productCRUDService = new ProductCRUDService())
         {
-          using (ITCEqualExpression itcEqualExpression = new ITCEqualExpression("HigherEndItemsNeedToUpdate", (object) true))
+          using (ITCEqualExpression itcEqualExpression = new ITCEqualExpression("HigherEndItemsNeedToUpdate", true))
           {
             // Only products flagged HigherEndItemsNeedToUpdate are loaded. A null or empty list
             // skips all work and returns true.
-            IList<IDataProduct> dataProductList = productCRUDService.Select(OxPrincipal.OxSecurityPrincipal.Principal.Identity, (IxdeNia.Sys.ITCData.Data.Expression.Interfaces.IITCCritere) itcEqualExpression, (string) null, new int?());
+            IList<IDataProduct> dataProductList = productCRUDService.Select(OxPrincipal.OxSecurityPrincipal.Principal.Identity, itcEqualExpression, null, new int?());
 
             if (CollectionUtils.IsElementListe<IDataProduct>(dataProductList))
             {
@@ -95,9 +95,9 @@ namespace Ox.WinApplicationServices.Scheduling
                         // A sub-code of 1001 is never treated as a failure here, even when the
                         // result is in maintenance or error mode. Any other such result stops the
                         // whole run at once, before this product is marked as uploaded.
-                        if (res.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode((IResult) res))
+                        if (res.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode(res))
                         {
-                          out_ResultService.Add((IResult) res);
+                          out_ResultService.Add(res);
                           return false;
                         }
 
@@ -112,20 +112,20 @@ namespace Ox.WinApplicationServices.Scheduling
                           // progress details. With continueOnError it only gets the fixed value
                           // 104, with no details attached.
                           if (backgroundWorker != null && !continueOnError)
-                            backgroundWorker.ReportProgress(this.progressCount++, (object) progressInfos);
+                            backgroundWorker.ReportProgress(this.progressCount++, progressInfos);
                           else if (backgroundWorker != null & continueOnError)
                             backgroundWorker.ReportProgress(104);
 
                           // With no background worker, progress goes to the view events service
                           // instead, and only when running tasks are shown.
                           if (backgroundWorker == null && InnerServicesHelper.ViewEventsService != null && this._DisplayRunningTasks)
-                            InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}", (object) this._deletedHigherEndItemsCount));
+                            InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}", this._deletedHigherEndItemsCount));
 
                           // Cancellation here adds a TaskCanceled result and stops the run at once.
                           if (backgroundWorker != null && backgroundWorker.CancellationPending)
                           {
                             ResultService resultService = new ResultService(200, SR.TaskCanceled);
-                            out_ResultService.Add((IResult) resultService);
+                            out_ResultService.Add(resultService);
                             return false;
                           }
                         }
@@ -149,27 +149,27 @@ namespace Ox.WinApplicationServices.Scheduling
                               this._uploadTime += (this.endDateTime - this.startDateTime).TotalSeconds;
 
                               if (backgroundWorker != null && !continueOnError)
-                                backgroundWorker.ReportProgress(this.progressCount++, (object) progressInfos);
+                                backgroundWorker.ReportProgress(this.progressCount++, progressInfos);
                               else if (backgroundWorker != null & continueOnError)
                                 backgroundWorker.ReportProgress(104);
 
                               // A failed add is recorded but the remaining SKUs are still sent.
                               // Only successful adds are counted.
-                              if (ResultServiceHelper.IsMaintenanceOrErrorMode((IResult) dataResult2))
+                              if (ResultServiceHelper.IsMaintenanceOrErrorMode(dataResult2))
                               {
-                                out_ResultService.Add((IResult) dataResult2);
+                                out_ResultService.Add(dataResult2);
                                 flag = false;
                               }
                               else
                                 ++this._uploadedHigherEndItemsCount;
 
                               if (backgroundWorker == null && InnerServicesHelper.ViewEventsService != null && this._DisplayRunningTasks)
-                                InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", (object) this._uploadedHigherEndItemsCount, (object) this._uploadHigherEndItemsToUpdateCount));
+                                InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", this._uploadedHigherEndItemsCount, this._uploadHigherEndItemsToUpdateCount));
 
                               if (backgroundWorker != null && backgroundWorker.CancellationPending)
                               {
                                 ResultService resultService = new ResultService(200, SR.TaskCanceled);
-                                out_ResultService.Add((IResult) resultService);
+                                out_ResultService.Add(resultService);
                                 return false;
                               }
                             }
@@ -188,10 +188,10 @@ namespace Ox.WinApplicationServices.Scheduling
                       dataProduct.Uploaded = new DateTime?(DateTime.Now);
                       dataProduct.HigherEndItemsNeedToUpdate = false;
 
-                      IDataResult<IDataProduct> dataResult = productCRUDService.Update((IDataProduct)dataProduct);
+                      IDataResult<IDataProduct> dataResult = productCRUDService.Update(dataProduct);
                       if (dataResult != null && dataResult.IsError)
                       {
-                        out_ResultService.Add((IResult) dataResult);
+                        out_ResultService.Add(dataResult);
                         productCRUDService.AbortSession(OxPrincipal.OxSecurityPrincipal.Principal.Identity);
                         return false;
                       }
@@ -211,7 +211,7 @@ namespace Ox.WinApplicationServices.Scheduling
                 if (backgroundWorker != null && backgroundWorker.CancellationPending)
                 {
                   ResultService resultService = new ResultService(200, SR.TaskCanceled);
-                  out_ResultService.Add((IResult) resultService);
+                  out_ResultService.Add(resultService);
                   return false;
                 }
               }
@@ -248,9 +248,9 @@ namespace Ox.WinApplicationServices.Scheduling
       {
         using (ProductCRUDService productCRUDService = new ProductCRUDService())
         {
-          using (ITCEqualExpression itcEqualExpression = new ITCEqualExpression("LowerEndItemsNeedToUpdate", (object) true))
+          using (ITCEqualExpression itcEqualExpression = new ITCEqualExpression("LowerEndItemsNeedToUpdate", true))
           {
-            IList<IDataProduct> dataProductList = productCRUDService.Select(OxPrincipal.OxSecurityPrincipal.Principal.Identity, (IxdeNia.Sys.ITCData.Data.Expression.Interfaces.IITCCritere) itcEqualExpression, (string) null, new int?());
+            IList<IDataProduct> dataProductList = productCRUDService.Select(OxPrincipal.OxSecurityPrincipal.Principal.Identity, itcEqualExpression, null, new int?());
 
             if (CollectionUtils.IsElementListe<IDataProduct>(dataProductList))
             {
@@ -289,22 +289,22 @@ namespace Ox.WinApplicationServices.Scheduling
 
                           // A sub-code of 1001 is allowed through. Any other maintenance or error
                           // result stops the whole run.
-                          if (res.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode((IResult) res))
+                          if (res.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode(res))
                           {
-                            out_ResultService.Add((IResult) res);
+                            out_ResultService.Add(res);
                             return false;
                           }
 
                           this._deletedLowerEndItemsCount += res.Data;
 
                           if (backgroundWorker == null && InnerServicesHelper.ViewEventsService != null && this._DisplayRunningTasks)
-                            InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", (object) this._uploadedLowerEndItemsCount, (object) this._uploadLowerEndItemsToUpdateCount));
+                            InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", this._uploadedLowerEndItemsCount, this._uploadLowerEndItemsToUpdateCount));
 
                           // As in the loop that adds items, cancellation here returns at once.
                           if (backgroundWorker != null && backgroundWorker.CancellationPending)
                           {
                             ResultService resultService = new ResultService(200, SR.TaskCanceled);
-                            out_ResultService.Add((IResult) resultService);
+                            out_ResultService.Add(resultService);
                             return false;
                           }
                         }
@@ -343,9 +343,9 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                 // A delete failure other than sub-code 1001 aborts the run, even
                                 // when continueOnError is set.
-                                if (res.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode((IResult) res))
+                                if (res.StatusSubCode != 1001 && ResultServiceHelper.IsMaintenanceOrErrorMode(res))
                                 {
-                                  out_ResultService.Add((IResult) res);
+                                  out_ResultService.Add(res);
                                   return false;
                                 }
 
@@ -366,27 +366,27 @@ namespace Ox.WinApplicationServices.Scheduling
 
                                   // With continueOnError the worker only gets the fixed value 105.
                                   if (backgroundWorker != null && !continueOnError)
-                                    backgroundWorker.ReportProgress(this.progressCount++, (object) progressInfos);
+                                    backgroundWorker.ReportProgress(this.progressCount++, progressInfos);
                                   else if (backgroundWorker != null & continueOnError)
                                     backgroundWorker.ReportProgress(105);
 
                                   // A failed add is recorded but the remaining SKUs are still
                                   // sent. Only successful adds are counted.
-                                  if (ResultServiceHelper.IsMaintenanceOrErrorMode((IResult) dataResult2))
+                                  if (ResultServiceHelper.IsMaintenanceOrErrorMode(dataResult2))
                                   {
-                                    out_ResultService.Add((IResult) dataResult2);
+                                    out_ResultService.Add(dataResult2);
                                     flag = false;
                                   }
                                   else
                                     ++this._uploadedLowerEndItemsCount;
 
                                   if (backgroundWorker == null && InnerServicesHelper.ViewEventsService != null && this._DisplayRunningTasks)
-                                    InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", (object) this._uploadedLowerEndItemsCount, (object) this._uploadLowerEndItemsToUpdateCount));
+                                    InnerServicesHelper.ViewEventsService.UploadProductProcessOnProgress(SR.ProductRelatedItems + " " + STRUtils.Format("{0}/{1}", this._uploadedLowerEndItemsCount, this._uploadLowerEndItemsToUpdateCount));
 
                                   if (backgroundWorker != null && backgroundWorker.CancellationPending)
                                   {
                                     ResultService resultService = new ResultService(200, SR.TaskCanceled);
-                                    out_ResultService.Add((IResult) resultService);
+                                    out_ResultService.Add(resultService);
                                     return false;
                                   }
                                 }
@@ -406,10 +406,10 @@ namespace Ox.WinApplicationServices.Scheduling
                         productCRUDService.StartSession(OxPrincipal.OxSecurityPrincipal.Principal.Identity);
                         dataProduct.Uploaded = new DateTime?(DateTime.Now);
 
-                        IDataResult<IDataProduct> dataResult = productCRUDService.Update((IDataProduct)dataProduct);
+                        IDataResult<IDataProduct> dataResult = productCRUDService.Update(dataProduct);
                         if (dataResult != null && dataResult.IsError)
                         {
-                          out_ResultService.Add((IResult) dataResult);
+                          out_ResultService.Add(dataResult);
                           productCRUDService.AbortSession(OxPrincipal.OxSecurityPrincipal.Principal.Identity);
                           return false;
                         }
@@ -429,7 +429,7 @@ namespace Ox.WinApplicationServices.Scheduling
                   if (backgroundWorker != null && backgroundWorker.CancellationPending)
                   {
                     ResultService resultService = new ResultService(200, SR.TaskCanceled);
-                    out_ResultService.Add((IResult) resultService);
+                    out_ResultService.Add(resultService);
                     return false;
                   }
                 }

@@ -329,7 +329,7 @@ namespace Ox.WinApplicationServices.Scheduling
                                             // never abandoned halfway.
                                             if (BackgroundWorker != null && BackgroundWorker.CancellationPending)
                                             {
-                                                var errorResult = new ResultService((int)CommonResultStatusHandler.StatusCode.Error,
+                                                var errorResult = new ResultService(CommonResultStatusHandler.StatusCode.Error,
                                                     SR.TaskCanceled);
 
                                                 out_ResultService.Add(errorResult);
@@ -439,7 +439,7 @@ namespace Ox.WinApplicationServices.Scheduling
                         {
                             if (BackgroundWorker.CancellationPending)
                             {
-                                var errorResult = new ResultService((int)CommonResultStatusHandler.StatusCode.Error,
+                                var errorResult = new ResultService(CommonResultStatusHandler.StatusCode.Error,
                                     SR.TaskCanceled);
 
                                 out_ResultService.Add(errorResult);
@@ -689,7 +689,7 @@ namespace Ox.WinApplicationServices.Scheduling
                         // Cancellation is checked after each address, whichever branch handled it.
                         if (BackgroundWorker != null && BackgroundWorker.CancellationPending)
                         {
-                            var errorResult = new ResultService((int)CommonResultStatusHandler.StatusCode.Error,
+                            var errorResult = new ResultService(CommonResultStatusHandler.StatusCode.Error,
                                 SR.TaskCanceled);
 
                             out_ResultService.Add(errorResult);

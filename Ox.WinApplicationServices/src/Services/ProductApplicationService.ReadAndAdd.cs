@@ -267,7 +267,7 @@ namespace Ox.WinApplicationServices.Services
             productExt.SyncData = syncData;
             productExt.ProductID = id;
 
-            IResult resultFnc = CopyProductExtEntityToDataProductExt(identity, (DataProductExt)productExt, productEntity, false);
+            IResult resultFnc = CopyProductExtEntityToDataProductExt(identity, productExt, productEntity, false);
 
             if (resultFnc.IsError)
             {

@@ -43,7 +43,7 @@ namespace Ox.WinApplicationServices.Services
                 var dataProductTaxClasses = (DataProductTaxClasses)taxClassesCrudService.NewDataProductTaxClasses(identity);
                 dataProductTaxClasses.Name = taxClassEntity.Name;
                 dataProductTaxClasses.ExternalID = externalID;
-                return taxClassesCrudService.Add((IDataProductTaxClasses)dataProductTaxClasses);
+                return taxClassesCrudService.Add(dataProductTaxClasses);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Ox.WinApplicationServices.Services
                     dataProductTaxClasses = (DataProductTaxClasses)taxClassesCrudService.NewDataProductTaxClasses(identity);
                     dataProductTaxClasses.Name = taxClassEntity.Name;
                     dataProductTaxClasses.ExternalID = externalID;
-                    resultService.SetResult((IResult)taxClassesCrudService.Add((IDataProductTaxClasses)dataProductTaxClasses));
+                    resultService.SetResult(taxClassesCrudService.Add(dataProductTaxClasses));
                     if (resultService.IsError)
                         return resultService;
                     // Runs only after Add succeeds, because the prefix is joined to the Id the new
@@ -79,11 +79,11 @@ namespace Ox.WinApplicationServices.Services
                     dataProductTaxClasses.Name = prefixTaxClass + dataProductTaxClasses.Id.ToString();
                     // The outcome of this Update replaces the one from Add, so a failed rename is
                     // returned as the result, with Data still set below.
-                    resultService.SetResult((IResult)taxClassesCrudService.Update((IDataProductTaxClasses)dataProductTaxClasses));
+                    resultService.SetResult(taxClassesCrudService.Update(dataProductTaxClasses));
                     modified = new bool?(false);
                 }
-                resultService.Data = (IDataProductTaxClasses)dataProductTaxClasses;
-                return (IDataResult<IDataProductTaxClasses>)resultService;
+                resultService.Data = dataProductTaxClasses;
+                return resultService;
             }
         }
 
@@ -94,7 +94,7 @@ namespace Ox.WinApplicationServices.Services
         {
             // Selects every tax class and then filters in memory, so the cost of a lookup grows
             // with the size of the table.
-            var productTaxClasses = ProductTaxClassesCRUDService.Select(identity, null, (string)null, new int?());
+            var productTaxClasses = ProductTaxClassesCRUDService.Select(identity, null, null, new int?());
 
             foreach (var productTaxClass in productTaxClasses)
             {

@@ -795,9 +795,7 @@ namespace Ox.WinApplicationServices.Services
 			{
 				using (DataOrderBundleDetails quotationBundleDetails = (DataOrderBundleDetails)quotationBundleDetailService.NewDataOrderBundleDetails(pIdentity))
 				{
-					// Each item is cast to the bundled-item interface, so an element of any other
-					// type throws here.
-					CopyQuotationBundleDetailsEntityToDataOrderBundleDetails(quotationBundleDetails, pQuotationDetailV2Entity, (IQuotationDetailBundledItemV2Entity)item);
+					CopyQuotationBundleDetailsEntityToDataOrderBundleDetails(quotationBundleDetails, pQuotationDetailV2Entity, item);
 					quotationBundleDetails.ValnetiaId = pQuotationEntity.OxId.Value;
 					// This links the bundled item to the detail record added for its parent line.
 					quotationBundleDetails.OrderDetailID = pQuotationDetailID;

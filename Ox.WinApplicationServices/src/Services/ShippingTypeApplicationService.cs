@@ -35,7 +35,7 @@ namespace Ox.WinApplicationServices.Services
         {
             // The casts to DataShippingType need the concrete type; any other IDataShippingType
             // throws InvalidCastException.
-            ShippingType.OxId = (Int32)dataShippingType.ValnetiaId;
+            ShippingType.OxId = dataShippingType.ValnetiaId;
             ShippingType.Name = dataShippingType.Name;
             ShippingType.AccountNumber = ((DataShippingType)dataShippingType).AccountNumber;
             // ExternalID is trimmed only when present; a null leaves the entity's current
@@ -266,7 +266,7 @@ namespace Ox.WinApplicationServices.Services
                     // exactly once, with EndSession on success or AbortSession on failure.
                     StartSession(identity, true);
                     CopyOrderEntityToDataShippingType(ShippingType, orderEntity);
-                    IDataResult<Int32> res = (IDataResult<Int32>)svc.Update(ShippingType);
+                    IDataResult<Int32> res = svc.Update(ShippingType);
                     if (!res.IsError)
                     {
                         EndSession(identity);
@@ -284,7 +284,7 @@ namespace Ox.WinApplicationServices.Services
                     StartSession(identity, true);
                     // No existing record matches, so one is added from the order; on failure
                     // AddShippingType returns Data of -1 along with the error.
-                    IDataResult<Int32> res = (IDataResult<Int32>)AddShippingType(identity, orderEntity);
+                    IDataResult<Int32> res = AddShippingType(identity, orderEntity);
                     if (!res.IsError)
                     {
                         EndSession(identity);
@@ -315,7 +315,7 @@ namespace Ox.WinApplicationServices.Services
                     // then end on success or abort on failure.
                     StartSession(identity, true);
                     CopyQuotationEntityToDataShippingType(ShippingType, quotationEntity);
-                    IDataResult<Int32> res = (IDataResult<Int32>)svc.Update(ShippingType);
+                    IDataResult<Int32> res = svc.Update(ShippingType);
                     if (!res.IsError)
                     {
                         EndSession(identity);
@@ -330,7 +330,7 @@ namespace Ox.WinApplicationServices.Services
                 else
                 {
                     StartSession(identity, true);
-                    IDataResult<Int32> res = (IDataResult<Int32>)AddShippingType(identity, quotationEntity);
+                    IDataResult<Int32> res = AddShippingType(identity, quotationEntity);
                     if (!res.IsError)
                     {
                         EndSession(identity);

@@ -203,7 +203,7 @@ namespace Ox.WinApplicationServices.Scheduling.UC
             // fewer item than the enum. With five values, items 1 to 4 are copied to indexes 0 to
             // 3.
             var dataSourceCmb = new ITCEnumInformation[availableValue.Length - 1];//Complex == First item
-            Array.Copy((Array) availableValue, (Int32) 1, (Array) dataSourceCmb, (Int32) 0, (Int32) dataSourceCmb.Length);
+            Array.Copy(availableValue, 1, dataSourceCmb, 0, dataSourceCmb.Length);
             cbbSchedulerType.DataSource = dataSourceCmb;
 
                 if (!DesignMode && Provider != null)

@@ -35,7 +35,7 @@ namespace Ox.WinCRUDServices.Services
             {
                 list.NewInstanceCallBack = new NewDataObjectHandler<IOxSchedulerTaskHistory>(NewInstanceDataCILHandler);
                 // A null criterion selects every history row.
-                list.SelectByCritere((IITCCritere)null);
+                list.SelectByCritere(null);
                 // Materialised inside the using block so the list is read before it is disposed.
                 return list.FluxToList();
             }
