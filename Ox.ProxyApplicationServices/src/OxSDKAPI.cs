@@ -241,7 +241,7 @@ namespace Ox.ProxyApplicationServices
 		/// </summary>
 		public static T NewServices<T>() where T : IApplicationService
 		{
-			return (T)((IApplicationService)_NewServices(typeof(T)));
+			return (T)_NewServices(typeof(T));
 		}
 	}
 

@@ -23,7 +23,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The web method name must match the remote method exactly. The concrete result is
             // copied and cast so that callers get the interface type the contract declares.
-            return DataResultService<TaxClassEntity>.CopyAndCast<TaxClassEntity, ITaxClassEntity>((IDataResult<TaxClassEntity>)InnerURLServices.CallWebMethodService<DataResultService<TaxClassEntity>, ITaxClassEntity>(this, "TaxClassProduct_Get", identity, TaxClassEntity));
+            return DataResultService<TaxClassEntity>.CopyAndCast<TaxClassEntity, ITaxClassEntity>(InnerURLServices.CallWebMethodService<DataResultService<TaxClassEntity>, ITaxClassEntity>(this, "TaxClassProduct_Get", identity, TaxClassEntity));
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // List calls send null as the payload because the remote method takes only the
             // identity.
-            return DataResultService<TaxClassListEntity>.CopyAndCast<TaxClassListEntity, ITaxClassListEntity>((IDataResult<TaxClassListEntity>)InnerURLServices.CallWebMethodService<DataResultService<TaxClassListEntity>, ITaxClassListEntity>(this, "TaxClassProduct_GetList", identity, null));
+            return DataResultService<TaxClassListEntity>.CopyAndCast<TaxClassListEntity, ITaxClassListEntity>(InnerURLServices.CallWebMethodService<DataResultService<TaxClassListEntity>, ITaxClassListEntity>(this, "TaxClassProduct_GetList", identity, null));
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // Same shape as the product call; only the method name sends the request to the user
             // tax classes.
-            return DataResultService<TaxClassEntity>.CopyAndCast<TaxClassEntity, ITaxClassEntity>((IDataResult<TaxClassEntity>)InnerURLServices.CallWebMethodService<DataResultService<TaxClassEntity>, ITaxClassEntity>(this, "TaxClassUser_Get", identity, TaxClassEntity));
+            return DataResultService<TaxClassEntity>.CopyAndCast<TaxClassEntity, ITaxClassEntity>(InnerURLServices.CallWebMethodService<DataResultService<TaxClassEntity>, ITaxClassEntity>(this, "TaxClassUser_Get", identity, TaxClassEntity));
         }
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// </summary>
         public IDataResult<ITaxClassListEntity> TaxClassUser_GetList(IWSIdentity identity)
         {
-            return DataResultService<TaxClassListEntity>.CopyAndCast<TaxClassListEntity, ITaxClassListEntity>((IDataResult<TaxClassListEntity>)InnerURLServices.CallWebMethodService<DataResultService<TaxClassListEntity>, ITaxClassListEntity>(this, "TaxClassUser_GetList", identity, null));
+            return DataResultService<TaxClassListEntity>.CopyAndCast<TaxClassListEntity, ITaxClassListEntity>(InnerURLServices.CallWebMethodService<DataResultService<TaxClassListEntity>, ITaxClassListEntity>(this, "TaxClassUser_GetList", identity, null));
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The id entity type is both the payload type and the generic argument, unlike the
             // list calls, which name the result entity type there.
-            return DataResultService<AdvancedTaxRateEntity>.CopyAndCast<AdvancedTaxRateEntity, IAdvancedTaxRateEntity>((IDataResult<AdvancedTaxRateEntity>)InnerURLServices.CallWebMethodService<DataResultService<AdvancedTaxRateEntity>, ITaxRateIdEntity>(this, "TaxRate_Get", identity, TaxRateIdEntity));
+            return DataResultService<AdvancedTaxRateEntity>.CopyAndCast<AdvancedTaxRateEntity, IAdvancedTaxRateEntity>(InnerURLServices.CallWebMethodService<DataResultService<AdvancedTaxRateEntity>, ITaxRateIdEntity>(this, "TaxRate_Get", identity, TaxRateIdEntity));
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The payload is null, so the second generic argument only types the null being
             // passed.
-            return DataResultService<AdvancedTaxRateListEntity>.CopyAndCast<AdvancedTaxRateListEntity, IAdvancedTaxRateListEntity>((IDataResult<AdvancedTaxRateListEntity>)InnerURLServices.CallWebMethodService<DataResultService<AdvancedTaxRateListEntity>, IAdvancedTaxRateListEntity>(this, "TaxRate_GetList", identity, null));
+            return DataResultService<AdvancedTaxRateListEntity>.CopyAndCast<AdvancedTaxRateListEntity, IAdvancedTaxRateListEntity>(InnerURLServices.CallWebMethodService<DataResultService<AdvancedTaxRateListEntity>, IAdvancedTaxRateListEntity>(this, "TaxRate_GetList", identity, null));
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The cast back to the concrete result type assumes the remote call returns a
             // DataResultService of TaxRuleEntity; any other result type makes the cast throw.
-            return DataResultService<TaxRuleEntity>.CopyAndCast<TaxRuleEntity, ITaxRuleEntity>((IDataResult<TaxRuleEntity>)InnerURLServices.CallWebMethodService<DataResultService<TaxRuleEntity>, ITaxRuleIdEntity>(this, "TaxRule_Get", identity, taxRuleIdEntity));
+            return DataResultService<TaxRuleEntity>.CopyAndCast<TaxRuleEntity, ITaxRuleEntity>(InnerURLServices.CallWebMethodService<DataResultService<TaxRuleEntity>, ITaxRuleIdEntity>(this, "TaxRule_Get", identity, taxRuleIdEntity));
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Ox.ProxyApplicationServices.Services
         public IDataResult<ITaxRuleListEntity> TaxRule_GetList(IWSIdentity identity)
         {
             // The payload is null because the remote list method needs only the identity.
-            return DataResultService<TaxRuleListEntity>.CopyAndCast<TaxRuleListEntity, ITaxRuleListEntity>((IDataResult<TaxRuleListEntity>)InnerURLServices.CallWebMethodService<DataResultService<TaxRuleListEntity>, ITaxRuleListEntity>(this, "TaxRule_GetList", identity, null));
+            return DataResultService<TaxRuleListEntity>.CopyAndCast<TaxRuleListEntity, ITaxRuleListEntity>(InnerURLServices.CallWebMethodService<DataResultService<TaxRuleListEntity>, ITaxRuleListEntity>(this, "TaxRule_GetList", identity, null));
         }
 
         /// <summary>

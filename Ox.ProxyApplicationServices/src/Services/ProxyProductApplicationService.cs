@@ -46,7 +46,7 @@ namespace Ox.ProxyApplicationServices.Services
             // copied by CopyAndCast into a result typed on the interface. Reading straight into an
             // interface-typed result would give the call no concrete type to build. The same read,
             // cast and copy pattern is used by every method that returns an entity.
-            return DataResultService<ProductIdEntity>.CopyAndCast<ProductIdEntity, IProductIdEntity>((IDataResult<ProductIdEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductIdEntity>, IProductEntity>(this, "ProductV2Add", identity, product));
+            return DataResultService<ProductIdEntity>.CopyAndCast<ProductIdEntity, IProductIdEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductIdEntity>, IProductEntity>(this, "ProductV2Add", identity, product));
         }
 
         /// <summary>
@@ -88,7 +88,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // This is the V2 form of ProductImport. It returns a product id entity in place of a
             // bare integer, using the same copy pattern as ProductV2Add.
-            return DataResultService<ProductIdEntity>.CopyAndCast<ProductIdEntity, IProductIdEntity>((IDataResult<ProductIdEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductIdEntity>, IProductEntity>(this, "ProductV2Import", identity, product));
+            return DataResultService<ProductIdEntity>.CopyAndCast<ProductIdEntity, IProductIdEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductIdEntity>, IProductEntity>(this, "ProductV2Import", identity, product));
         }
 
         /// <summary>
@@ -128,10 +128,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>return importantFileds of product only</returns>
         public IDataResult<IProductEntity> ProductGet(IWSIdentity identity, IProductIdEntity product)
         {
-            // The cast to IDataResult<ProductEntity> assumes the call returns the requested
-            // DataResultService<ProductEntity>. If that assumption fails, the cast throws
-            // InvalidCastException before CopyAndCast runs.
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGet", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGet", identity, product));
         }
 
         /// <summary>
@@ -145,7 +142,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // This sends the same remote method name as ProductGet, so the result carries whatever
             // fields ProductGet returns.
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGet", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGet", identity, product));
         }
         #region new attributes for V11.5
         /// <summary>
@@ -444,7 +441,7 @@ namespace Ox.ProxyApplicationServices.Services
             // The partial get methods that follow expect productID and LanguageID to be set, with
             // PreviewMode optional. The returned entity includes only the field group named by the
             // method.
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetCategories", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetCategories", identity, product));
         }
 
         /// <summary>
@@ -456,7 +453,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include prices of product</returns>
         public IDataResult<IProductEntity> ProductGetAllPrices(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetAllPrices", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetAllPrices", identity, product));
         }
 
         /// <summary>
@@ -472,7 +469,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// </summary>
         public IDataResult<IProductRelatedItemsEntity> ProductGetRelatedItems(IWSIdentity identity, IProductItemSKULanguageIdEntity productItemSKULanguageIdEntity)
         {
-            return DataResultService<ProductRelatedItemsEntity>.CopyAndCast<ProductRelatedItemsEntity, IProductRelatedItemsEntity>((IDataResult<ProductRelatedItemsEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductRelatedItemsEntity>, IProductItemSKULanguageIdEntity>(this, "ProductGetRelatedItems", identity, productItemSKULanguageIdEntity));
+            return DataResultService<ProductRelatedItemsEntity>.CopyAndCast<ProductRelatedItemsEntity, IProductRelatedItemsEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductRelatedItemsEntity>, IProductItemSKULanguageIdEntity>(this, "ProductGetRelatedItems", identity, productItemSKULanguageIdEntity));
         }
 
         /// <summary>
@@ -484,7 +481,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include availability of product</returns>
         public IDataResult<IProductEntity> ProductGetAvailability(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetAvailability", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetAvailability", identity, product));
         }
 
         /// <summary>
@@ -496,7 +493,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include brand of product</returns>
         public IDataResult<IProductEntity> ProductGetBrand(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetBrand", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetBrand", identity, product));
         }
 
         /// <summary>
@@ -508,7 +505,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include descriptions of product</returns>
         public IDataResult<IProductEntity> ProductGetDescriptions(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetDescriptions", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetDescriptions", identity, product));
         }
 
         /// <summary>
@@ -520,7 +517,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include handling of product</returns>
         public IDataResult<IProductEntity> ProductGetHandling(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetHandling", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetHandling", identity, product));
         }
 
         /// <summary>
@@ -532,7 +529,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include image file names of product</returns>
         public IDataResult<IProductEntity> ProductGetImageFilesName(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetImageFilesName", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetImageFilesName", identity, product));
         }
 
         /// <summary>
@@ -546,7 +543,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // This call takes a product key entity instead of an id entity. It returns an image
             // list entity, copied to its interface like the other reads.
-            return DataResultService<IProductImageListEntity>.CopyAndCast<ProductImageListEntity, IProductImageListEntity>((IDataResult<ProductImageListEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductImageListEntity>, IProductKeyEntity>(this, "ProductGetAdditionalImageList", identity, productKey));
+            return DataResultService<IProductImageListEntity>.CopyAndCast<ProductImageListEntity, IProductImageListEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductImageListEntity>, IProductKeyEntity>(this, "ProductGetAdditionalImageList", identity, productKey));
         }
 
         /// <summary>
@@ -558,7 +555,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include itemCode of product</returns>
         public IDataResult<IProductEntity> ProductGetItemCode(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetItemCode", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetItemCode", identity, product));
         }
 
         /// <summary>
@@ -570,7 +567,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include prices of product</returns>
         public IDataResult<IProductEntity> ProductGetPrice(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice", identity, product));
         }
 
         /// <summary>
@@ -582,7 +579,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include price1 of product</returns>
         public IDataResult<IProductEntity> ProductGetPrice1(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice1", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice1", identity, product));
         }
 
         /// <summary>
@@ -594,7 +591,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include price2 of product</returns>
         public IDataResult<IProductEntity> ProductGetPrice2(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice2", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice2", identity, product));
         }
 
         /// <summary>
@@ -606,7 +603,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include price3 of product</returns>
         public IDataResult<IProductEntity> ProductGetPrice3(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice3", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice3", identity, product));
         }
 
         /// <summary>
@@ -618,7 +615,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include price4 of product</returns>
         public IDataResult<IProductEntity> ProductGetPrice4(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice4", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetPrice4", identity, product));
         }
 
         /// <summary>
@@ -630,7 +627,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include quantityReorder of product</returns>
         public IDataResult<IProductEntity> ProductGetQuantityReorder(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetQuantityReorder", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetQuantityReorder", identity, product));
         }
 
         /// <summary>
@@ -642,7 +639,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include SEO Properties of product</returns>
         public IDataResult<IProductEntity> ProductGetSEOProperties(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetSEOProperties", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetSEOProperties", identity, product));
         }
 
         /// <summary>
@@ -654,7 +651,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include ShipPrice of product</returns>
         public IDataResult<IProductEntity> ProductGetShipPrice(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetShipPrice", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetShipPrice", identity, product));
         }
 
         /// <summary>
@@ -666,7 +663,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include TaxRate of product</returns>
         public IDataResult<IProductEntity> ProductGetTaxRate(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetTaxRate", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetTaxRate", identity, product));
         }
 
         /// <summary>
@@ -678,7 +675,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include Weight & Dimensions of product</returns>
         public IDataResult<IProductEntity> ProductGetWeightAndDimensions(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetWeightAndDimensions", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetWeightAndDimensions", identity, product));
         }
 
         /// <summary>
@@ -690,7 +687,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include language of product</returns>
         public IDataResult<IProductEntity> ProductGetLanguage(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetLanguage", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetLanguage", identity, product));
         }
 
         /// <summary>
@@ -702,7 +699,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include name of product</returns>
         public IDataResult<IProductEntity> ProductGetName(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetName", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetName", identity, product));
         }
 
         /// <summary>
@@ -714,7 +711,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include item in stock of product</returns>
         public IDataResult<IProductEntity> ProductGetItemInStock(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetItemInStock", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetItemInStock", identity, product));
         }
 
         /// <summary>
@@ -728,7 +725,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The remote name is spelled "ProductGetEcoTaxTI", with a capital T in Tax, while the
             // C# method is ProductGetEcotaxTI. The literal has to keep the remote spelling.
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetEcoTaxTI", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetEcoTaxTI", identity, product));
         }
 
         /// <summary>
@@ -740,7 +737,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include EAN code of product</returns>
         public IDataResult<IProductEntity> ProductGetEANCode(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetEANCode", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetEANCode", identity, product));
         }
 
         /// <summary>
@@ -752,7 +749,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include item condition of product</returns>
         public IDataResult<IProductEntity> ProductGetItemCondition(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetItemCondition", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetItemCondition", identity, product));
         }
 
         /// <summary>
@@ -764,7 +761,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include guarantee of product</returns>
         public IDataResult<IProductEntity> ProductGetGuarantee(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetGuarantee", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetGuarantee", identity, product));
         }
 
         /// <summary>
@@ -776,7 +773,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include units for sales of product</returns>
         public IDataResult<IProductEntity> ProductGetUnitsForSale(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetUnitsForSale", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetUnitsForSale", identity, product));
         }
 
         /// <summary>
@@ -788,7 +785,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include cost of product</returns>
         public IDataResult<IProductEntity> ProductGetCost(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetCost", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetCost", identity, product));
         }
 
         /// <summary>
@@ -800,7 +797,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// <returns>include DiscountGridCode of product</returns>
         public IDataResult<IProductEntity> ProductGetDiscountGridCode(IWSIdentity identity, IProductIdEntity product)
         {
-            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>((IDataResult<ProductEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetDiscountGridCode", identity, product));
+            return DataResultService<ProductEntity>.CopyAndCast<ProductEntity, IProductEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductEntity>, IProductIdEntity>(this, "ProductGetDiscountGridCode", identity, product));
         }
 
         /// <summary>
@@ -814,7 +811,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The list entity is both the request and the reply type. The caller's list entity
             // goes out, and a new one comes back.
-            return DataResultService<IProductListEntity>.CopyAndCast<ProductListEntity, IProductListEntity>((IDataResult<ProductListEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductListEntity>, IProductListEntity>(this, "ProductGetList", identity, productList));
+            return DataResultService<IProductListEntity>.CopyAndCast<ProductListEntity, IProductListEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductListEntity>, IProductListEntity>(this, "ProductGetList", identity, productList));
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// </summary>
         public IDataResult<IProductBundleV2Entity> Product_GetBundledItems(IWSIdentity identity, IProductKeyEntity productKey)
         {
-            return DataResultService<ProductBundleV2Entity>.CopyAndCast<ProductBundleV2Entity, IProductBundleV2Entity>((IDataResult<ProductBundleV2Entity>)InnerURLServices.CallWebMethodService<DataResultService<ProductBundleV2Entity>, IProductKeyEntity>(this, "Product_GetBundledItems", identity, productKey));
+            return DataResultService<ProductBundleV2Entity>.CopyAndCast<ProductBundleV2Entity, IProductBundleV2Entity>(InnerURLServices.CallWebMethodService<DataResultService<ProductBundleV2Entity>, IProductKeyEntity>(this, "Product_GetBundledItems", identity, productKey));
         }
 
         #endregion

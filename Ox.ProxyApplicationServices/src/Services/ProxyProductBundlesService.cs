@@ -49,7 +49,7 @@ namespace Ox.ProxyApplicationServices.Services
         /// </summary>
         public IDataResult<IProductBundleEntity> ProductGetBundledItems(IWSIdentity identity, IProductKeyEntity productKey)
         {
-            return DataResultService<ProductBundleEntity>.CopyAndCast<ProductBundleEntity, IProductBundleEntity>((IDataResult<ProductBundleEntity>)InnerURLServices.CallWebMethodService<DataResultService<ProductBundleEntity>, IProductKeyEntity>(this, "ProductGetBundledItems", identity, productKey));
+            return DataResultService<ProductBundleEntity>.CopyAndCast<ProductBundleEntity, IProductBundleEntity>(InnerURLServices.CallWebMethodService<DataResultService<ProductBundleEntity>, IProductKeyEntity>(this, "ProductGetBundledItems", identity, productKey));
         }
 
         #endregion

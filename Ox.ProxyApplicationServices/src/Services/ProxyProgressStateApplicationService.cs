@@ -44,7 +44,7 @@ namespace Ox.ProxyApplicationServices.Services
 			// The explicit (IProgressStateListEntity)null fills the argument slot and also fixes
 			// the second generic type of the call.
 			return DataResultService<ProgressStateListEntity>.CopyAndCast<ProgressStateListEntity, IProgressStateListEntity>(
-				InnerURLServices.CallWebMethodService<DataResultService<ProgressStateListEntity>, IProgressStateListEntity>(this, "ProgressStateGetList", identity, (IProgressStateListEntity)null));
+				InnerURLServices.CallWebMethodService<DataResultService<ProgressStateListEntity>, IProgressStateListEntity>(this, "ProgressStateGetList", identity, null));
 		}
 		#endregion
 

@@ -26,7 +26,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The method name string must match the remote method. The concrete result is copied
             // and cast so that callers receive the interface entity type.
-            return DataResultService<ShippingTypeEntity>.CopyAndCast<ShippingTypeEntity, IShippingTypeEntity>((IDataResult<ShippingTypeEntity>)InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeEntity>, IShippingTypeIdEntity>(this, "ShippingTypeGet", identity, shippingTypeIdEntity));
+            return DataResultService<ShippingTypeEntity>.CopyAndCast<ShippingTypeEntity, IShippingTypeEntity>(InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeEntity>, IShippingTypeIdEntity>(this, "ShippingTypeGet", identity, shippingTypeIdEntity));
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Ox.ProxyApplicationServices.Services
         {
             // The payload is null because listing needs only the identity. The second generic
             // argument just types that null.
-            return DataResultService<ShippingTypeListEntity>.CopyAndCast<ShippingTypeListEntity, IShippingTypeListEntity>((IDataResult<ShippingTypeListEntity>)InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeListEntity>, IShippingTypeListEntity>(this, "ShippingTypeGetList", identity, null));
+            return DataResultService<ShippingTypeListEntity>.CopyAndCast<ShippingTypeListEntity, IShippingTypeListEntity>(InnerURLServices.CallWebMethodService<DataResultService<ShippingTypeListEntity>, IShippingTypeListEntity>(this, "ShippingTypeGetList", identity, null));
         }
 
         /// <summary>
