@@ -178,7 +178,7 @@ namespace Ox.WinCRUDServices
         {
             // Enumerates the underlying DataProductPrices items directly rather than going through
             // the array copy.
-            return (System.Collections.IEnumerator)((ITCList<DataProductPrices>)this.prices).GetEnumerator();
+            return ((ITCList<DataProductPrices>)this.prices).GetEnumerator();
         }
 
         #endregion

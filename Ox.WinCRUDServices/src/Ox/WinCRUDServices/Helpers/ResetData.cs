@@ -321,7 +321,7 @@ namespace Ox.WinCRUDServices.Helpers
             }
             using (SalesRepCRUDService salesRepCRUDService = new SalesRepCRUDService())
             {
-                IList<IDataSalesRep> lstSalesRep = salesRepCRUDService.Select(identity, (IITCCritere)null);
+                IList<IDataSalesRep> lstSalesRep = salesRepCRUDService.Select(identity, null);
                 if (IxdeNia.Sys.Utils.CollectionUtils.IsElementListe(lstSalesRep))
                 {
                     foreach (IDataSalesRep itSalesRep in lstSalesRep)

@@ -90,7 +90,7 @@ namespace Ox.WinCRUDServices.Services
                 var dataCatalogAccessRights = OxAbstractService.CastAndCheckInstance<DataCatalogAccessRights, IDataCatalogAccessRights>(CatalogAccessRights);
                 itcData.Select(dataCatalogAccessRights);
 
-                return new DataResultService<IDataCatalogAccessRights>(dataCatalogAccessRights as IDataCatalogAccessRights);
+                return new DataResultService<IDataCatalogAccessRights>(dataCatalogAccessRights);
             }
             finally { itcData.Dispose(); }
         }

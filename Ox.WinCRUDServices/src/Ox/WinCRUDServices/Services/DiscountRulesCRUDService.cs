@@ -89,7 +89,7 @@ namespace Ox.WinCRUDServices.Services
                 var dataDiscount = OxAbstractService.CastAndCheckInstance<DataDiscountRules, IDataDiscountRules>(discountRule);
                 itcData.Select(dataDiscount);
 
-                return new DataResultService<IDataDiscountRules>(dataDiscount as IDataDiscountRules);
+                return new DataResultService<IDataDiscountRules>(dataDiscount);
             }
             finally { itcData.Dispose(); }
         }

@@ -89,7 +89,7 @@ namespace Ox.WinCRUDServices.Services
             {
                 DataMappingPaymentMethod dataMappingPaymentMethod = OxAbstractService.CastAndCheckInstance<DataMappingPaymentMethod, IDataMappingPaymentMethod>(MappingPaymentMethod);
                 query.Select(dataMappingPaymentMethod);
-                return new DataResultService<IDataMappingPaymentMethod>((IDataMappingPaymentMethod)dataMappingPaymentMethod);
+                return new DataResultService<IDataMappingPaymentMethod>(dataMappingPaymentMethod);
             }
         }
 
