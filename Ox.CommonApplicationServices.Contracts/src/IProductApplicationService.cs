@@ -10,8 +10,8 @@ namespace Ox.CommonApplicationServices.Contracts
     /// Interface for Product application service
     /// </summary>
     [OxWSInfos(15, Name = "ProductServices")]
-    [WSSOAPURL(typeof(_OxStaticProxySRProvider), (string)null, "ProductServices")]
-    [WSRESTURL(typeof(_OxStaticProxySRProvider), (string)null, "ProductServices")]
+    [WSSOAPURL(typeof(_OxStaticProxySRProvider), null, "ProductServices")]
+    [WSRESTURL(typeof(_OxStaticProxySRProvider), null, "ProductServices")]
     public interface IProductApplicationService : IApplicationService
     {
         #region Add/Import/Update/Delete

@@ -6,8 +6,8 @@ using Ox.Sys.OxServices.Entity.Services;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [OxWSInfos(15, Name = "ProductPackagingV2Services"),
-       WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductPackagingV2Services"),
-       WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductPackagingV2Services")]
+       WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductPackagingV2Services"),
+       WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductPackagingV2Services")]
     public interface IProductPackagingV2ApplicationService : IApplicationService
     {
         [OxWSMethodInfos(35341, WSMethodsSectionVersion.AssureComptability, Name = "Product_UpdatePackaging")]

@@ -6,8 +6,8 @@ using Ox.Sys.OxServices.Entity.Services;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [OxWSInfos(15, Name = "ProductRemoteURLServices"),
-       WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductRemoteURLServices"),
-       WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductRemoteURLServices")]
+       WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductRemoteURLServices"),
+       WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductRemoteURLServices")]
     public interface IProductRemoteURLApplicationService : IApplicationService
     {
 

@@ -6,8 +6,8 @@ using Ox.Sys.OxServices.Entity.Services;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [OxWSInfos(15, Name = "ProductV2Services"),
-     WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductV2Services"),
-     WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductV2Services")]
+     WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductV2Services"),
+     WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductV2Services")]
     public interface IProductV2ApplicationService : IApplicationService
     {
         [OxWSMethodInfos(30441, WSMethodsSectionVersion.ParameterModifiedAfterComptabilityReleased, Name = "Product_Add")]

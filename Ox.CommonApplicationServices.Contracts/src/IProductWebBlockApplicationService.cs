@@ -6,8 +6,8 @@ using Ox.Sys.OxServices.Entity.Services;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [OxWSInfos(15, Name = "ProductWebBlockServices"),
-    WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductWebBlockServices"),
-    WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProductWebBlockServices")]
+    WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductWebBlockServices"),
+    WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProductWebBlockServices")]
     public interface IProductWebBlockApplicationService : IApplicationService
     {
 

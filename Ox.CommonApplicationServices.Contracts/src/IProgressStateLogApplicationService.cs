@@ -6,8 +6,8 @@ using Ox.Sys.OxServices.Entity.Services;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [OxWSInfos(27, Name = "ProgressStateLogServices"),
-  WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProgressStateLogServices"),
-  WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "ProgressStateLogServices")]
+  WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProgressStateLogServices"),
+  WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "ProgressStateLogServices")]
     public interface IProgressStateLogApplicationService : IApplicationService
     {
         [OxWSMethodInfos(62310, 0, Name = "GetOrderProgressStateLogs")]

@@ -6,8 +6,8 @@ using Ox.Sys.OxServices.Entity.Services;
 namespace Ox.CommonApplicationServices.Contracts
 {
     [OxWSInfos(27, Name = "QuotationServices"),
-    WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "QuotationServices"),
-    WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), (string)null, "QuotationServices")]
+    WSSOAPURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "QuotationServices"),
+    WSRESTURL(typeof(Ox.InternalConstants.Resources._OxStaticProxySRProvider), null, "QuotationServices")]
     public interface IQuotationApplicationService : IApplicationService
     {
 

@@ -318,17 +318,17 @@ namespace Ox.CommonApplicationServices
                                 case 1:
                                     // A blank option id becomes null rather than zero. Name and
                                     // SystemName both get the type text.
-                                    productId.OptionTypes1.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId as string) as System.Nullable<int>);
+                                    productId.OptionTypes1.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId) as System.Nullable<int>);
                                     productId.OptionTypes1.SystemName = productId.OptionTypes1.Name = strProductOTypeSysName;
                                     productId.OptionValues1.Code = strProductOValueCode;
                                     break;
                                 case 2:
-                                    productId.OptionTypes2.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId as string) as System.Nullable<int>);
+                                    productId.OptionTypes2.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId) as System.Nullable<int>);
                                     productId.OptionTypes2.SystemName = productId.OptionTypes2.Name = strProductOTypeSysName;
                                     productId.OptionValues2.Code = strProductOValueCode;
                                     break;
                                 case 3:
-                                    productId.OptionTypes3.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId as string) as System.Nullable<int>);
+                                    productId.OptionTypes3.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId) as System.Nullable<int>);
                                     productId.OptionTypes3.SystemName = productId.OptionTypes3.Name = strProductOTypeSysName;
                                     productId.OptionValues3.Code = strProductOValueCode;
                                     break;
@@ -404,17 +404,17 @@ namespace Ox.CommonApplicationServices
                             switch (indexOption)
                             {
                                 case 1:
-                                    productId.OptionTypes1.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId as string) as System.Nullable<int>);
+                                    productId.OptionTypes1.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId) as System.Nullable<int>);
                                     productId.OptionTypes1.SystemName = productId.OptionTypes1.Name = strProductOTypeSysName;
                                     productId.OptionValues1.Code = strProductOValueCode;
                                     break;
                                 case 2:
-                                    productId.OptionTypes2.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId as string) as System.Nullable<int>);
+                                    productId.OptionTypes2.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId) as System.Nullable<int>);
                                     productId.OptionTypes2.SystemName = productId.OptionTypes2.Name = strProductOTypeSysName;
                                     productId.OptionValues2.Code = strProductOValueCode;
                                     break;
                                 case 3:
-                                    productId.OptionTypes3.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId as string) as System.Nullable<int>);
+                                    productId.OptionTypes3.OxId = (STRUtils.IsNullOrEmptyOrWhiteSpace(strProductOxId) ? null : STRUtils.StrToInt(strProductOxId) as System.Nullable<int>);
                                     productId.OptionTypes3.SystemName = productId.OptionTypes3.Name = strProductOTypeSysName;
                                     productId.OptionValues3.Code = strProductOValueCode;
                                     break;
@@ -615,7 +615,7 @@ namespace Ox.CommonApplicationServices
                 if (CollectionUtils.IsElementArray(strTableCharacteristics))
                 {
                     List<ICharacteristicEntity> _cl = new List<ICharacteristicEntity>();
-                    foreach (String strTableFields in strTableCharacteristics as String[])
+                    foreach (String strTableFields in strTableCharacteristics)
                     {
                         String[] strFields = STRUtils.StringToArrayString(strTableFields, sepNameValue);
                         if (strFields.Length == 2)
