@@ -408,7 +408,7 @@ namespace Ox.ExcelConnector.Helpers
                                         result.Add(updateReport);
                                         return result;
                                     }
-                                    //BackgroundWorker maj avancement du traitement dans Fennorix
+                                    //BackgroundWorker maj avancement du traitement dans Ox
                                     if (BackgroundWorker != null)
                                     {
                                         // Progress is the running count of orders processed so
