@@ -24,7 +24,7 @@ namespace Ox.Sys.MiroVan
         /// </summary>
         protected override double? Set_Val(double? val)
         {
-            return (val.HasValue) ? val / (double)100 : null;
+            return (val.HasValue) ? val / 100 : null;
         }
 
         public OxRateData(double data)

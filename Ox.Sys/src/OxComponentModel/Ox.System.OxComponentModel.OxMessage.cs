@@ -98,13 +98,13 @@ namespace Ox.Sys.OxComponentModel
         internal OxMessage(IOxMessage<T> nullMessage)
             : this()
         {
-            this.id = ((_GetIdMessage)nullMessage).Id;
-            this.hasValue = ((IOxMessage)nullMessage).HasValue;
+            this.id = nullMessage.Id;
+            this.hasValue = nullMessage.HasValue;
 
             if (this.hasValue)
                 this.value = nullMessage.Value;
 
-            this.typeOfMessage = ((IOxMessage)nullMessage).TypeOfMessage;
+            this.typeOfMessage = nullMessage.TypeOfMessage;
         }
 
         internal OxMessage(string id, Type typeOfT, T val)
@@ -151,7 +151,7 @@ namespace Ox.Sys.OxComponentModel
         public override bool Equals(object other)
         {
             if (other is OxMessage<T>)
-                other = ((OxMessage<T>)other).HasValue ? (object)((OxMessage<T>)other).value : null;
+                other = ((OxMessage<T>)other).HasValue ? ((OxMessage<T>)other).value : null;
 
             if (!this.HasValue)
                 return other == null;

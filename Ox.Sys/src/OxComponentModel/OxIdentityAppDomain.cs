@@ -51,8 +51,8 @@ namespace Ox.Sys.OxComponentModel
             {
                 #region enregistrement des infos sur l'appDomain precedent
                 // Depth in the domain tree: the root is 0, a child of the root is 1, and so on.
-                this.position = ((IOxIdentityAppDomain)owner).Position + 1;
-                this._Root = ((IOxIdentityAppDomain)owner).Root;
+                this.position = owner.Position + 1;
+                this._Root = owner.Root;
                 // Child domains start with an empty id; SetAssemblyID sets one later.
                 this._AssemblyId = Guid.Empty;
                 #endregion
@@ -237,7 +237,7 @@ namespace Ox.Sys.OxComponentModel
         {
             // Resolved in whichever domain runs the call, not in the domain that created the
             // identity; null until a context has been set.
-            IOxProxyServiceProvider serviceProvider = OxAppDomainManager.CurrentAppDomainContext as IOxProxyServiceProvider;
+            IOxProxyServiceProvider serviceProvider = OxAppDomainManager.CurrentAppDomainContext;
             return (serviceProvider == null) ? null : serviceProvider.GetServiceProvider();
 
         }

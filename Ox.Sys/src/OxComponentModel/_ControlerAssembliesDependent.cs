@@ -116,7 +116,7 @@ namespace Ox.Sys.OxComponentModel
             InitFindDllType(defaultValue.DependentDllType, ITCDllType.ACTIVEX);
             InitFindDllType(defaultValue.DependentDllType, ITCDllType.CONTROLE);
             
-            ((IOxAppDomainContextEvents)context).Initialization += this.context_Initialization;
+            context.Initialization += this.context_Initialization;
 
             // Wrapped only after construction, when the initial fill is done; from here on, the
             // event handlers and readers share the table across threads.

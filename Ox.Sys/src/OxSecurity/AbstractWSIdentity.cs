@@ -240,7 +240,7 @@ namespace Ox.Sys.OxSecurity
                 {
                     // Creates the extended context on first use. On a WSIdentityCrossDomain, the
                     // setter refuses a remote proxy.
-                    idc.Context =(IWSDataContextExtended)factory.NewWSDataContextExtended(identity);
+                    idc.Context =factory.NewWSDataContextExtended(identity);
                     return (IWSDataContextExtended)idc.Context;
                 }
                 else

@@ -73,7 +73,7 @@ namespace Ox.Sys.OxServices
         /// <param name="dataresult"></param>
         public static IResult CastToIResult<Data>(DataResultService<Data> dataresult)
         {
-            return (IResult)dataresult;
+            return dataresult;
         }
 
         /// <summary>
@@ -114,11 +114,11 @@ namespace Ox.Sys.OxServices
             DataResultService<IData> newresult = new DataResultService<IData>();
             try
             {
-                ((ResultService)newresult).SetResult(dataresult);
+                newresult.SetResult(dataresult);
                 // Null data is kept as default(IData) rather than cast.
                 if (dataresult.Data != null)
                 {
-                    newresult.data = (IData)dataresult.Data;
+                    newresult.data = dataresult.Data;
                 }
                 else
                 {
@@ -138,7 +138,7 @@ namespace Ox.Sys.OxServices
                     // new result.
                     newresult.disposeData = ((DataResultService<Data>)dataresult).DisposeData;
                     ((DataResultService<Data>)dataresult).data = default(Data);
-                    ((IDisposable)dataresult).Dispose();
+                    dataresult.Dispose();
                 }
                 else
                 {

@@ -56,7 +56,7 @@ namespace Ox.Sys.OxServices
         public static ISummaryListResultService<IT> CopyAndCast<TItem, IT>(ISummaryListResultService<TItem> source, bool disposeSource) where TItem : IT
         {
             SummaryListResultService<IT> result = new SummaryListResultService<IT>();
-            ((ResultService)result).SetResult(source);
+            result.SetResult(source);
             foreach (TItem item in source.ToArray())
             {
                 result.Data.Add(item);

@@ -21,7 +21,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
             // Nothing to finalize if the processor was never created or was already released.
             if (processor != null)
             {
-                (processor as IOxAppDomainComponent).Finalization(identity);
+                processor.Finalization(identity);
                 processor = null;
             }
         }
@@ -33,7 +33,7 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
             // IsInitialization is true.
             if (processor != null)
             {
-                (processor as IOxAppDomainComponent).Initialization(identity);
+                processor.Initialization(identity);
             }
         }
 
@@ -73,9 +73,9 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
                             // processor existed.
                             if (IsInitialization == true)
                             {
-                                (current as IOxAppDomainComponent).Initialization(IdentityContext);
+                                current.Initialization(IdentityContext);
                             }
-                            (current as IOxEventPlugIn).OnFinalisation += new EventHandler(processor_OnFinalisation);
+                            current.OnFinalisation += new EventHandler(processor_OnFinalisation);
                             processor = current;
                         }
                     }

@@ -81,11 +81,11 @@ namespace Ox.Sys.OxComponentModel.OxPlugIn
 		[ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
 		protected override void DoInitializationProcessing(Ox.Sys.OxComponentModel.IOxIdentityAppDomain identity)
 		{
-			((ISupportInitialize)_ProcessorHandler).BeginInit();
+			_ProcessorHandler.BeginInit();
 			// Initialization runs between BeginInit and EndInit, so the handler sees batched
 			// initialisation; the handler must implement ISupportInitialize or the cast throws.
 			_ProcessorHandler.Initialization(this);
-			((ISupportInitialize)_ProcessorHandler).EndInit();
+			_ProcessorHandler.EndInit();
 		}
 
 

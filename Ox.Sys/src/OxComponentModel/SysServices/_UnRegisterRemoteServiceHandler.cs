@@ -28,7 +28,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
         protected override void DoFinalize(object sender)
         {
             // The cast throws if the current context is not an IOxProxyServiceProvider.
-            IOxServiceProvider serviceProvider = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+            IOxServiceProvider serviceProvider = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
             if ((serviceProvider != null) && serviceProvider.Contains(_OxProxyRemoteRegistrationService.TypeOfRemoteRegisterService))
             {
                 IOxSetServiceProvider setServiceProvider = serviceProvider as IOxSetServiceProvider;

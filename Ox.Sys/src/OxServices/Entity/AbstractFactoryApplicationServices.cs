@@ -43,7 +43,7 @@ namespace Ox.Sys.OxServices.Entity
                     if (item.IsClass)
                     {
                         OxRegistryApplicationServiceAttribute attribute = item.GetCustomAttributesNotAllowMultiple<OxRegistryApplicationServiceAttribute, Type>(false);
-                        if ((object)attribute != null)
+                        if (attribute != null)
                         {
                             // An abstract class cannot be instantiated later by NewServices, so it
                             // is refused at registration rather than at first use.

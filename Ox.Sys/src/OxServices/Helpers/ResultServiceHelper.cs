@@ -498,7 +498,7 @@ namespace Ox.Sys.OxServices.Helpers
         {
             // A null message is passed in so that the result starts with no text, and only the
             // given messages are appended afterwards.
-            var result = new DataResultService<T>(status, subcode, (string)null);
+            var result = new DataResultService<T>(status, subcode, null);
 
             foreach (var str in messages)
             {

@@ -28,7 +28,7 @@ namespace Ox.Sys.OxServices.Entity.Services
         {
             // Uses the runtime type, not T, so a derived entity passed as its base type produces
             // the derived type.
-            if ((object)entity != null)
+            if (entity != null)
             { return (T)entity.GetType().NewInstance(true); }
 
             return default(T);
