@@ -158,39 +158,39 @@ namespace Ox.Sys.MessagingSystems
         {
             if (enabled)
             {
-                ((IITCObject)server).ExpliciteDisposed += server_UnhautorizedExpliciteDisposed;
+                server.ExpliciteDisposed += server_UnhautorizedExpliciteDisposed;
 
                 // Internal transfert
-                ((_IOxEventsMessage)server).OnConnect += server_Listener;
-                ((_IOxEventsMessage)server).OnDisconnect += server_Listener;
-                ((_IOxEventsMessage)server).OnListenerError += server_ListenerError;
-                ((_IOxEventsMessage)server).OnMessageListener += server_Listener;
+                server.OnConnect += server_Listener;
+                server.OnDisconnect += server_Listener;
+                server.OnListenerError += server_ListenerError;
+                server.OnMessageListener += server_Listener;
 
 
-                ((IOxEventsServer)server).OnStart += server_ServerEvent;
-                ((IOxEventsServer)server).OnStop += server_ServerEvent;
-                ((IOxEventsServer)server).OnClientAdd += server_ServerEvent;
-                ((IOxEventsServer)server).OnClientDelete += server_ServerEvent;
-                ((IOxEventsServer)server).OnBuildIdentityClient += server_ServerEvent;
-                ((IOxEventsServer)server).OnNewClient += server_ServerEvent;
+                server.OnStart += server_ServerEvent;
+                server.OnStop += server_ServerEvent;
+                server.OnClientAdd += server_ServerEvent;
+                server.OnClientDelete += server_ServerEvent;
+                server.OnBuildIdentityClient += server_ServerEvent;
+                server.OnNewClient += server_ServerEvent;
 
             }
             else
             {
-                ((IITCObject)server).ExpliciteDisposed -= server_UnhautorizedExpliciteDisposed;
+                server.ExpliciteDisposed -= server_UnhautorizedExpliciteDisposed;
 
                 // Internal transfert
-                ((_IOxEventsMessage)server).OnConnect -= server_Listener;
-                ((_IOxEventsMessage)server).OnDisconnect -= server_Listener;
-                ((_IOxEventsMessage)server).OnListenerError -= server_ListenerError;
-                ((_IOxEventsMessage)server).OnMessageListener -= server_Listener;
+                server.OnConnect -= server_Listener;
+                server.OnDisconnect -= server_Listener;
+                server.OnListenerError -= server_ListenerError;
+                server.OnMessageListener -= server_Listener;
 
-                ((IOxEventsServer)server).OnStart -= server_ServerEvent;
-                ((IOxEventsServer)server).OnStop -= server_ServerEvent;
-                ((IOxEventsServer)server).OnClientAdd -= server_ServerEvent;
-                ((IOxEventsServer)server).OnNewClient -= server_ServerEvent;
-                ((IOxEventsServer)server).OnClientDelete -= server_ServerEvent;
-                ((IOxEventsServer)server).OnBuildIdentityClient -= server_ServerEvent;
+                server.OnStart -= server_ServerEvent;
+                server.OnStop -= server_ServerEvent;
+                server.OnClientAdd -= server_ServerEvent;
+                server.OnNewClient -= server_ServerEvent;
+                server.OnClientDelete -= server_ServerEvent;
+                server.OnBuildIdentityClient -= server_ServerEvent;
             }
 
         }
@@ -616,7 +616,7 @@ namespace Ox.Sys.MessagingSystems
             protected override bool FctPredicate(_OxServer val)
             {
                 if (this.isString)
-                    return ((IITCEquatable)val.Id).Equals(this.Value);
+                    return val.Id.Equals(this.Value);
                 else
                     return val.Equals(this.Value);
             }
