@@ -91,7 +91,7 @@ namespace Ox.Sys.OxServices.Data
         
         #region public OxProviderBuilderDbSchema()
 
-        public OxProviderBuilderDbSchema() : this((IOxProviderMapTypeDbSchema)null)
+        public OxProviderBuilderDbSchema() : this(null)
         {
         }
         #endregion //public OxProviderBuilderDbSchema()

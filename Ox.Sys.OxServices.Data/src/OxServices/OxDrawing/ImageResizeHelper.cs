@@ -875,7 +875,7 @@ namespace Ox.Sys.OxServices.OxDrawing
             if (percent < 1)
                 throw new OxArgumentException("reducPercent < 1");
 
-            float nPercent = ((float)percent / 100F);
+            float nPercent = (percent / 100F);
 
             int srcX = 0;
             int srcY = 0;

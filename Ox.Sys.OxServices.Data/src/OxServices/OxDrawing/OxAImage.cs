@@ -414,15 +414,15 @@ namespace Ox.Sys.OxServices.OxDrawing
             where T : OxAImageException
         {
             if (aImage == null)
-                throw (Exception)ClassUtils.NewInstance(typeof(T), (object)(methodName + ": aImage is null"));
+                throw (Exception)ClassUtils.NewInstance(typeof(T), methodName + ": aImage is null");
             if (aImage.IsError)
                 throw (Exception)ClassUtils.NewInstance(typeof(T),
                     CollectionUtils.NewArray<object>(methodName + ": " + aImage.Result.ErrorDetails, aImage.Result.Error));
             if (aImage.ImageExtracted)
-                throw (Exception)ClassUtils.NewInstance(typeof(T), (object)(methodName + ": Image Extracted"));
+                throw (Exception)ClassUtils.NewInstance(typeof(T), methodName + ": Image Extracted");
 
             if (aImage.IsEmpty)
-                throw (Exception)ClassUtils.NewInstance(typeof(T), (object)(methodName + ": Image not loaded"));
+                throw (Exception)ClassUtils.NewInstance(typeof(T), methodName + ": Image not loaded");
         }
 
         private static void CheckIOxAImageSource(IOxAImage aImage, string methodName)

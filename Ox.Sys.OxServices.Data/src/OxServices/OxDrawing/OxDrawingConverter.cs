@@ -58,7 +58,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			var values = new List<object>();
 			foreach (var info in GetValues(context))
-				values.Add(info == null ? (object)null : info.NewDrawingClass());
+				values.Add(info == null ? null : info.NewDrawingClass());
 			return new StandardValuesCollection(values);
 		}
 	}

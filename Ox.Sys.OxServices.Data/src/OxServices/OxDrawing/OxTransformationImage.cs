@@ -192,12 +192,12 @@ namespace Ox.Sys.OxServices.OxDrawing
 		private void InitBackgroundWorker(StreamingContext context)
 		{
 			backgroundWorker = new OxBackgroundWorker();
-			((ITCBaseBackgroundWorker)backgroundWorker).DoWork += StartTransformationImage;
-			((ITCBaseBackgroundWorker)backgroundWorker).ProgressChanged += ProgressTransformationImage;
-			((ITCBaseBackgroundWorker)backgroundWorker).RunWorkerCompleted += EndTransformationImage;
-			((ITCBaseBackgroundWorker)backgroundWorker).WorkerSupportsCancellation = true;
-			((ITCBaseBackgroundWorker)backgroundWorker).WorkerReportsProgress = true;
-			((ITCBackgroundWorker)backgroundWorker).GetUserStateOnRunWorkerCompleted = true;
+			backgroundWorker.DoWork += StartTransformationImage;
+			backgroundWorker.ProgressChanged += ProgressTransformationImage;
+			backgroundWorker.RunWorkerCompleted += EndTransformationImage;
+			backgroundWorker.WorkerSupportsCancellation = true;
+			backgroundWorker.WorkerReportsProgress = true;
+			backgroundWorker.GetUserStateOnRunWorkerCompleted = true;
 		}
 
 		private OxSaveModeImage defaultSaveMode = DefaultSaveModeImageInfo.NewDrawingClass();
@@ -249,7 +249,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 			}
 			catch(Exception ex)
 			{
-				((ITCObject)args).Dispose();
+				args.Dispose();
 				args = null;
 				throw ex;
 			}
@@ -492,7 +492,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 				throw new OxArgumentNullException(STR_TransformationMode);
 			bool isRemoved = modes.Remove(transformationMode);
 			if(dispose)
-				((ITCObject)transformationMode).Dispose();
+				transformationMode.Dispose();
 			return isRemoved;
 		}
 		#endregion// Remove
@@ -1188,7 +1188,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			get
 			{
-				return ((ITCBaseBackgroundWorker)backgroundWorker).IsBusy;
+				return backgroundWorker.IsBusy;
 			}
 		}
 
@@ -1200,12 +1200,12 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			get
 			{
-				return ((ITCBaseBackgroundWorker)backgroundWorker).WorkerReportsProgress;
+				return backgroundWorker.WorkerReportsProgress;
 			}
 			set
 			{
 				CheckThread();
-				((ITCBaseBackgroundWorker)backgroundWorker).WorkerReportsProgress = value;
+				backgroundWorker.WorkerReportsProgress = value;
 			}
 		}
 
@@ -1217,12 +1217,12 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			get
 			{
-				return ((ITCBaseBackgroundWorker)backgroundWorker).WorkerSupportsCancellation;
+				return backgroundWorker.WorkerSupportsCancellation;
 			}
 			set
 			{
 				CheckThread();
-				((ITCBaseBackgroundWorker)backgroundWorker).WorkerSupportsCancellation = value;
+				backgroundWorker.WorkerSupportsCancellation = value;
 			}
 		}
 
@@ -1260,7 +1260,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			var arg2 = new TransformationImageUserState(TransformationImageAction.GlobalTransformation, this._AgregatImage, arg);
 			this.BeginOperation(BackgroundWorkerProgressState, ref arg2);
-			((ITCBaseBackgroundWorker)backgroundWorker).RunWorkerAsync(arg2);
+			backgroundWorker.RunWorkerAsync(arg2);
 		}
 
 		/// <summary>
@@ -1279,7 +1279,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			var arg2 = new TransformationImageUserState(TransformationImageAction.TransformationProcessing, this._AgregatImage, arg);
 			this.BeginOperation(BackgroundWorkerProgressState, ref arg2);
-			((ITCBaseBackgroundWorker)backgroundWorker).RunWorkerAsync(arg2);
+			backgroundWorker.RunWorkerAsync(arg2);
 		}
 		
 		/// <summary>
@@ -1299,7 +1299,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 			var arg2 = new TransformationImageUserState(TransformationImageAction.SaveAll, this._AgregatImage, arg);
 			this.BeginOperation(BackgroundWorkerProgressState, ref arg2);
 			arg2.CurrentAction = TransformationImageAction.SaveAll;
-			((ITCBaseBackgroundWorker)backgroundWorker).RunWorkerAsync(arg2);
+			backgroundWorker.RunWorkerAsync(arg2);
 		}
 			#region SaveAsAsync (public)
 			/// <summary>
@@ -1319,7 +1319,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 				var arg = new TransformationImageUserState(TransformationImageAction.SaveTransformation, this._AgregatImage, argument);
 				this.BeginOperation(BackgroundWorkerProgressState, ref arg);
 				arg.CurrentAction = TransformationImageAction.SaveTransformation;
-				((ITCBaseBackgroundWorker)backgroundWorker).RunWorkerAsync(arg);
+				backgroundWorker.RunWorkerAsync(arg);
 			}
 			#endregion
 
@@ -1330,7 +1330,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		///</summary>
 		public void CancelAsync()
 		{
-			this.cancellationPending = ((ITCBaseBackgroundWorker)this.backgroundWorker).IsBusy;
+			this.cancellationPending = this.backgroundWorker.IsBusy;
 		}
 		
 		private void SyncProgressState(TransformationImageUserState arg)
@@ -1346,7 +1346,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		private void BackgroundWorkerProgressState(TransformationImageUserState arg)
 		{
 			var userState = arg.Copy();
-			((ITCBaseBackgroundWorker)backgroundWorker).ReportProgress(0, userState);
+			backgroundWorker.ReportProgress(0, userState);
 			arg.Cancel = this.cancellationPending;
 			if (arg.Cancel && !arg.IsError)
 			{
@@ -1373,7 +1373,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 			}
 			finally
 			{
-				((ITCObject)arg).Dispose();
+				arg.Dispose();
 				this.cancellationPending = false;
 			}
 		}
@@ -1423,7 +1423,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 			}
 			finally
 			{
-				((ITCObject)arg).Dispose();
+				arg.Dispose();
 			}
 		}
 
@@ -1692,7 +1692,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 
 		private void CheckThread()
 		{
-			if(backgroundWorker != null && ((ITCBaseBackgroundWorker)backgroundWorker).IsBusy)
+			if(backgroundWorker != null && backgroundWorker.IsBusy)
 				throw new TransformationImageThreadException(STR_IsBusy);
 		}
 

@@ -438,7 +438,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		protected abstract IOxAImage DoProcessing(IOxAImage aImage);
 		private Image Adjustments(Image source)
 		{
-			return ImageResizeHelper.Adjustments(source, this.brightness, this.contrast) as Image;
+			return ImageResizeHelper.Adjustments(source, this.brightness, this.contrast);
 		}
 		private bool IsValueChange(Image source)
 		{

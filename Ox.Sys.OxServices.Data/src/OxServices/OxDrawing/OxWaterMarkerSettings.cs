@@ -648,7 +648,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 			}
 			finally
 			{
-				((IDisposable)r).Dispose();
+				r.Dispose();
 			}
 		}
 		/// <summary>

@@ -105,7 +105,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 		{
 			try
 			{
-				((ITCObject)waterMarkerTextSetting).Dispose();
+				waterMarkerTextSetting.Dispose();
 			}
 			finally
 			{

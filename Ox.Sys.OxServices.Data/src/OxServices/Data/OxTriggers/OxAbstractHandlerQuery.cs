@@ -70,7 +70,7 @@ namespace Ox.Sys.OxServices.Data.OxTriggers
         /// </summary>
         public T GetDataInstance<T>() where T : IData
         {
-            return (T)(object) args.HandlerParam;
+            return (T)args.HandlerParam;
         }
 
 
