@@ -103,9 +103,9 @@ namespace Ox.Sys.OxServices.Entity
 		{
 			try
 			{
-				((IDisposable)accessRights).Dispose();
+				accessRights.Dispose();
 				accessRights = null;
-				((IDisposable)setting).Dispose();
+				setting.Dispose();
 				setting = null;
 			}
 			finally
@@ -122,7 +122,7 @@ namespace Ox.Sys.OxServices.Entity
 			// A null environment makes Refresh a no-op.
 			if(wsEnvironment != null)
 			{
-				((IDisposable)accessRights).Dispose();
+				accessRights.Dispose();
 				accessRights = EntitySecurityFactories.AccessRightsFactory.NewAccessRights(wsEnvironment,Identity);
 			}
 			
