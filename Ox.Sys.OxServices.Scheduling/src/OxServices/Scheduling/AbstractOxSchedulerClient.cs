@@ -330,7 +330,7 @@ namespace Ox.Sys.OxServices.Scheduling
 
         public void ReportProgress(int percentProgress)
         {
-            ReportProgress(percentProgress, (IResult)null);
+            ReportProgress(percentProgress, null);
         }
 
         /// <summary>
@@ -342,7 +342,7 @@ namespace Ox.Sys.OxServices.Scheduling
             if (userState != null)
                 this.backgroundWorker.ReportProgress(percentProgress, userState);
             else
-                ReportProgress(percentProgress, (IResult)null);
+                ReportProgress(percentProgress, null);
         }
 
         protected void ReportProgress(int percentProgress, IResult userState)

@@ -495,7 +495,7 @@ namespace Ox.Sys.OxServices.Scheduling
                         }
                     }
                     InnerSortTasks();
-                    IOxServiceProvider serviceProvider = ((IOxProxyServiceProvider)OxAppDomainManager.CurrentAppDomainContext).GetServiceProvider();
+                    IOxServiceProvider serviceProvider = OxAppDomainManager.CurrentAppDomainContext.GetServiceProvider();
                     if (serviceProvider != null)
                     {
                         this._UIMessageServices = (IUIMessageServices)serviceProvider.GetService(typeof(IUIMessageServices));

@@ -148,7 +148,7 @@ namespace Ox.Sys.OxServices.Scheduling {
 				// before the disposal clears it.
 				oldProvider.HaltTasks(reason);
 				currentSchedulerProvider.SetEnable(oldProvider.Enabled, true);
-				((IDisposable)oldProvider).Dispose();
+				oldProvider.Dispose();
 				oldProvider = null;// this statement is useless ! it intends to logicaly destroy the reference -- remove the oldProvider refrerence from the memory
 				currentSchedulerProvider.Start(true);
 			} finally {
@@ -367,7 +367,7 @@ namespace Ox.Sys.OxServices.Scheduling {
 						break;
 					case ScheduleType.INTERVAL:
 						// Interval is in seconds, e.g. 3600 after 10:15 gives 11:15.
-						result = lastDateTime.AddSeconds((Double)setting.Interval);
+						result = lastDateTime.AddSeconds(setting.Interval);
 						if (!OxRuntimeScheduler.IsInvokeTimeInTimeRange(result, setting)) {
 							if (setting.FromTime < setting.ToTime && result.TimeOfDay > setting.ToTimeSpan) {
 								// Moves to the next day only if adding the interval has not
