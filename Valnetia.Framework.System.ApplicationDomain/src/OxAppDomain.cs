@@ -141,7 +141,7 @@ namespace Ox.Sys.ApplicationDomain
                 foreach (KeyValuePair<string, _IOxAppDomainChild> v in appDomainChilds)
                 {
                     Init_IOxAppDomainChild(v.Value, false);
-                    ((IDisposable)v.Value).Dispose();
+                    v.Value.Dispose();
                 }
 
                 appDomainChilds.Clear();
@@ -149,7 +149,7 @@ namespace Ox.Sys.ApplicationDomain
 
                 ClassUtils.FreeAndNull(ref clientListener);
                 DoFinalizeLoader();
-                ((ITCObject)events).Dispose();
+                events.Dispose();
                 events = null;
             }
             finally
@@ -546,10 +546,10 @@ namespace Ox.Sys.ApplicationDomain
 
                 try
                 {
-                    ((ISupportInitialize)_LastAddingChild).BeginInit();
+                    _LastAddingChild.BeginInit();
                     // Registered before AddWaitingClient and EndInit, so the child can be found
                     // while it connects.
-                    appDomainChilds.Add(((IITCIdInstance<String, _IOxIdentityAppDomain>)_LastAddingChild._Identity).Id, _LastAddingChild);
+                    appDomainChilds.Add(_LastAddingChild._Identity.Id, _LastAddingChild);
                 
                     if (ServerStarted)
                     {
@@ -557,10 +557,10 @@ namespace Ox.Sys.ApplicationDomain
                     }
 
                     Init_IOxAppDomainChild(_LastAddingChild, true);
-                    ((ISupportInitialize)_LastAddingChild).EndInit();
+                    _LastAddingChild.EndInit();
                     _LastAddingChild.Run();
                 
-                    return ResultServiceHelper.NewDataResultOk<IOxAppDomainChild>((IOxAppDomainChild)_LastAddingChild, false);
+                    return ResultServiceHelper.NewDataResultOk<IOxAppDomainChild>(_LastAddingChild, false);
                 }
                 catch (Exception e)
                 {

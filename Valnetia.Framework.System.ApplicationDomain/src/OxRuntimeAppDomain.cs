@@ -156,7 +156,7 @@ namespace Ox.Sys.ApplicationDomain
         {
             // Compares identities with ==, so the result depends on how the identity type defines
             // that operator.
-            return !( ( ( IOxBaseAppDomain )OxRuntimeAppDomain.CurrentDomain ).Identity == appDomainMessage.Identity );
+            return !( OxRuntimeAppDomain.CurrentDomain.Identity == appDomainMessage.Identity );
         }
 
         public static IOxAppDomain CurrentDomain

@@ -105,42 +105,42 @@ namespace Ox.Sys.ApplicationDomain
         /// </summary>
         public IResult Result
         {
-            get { return ((IOxAgregatResult<IResult>)this.identityMessaging).Result; }
+            get { return this.identityMessaging.Result; }
         }
 
         public bool IsError
         {
-            get { return ((IOxAgregatResult<IResult>)this.identityMessaging).IsError; }
+            get { return this.identityMessaging.IsError; }
         }
 
         public bool IsOk
         {
-            get { return ((IOxAgregatResult<IResult>)this.identityMessaging).IsOk; }
+            get { return this.identityMessaging.IsOk; }
         }
 
         public bool IsWarning
         {
-            get { return ((IOxAgregatResult<IResult>)this.identityMessaging).IsWarning; }
+            get { return this.identityMessaging.IsWarning; }
         }
 
         public string Id
         {
-            get { return ((IITCIdInstance<string, IOxIdentityMessaging>)this.identityMessaging).Id; }
+            get { return this.identityMessaging.Id; }
         }
 
         public int CompareTo(object obj)
         {
-            return ((IComparable)this.identityMessaging).CompareTo(obj);
+            return this.identityMessaging.CompareTo(obj);
         }
 
         public bool Equals(IOxIdentityMessaging other)
         {
-            return ((IEquatable<IOxIdentityMessaging>)this.identityMessaging).Equals(other);
+            return this.identityMessaging.Equals(other);
         }
 
         public int CompareTo(IOxIdentityMessaging other)
         {
-            return ((IComparable<IOxIdentityMessaging>)this.identityMessaging).CompareTo(other);
+            return this.identityMessaging.CompareTo(other);
         }
 
         public object Owner
@@ -163,7 +163,7 @@ namespace Ox.Sys.ApplicationDomain
 
         public IResult GetCopy()
         {
-            return ((IOxAgregatResult<IResult>)this.identityMessaging).GetCopy();
+            return this.identityMessaging.GetCopy();
         }
 
         #endregion

@@ -77,7 +77,7 @@ namespace Ox.Sys.ApplicationDomain
         }
         protected override string DoToString()
         {
-            return ((IOxIdentityAppDomain)Id).FriendlyName;
+            return Id.FriendlyName;
         }
 
         protected override bool DoEquals(_IOxIdentityAppDomain other)

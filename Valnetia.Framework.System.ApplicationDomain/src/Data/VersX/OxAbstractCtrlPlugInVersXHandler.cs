@@ -397,13 +397,13 @@ namespace Ox.Sys.ApplicationDomain.Data.VersX
 			}
 			
 			// Aucune gestion d'erreur autorisée
-			this.EntryAssemblyName = (AssemblyName)((IOxBaseAppDomain)child).Identity.EntryAssemblyName.Clone();
-			this.FriendlyName	   = ((IOxBaseAppDomain)child).Identity.FriendlyName;
+			this.EntryAssemblyName = (AssemblyName)child.Identity.EntryAssemblyName.Clone();
+			this.FriendlyName	   = child.Identity.FriendlyName;
 			// Evidence is captured only for the internal child type; for any other type it stays
 			// null and is passed to LoadPlugIn as null.
 			if(child is _IOxAppDomainChild)
 			{
-				this.Evidence = new Evidence(((_IOxBaseAppDomain)(_IOxAppDomainChild)child)._Identity.GetAppDomain().Evidence);
+				this.Evidence = new Evidence(((_IOxAppDomainChild)child)._Identity.GetAppDomain().Evidence);
 			}
 		}
 
