@@ -78,10 +78,10 @@ namespace OxConnectorEntity
         /// With no entity the component starts with an empty member list, so it can be dropped on a
         /// designer and filled in later.
         /// </summary>
-        public DescriptionEntityAlias():this((IDescriptionEntity)null,(IContainer)null) {}
+        public DescriptionEntityAlias():this((IDescriptionEntity)null,null) {}
         #region TypeOfEntity
 
-        public DescriptionEntityAlias(Type typeOfEntity):this(typeOfEntity,(IContainer)null) {}
+        public DescriptionEntityAlias(Type typeOfEntity):this(typeOfEntity,null) {}
         public DescriptionEntityAlias(Type typeOfEntity,IContainer container):base(container)
         {
             // A null type is allowed and leaves the alias list empty.
@@ -90,7 +90,7 @@ namespace OxConnectorEntity
         #endregion
         #region DescriptionEntity
 
-        public DescriptionEntityAlias(IDescriptionEntity descriptionEntity):this(descriptionEntity, (IContainer)null) {}
+        public DescriptionEntityAlias(IDescriptionEntity descriptionEntity):this(descriptionEntity, null) {}
 
         public DescriptionEntityAlias(IDescriptionEntity descriptionEntity,IContainer container):base(container)
         {
@@ -102,7 +102,7 @@ namespace OxConnectorEntity
 
         #region ISchemaEntity
 
-        public DescriptionEntityAlias(ISchemaEntity schema):this(schema,(IContainer)null) {}
+        public DescriptionEntityAlias(ISchemaEntity schema):this(schema,null) {}
         public DescriptionEntityAlias(IContainer container) : this((ISchemaEntity)null,container) { }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace OxConnectorEntity
         #endregion
 
         #region Constructors
-        public DescriptionMemberEntityAlias() : this((IDescriptionMemberEntity)null) {}
+        public DescriptionMemberEntityAlias() : this(null) {}
         public DescriptionMemberEntityAlias(IDescriptionMemberEntity memberEntity)
         {
             Init(memberEntity);
@@ -234,7 +234,7 @@ namespace OxConnectorEntity
             }
             else
             {
-                return ((IEqualityComparer<String>)_InsensitiveComparer).GetHashCode(fieldName);
+                return _InsensitiveComparer.GetHashCode(fieldName);
             }
         }
         #endregion
@@ -264,15 +264,15 @@ namespace OxConnectorEntity
             }
             else if (obj is IDescriptionMemberEntityAlias)
             {
-                return ((IEqualityComparer<String>)_InsensitiveComparer).Equals(fieldName, ((IDescriptionMemberEntityAlias)obj).FieldName);
+                return _InsensitiveComparer.Equals(fieldName, ((IDescriptionMemberEntityAlias)obj).FieldName);
             }
             else if (obj is IDescriptionMemberEntity)
             {
-                return ((IEqualityComparer<String>)_InsensitiveComparer).Equals(fieldName, ((IDescriptionMemberEntity)obj).Infos.FieldName);
+                return _InsensitiveComparer.Equals(fieldName, ((IDescriptionMemberEntity)obj).Infos.FieldName);
             }
             else if (obj is IServicePropertyInfos)
             {
-                return ((IEqualityComparer<String>)_InsensitiveComparer).Equals(fieldName, ((IServicePropertyInfos)obj).FieldName);
+                return _InsensitiveComparer.Equals(fieldName, ((IServicePropertyInfos)obj).FieldName);
             }
 
             return base.Equals(obj);

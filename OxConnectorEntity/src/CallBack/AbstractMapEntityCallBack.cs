@@ -178,7 +178,7 @@ namespace OxConnectorEntity.CallBack
 
             if (mapMemberEntity.IsMap)
             {            
-            return new ResultService(500, ((IDescriptionMember)mapMemberEntity.MemberEntity).Infos.IdentifName + " est déja mappé!");
+            return new ResultService(500, mapMemberEntity.MemberEntity.Infos.IdentifName + " est déja mappé!");
             }
 
             object dbvalue;
@@ -223,31 +223,31 @@ namespace OxConnectorEntity.CallBack
             // The member belongs to a nested entity type. The code finds the owning member on the
             // current entity and creates the nested entity if it is null, so the value has a
             // target to land on.
-            if (((IDescriptionMember)mapMemberEntity.MemberEntity).DeclaringDescriptionType.IsEntity &&
-                 ((IDescriptionMember)mapMemberEntity.MemberEntity).DeclaringDescriptionType.TypeOf != args.CurrentEntity.GetType())
+            if (mapMemberEntity.MemberEntity.DeclaringDescriptionType.IsEntity &&
+                 mapMemberEntity.MemberEntity.DeclaringDescriptionType.TypeOf != args.CurrentEntity.GetType())
             {
                 IDescriptionMemberEntity idx = null;
                 // The match is a substring test on the identifier name, and the last match wins.
                 foreach (IDescriptionMemberEntity memberEntity in dataTable.DescriptionEntity.Members)
                 {
-                    if (memberEntity.DescriptionType.TypeOf == ((IDescriptionMember)mapMemberEntity.MemberEntity).DeclaringDescriptionType.TypeOf &&
-                        STRUtils.Pos(((IDescriptionMember)mapMemberEntity.MemberEntity).Infos.IdentifName, ((IDescriptionMember)memberEntity).Infos.IdentifName) >= 0)
+                    if (memberEntity.DescriptionType.TypeOf == mapMemberEntity.MemberEntity.DeclaringDescriptionType.TypeOf &&
+                        STRUtils.Pos(mapMemberEntity.MemberEntity.Infos.IdentifName, memberEntity.Infos.IdentifName) >= 0)
                     {
                         idx = memberEntity;
                     }
                 }
                 if (idx != null)
                 {
-                    entity = ReflexionUtils.GetValue(args.CurrentEntity, ((IDescriptionMember)idx).MemberInfos);
+                    entity = ReflexionUtils.GetValue(args.CurrentEntity, idx.MemberInfos);
                     if (entity == null)
                     {
-                        entity = dataTable._NewEntity((IDescriptionEntity)((IDescriptionMember)mapMemberEntity.MemberEntity).DeclaringDescriptionType);
-                        ReflexionUtils.SetValue(args.CurrentEntity, ((IDescriptionMember)idx).MemberInfos, entity);
+                        entity = dataTable._NewEntity((IDescriptionEntity)mapMemberEntity.MemberEntity.DeclaringDescriptionType);
+                        ReflexionUtils.SetValue(args.CurrentEntity, idx.MemberInfos, entity);
                     }
                 }
                 else
                 {
-                    throw new OxTechnicalException("not found : " + ((IDescriptionMember)mapMemberEntity.MemberEntity).Infos.IdentifName);
+                    throw new OxTechnicalException("not found : " + mapMemberEntity.MemberEntity.Infos.IdentifName);
                 }
             }
             else
