@@ -137,7 +137,7 @@ namespace Ox.CallBackLibrary
                 if (!exist)
                     lipCollection.Add(existingLip);
 
-                ((IEnumerator)enumFixed).Reset();
+                enumFixed.Reset();
                 while (enumFixed.MoveNext())
                 {
                     // Stops at the first language where an image with the same file name is

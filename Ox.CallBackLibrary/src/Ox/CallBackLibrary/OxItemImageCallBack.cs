@@ -745,7 +745,7 @@ namespace Ox.CallBackLibrary
         private string ItemMappedCol(OxConnectorEntity.CallBack.IMapEntityCallBackArgs args, ref int lengthItemSKUValue)
         {
             //Purpose : if _namingParams contains mapped column of itemSku so a value different from ItemSKU map value can be return
-            foreach (OxConnectorEntity.IMapMemberEntity mp in ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.GetMapMemberDescritonEntity())
+            foreach (OxConnectorEntity.IMapMemberEntity mp in args.SchemaEntity.GetMapMemberDescritonEntity())
             {
                 if (mp.IsMap && mp.MemberEntity.MemberInfos.Name == "ItemSKU")
                 {
@@ -757,7 +757,7 @@ namespace Ox.CallBackLibrary
                             {
                                 // If the row value cannot be read, the column name is still
                                 // returned but no length is added.
-                                lengthItemSKUValue += ((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item].ToString().Length;
+                                lengthItemSKUValue += args.CurrentRow[item].ToString().Length;
                                 return item;
                             }
                             catch
@@ -793,13 +793,13 @@ namespace Ox.CallBackLibrary
                             {
                                 if (item == itemSKUValued)
                                 {
-                                    fileName += ((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item];
+                                    fileName += args.CurrentRow[item];
                                     // The SKU length is now counted in fileName itself, so the
                                     // reservation is dropped.
                                     lengthItemSKUValue = 0;
                                 }
-                                else if (((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item] != DBNull.Value)
-                                    fileName += STRUtils.Cut(((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[item].ToString(), cst_maxfileLength - lengthItemSKUValue - (fileName != null ? fileName.Length : 0), true)[0];
+                                else if (args.CurrentRow[item] != DBNull.Value)
+                                    fileName += STRUtils.Cut(args.CurrentRow[item].ToString(), cst_maxfileLength - lengthItemSKUValue - (fileName != null ? fileName.Length : 0), true)[0];
                             }
                         }
                         catch
@@ -908,7 +908,7 @@ namespace Ox.CallBackLibrary
                                 try
                                 {
                                     // A missing column leaves the category null.
-                                    _imageCategory += ((OxConnectorEntity.CallBack.IEntityCallBackArgs)args).CurrentRow[_mappedItemcategory];
+                                    _imageCategory += args.CurrentRow[_mappedItemcategory];
                                 }
                                 catch
                                 {
@@ -997,16 +997,16 @@ namespace Ox.CallBackLibrary
                 if (_importImage)
                 {
                     DataPlugProductEntity productEntity = CheckAndCast(args.CurrentEntity);
-                    if (!((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.CallBackDataRowProxyDefined)
-                        throw new OxTechnicalException("Connector not supported : " + ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.InformationsConnector.TypeOfConnector.GetType());
+                    if (!args.SchemaEntity.CallBackDataRowProxyDefined)
+                        throw new OxTechnicalException("Connector not supported : " + args.SchemaEntity.InformationsConnector.TypeOfConnector.GetType());
                     //cf ProducteurValues
-                    using (OxConnectorEntity.CallBack.ICallBackDataRowProxyArgs argsProxy = ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.CallBackDataRowProxy.NewArgs(args, ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.GetDescriptionMemberEntityByIdentifName(identifProductFieldImage)))
+                    using (OxConnectorEntity.CallBack.ICallBackDataRowProxyArgs argsProxy = args.SchemaEntity.CallBackDataRowProxy.NewArgs(args, args.SchemaEntity.GetDescriptionMemberEntityByIdentifName(identifProductFieldImage)))
                     {
                         // DB nulls in the row are read as the null default value.
                         argsProxy.IgnoreDBNull = true;
                         argsProxy.DefaultValue = null;
                         //Récupère la valeur fichier image de la ligne 
-                        string nameOrFileName = STRUtils.CleanString((string)((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.CallBackDataRowProxy.GetValueDataRow(this, argsProxy));
+                        string nameOrFileName = STRUtils.CleanString((string)args.SchemaEntity.CallBackDataRowProxy.GetValueDataRow(this, argsProxy));
                         string buildingImageName = BuildingImageName(args);
                         //FileInfo file of the correct extention with filename contains Ean
                         List<FileInfo> listFileInfo = new List<FileInfo>();
@@ -1141,8 +1141,8 @@ namespace Ox.CallBackLibrary
                 ContextCallBack.ResetImagesCount();
             // Reset for each import and read from this import's mapping.
             _smallImgFileNameIsMapped = false;
-            if (args != null && ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity != null)
-                _smallImgFileNameIsMapped = ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.GetMapDescriptionEntity("SmallImgFileName").IsMap;
+            if (args != null && args.SchemaEntity != null)
+                _smallImgFileNameIsMapped = args.SchemaEntity.GetMapDescriptionEntity("SmallImgFileName").IsMap;
             Load_TransformationImage();
         }
         #region public method

@@ -729,7 +729,7 @@ namespace Ox.CallBackLibrary
                 // one are rejected with a technical exception.
                 if (!args.SchemaEntity.CallBackDataRowProxyDefined)
                 {
-                    throw new OxTechnicalException("Connector not supported : " + ((OxConnectorEntity.CallBack.IConnectorCallBackArgs)args).SchemaEntity.InformationsConnector.TypeOfConnector.GetType());
+                    throw new OxTechnicalException("Connector not supported : " + args.SchemaEntity.InformationsConnector.TypeOfConnector.GetType());
                 }
 
                 using (OxConnectorEntity.CallBack.ICallBackDataRowProxyArgs argsProxy = args.SchemaEntity.CallBackDataRowProxy.NewArgs(args, args.SchemaEntity.GetDescriptionMemberEntityByIdentifName(identifProductFieldImage)))
