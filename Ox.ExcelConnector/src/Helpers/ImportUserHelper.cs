@@ -124,7 +124,7 @@ namespace Ox.ExcelConnector.Helpers
 			{
 				IOxBackgroundWorker backgroundWorker = ((DataTableEntity)sender).SchemaEntity.Tag as IOxBackgroundWorker;
 				if (backgroundWorker != null)
-					backgroundWorker.ReportProgress(-1, ((CallCallBackArgs)args).Caption);
+					backgroundWorker.ReportProgress(-1, args.Caption);
 			}
 		}
 		#endregion
