@@ -133,7 +133,7 @@ namespace Ox.SageConnector
             string writeConnectionString)
         {
             return new SageConnector(DataHelper.NewProviderConnection(DataHelper.NewOxSqlConnection(readConnectionString),
-                DataHelper.NewOxOdbcConnection(writeConnectionString)), (ISettingConnector)CheckAndCast(setting, true));
+                DataHelper.NewOxOdbcConnection(writeConnectionString)), CheckAndCast(setting, true));
         }
         public IDataConnector NewConnector(string connectionString)
         {
@@ -151,7 +151,7 @@ namespace Ox.SageConnector
             string connectionString)
         {
             return new SageConnector(DataHelper.NewProviderConnection(DataHelper.NewOxOdbcConnection(connectionString)),
-                (ISettingConnector)CheckAndCast(setting, true));
+                CheckAndCast(setting, true));
         }
         #endregion
     }

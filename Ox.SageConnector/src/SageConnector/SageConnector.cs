@@ -653,7 +653,7 @@ namespace Ox.SageConnector
 			}
 			finally
 			{
-				((IDisposable)sqlCmd).Dispose();
+				sqlCmd.Dispose();
 				cmd.Dispose();
 				cmd = null;
 				providerConnection.ReadConnection.Close();
