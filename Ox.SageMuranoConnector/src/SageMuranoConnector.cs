@@ -928,7 +928,7 @@ namespace Ox.SageMuranoConnector
             }
             finally
             {
-                ((IDisposable)dbSqlCommand).Dispose();
+                dbSqlCommand.Dispose();
                 cmd.Dispose();
                 cmd = null;
                 this.providerConnection.ReadConnection.Close();
@@ -1309,7 +1309,7 @@ namespace Ox.SageMuranoConnector
             try
             {
 
-                return ResultServiceHelper.NewDataResultOk<int>(((IITCSQLCommandManager)cmd).ExecuteNonQuery(driver));
+                return ResultServiceHelper.NewDataResultOk<int>(cmd.ExecuteNonQuery(driver));
             }
             catch (Exception ex)
             {

@@ -803,7 +803,7 @@ namespace Ox.SageMuranoConnector.CallBackClass
             if (this.sageConverter != null)
             {
                 using (IDataResult<object> toConvert =
-                        (IDataResult<object>)this.sageConverter(this, res))
+                        this.sageConverter(this, res))
                 {
                     if (toConvert.IsError)
                     {

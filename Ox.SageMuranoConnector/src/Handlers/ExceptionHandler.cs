@@ -27,7 +27,7 @@ namespace Ox.SageMuranoConnector.Handlers
         /// </summary>
         protected override void DoAfterSaveError(object sender, IOxAppDomainErrorArgs args)
         {
-            if (OxAppDomainManager.CurrentAppDomainContext.Debug) WFMessageBoxUtils.Show((Form)null, ((IOxAgregatResult<IResult>)args).Result.ErrorDetails, "ThreadException", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxStyle.ApplicationModal);
+            if (OxAppDomainManager.CurrentAppDomainContext.Debug) WFMessageBoxUtils.Show(null, args.Result.ErrorDetails, "ThreadException", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxStyle.ApplicationModal);
         }
 
         /// <summary>

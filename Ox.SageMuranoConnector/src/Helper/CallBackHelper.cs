@@ -172,25 +172,25 @@ namespace Ox.SageMuranoConnector.Helper
                     // 9. A level of 3 in Price2 gives productPriceIndex[1] = 3. The inner null
                     // test never fires because the outer one has already passed.
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price1 != null)
-                        productPriceIndex[0] = ((CallBackClass.ItemPricesCallBack)mapA).Price1 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price1;
+                        productPriceIndex[0] = ((CallBackClass.ItemPricesCallBack)mapA).Price1 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price1;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price2 != null)
-                        productPriceIndex[1] = ((CallBackClass.ItemPricesCallBack)mapA).Price2 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price2;
+                        productPriceIndex[1] = ((CallBackClass.ItemPricesCallBack)mapA).Price2 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price2;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price3 != null)
-                        productPriceIndex[2] = ((CallBackClass.ItemPricesCallBack)mapA).Price3 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price3;
+                        productPriceIndex[2] = ((CallBackClass.ItemPricesCallBack)mapA).Price3 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price3;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price4 != null)
-                        productPriceIndex[3] = ((CallBackClass.ItemPricesCallBack)mapA).Price4 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price4;
+                        productPriceIndex[3] = ((CallBackClass.ItemPricesCallBack)mapA).Price4 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price4;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price5 != null)
-                        productPriceIndex[4] = ((CallBackClass.ItemPricesCallBack)mapA).Price5 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price5;
+                        productPriceIndex[4] = ((CallBackClass.ItemPricesCallBack)mapA).Price5 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price5;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price6 != null)
-                        productPriceIndex[5] = ((CallBackClass.ItemPricesCallBack)mapA).Price6 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price6;
+                        productPriceIndex[5] = ((CallBackClass.ItemPricesCallBack)mapA).Price6 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price6;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price7 != null)
-                        productPriceIndex[6] = ((CallBackClass.ItemPricesCallBack)mapA).Price7 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price7;
+                        productPriceIndex[6] = ((CallBackClass.ItemPricesCallBack)mapA).Price7 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price7;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price8 != null)
-                        productPriceIndex[7] = ((CallBackClass.ItemPricesCallBack)mapA).Price8 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price8;
+                        productPriceIndex[7] = ((CallBackClass.ItemPricesCallBack)mapA).Price8 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price8;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price9 != null)
-                        productPriceIndex[8] = ((CallBackClass.ItemPricesCallBack)mapA).Price9 == null ? (int?)null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price9;
+                        productPriceIndex[8] = ((CallBackClass.ItemPricesCallBack)mapA).Price9 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price9;
                     if (((CallBackClass.ItemPricesCallBack)mapA).Price10 != null)
-                        productPriceIndex[9] =((CallBackClass.ItemPricesCallBack)mapA).Price10 == null ? (int?) null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price10;
+                        productPriceIndex[9] =((CallBackClass.ItemPricesCallBack)mapA).Price10 == null ? null : (int)((CallBackClass.ItemPricesCallBack)mapA).Price10;
                 }
 
             }

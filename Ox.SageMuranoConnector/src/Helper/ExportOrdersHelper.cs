@@ -802,7 +802,7 @@ namespace Ox.SageMuranoConnector.Helper {
                 cmd.SetValue("EjercicioDocumento", (Int16)(-1));                                                // Tip: Smallint
                 cmd.SetValue("SerieDocumento", STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.MapCategoryDocNumber) ? 
                                                                       String.Empty : _dataMuranoExportOrdersSettings.MapCategoryDocNumber); // Tip: Character
-                cmd.SetValue("NumeroDocumento", (Int32)(-1));                                                   // Tip: Integer
+                cmd.SetValue("NumeroDocumento", -1);                                                   // Tip: Integer
                 cmd.SetValue("CodigoCliente", _CustomerID);                                                     // Tip: Character
                 cmd.SetValue("FechaDocumento", dataOrder.OrderDate);                                            // Tip: Datetime
                 cmd.SetValue("CodigoNacion", InnerServicesHelper.GetCodigoNacion(_Nationes, dataOrder.BillingCountryISOCode));        // Tip: Smallint
@@ -822,7 +822,7 @@ namespace Ox.SageMuranoConnector.Helper {
                 cmd.SetValue("DomicilioEnvio", _DeliveryAddressID);                                                                                                 // Tip: Smallint
                 cmd.SetValue("DomicilioFactura", (Int16)0);                                                                                                         // Tip: Smallint
                 cmd.SetValue("ImportePortes", dataOrder.VATIncluded == true ? dataOrder.ShippingPriceTaxIncl : dataOrder.ShippingPriceTaxExcl);                     // Tip: Float
-                cmd.SetValue("IvaIncluido", dataOrder.VATIncluded == true ? (Int32)(-1) : (Int32)0);                                                                // Tip: Integer
+                cmd.SetValue("IvaIncluido", dataOrder.VATIncluded == true ? -1 : 0);                                                                // Tip: Integer
                 cmd.SetValue("Descuento", dataOrder.GlobalDiscountRate);                                                                                            // Tip: Float
                 cmd.SetValue("IndicadorIva", GetVATType(dataOrder));                                                                                                // Tip: Character
 
@@ -842,7 +842,7 @@ namespace Ox.SageMuranoConnector.Helper {
                 cmd.SetValue("CuentaIngresoEntrega", !STRUtils.IsNullOrEmptyOrWhiteSpace(_CuentadeCobro) ? _CuentadeCobro : String.Empty);                         // Tip: Character
                 cmd.SetValue("CodigoTipoEfectoEntrega", dataOrder.PMProcessorCode != 70 ?
                               GetPaymentType(dataOrder) : (Int16)0);                                       // Tip: Smallint
-                cmd.SetValue("GenerarFacturaEntrega", _dataMuranoExportOrdersSettings.CreateInvoice && !isAccount ? (Int32)(-1) : (Int32)0);                        // Tip: Integer
+                cmd.SetValue("GenerarFacturaEntrega", _dataMuranoExportOrdersSettings.CreateInvoice && !isAccount ? -1 : 0);                        // Tip: Integer
                 cmd.SetValue("CodigoTransaccion", GetTransactionCode(dataOrder));                                                                                   // Tip: Character
                 cmd.SetValue("CodigoTipoEfecto", dataOrder.PMProcessorCode != 70 ?
                               GetPaymentType(dataOrder) : (Int16)0);                                       // Tip: Smallint
@@ -872,7 +872,7 @@ namespace Ox.SageMuranoConnector.Helper {
                     cmd.SetValue("CodigoDocumentoLc", "PVE");                                                       // Tip: Character
                     cmd.SetValue("SerieDocumento", STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.MapCategoryDocNumber) ? 
                                                                           String.Empty : _dataMuranoExportOrdersSettings.MapCategoryDocNumber); // Tip: Character
-                    cmd.SetValue("NumeroDocumento", (Int32)(-1));                                                   // Tip: Integer
+                    cmd.SetValue("NumeroDocumento", -1);                                                   // Tip: Integer
                     cmd.SetValue("FechaDocumento", dataOrder.OrderDate);                                            // Tip: Datetime
                     cmd.SetValue("CodigoArticulo", product != null && !STRUtils.IsNullOrEmptyOrWhiteSpace(product.ParentItemSKU) ? 
                                                                    product.ParentItemSKU : 
@@ -926,7 +926,7 @@ namespace Ox.SageMuranoConnector.Helper {
                     cmd.SetValue("CodigoDocumentoLc", "PVE");                                                       // Tip: Character
                     cmd.SetValue("SerieDocumento", STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.MapCategoryDocNumber) ? 
                                                                           String.Empty : _dataMuranoExportOrdersSettings.MapCategoryDocNumber); // Tip: Character
-                    cmd.SetValue("NumeroDocumento", (Int32)(-1));                                                   // Tip: Integer
+                    cmd.SetValue("NumeroDocumento", -1);                                                   // Tip: Integer
                     cmd.SetValue("FechaDocumento", dataOrder.OrderDate);                                            // Tip: Datetime
                     cmd.SetValue("CodigoArticulo", product != null && !STRUtils.IsNullOrEmptyOrWhiteSpace(product.ParentItemSKU) ? 
                                                                    product.ParentItemSKU : 
@@ -997,7 +997,7 @@ namespace Ox.SageMuranoConnector.Helper {
                 cmd.SetValue("CodigoDocumentoLc", "PVE");                                                       // Tip: Character
                 cmd.SetValue("SerieDocumento", STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.MapCategoryDocNumber) ? 
                                                                       String.Empty : _dataMuranoExportOrdersSettings.MapCategoryDocNumber); // Tip: Character
-                cmd.SetValue("NumeroDocumento", (Int32)(-1));                                                   // Tip: Integer
+                cmd.SetValue("NumeroDocumento", -1);                                                   // Tip: Integer
                 cmd.SetValue("FechaDocumento", dataOrder.OrderDate);                                            // Tip: Datetime
                 cmd.SetValue("CodigoArticulo", _dataMuranoExportOrdersSettings.ItemShipping);                   // Tip: Character
                 cmd.SetValue("CodigoAlmacen", _dataMuranoExportOrdersSettings.MapWarehouse != null ? _dataMuranoExportOrdersSettings.MapWarehouse : String.Empty);// Tip: Character
@@ -1035,7 +1035,7 @@ namespace Ox.SageMuranoConnector.Helper {
                 cmd.SetValue("EjercicioDocumento", (Int16)(-1));                                                // Tip: Smallint
                 cmd.SetValue("CodigoDocumentoLc", "PVE");                                                       // Tip: Character
                 cmd.SetValue("SerieDocumento", STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.MapCategoryDocNumber) ? String.Empty : _dataMuranoExportOrdersSettings.MapCategoryDocNumber); // Tip: Character
-                cmd.SetValue("NumeroDocumento", (Int32)(-1));                                                   // Tip: Integer
+                cmd.SetValue("NumeroDocumento", -1);                                                   // Tip: Integer
                 cmd.SetValue("FechaDocumento", dataOrder.OrderDate);                                            // Tip: Datetime
                 cmd.SetValue("CodigoArticulo", _dataMuranoExportOrdersSettings.ItemPaymentFees);                // Tip: Character
                 cmd.SetValue("CodigoAlmacen", _dataMuranoExportOrdersSettings.MapWarehouse != null ? _dataMuranoExportOrdersSettings.MapWarehouse : String.Empty);// Tip: Character
@@ -1075,7 +1075,7 @@ namespace Ox.SageMuranoConnector.Helper {
                         cmd.SetValue("CodigoDocumentoLc", "PVE");                                                       // Tip: Character
                         cmd.SetValue("SerieDocumento", STRUtils.IsNullOrEmpty(_dataMuranoExportOrdersSettings.MapCategoryDocNumber) ?
                                                                               String.Empty : _dataMuranoExportOrdersSettings.MapCategoryDocNumber); // Tip: Character
-                        cmd.SetValue("NumeroDocumento", (Int32)(-1));                                                   // Tip: Integer
+                        cmd.SetValue("NumeroDocumento", -1);                                                   // Tip: Integer
                         cmd.SetValue("FechaDocumento", dataOrder.OrderDate);                                            // Tip: Datetime
                         cmd.SetValue("CodigoArticulo", _dataMuranoExportOrdersSettings.ItemComment);                    // Tip: Character
                         cmd.SetValue("TipoArticulo", DBUtils.Cast<String>(dt.Rows[0]["TipoArticulo"]));                 // Tip: Character
@@ -1101,7 +1101,7 @@ namespace Ox.SageMuranoConnector.Helper {
 
         internal IDataResult<Int32> CreateProcess() {
 
-            String commandText = STRUtils.Format(cst_INSERT_PROCESS, _ProcessGuid, SR.SageMuranoProcessName, (Int32)0);
+            String commandText = STRUtils.Format(cst_INSERT_PROCESS, _ProcessGuid, SR.SageMuranoProcessName, 0);
             return _SageMuranoConnector.ExecuteNonQuery(commandText);
         }
 

@@ -103,7 +103,7 @@ namespace Ox.SageMuranoConnector.Helper
         {
           // A progress value of -1 means the caption is only a status message and not a row
           // position.
-          backgroundWorker.ReportProgress(-1, ((CallCallBackArgs)args).Caption);
+          backgroundWorker.ReportProgress(-1, args.Caption);
         }
       }
     }

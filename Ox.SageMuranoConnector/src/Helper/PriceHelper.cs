@@ -125,16 +125,16 @@ namespace Ox.SageMuranoConnector.Helper
         public static void InitDiscountRuleGridValues(IDiscountRuleEntity discountRuleEntity)
         {
             discountRuleEntity.GridDiscountType = GridDiscountType.None;
-            discountRuleEntity.GridLowerStep1Value = (Double?)null; discountRuleEntity.GridLowerStep1Result = (Double?)null;
-            discountRuleEntity.GridLowerStep2Value = (Double?)null; discountRuleEntity.GridLowerStep2Result = (Double?)null;
-            discountRuleEntity.GridLowerStep3Value = (Double?)null; discountRuleEntity.GridLowerStep3Result = (Double?)null;
-            discountRuleEntity.GridLowerStep4Value = (Double?)null; discountRuleEntity.GridLowerStep4Result = (Double?)null;
-            discountRuleEntity.GridLowerStep5Value = (Double?)null; discountRuleEntity.GridLowerStep5Result = (Double?)null;
-            discountRuleEntity.GridLowerStep6Value = (Double?)null; discountRuleEntity.GridLowerStep6Result = (Double?)null;
-            discountRuleEntity.GridLowerStep7Value = (Double?)null; discountRuleEntity.GridLowerStep7Result = (Double?)null;
-            discountRuleEntity.GridLowerStep8Value = (Double?)null; discountRuleEntity.GridLowerStep8Result = (Double?)null;
-            discountRuleEntity.GridLowerStep9Value = (Double?)null; discountRuleEntity.GridLowerStep9Result = (Double?)null;
-            discountRuleEntity.GridLowerStep10Value = (Double?)null; discountRuleEntity.GridLowerStep10Result = (Double?)null;
+            discountRuleEntity.GridLowerStep1Value = null; discountRuleEntity.GridLowerStep1Result = null;
+            discountRuleEntity.GridLowerStep2Value = null; discountRuleEntity.GridLowerStep2Result = null;
+            discountRuleEntity.GridLowerStep3Value = null; discountRuleEntity.GridLowerStep3Result = null;
+            discountRuleEntity.GridLowerStep4Value = null; discountRuleEntity.GridLowerStep4Result = null;
+            discountRuleEntity.GridLowerStep5Value = null; discountRuleEntity.GridLowerStep5Result = null;
+            discountRuleEntity.GridLowerStep6Value = null; discountRuleEntity.GridLowerStep6Result = null;
+            discountRuleEntity.GridLowerStep7Value = null; discountRuleEntity.GridLowerStep7Result = null;
+            discountRuleEntity.GridLowerStep8Value = null; discountRuleEntity.GridLowerStep8Result = null;
+            discountRuleEntity.GridLowerStep9Value = null; discountRuleEntity.GridLowerStep9Result = null;
+            discountRuleEntity.GridLowerStep10Value = null; discountRuleEntity.GridLowerStep10Result = null;
         }
         /// <summary>
         /// Maps the ERP's negative price codes to a price-category number: -1 gives 0, -2 or -5
@@ -183,7 +183,7 @@ namespace Ox.SageMuranoConnector.Helper
             switch (priceType)
             {
                 case 1:
-                    price = standardPrice + (standardPrice * (value / (Double)100)); // Pourcentage
+                    price = standardPrice + (standardPrice * (value / 100)); // Pourcentage
                     break;
                 case 2:
                     price = standardPrice + value; // Supplément
@@ -514,7 +514,7 @@ namespace Ox.SageMuranoConnector.Helper
                     }
                 }
             }
-            return (DataRow)null;
+            return null;
         }
         /// <summary>
         /// Returns null when no size/colour row matches; the caller then falls back to the variant
@@ -534,7 +534,7 @@ namespace Ox.SageMuranoConnector.Helper
                 // of 40, the result is 45.
                 return ComputePrice(standardPrice, indicatorPrice, priceDifference);
             }
-            return (Double?)null;
+            return null;
         }
 
         /// <summary>
@@ -631,7 +631,7 @@ namespace Ox.SageMuranoConnector.Helper
                     ClassUtils.FreeAndNull<DataTable>(ref dt);
                 }
             }
-            return (DataTable)null;
+            return null;
         }
 
         #endregion

@@ -62,13 +62,13 @@ namespace Ox.SageMuranoConnector.UI
         {
             // The general settings action returns OK at once, skipping the connector check below,
             // so settings stay reachable even without a connector.
-            if (((IITCEquatable)action).Equals("75FA9C17-8221-4784-A335-B245A6640894"))
+            if (action.Equals("75FA9C17-8221-4784-A335-B245A6640894"))
             {
                 return ResultServiceHelper.NewResultOK();
             }
 
             // The scheduler process window also skips the connector check.
-            if (((IITCEquatable)action).Equals("28E42D55-0F85-48B3-BED5-15ED66704827"))
+            if (action.Equals("28E42D55-0F85-48B3-BED5-15ED66704827"))
             {
                 return ResultServiceHelper.NewResultOK();
             }

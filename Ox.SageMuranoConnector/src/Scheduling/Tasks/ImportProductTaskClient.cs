@@ -11,7 +11,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
     /// Scheduled task that imports products once per language flagged in the connector settings and
     /// records each import's result with the scheduler.
     /// </summary>
-    [SQLFieldIndexSettingTaskGroupe((short)5, DefaultPosition = (short)5)]
+    [SQLFieldIndexSettingTaskGroupe(5, DefaultPosition = 5)]
     [LibelleSchedulerTaskProvider(typeof(SageMuranochedulerTaskProviderName))]
     public sealed class ImportProductTaskClient
       :

@@ -10,7 +10,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
     /// Scheduled task that imports users once per language flagged in the same product settings
     /// flags (ItemsXX), recording each result with the scheduler.
     /// </summary>
-    [SQLFieldIndexSettingTaskGroupe((short)9, DefaultPosition = (short)9)]
+    [SQLFieldIndexSettingTaskGroupe(9, DefaultPosition = 9)]
     [LibelleSchedulerTaskProvider(typeof(SageMuranochedulerTaskProviderName))]
     public sealed class ImportUserTaskClient
       :

@@ -12,7 +12,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
     /// Scheduled task that uploads images to the shop; its results are added to the scheduler in
     /// one call.
     /// </summary>
-    [SQLFieldIndexSettingTaskGroupe((short)6, DefaultPosition = (short)6)]
+    [SQLFieldIndexSettingTaskGroupe(6, DefaultPosition = 6)]
     [LibelleSchedulerTaskProvider(typeof(SageMuranochedulerTaskProviderName))]
     public sealed class UploadingImagesTaskClient
       :

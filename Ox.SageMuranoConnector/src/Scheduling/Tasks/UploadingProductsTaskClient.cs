@@ -12,7 +12,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
     /// Scheduled task that uploads products to the shop; its results are added to the scheduler in
     /// one call.
     /// </summary>
-    [SQLFieldIndexSettingTaskGroupe((short)7, DefaultPosition = (short)7)]
+    [SQLFieldIndexSettingTaskGroupe(7, DefaultPosition = 7)]
     [LibelleSchedulerTaskProvider(typeof(SageMuranochedulerTaskProviderName))]
     public sealed class UploadingProductsTaskClient
       :

@@ -12,7 +12,7 @@ namespace Ox.SageMuranoConnector.Scheduling.Tasks
     /// Scheduled task that uploads users to the shop; its results are added to the scheduler in one
     /// call.
     /// </summary>
-    [SQLFieldIndexSettingTaskGroupe((short)10, DefaultPosition = (short)10)]
+    [SQLFieldIndexSettingTaskGroupe(10, DefaultPosition = 10)]
     [LibelleSchedulerTaskProvider(typeof(SageMuranochedulerTaskProviderName))]
     public sealed class UploadingUsersTaskClient
       :
