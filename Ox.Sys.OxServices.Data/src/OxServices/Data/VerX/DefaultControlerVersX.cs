@@ -865,7 +865,7 @@ namespace Ox.Sys.OxServices.Data.VerX
 								if(dataVerX.DbVersion > finalDbVers)
 								{
 									result						= new DataResultService<IOxDbVersXCallBack>(null, 500, SR.IncorrectCurrentDataVersion);
-									result.StatusSubCode		= 1002;
+									result.StatusSubCode		= (Int32)ExceptionCodesList.CustomError;
 								}
 								else
 								{
