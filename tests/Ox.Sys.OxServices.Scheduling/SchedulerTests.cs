@@ -119,7 +119,7 @@ namespace Ox.Tests.Scheduling
     /// <summary>
     /// The domain's error log (the program installs its own): keeps the exceptions it is given.
     /// </summary>
-    [TorreVia(TypeOfContractService = typeof(ILogErrorAppDomainService))]
+    [OxServiceComponent(TypeOfContractService = typeof(ILogErrorAppDomainService))]
     public sealed class TestLogErrorService : OxObject, ILogErrorAppDomainService
     {
         public static readonly List<Exception> Logged = new List<Exception>();

@@ -21,7 +21,7 @@ namespace Ox.Tests.OxSys
         DateTime Now { get; }
     }
 
-    [TorreVia(TypeOfContractService = typeof(ITestClockService))]
+    [OxServiceComponent(TypeOfContractService = typeof(ITestClockService))]
     public sealed class TestClockService : OxObject, ITestClockService
     {
         public DateTime Now { get { return new DateTime(2020, 1, 2); } }
@@ -32,7 +32,7 @@ namespace Ox.Tests.OxSys
         string Greet(string name);
     }
 
-    [TorreVia(TypeOfContractService = typeof(ITestGreetingService))]
+    [OxServiceComponent(TypeOfContractService = typeof(ITestGreetingService))]
     public sealed class TestGreetingService : OxObject, ITestGreetingService
     {
         public string Greet(string name) { return "Hello " + name; }

@@ -16,7 +16,7 @@ namespace DordeVel.TorreVia
     /// </summary>
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(IWindowsFormService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IWindowsFormService))]
     [OxManageInstanceService]
     sealed class _WindowsFormService : ITCMarshalByRefObject, IWindowsFormService
     {

@@ -8,7 +8,7 @@ namespace DordeVel.WFServices
 {
     [OxAppDomainService(CrossDomain = false)]
     [Serializable()]
-    [TorreVia(TypeOfContractService = typeof(IUIMessageServices))]
+    [OxServiceComponent(TypeOfContractService = typeof(IUIMessageServices))]
     [OxManageInstanceService]
     internal sealed class ApplicationMessageServices : OxObject, IUIMessageServices
     {

@@ -9,7 +9,7 @@ namespace Ox.DataPlug.Application.Services
 {
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(ISchedulerTaskEventsService))]
+    [OxServiceComponent(TypeOfContractService = typeof(ISchedulerTaskEventsService))]
     [OxManageInstanceService()]
     internal sealed class _SchedulerTaskEventsService : _AsyncEventCrossDomain, ISchedulerTaskEventsService
     {

@@ -8,7 +8,7 @@ namespace Ox.DataPlug.Application.Services
 {
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(IViewEventsService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IViewEventsService))]
     [OxManageInstanceService()]
     internal sealed class _ViewEventsService : _AsyncEventCrossDomain, IViewEventsService
     {

@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.Services
 {
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(ILogErrorAppDomainService))]
+    [OxServiceComponent(TypeOfContractService = typeof(ILogErrorAppDomainService))]
     [OxManageInstanceService]
     internal sealed class _LogErrorAppDomainService : ITCMarshalByRefObject, ILogErrorAppDomainService
     {

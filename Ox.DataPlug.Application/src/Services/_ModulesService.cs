@@ -10,7 +10,7 @@ namespace Ox.DataPlug.Application.Services
 {
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(IModulesService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IModulesService))]
     [OxManageInstanceService]
     internal sealed class _ModulesService : _AsyncEventCrossDomain, IModulesService
     {

@@ -10,7 +10,7 @@ namespace Ox.ProxyApplicationServices.RuntimeServices
   /// </summary>
   [System.Serializable]
   [OxAppDomainService(CrossDomain = true)]
-  [TorreVia(TypeOfContractService = typeof(IOxProxyService))]
+  [OxServiceComponent(TypeOfContractService = typeof(IOxProxyService))]
   [OxManageInstanceService]
   internal sealed class _InnerProxyService : ITCMarshalByRefObject, IOxProxyService
   {

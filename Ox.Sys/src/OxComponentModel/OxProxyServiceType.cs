@@ -71,9 +71,9 @@ namespace Ox.Sys.OxComponentModel
         }
 
         [ReflectionPermission(SecurityAction.Assert, Flags = ReflectionPermissionFlag.MemberAccess)]
-        private static TorreViaAttribute IsServiceComponent(Type type)
+        private static OxServiceComponentAttribute IsServiceComponent(Type type)
         {
-            return StandardAttributeUtils.GetCustomAttributesNotAllowMultiple<TorreViaAttribute, Type>(type, false);
+            return StandardAttributeUtils.GetCustomAttributesNotAllowMultiple<OxServiceComponentAttribute, Type>(type, false);
         }
 
         #endregion
@@ -150,8 +150,8 @@ namespace Ox.Sys.OxComponentModel
 
             typeOfService = service.GetType();
 
-            // check instance TorreViaAttribute = service component
-            TorreViaAttribute serviceComponent = IsServiceComponent(typeOfService);
+            // check instance OxServiceComponentAttribute = service component
+            OxServiceComponentAttribute serviceComponent = IsServiceComponent(typeOfService);
             if (serviceComponent == null)
             {
                 throw new OxNotServiceComponentException(typeOfService.FullName);

@@ -70,7 +70,7 @@ namespace Ox.Sys.OxComponentModel
     #region OxNotServiceComponentException
 
     /// <summary>
-    /// Thrown when a registered type lacks TorreViaAttribute; the message carries the
+    /// Thrown when a registered type lacks OxServiceComponentAttribute; the message carries the
     /// type's full name.
     /// </summary>
     [Serializable]

@@ -18,7 +18,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
     /// can be unregistered on dispose.
     /// </summary>
     [OxAppDomainService(CrossDomain=false)]
-    [TorreVia(TypeOfContractService=typeof(_IOxRemoteRegistrationService))]
+    [OxServiceComponent(TypeOfContractService=typeof(_IOxRemoteRegistrationService))]
     [OxManageInstanceService]
     [OxInternalSystemService]
     internal sealed class _OxProxyRemoteRegistrationService : _OxRemoteRegistrationService, IOxSysServiceProxy<_OxRemoteRegistrationService, IOxRemoteRegistrationService>

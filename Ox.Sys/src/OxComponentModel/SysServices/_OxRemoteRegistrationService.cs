@@ -18,7 +18,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
     /// </summary>
     [Serializable]
     [OxAppDomainService(CrossDomain=true)]
-    [TorreVia(TypeOfContractService=typeof(_IOxRemoteRegistrationService))]
+    [OxServiceComponent(TypeOfContractService=typeof(_IOxRemoteRegistrationService))]
     [OxManageInstanceService]
     [OxInternalSystemService]
     internal class _OxRemoteRegistrationService : ITCMarshalByRefObject, IOxRemoteRegistrationService, _IOxRemoteRegistrationService

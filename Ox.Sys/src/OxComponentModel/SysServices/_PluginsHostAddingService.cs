@@ -10,7 +10,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
     /// </summary>
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(IPluginsHostAddingService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IPluginsHostAddingService))]
     [OxManageInstanceService]
     public class _PluginsHostAddingService : ITCMarshalByRefObject, IPluginsHostAddingService
     {

@@ -4,7 +4,7 @@ namespace Ox.Sys.OxComponentModel.SysServices
 {
     [Serializable]
     [OxAppDomainService(CrossDomain = false)]
-    [TorreVia(TypeOfContractService = typeof(IProxyLogErrorAppDomainService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IProxyLogErrorAppDomainService))]
     [OxManageInstanceService]
     [OxInternalSystemService]
     internal sealed class _ProxyLogErrorAppDomainService : OxObject, IProxyLogErrorAppDomainService

@@ -135,7 +135,7 @@ namespace Ox.Sys.OxComponentModel
     /// </summary>
     [Serializable()]
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = false, Inherited = false)]
-    public sealed class TorreViaAttribute : OxBaseAttribute
+    public sealed class OxServiceComponentAttribute : OxBaseAttribute
     {
         Type typeOfContractService;
 

@@ -3,7 +3,7 @@ using Ox.Sys.OxComponentModel;
 namespace Ox.Sys.OxServices.Data.VerX
 {
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(IOxInfoVersXService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IOxInfoVersXService))]
     [OxInternalSystemService]
     [OxManageInstanceService]
    public sealed class _OxInfoVersXService :  IxdeNia.Sys.ITCMarshalByRefObject, IOxInfoVersXService 

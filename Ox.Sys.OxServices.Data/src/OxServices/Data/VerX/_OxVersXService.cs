@@ -12,7 +12,7 @@ using Ox.Sys.OxServices.Helpers;
 namespace Ox.Sys.OxServices.Data.VerX
 {
     [OxAppDomainService(CrossDomain =false)]
-    [TorreVia(TypeOfContractService = typeof(IOxVersXService))]
+    [OxServiceComponent(TypeOfContractService = typeof(IOxVersXService))]
     [OxInternalSystemService]
     [OxManageInstanceService]
     public sealed class _OxVersXService : OxObject, IOxVersXService, IOxEventDbVersX
