@@ -14,7 +14,7 @@ namespace Ox.DataPlug.Application.Services
 {
     [Serializable]
     [OxAppDomainService(CrossDomain = true)]
-    [TorreVia(TypeOfContractService = typeof(ILogErrorAppDomainService))]
+    [OxServiceComponent(TypeOfContractService = typeof(ILogErrorAppDomainService))]
     [OxManageInstanceService]
     internal sealed class _LogErrorAppDomainService : ITCMarshalByRefObject, ILogErrorAppDomainService
     {
@@ -177,7 +177,7 @@ namespace Ox.DataPlug.Application.Services
             {
                 // This cast assumes args implements IOxAgregatResult<IResult>. If it does not, the
                 // exception text is logged instead.
-                buf.AppendLine(ErreursUtils.ExceptionToString(((IOxAgregatResult<IResult>)args).Result.Error, true));
+                buf.AppendLine(ErreursUtils.ExceptionToString(args.Result.Error, true));
             }
             catch (Exception exception)
             {
