@@ -100,7 +100,7 @@ namespace Ox.Tests.OpenScript
         public override void Connect(int port)
         {
             base.Connect(port);
-            // The run's history and the tasks' settings, as the program's upgrade steps create their tables (tests/043).
+            // The run's history and the tasks' settings, as the program's upgrade steps create their tables (tests/Ox.WinApplicationServices/SchedulerTestContext.cs).
             DataPlugTestContext.Execute("CREATE TABLE [SchedulerTaskHistory]([Id] [int] IDENTITY(1,1) PRIMARY KEY NOT NULL, [TaskName] [nvarchar](255) NULL, " +
                 "[Libelle] [nvarchar](255) NULL, [AccountsId] [int] NOT NULL, [StartDate] [datetime] NULL, [EndDate] [datetime] NULL, [Succeeded] [bit] NULL, " +
                 "[StatusCode] [int] NULL, [FileName] [nvarchar](1000) NULL, [AppID] nvarchar(50) NULL, [ConnectorName] nvarchar(100) NULL)");

@@ -13,7 +13,7 @@ namespace Ox.Tests.OpenScript
 {
     /// <summary>
     /// The connector loaded as Ox.DataPlug.Application's handler loads it: by its file name under the folder named after
-    /// the connector, into an application domain of its own through 014.
+    /// the connector, into an application domain of its own through Valnetia.Framework.System.ApplicationDomain.
     /// </summary>
     public class PlugInLoadTests
     {

@@ -81,7 +81,7 @@ namespace Ox.Tests.SageMurano
             base.Connect(port);
             foreach (string create in CreateTables(typeof(DataSageMuranoSettings).Assembly))
                 DataPlugTestContext.Execute(create);
-            // The runs' history, as the program's upgrade steps create it (tests/043).
+            // The runs' history, as the program's upgrade steps create it (tests/Ox.WinApplicationServices/SchedulerTestContext.cs).
             DataPlugTestContext.Execute("CREATE TABLE [SchedulerTaskHistory]([Id] [int] IDENTITY(1,1) PRIMARY KEY NOT NULL, [TaskName] [nvarchar](255) NULL, " +
                 "[Libelle] [nvarchar](255) NULL, [AccountsId] [int] NOT NULL, [StartDate] [datetime] NULL, [EndDate] [datetime] NULL, [Succeeded] [bit] NULL, " +
                 "[StatusCode] [int] NULL, [FileName] [nvarchar](1000) NULL, [AppID] nvarchar(50) NULL, [ConnectorName] nvarchar(100) NULL)");

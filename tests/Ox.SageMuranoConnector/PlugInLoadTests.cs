@@ -25,7 +25,7 @@ namespace Ox.Tests.SageMurano
     /// <summary>
     /// The connector loaded as Ox.DataPlug.Application's handler for SageES\200c loads it: its version checked against
     /// the program's, then by its file under that folder, into an application domain of its own
-    /// through 014.
+    /// through Valnetia.Framework.System.ApplicationDomain.
     /// </summary>
     public class PlugInLoadTests
     {

@@ -35,7 +35,7 @@ namespace Ox.Tests.WinApplicationServices
     /// <summary>
     /// Ox.WinApplicationServices's scheduled-task base running a task as the scheduler runs it: the run's history row in
     /// the local database with its report file, and the failure notice queued on the shop (the
-    /// stand-in of tests/031) for an account that asks for one.
+    /// stand-in of tests/Ox.ProxyApplicationServices) for an account that asks for one.
     /// </summary>
     public sealed class SchedulerClientTests : IDisposable
     {
