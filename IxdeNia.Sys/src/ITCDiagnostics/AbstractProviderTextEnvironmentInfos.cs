@@ -93,7 +93,7 @@ namespace IxdeNia.Sys.ITCDiagnostics
                 throw new ITCProviderTextEnvironmentInfosException(formatProvider.FullName + " Not implement " + ITCRuntimeEnvironmentInfos.StringFormatProviderContract.FullName);   
             }
              _ProviderTextInfo = new ITCTypeInfo(formatProvider);
-            return base.NewITCIdentifInstance((MemberInfo)formatProvider);
+            return base.NewITCIdentifInstance(formatProvider);
         }
 
         #endregion

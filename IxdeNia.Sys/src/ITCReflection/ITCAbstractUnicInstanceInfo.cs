@@ -74,12 +74,12 @@ namespace IxdeNia.Sys.ITCReflection
     /// </summary>
     public sealed override bool Equals(object obj)
     {
-      return ((IITCEquatable)this.identif).Equals(obj);
+      return this.identif.Equals(obj);
     }
 
     public sealed override int GetHashCode()
     {
-      return ((IITCEquatable)this.identif).GetHashCode();
+      return this.identif.GetHashCode();
     }
 
     #endregion
@@ -97,7 +97,7 @@ namespace IxdeNia.Sys.ITCReflection
 
     public int CompareTo(object obj)
     {
-      return ((IComparable)this.identif).CompareTo(obj);
+      return this.identif.CompareTo(obj);
     }
 
     public int CompareTo(IT other)

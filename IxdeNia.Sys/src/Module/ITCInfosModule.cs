@@ -134,7 +134,7 @@ namespace IxdeNia.Sys.Module
         /// <param name="obj">objet testé</param>
         /// <returns>Vrai s'il les deux ont les mêmes identifiants système.</returns>
         protected sealed override bool ExtendEquals(object obj)
-        { return ((object)_InfosAssembly).Equals(obj); }
+        { return _InfosAssembly.Equals(obj); }
 
         #region IITCSysInformationIdPersist Membres
 

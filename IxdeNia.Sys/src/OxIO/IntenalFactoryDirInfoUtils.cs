@@ -18,7 +18,7 @@ namespace IxdeNia.Sys.OxIO
 		public static IITCFactoryDirInfo NewFactoryDirInfo(ITCTypeFactoryVarEnvironnement in_TypeFactoryVarEnvironnement)
 			{
 			if (in_TypeFactoryVarEnvironnement.Params.IsElementArray())
-				return (IITCFactoryDirInfo)ClassUtils.NewInstance(in_TypeFactoryVarEnvironnement.TypeOfFactory, (object[])in_TypeFactoryVarEnvironnement.Params);
+				return (IITCFactoryDirInfo)ClassUtils.NewInstance(in_TypeFactoryVarEnvironnement.TypeOfFactory, in_TypeFactoryVarEnvironnement.Params);
 			else
 				return (IITCFactoryDirInfo)ClassUtils.NewInstance(in_TypeFactoryVarEnvironnement.TypeOfFactory);
 			}

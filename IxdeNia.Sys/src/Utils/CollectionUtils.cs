@@ -173,7 +173,7 @@ namespace IxdeNia.Sys.Utils
 			// An array input is returned itself, so changes to the result change the caller's
 			// array.
 			if (enumerable is T[]) return (T[])enumerable;
-			List<T> lsttValue = new List<T>((IEnumerable<T>)enumerable);
+			List<T> lsttValue = new List<T>(enumerable);
 			return lsttValue.ToArray();
 		}
 

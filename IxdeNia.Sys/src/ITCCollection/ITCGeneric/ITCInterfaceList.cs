@@ -62,7 +62,7 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
 
         IT IITCList<IT>.Extract(Int32 index)
         {
-            return (IT)Extract(index);
+            return Extract(index);
         }
 
         Boolean IITCMethodList<IT>.Extract(IT item)
@@ -90,7 +90,7 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
         {
             get
             {
-                return (IT)this[index];
+                return this[index];
             }
             set
             {
@@ -175,7 +175,7 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
 
         IT IITCList<IT>.Find(object key)
         {
-            return (IT)Find(key);
+            return Find(key);
         }
 
         IT[] IITCList<IT>.FindAll(object key)

@@ -120,20 +120,20 @@ namespace IxdeNia.Sys.ITCCollection.ITCGeneric
         public Boolean Contains(Object key)
         {
             using (ITCListKeyPredicate<T> predicate = new ITCListKeyPredicate<T>(key, this))
-                return ((T)predicate.Find()) != null;
+                return predicate.Find() != null;
         }
 
 
         public T Find(Object key)
         {
             using (ITCListKeyPredicate<T> predicate = new ITCListKeyPredicate<T>(key, this))
-                return (T)predicate.Find();
+                return predicate.Find();
         }
 
         public T[] FindAll(Object key)
         {
             using (ITCListKeyPredicate<T> predicate = new ITCListKeyPredicate<T>(key, this))
-                return (T[])predicate.FindAll();
+                return predicate.FindAll();
         }
 
         //--------------Contains---------

@@ -17,7 +17,7 @@ namespace IxdeNia.Sys.Utils.Classes.Configuration
         protected override ConfigurationElement CreateNewElement()
         {
             // New elements are built from the stored type, which is always T.
-            return (ConfigurationElement )(T)ClassUtils.NewInstance(this.typeElement);
+            return (T)ClassUtils.NewInstance(this.typeElement);
         }
 
         public Type TypeElement
