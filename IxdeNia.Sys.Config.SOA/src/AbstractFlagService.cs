@@ -96,7 +96,7 @@ namespace IxdeNia.Sys.Config.SOA
 		{
 			// The key is the converted flag, so lookups must pass the same upper-cased, trimmed
 			// form.
-			return ((AbstractFlagService)element).Flag;
+			return element.Flag;
 		}
 		#endregion
     }

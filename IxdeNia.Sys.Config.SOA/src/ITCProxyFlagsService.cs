@@ -77,7 +77,7 @@ namespace IxdeNia.Sys.Config.SOA
         /// </summary>
         private static IFlagService GetFlagServiceByNameAssembly(string in_NameAssembly,string in_NameFlag)
         {
-            var flag = (IFlagService)OnGetFlagServiceByNameAssembly(in_NameAssembly, in_NameFlag);
+            var flag = OnGetFlagServiceByNameAssembly(in_NameAssembly, in_NameFlag);
             if (flag != null)
             {
                 return flag;
