@@ -225,7 +225,7 @@ namespace IxdeNia.Sys.ITCData.Data
                 this.dbErrorInfos = dbErrorManager.GetDbErrorInfos(this.error);
                 this.dbErrorCode = this.dbErrorInfos.DbErrorCode;
                 this.dbError = this.dbErrorInfos.DbError;
-                this.classError = (int)this.dbErrorInfos.DbClassError;
+                this.classError = this.dbErrorInfos.DbClassError;
             }
             #endregion  Error Proceed
 

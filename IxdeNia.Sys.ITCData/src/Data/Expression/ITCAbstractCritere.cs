@@ -58,7 +58,7 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
         {
             // The operator's left operand is passed as the constructor's "right" argument; Where
             // prints _GCritere first, so the resulting SQL reads "(right ... left)".
-            return new ITCAndExpression((IITCCritere)in_GC, (IITCCritere)in_DC);
+            return new ITCAndExpression(in_GC, in_DC);
         }
 
         /// <summary>Sur-charge de l'opérateur "|" (OU/OR) de deux expressions</summary>
@@ -68,7 +68,7 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
         public static ITCAbstractCritere operator |(ITCAbstractCritere in_GC, ITCAbstractCritere in_DC)
         {
             // Same argument swap as for &: in_GC becomes _DCritere and is printed second.
-            return (ITCAbstractCritere)new ITCOrExpression((IITCCritere)in_GC, (IITCCritere)in_DC);
+            return new ITCOrExpression(in_GC, in_DC);
         }
 
         /// <summary>Sur-charge de l'opérateur "!" (NOT) d'une expression</summary>
@@ -76,7 +76,7 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
         /// <returns>Expression "NOT (Critère)"</returns>
         public static ITCAbstractCritere operator !(ITCAbstractCritere in_Crit)
         {
-            return (ITCAbstractCritere)new ITCNotExpression((IITCCritere)in_Crit);
+            return new ITCNotExpression(in_Crit);
         }
         #endregion
 

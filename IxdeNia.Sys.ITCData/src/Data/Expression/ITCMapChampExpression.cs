@@ -509,7 +509,7 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
 			string ValueOfType = info.GetString(ITCMapChampExpression._GetNameOfTypeValue(in_Name));
 			if(!ITCMapChampExpression.IsNull(ValueOfType))
 				return TypeUtils.GetType(ValueOfType,false,false);
-			return (Type)null;
+			return null;
 		}
 
 		/// <summary>

@@ -83,7 +83,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
             // The destination already has the full schema. When columnNames is given, Load only
             // fills the requested columns and leaves the others null.
             ITCDataTable dtDestination = (ITCDataTable)CreateInstance();
-            ITCDataTableUtils.ToTable((DataTable)this, (DataTable)dtDestination, filter, distinct, columnNames);
+            ITCDataTableUtils.ToTable(this, dtDestination, filter, distinct, columnNames);
             return (dtDestination);
         }
         public  ITCDataTable ToTable(IITCCritere in_Critere, Boolean distinct, params String[] columnNames)

@@ -76,7 +76,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query
         {
             try
             {
-                return (GMap.Interfaces.IITCProviderReadData)ClassUtils.NewInstance<T>(in_MapClasse);
+                return ClassUtils.NewInstance<T>(in_MapClasse);
             }
             catch (Exception e)
             {

@@ -538,7 +538,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Collections
                 }
             }
             _MapDataTableQuery.StartedTransaction = false;
-            _MapDataTableQuery.Select((IITCSQLCommande)select, context);
+            _MapDataTableQuery.Select(select, context);
             return DatasQuery.FluxDatas;
         }
         DataTable IITCListQuery.Flux

@@ -68,7 +68,7 @@ namespace IxdeNia.Sys.ITCData.Data.Query.Configuration
 			{
 				// The key is NameConfig as given on the attribute, so it must match the connection
 				// key in the section.
-				IITCConnexionRefDriver connexion = configQuery.Connexions.GetElementByKey ( this.NameConfig ) as IITCConnexionRefDriver;
+				IITCConnexionRefDriver connexion = configQuery.Connexions.GetElementByKey ( this.NameConfig );
 				if (connexion == null)
 				{
 					throw new FileConfigQueryException ("Référence "+NameConfig+" inconu!");
