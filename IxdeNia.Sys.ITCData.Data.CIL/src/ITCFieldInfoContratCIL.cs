@@ -40,7 +40,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
 
         }
         internal ITCFieldInfoContratCIL(System.Type in_ContratDataCIL, IITCMapChamp in_MapChamp, FieldInfo in_ContratDataMemberCIL, ITCTypeInfoContratCIL in_Owner)
-            : base(in_ContratDataCIL, in_MapChamp, (MemberInfo)in_ContratDataMemberCIL, in_Owner)
+            : base(in_ContratDataCIL, in_MapChamp, in_ContratDataMemberCIL, in_Owner)
         {
 
         } 

@@ -14,7 +14,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
         ///<param name="destination">Collection de destination.</param>
         public static void ReadDataTable<T>(DataTable in_SourceFlux, IList destination)
         {
-            ReadDataTable<T>(in_SourceFlux, destination, null as NewInstanceDataCILHandler);
+            ReadDataTable<T>(in_SourceFlux, destination, null);
         }
         ///<summary>
         ///Convertit un flux de donnée sous une collection métier représentée.
@@ -42,7 +42,7 @@ namespace IxdeNia.Sys.ITCData.Data.CIL
         ///<param name="destination">Collection de destination.</param>
         public static void ReadDataReader<T>(IDataReader in_SourceFlux, IList destination)
         {
-            ReadDataReader<T>(in_SourceFlux, destination, null as NewInstanceDataCILHandler);
+            ReadDataReader<T>(in_SourceFlux, destination, null);
         }
         ///<summary>
         ///Convertit un flux de donnée sous une collection métier représentée.
