@@ -4,7 +4,9 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using IxdeNia.Sys.ITCData.Data.Classes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 using IxdeNia.Sys.ITCData.Data.Expression;
+using IxdeNia.Sys.ITCData.Data.Expression.Builder;
 using IxdeNia.Sys.ITCData.Data.Expression.Interfaces;
 using IxdeNia.Sys.ITCData.Data.GMap.Utils;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
@@ -112,6 +114,16 @@ namespace Ox.Tests.ITCData
             Assert.Empty(Parametres(map, new ITCNullExpression("Name")));
             Assert.Equal("Products.Name IS NULL", new ITCNullExpression(typeof(TestProduct), "Name").Where());
             Assert.Throws<MapChampExpressionException>(() => new ITCEqualExpression(typeof(TestProduct), "NoSuchField", 1));
+        }
+
+        [Fact]
+        public void CompareColumn_TakesTheStrictGreaterCondition()
+        {
+            var compare = new ITCCompareColumnExpressionBuilder(SQLCondition.GREATER, "Products", "Price", "Cost");
+            Assert.Equal("PRODUCTS.PRICE > PRODUCTS.COST", compare.Where());
+            compare.Condition = SQLCondition.LESS;
+            compare.Condition = SQLCondition.GREATER;
+            Assert.Equal(SQLCondition.GREATER, compare.Condition);
         }
 
         [Fact]

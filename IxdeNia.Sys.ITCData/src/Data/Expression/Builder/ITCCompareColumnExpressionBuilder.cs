@@ -39,8 +39,8 @@ namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
         }
 
         /// <summary>
-        /// Only EQUAL, LESS, LESSOREQUAL, GREATEROREQUAL and DIFF are allowed; GREATER is rejected
-        /// here, and so is any value not listed.
+        /// Only EQUAL, LESS, LESSOREQUAL, GREATER, GREATEROREQUAL and DIFF are allowed; any other
+        /// value is rejected.
         /// </summary>
         private static void CheckCondition(SQLCondition Condition)
         {
@@ -48,7 +48,6 @@ namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
             {
                 case SQLCondition.NOTIN:
                 case SQLCondition.IN:
-                case SQLCondition.GREATER:
                 case SQLCondition.LIKE:
                 case SQLCondition.BETWEEN:
                 case SQLCondition.NOTBETWEEN:
@@ -56,6 +55,7 @@ namespace IxdeNia.Sys.ITCData.Data.Expression.Builder
                 case SQLCondition.EQUAL:
                 case SQLCondition.LESS:
                 case SQLCondition.LESSOREQUAL:
+                case SQLCondition.GREATER:
                 case SQLCondition.GREATEROREQUAL:
                 case SQLCondition.DIFF:
                     break;
