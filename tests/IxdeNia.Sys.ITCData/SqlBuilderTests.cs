@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using IxdeNia.Sys.ITCData.Data.Classes;
+using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL.Constantes;
 using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.ITCData.Data.Expression.Builder;
@@ -114,6 +115,22 @@ namespace Ox.Tests.ITCData
             Assert.Empty(Parametres(map, new ITCNullExpression("Name")));
             Assert.Equal("Products.Name IS NULL", new ITCNullExpression(typeof(TestProduct), "Name").Where());
             Assert.Throws<MapChampExpressionException>(() => new ITCEqualExpression(typeof(TestProduct), "NoSuchField", 1));
+        }
+
+        [Fact]
+        public void Joins_AreEqualOnlyWithTheSameJoinText_AndNameTheirParentTable()
+        {
+            var select = new ITCSelectRequete("Orders");
+            ITCSelectJoin lines = select.AddJointure("Orders", "Lines", TypeSQLJoin.sj_Inner, "OrderId", "Id");
+            ITCSelectJoin sameLines = select.AddJointure("Orders", "Lines", TypeSQLJoin.sj_Inner, "OrderId", "Id");
+            ITCSelectJoin users = select.AddJointure("Orders", "Users", TypeSQLJoin.sj_Left, "Id", "UserId");
+
+            Assert.True(lines.Equals(sameLines));
+            Assert.False(lines.Equals(users));
+            Assert.False(lines.Equals("Orders"));
+            Assert.Equal("ORDERS", lines.JoinTableParent);
+            lines.AliasTableParent = "o";
+            Assert.Equal("O", lines.JoinTableParent);
         }
 
         [Fact]

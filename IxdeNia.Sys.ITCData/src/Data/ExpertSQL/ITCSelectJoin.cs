@@ -132,9 +132,8 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
         {
             get
             {
-                // Returns AliasTableParent when the alias field is empty, and TableParent
-                // otherwise.
-                if (STRUtils.IsNullOrEmpty(aliasTableParent))
+                // Returns AliasTableParent when an alias is set, and TableParent otherwise.
+                if (!STRUtils.IsNullOrEmpty(aliasTableParent))
                 {
                     return AliasTableParent;
                 }
@@ -199,13 +198,12 @@ namespace IxdeNia.Sys.ITCData.Data.ExpertSQL
 
         public override bool Equals(object obj)
         {
-            // When base.Equals is false this method returns true, so equality follows base.Equals
-            // and then JoinText.
-            if (base.Equals(obj))
+            // The same instance is equal; another join is equal when its JoinText is the same.
+            if (!base.Equals(obj))
             {
                 try
                 {
-                    return STRUtils.IdemTEXT(((ITCSelectJoin)obj).JoinText, this.JoinText);
+                    return obj is ITCSelectJoin && STRUtils.IdemTEXT(((ITCSelectJoin)obj).JoinText, this.JoinText);
                 }
                 catch (Exception ex)
                 {
