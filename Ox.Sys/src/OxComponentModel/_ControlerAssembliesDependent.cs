@@ -268,8 +268,8 @@ namespace Ox.Sys.OxComponentModel
                         {
                             string assemblyFile = AssemblySearchProvider.GetAssemblyFile(assemblyDependentInfo.AssemblyName, dirPlugIn);
 
-                            // AlwaysCheck entries must exist: a missing file is reported, but it
-                            // does not set hasErrorVersion on its own.
+                            // AlwaysCheck entries must exist: a missing file is reported and
+                            // fails the check, as a version mismatch does.
                             if (assemblyDependentInfo.CheckMode == AssemblyDependentCheckMode.AlwaysCheck)
                             {
                                 if (assemblyFile == null)
@@ -277,6 +277,7 @@ namespace Ox.Sys.OxComponentModel
                                     // Lists every candidate path that was searched, separated by
                                     // ", ".
                                     report.AppendLine("Not found : " + AssemblySearchProvider.BuildAssembliesFile(assemblyDependentInfo.AssemblyName, dirPlugIn).ArrayStringToString(", "));
+                                    hasErrorVersion = true;
                                 }
                                 else
                                 {
@@ -294,8 +295,8 @@ namespace Ox.Sys.OxComponentModel
                             }
                         }
 
-                        // Only version mismatches produce an error result, with code 598 and the
-                        // full report, which includes any not-found lines.
+                        // A version mismatch or a missing AlwaysCheck file produces an error
+                        // result, with code 598 and the full report.
                         if (hasErrorVersion)
                         {
                             return ResultServiceHelper.NewResultService(598, report.ToString());
