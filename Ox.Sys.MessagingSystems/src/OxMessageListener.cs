@@ -400,6 +400,13 @@ namespace Ox.Sys.MessagingSystems
 
         public void Connect()
         {
+            // A thread starts only once: a connect after a disconnect, or after the connection
+            // dropped, runs on new threads.
+            if (this.state == OxStateListener.Disconnect && !this.PipeConnectThread.IsAlive)
+            {
+                this.readThread = new Thread(this.AsynchronRead);
+                this.PipeConnectThread = new Thread(this.AsynchroneConnectPipe);
+            }
             this.PipeConnectThread.Start();
 
         }

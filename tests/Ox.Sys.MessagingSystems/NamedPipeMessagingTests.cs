@@ -62,6 +62,44 @@ namespace Ox.Tests.MessagingSystems
         }
 
         /// <summary>
+        /// A client that was disconnected connects again, and its message reaches the server.
+        /// </summary>
+        [Fact]
+        public void ClientConnectsAgainAfterADisconnect()
+        {
+            Assert.NotNull(TestAppDomainContext.Current);
+            string name = "OxTest" + Guid.NewGuid().ToString("N");
+            using (var gotMessage = new ManualResetEventSlim())
+            {
+                IOxServer server = OxMessagingRunTime.Servers.NewServer(name);
+                server.OnMessageListener += (sender, args) =>
+                {
+                    if (args.Action == MessageListenerAction.ReceivedMessage && "again".Equals(args.Messsage))
+                        gotMessage.Set();
+                };
+                server.Start();
+                IOxClient client = OxMessagingRunTime.Clients.NewClient(name);
+                try
+                {
+                    client.Connect();
+                    Assert.True(SpinWait.SpinUntil(() => client.Connected, 10000));
+                    client.Disconnect();
+                    Assert.False(client.Connected);
+
+                    client.Connect();
+                    Assert.True(SpinWait.SpinUntil(() => client.Connected, 10000));
+                    client.SendMessage("again");
+                    Assert.True(gotMessage.Wait(10000));
+                }
+                finally
+                {
+                    OxMessagingRunTime.Clients.Remove(ref client);
+                    OxMessagingRunTime.Servers.Remove(ref server);
+                }
+            }
+        }
+
+        /// <summary>
         /// The program's manager (DordeVel's DordeVelAsyncOperationManager) posts the listeners' events
         /// to its UI thread, in order; this one to a queue that the test runs.
         /// </summary>
