@@ -317,5 +317,17 @@ namespace Ox.Tests.WinCRUDServices
                 Assert.Equal(0, Misc.ProductsCount(identity, null));
             }
         }
+
+        [Fact]
+        public void TaxRuleWithProductClassesDiffersFromOneWithout()
+        {
+            using (TestIdentity identity = new TestIdentity(2607))
+            using (TaxRulesCRUDService service = new TaxRulesCRUDService())
+            {
+                DataTaxRules rule = (DataTaxRules)service.NewDataTaxRules(identity);
+                rule.ProductTaxClasses = "[3]";
+                Assert.True(rule.IsDataDifferent((DataTaxRules)service.NewDataTaxRules(identity), true, false));
+            }
+        }
     }
 }

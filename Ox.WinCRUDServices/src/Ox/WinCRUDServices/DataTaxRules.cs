@@ -139,9 +139,8 @@ namespace Ox.WinCRUDServices
                 foreach(Match loopMatch in matchesProduct)
                 {
                     // Each token is searched for with its brackets, so "[1]" does not match inside
-                    // "[12]". The other rule's list must not be null when this rule's list has
-                    // tokens.
-                    if(!taxRules.ProductTaxClasses.Contains("[" + loopMatch.Groups[1].Value + "]"))
+                    // "[12]". A null list on the other rule differs.
+                    if(taxRules.ProductTaxClasses == null || !taxRules.ProductTaxClasses.Contains("[" + loopMatch.Groups[1].Value + "]"))
                     {
                         return true;
                     }
