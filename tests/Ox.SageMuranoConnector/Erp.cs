@@ -40,7 +40,8 @@ namespace Ox.Tests.SageMurano
             "CREATE TABLE LcClienteContactos (CodigoEmpresa smallint NOT NULL, CodigoCliente nvarchar(15) NOT NULL, Email1 nvarchar(50) NULL, Email2 nvarchar(50) NULL, " +
                 "CodigoCortesiaLc nvarchar(2) NULL, TelefonoContactoLc nvarchar(15) NULL, Telefono2ContactoLc nvarchar(15) NULL, FaxContactoLc nvarchar(15) NULL, " +
                 "NombreContactoLc nvarchar(40) NULL, Nombre nvarchar(35) NULL, Apellido1 nvarchar(25) NULL)",
-            "CREATE TABLE Domicilios (CodigoEmpresa smallint NOT NULL, CodigoCliente nvarchar(15) NOT NULL, TipoDomicilio nvarchar(1) NULL, NumeroDomicilio smallint NULL)",
+            "CREATE TABLE Domicilios (CodigoEmpresa smallint NOT NULL, CodigoCliente nvarchar(15) NOT NULL, TipoDomicilio nvarchar(1) NULL, NumeroDomicilio smallint NULL, " +
+                "Nombre nvarchar(35) NULL, Domicilio nvarchar(40) NULL, CodigoPostal nvarchar(8) NULL, Municipio nvarchar(25) NULL, Provincia nvarchar(20) NULL, CodigoNacion smallint NULL, Telefono nvarchar(15) NULL)",
             "CREATE TABLE Naciones (CodigoNacion smallint NOT NULL, Nacion nvarchar(25) NULL, SiglaNacion nvarchar(2) NULL)",
             "CREATE TABLE Provincias (CodigoProvincia nvarchar(5) NOT NULL, Provincia nvarchar(25) NULL)",
             "CREATE TABLE Municipios (CodigoMunicipio nvarchar(7) NOT NULL, Municipio nvarchar(25) NULL, CodigoProvincia nvarchar(5) NULL)",

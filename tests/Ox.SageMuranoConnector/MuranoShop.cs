@@ -159,6 +159,19 @@ namespace Ox.Tests.SageMurano
                 return Texts(helper.Import(null, false, language));
         }
 
+        /// <summary>The customer import of a language, with the customers' shipping address callback added to the saved format.</summary>
+        public string[] ImportUsersWithTheirShippingAddress(string language)
+        {
+            SignIn();
+            string file = Misc.SageMuranoUserImportSchemaFileName(AccountId, language);
+            using (OxConnectorEntity.ISchemaEntity schema = OxConnectorEntity.Helpers.ConnectorHelper.LoadSchema<SageMuranoConnector.SageMuranoConnector>(file))
+            {
+                CallBackHelper.AddUserShippingAddressCallBack(schema);
+                schema.SaveAs(file);
+            }
+            return ImportUsers(language);
+        }
+
         /// <summary>
         /// The connector's settings window opened on the account's settings, the password typed
         /// in, that company picked (none when 0) and OK pressed: the stored settings' password, scheduler flag and
@@ -377,10 +390,10 @@ namespace Ox.Tests.SageMurano
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("S", sku)).FirstOrDefault();
         }
 
-        /// <summary>The stored user of that email: its email, customer code, first and last name, null when none.</summary>
+        /// <summary>The stored user of that email: its email, customer code, first and last name, shipping address and city, null when none.</summary>
         public object[] User(string email)
         {
-            return SchedulerTestContext.Rows("SELECT Email, ExternalID, FirstName, LastName FROM Users WHERE AccountsId = @A AND Email = @E",
+            return SchedulerTestContext.Rows("SELECT Email, ExternalID, FirstName, LastName, ShippingAddress, ShippingCity FROM Users WHERE AccountsId = @A AND Email = @E",
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("E", email)).FirstOrDefault();
         }
 

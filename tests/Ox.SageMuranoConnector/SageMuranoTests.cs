@@ -57,6 +57,20 @@ namespace Ox.Tests.SageMurano
         }
 
         [Fact]
+        public void ACustomersShippingAddressNamedInTheErpIsImported()
+        {
+            session.Erp("INSERT INTO Clientes (CodigoEmpresa, CodigoCliente, Email1, SiglaNacion, DomicilioEnvio) VALUES (1, '4300010', 'envio@example.com', 'ES', 2)",
+                "INSERT INTO Domicilios (CodigoEmpresa, CodigoCliente, TipoDomicilio, NumeroDomicilio, Domicilio, Municipio, CodigoNacion) VALUES (1, '4300010', 'E', 2, 'Calle Sol 3', 'Sevilla', 108)");
+            session.SaveSettingsInTheirWindow("x");
+
+            string[] results = session.ImportUsersWithTheirShippingAddress("es");
+
+            object[] user = session.User("envio@example.com");
+            Assert.True(user != null, string.Join(" | ", results));
+            Assert.Equal(new object[] { "Calle Sol 3", "Sevilla" }, new[] { user[4], user[5] });
+        }
+
+        [Fact]
         public void SettingsTypedInTheirWindowAreSaved()
         {
             object[] saved = session.SaveSettingsInTheirWindow("y");

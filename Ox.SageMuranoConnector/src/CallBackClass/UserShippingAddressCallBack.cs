@@ -42,9 +42,9 @@ namespace Ox.SageMuranoConnector.CallBackClass
 
 			shippingAddressFlag = DBUtils.Cast<short>(args.CurrentRow["DomicilioEnvio"]);
 
-			// The helper is only called when the flag is 0, and the flag value is passed on to it
-			// unchanged.
-			if (shippingAddressFlag == 0)
+			// A non-zero flag is the number of the customer's shipping address, which the helper
+			// loads; 0 names none.
+			if (shippingAddressFlag != 0)
 			{
 				InnerServicesHelper.GetShippingAddress(lUser, shippingAddressFlag);
 			}
