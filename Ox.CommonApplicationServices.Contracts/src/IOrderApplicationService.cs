@@ -60,7 +60,7 @@ namespace Ox.CommonApplicationServices.Contracts
         /// <param name="identity">The identity.</param>
         /// <param name="OrderEntity">The order entity.</param>
         /// <returns></returns>
-        [OxWSMethodInfos(60170, 0, Name = "OrderGetMoreDetails")]
+        [OxWSMethodInfos(60160, 0, Name = "OrderGetMoreDetails")]
         IDataResult<IOrderEntity> OrderGetMoreDetails(IWSIdentity identity, IOrderIdEntity OrderEntity);
 
         /// <summary>

@@ -229,18 +229,10 @@ namespace Ox.CommonApplicationServices.Contracts
         [OxWSMethodInfos(40141, 1, Name = "UserUpdatePriceIndex")]
         IDataResult<int> UserUpdatePriceIndex(IWSIdentity identity, IUserEntity User);
 
-        /// <summary>
-        /// Shares method id 40200 with UserGetDiscount. Only the second attribute argument, 1 here
-        /// and 0 there, differs between them.
-        /// </summary>
-        [OxWSMethodInfos(40200, 1, Name = "UserUpdateDiscount")]
+        [OxWSMethodInfos(40201, 1, Name = "UserUpdateDiscount")]
         IDataResult<int> UserUpdateDiscount(IWSIdentity identity, IUserEntity User);
         
-        /// <summary>
-        /// Shares method id 40210 with UserGetDiscountGridCode, in the same way as the discount
-        /// pair.
-        /// </summary>
-        [OxWSMethodInfos(40210, 1, Name = "UserUpdateDiscountGridCode")]
+        [OxWSMethodInfos(40211, 1, Name = "UserUpdateDiscountGridCode")]
         IDataResult<int> UserUpdateDiscountGridCode(IWSIdentity identity, IUserEntity User);
 
         [OxWSMethodInfos(40161, 1, Name = "UserUpdateSubscribeToNewletters")]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
@@ -20,6 +21,15 @@ namespace Ox.Tests.CommonApplicationServices
             string xml = SerializationUtils.SaveXMLToStr(entity.GetType(), entity);
             Assert.Contains("<" + root + " ", xml);
             return (T)SerializationUtils.LoadStrObjectXML(xml, entity.GetType());
+        }
+
+        [Theory]
+        [InlineData(typeof(IOrderApplicationService))]
+        [InlineData(typeof(IUserApplicationService))]
+        public void EachMethodOfAServiceHasAnIdentifierOfItsOwn(Type service)
+        {
+            Assert.Empty(Ox.Sys.OxServices.Contracts.Rules.OxControlerWebServiceInfo.GetWebServiceMethods(service)
+                .GroupBy(m => m.Identifier).Where(g => g.Count() > 1).Select(g => g.Key));
         }
 
         [Fact]
