@@ -198,19 +198,44 @@ namespace Ox.Tests.ExcelConnector
         /// </summary>
         public string[] ExportOrdersForAccounting(string fileName)
         {
+            if (!SignInForAccounting())
+                return new[] { "not active" };
+            return Texts(ExportOrdersHelper.Export(fileName, null, false, null)).Concat(new[] { ExportOrdersHelper.FormatResult() }).ToArray();
+        }
+
+        /// <summary>Signed in, the connector's accounting mappings written as when the program runs in Spanish.</summary>
+        private bool SignInForAccounting()
+        {
             SignIn();
             CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
             Thread.CurrentThread.CurrentUICulture = CultureInfo.GetCultureInfo("es");
             try
             {
-                if (!InnerServicesHelper.SageFacturaPlusIsActive)
-                    return new[] { "not active" };
+                return InnerServicesHelper.SageFacturaPlusIsActive;
             }
             finally
             {
                 Thread.CurrentThread.CurrentUICulture = culture;
             }
-            return Texts(ExportOrdersHelper.Export(fileName, null, false, null)).Concat(new[] { ExportOrdersHelper.FormatResult() }).ToArray();
+        }
+
+        /// <summary>A user of the shop that the accounting export of an order flagged for the users' export (ExternalID -1).</summary>
+        public void UserToExport(int oxId, string email)
+        {
+            DataPlugTestContext.Execute("INSERT INTO Users (AccountsId, ValnetiaID, Email, ExternalID, Created, Modified) VALUES (@A, @V, @E, -1, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("V", oxId), SchedulerTestContext.P("E", email));
+        }
+
+        /// <summary>Ox.ExcelConnector's users export (ExportUserHelper.Export): the flagged users written to a file, then flagged exported (ExternalID 1).</summary>
+        public string[] ExportUsers(string fileName)
+        {
+            return SignInForAccounting() ? Texts(ExportUserHelper.Export(fileName, null)) : new[] { "not active" };
+        }
+
+        public object UserExportFlag(int oxId)
+        {
+            return SchedulerTestContext.Rows("SELECT ExternalID FROM Users WHERE AccountsId = @A AND ValnetiaID = @V",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("V", oxId))[0][0];
         }
 
         /// <summary>A quotation downloaded from the shop, with one line.</summary>

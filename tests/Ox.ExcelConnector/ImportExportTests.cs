@@ -148,5 +148,21 @@ namespace Ox.Tests.ExcelConnector
             Assert.True(session.Exported(150201));
             Assert.False(session.Exported(150202));
         }
+
+        [Fact]
+        public void UsersFlaggedByTheAccountingExportAreWrittenToTheFileOnce()
+        {
+            session.UserToExport(150601, "client1506@example.com");
+            string file = session.FilePath("users1.csv");
+
+            string[] results = session.ExportUsers(file);
+
+            Assert.DoesNotContain(results, r => r.StartsWith("5"));
+            Assert.Contains("client1506@example.com", session.Text(file));
+            Assert.Equal("1", session.UserExportFlag(150601));
+            string again = session.FilePath("users2.csv");
+            session.ExportUsers(again);
+            Assert.DoesNotContain("client1506@example.com", session.Text(again));
+        }
     }
 }

@@ -42,9 +42,8 @@ namespace Ox.ExcelConnector.Helpers
 
                 var predicateA = new ITCAndJunction();
                 predicateA.Add(new ITCEqualExpressionBuilder("Users", "AccountsId", InnerServicesHelper.Identity.AccountId));
-                // Reused as the update predicate below, so only the same set of users is flagged;
-                // a user flagged -1 between the select and the update would be marked without
-                // being written.
+                // Reused by the update below, with the ValnetiaID of each user written (the
+                // mapping's UserId), so a user flagged -1 after the select waits for the next export.
                 predicateA.Add(new ITCEqualExpressionBuilder("Users", "ExternalID", -1));
 
                 using (var sqlc = new ITCSQLCommande(schema.Query, CommandType.Text, ITCTypeRequete.tr_Select))
@@ -59,11 +58,14 @@ namespace Ox.ExcelConnector.Helpers
                         // The file is saved even when there are no rows.
                         Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
 
-                        var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.tr_Update)
+                        foreach (DataRow row in dt.Rows)
                         {
-                            Predicate = predicateA
-                        };
-                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
+                            var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.tr_Update)
+                            {
+                                Predicate = new ITCAndJunction(predicateA, new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]))
+                            };
+                            IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
+                        }
 
                         _userExported = dt.Rows.Count;
 
