@@ -707,9 +707,9 @@ namespace Ox.InternalConstants.WebServices
             public const int UserUpdateBillingAddressLines = CodeBase.CodeBase_Users + CodeBase.CodeSet + 190;
             public const int UserGetBillingAddressLines = CodeBase.CodeBase_Users + CodeBase.CodeGet + 190;
             public const int UserGetDiscount = CodeBase.CodeBase_Users + CodeBase.CodeGet + 200;
-            public const int UserUpdateDiscount = CodeBase.CodeBase_Users + CodeBase.CodeGet + 200;
+            public const int UserUpdateDiscount = CodeBase.CodeBase_Users + CodeBase.CodeSet + 200;
             public const int UserGetDiscountGridCode = CodeBase.CodeBase_Users + CodeBase.CodeGet + 210;
-            public const int UserUpdateDiscountGridCode = CodeBase.CodeBase_Users + CodeBase.CodeGet + 210;
+            public const int UserUpdateDiscountGridCode = CodeBase.CodeBase_Users + CodeBase.CodeSet + 210;
             /// <summary>
             /// User deletes use steps 10 and 20, giving 40012 and 40022. The plain base-plus-verb
             /// delete, 40002, is only defined as CodeBase_DeleteUsers.
