@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using Ox.Sys.OxServices.Contracts;
+using Ox.Sys.OxServices.Helpers;
 using Ox.Sys.OxServices.OxDrawing;
 using Xunit;
 
@@ -69,16 +70,72 @@ namespace Ox.Tests.OxServicesData
                 marker.FontColor = Color.Red;
                 marker.Font = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Bold);
                 marker.Processing(source);
+                Assert.True(HasRed((Bitmap)marker.DestinationImage));
+            }
+        }
 
-                var image = (Bitmap)marker.DestinationImage;
-                bool red = false;
-                for (int x = 0; x < image.Width && !red; x++)
-                    for (int y = 0; y < image.Height && !red; y++)
-                    {
-                        Color c = image.GetPixel(x, y);
-                        red = c.R > 200 && c.G < 100 && c.B < 100;
-                    }
-                Assert.True(red);
+        [Fact]
+        public void AListThatClonesTheSourceStampsTheCloneAndLeavesTheSource()
+        {
+            using (var list = new OxWaterMarkerList { CloneSource = true })
+            {
+                list.Add(new OxWaterMarkerText { Text = "OX", FontColor = Color.Red, Font = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Bold) });
+                list.Processing(source);
+                Assert.True(HasRed((Bitmap)list.DestinationImage));
+                Assert.False(HasRed(source));
+            }
+        }
+
+        private static bool HasRed(Bitmap image)
+        {
+            for (int x = 0; x < image.Width; x++)
+                for (int y = 0; y < image.Height; y++)
+                {
+                    Color c = image.GetPixel(x, y);
+                    if (c.R > 200 && c.G < 100 && c.B < 100)
+                        return true;
+                }
+            return false;
+        }
+
+        [Fact]
+        public void APalettePhotoIsResized()
+        {
+            string gif = Path.Combine(folder, "palette.gif");
+            source.Save(gif, ImageFormat.Gif);
+            using (Image photo = Image.FromFile(gif))
+            using (IDataResult<Image> fixedSize = ImageResizeHelper.FixedSize(photo, 100, 50, null))
+            using (IDataResult<Image> constrained = ImageResizeHelper.ConstrainProportions(photo, 100, ConstrainDimension.Width, null))
+            {
+                Assert.Equal(PixelFormat.Format8bppIndexed, photo.PixelFormat);
+                Assert.Equal(new Size(100, 50), fixedSize.Data.Size);
+                Assert.Equal(new Size(98, 48), constrained.Data.Size);
+            }
+        }
+
+        [Fact]
+        public void ASaveRefusedForItsSizeLeavesTheFileAlreadyThere()
+        {
+            string path = Path.Combine(folder, "product.png");
+            source.Save(path, ImageFormat.Png);
+            long length = new FileInfo(path).Length;
+            bool? dynamicImages = General.IsDynamicImages;
+            // With dynamic images the 200x100 image is under the smallest size a save takes.
+            General.IsDynamicImages = true;
+            try
+            {
+                using (var rotate = (OxRotateContrastBrightness)OxTransformationMode.RotateContrastBrightnessInfo.NewDrawingClass())
+                {
+                    rotate.RotateFlip = OxRotateFlipType.Rotate90;
+                    rotate.SaveMode = OxTransformationImage.GetSaveModeImageInfo(OxSaveImageNone.SaveModeGuid).NewDrawingClass();
+                    using (IResult result = OxTransformationMode.ApplyAndSaveTransformation(path, rotate))
+                        Assert.True(result.IsError);
+                }
+                Assert.Equal(length, new FileInfo(path).Length);
+            }
+            finally
+            {
+                General.IsDynamicImages = dynamicImages;
             }
         }
 

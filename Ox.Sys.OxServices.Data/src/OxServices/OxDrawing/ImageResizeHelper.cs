@@ -582,7 +582,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 
             // The canvas is always the exact requested size. The resolution is copied so the DPI
             // stays the same as the source.
-            Bitmap bmPhoto = new Bitmap(width, height, imgPhoto.PixelFormat);
+            Bitmap bmPhoto = new Bitmap(width, height, ImageResizeHelper.DrawingPixelFormat(imgPhoto));
             bmPhoto.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
 
             using (Graphics grPhoto = Graphics.FromImage(bmPhoto))
@@ -667,9 +667,9 @@ namespace Ox.Sys.OxServices.OxDrawing
             int newImageWidth = destWidth - iBorder;
             int newImageHeight = destHeight - iBorder;
 
-            Bitmap bmPhoto = new Bitmap(newImageWidth, newImageHeight, imgPhoto.PixelFormat);
+            Bitmap bmPhoto = new Bitmap(newImageWidth, newImageHeight, ImageResizeHelper.DrawingPixelFormat(imgPhoto));
 
-            using (Bitmap bmTemporary = new Bitmap(destWidth, destHeight, imgPhoto.PixelFormat))
+            using (Bitmap bmTemporary = new Bitmap(destWidth, destHeight, ImageResizeHelper.DrawingPixelFormat(imgPhoto)))
             {
                 bmTemporary.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
                 using (Graphics grTmp = Graphics.FromImage(bmTemporary))
@@ -717,7 +717,7 @@ namespace Ox.Sys.OxServices.OxDrawing
 
             // Copies a width x height block starting at (posX, posY) with no scaling. Any area
             // outside the source comes out empty in the new bitmap.
-            Bitmap bmPhoto = new Bitmap(witdth, height, imgPhoto.PixelFormat);
+            Bitmap bmPhoto = new Bitmap(witdth, height, ImageResizeHelper.DrawingPixelFormat(imgPhoto));
             bmPhoto.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
 
             using (Graphics grPhoto = Graphics.FromImage(bmPhoto))
@@ -819,7 +819,7 @@ namespace Ox.Sys.OxServices.OxDrawing
             if (result.IsError)
                 return result;
 
-            Bitmap bmPhoto = new Bitmap(Width, Height, imgPhoto.PixelFormat);
+            Bitmap bmPhoto = new Bitmap(Width, Height, ImageResizeHelper.DrawingPixelFormat(imgPhoto));
             bmPhoto.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
 
             using (Graphics grPhoto = Graphics.FromImage(bmPhoto))
@@ -903,9 +903,9 @@ namespace Ox.Sys.OxServices.OxDrawing
             int width = destWidth - iBorder;
             int height = destHeight - iBorder;
 
-            Bitmap bmPhoto = new Bitmap(width, height, imgPhoto.PixelFormat);
+            Bitmap bmPhoto = new Bitmap(width, height, ImageResizeHelper.DrawingPixelFormat(imgPhoto));
 
-            using (Bitmap bmTemporary = new Bitmap(destWidth, destHeight, imgPhoto.PixelFormat))
+            using (Bitmap bmTemporary = new Bitmap(destWidth, destHeight, ImageResizeHelper.DrawingPixelFormat(imgPhoto)))
             {
                 bmTemporary.SetResolution(imgPhoto.HorizontalResolution, imgPhoto.VerticalResolution);
                 using (Graphics grTmp = Graphics.FromImage(bmTemporary))
@@ -930,6 +930,15 @@ namespace Ox.Sys.OxServices.OxDrawing
             result.Data = bmPhoto;
 
             return result;
+        }
+
+        /// <summary>
+        /// Pixel format of a new bitmap drawn from source: the source's own, or 32 bits with alpha
+        /// for an indexed one (a palette GIF, an 8-bit PNG), on which no Graphics can be made.
+        /// </summary>
+        private static PixelFormat DrawingPixelFormat(Image source)
+        {
+            return (source.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : source.PixelFormat;
         }
 
         /// <summary>

@@ -115,6 +115,13 @@ namespace Ox.Sys.OxServices.OxDrawing
 
         protected override IResult DoSaveImage(Image destinationImage, string pathFileName)
         {
+            // The size check runs before the file is opened with Create, so a rejected image
+            // leaves a file already at the path as it was.
+            IResult result = ImageResizeHelper.ImageSizeIsValid(destinationImage, pathFileName);
+
+            if (result.IsError)
+                return result;
+
             IDataResult<FileStream> fileResult = OxFileUtils.GetFileStream(pathFileName, FileMode.Create, FileAccess.ReadWrite);
 
             if (fileResult.IsError)
@@ -122,13 +129,6 @@ namespace Ox.Sys.OxServices.OxDrawing
 
             try
             {
-                // The size check runs after the file was opened with Create, so a rejected image
-                // still leaves an empty file behind.
-                IResult result = ImageResizeHelper.ImageSizeIsValid(destinationImage, pathFileName);
-
-                if (result.IsError)
-                    return result;
-
                 return ImageSavingHelper.SaveImage(destinationImage, fileResult.Data, imageFormat, SizeMaxToByte);
             }
             finally

@@ -344,9 +344,9 @@ namespace Ox.Sys.OxServices.OxDrawing
         Image w_Source = source;
         if (cloneSource)
         {
-          // With cloneSource the destination is a separate Bitmap. Without it, the destination is
-          // the source itself.
-          destinationImage = new Bitmap(w_Source);
+          // With cloneSource the destination is a separate Bitmap, with the source's resolution.
+          // Without it, the destination is the source itself.
+          destinationImage = OxAImage.NewBitmap(w_Source);
         }
         else
         {
@@ -364,9 +364,9 @@ namespace Ox.Sys.OxServices.OxDrawing
             {
               oxWaterMarker.CloneSource = false;
               oxWaterMarker.ViewWatermarkImage = this.viewWatermarkImage;
-              // Every watermark draws onto the original source, not onto destinationImage. So when
-              // cloneSource is set, the clone does not receive the stamps.
-              oxWaterMarker.Processing(w_Source);
+              // Every watermark draws onto destinationImage: the clone when cloneSource is set, so
+              // the caller's source is left as it was, else the source itself.
+              oxWaterMarker.Processing(destinationImage);
             }
             finally
             {
