@@ -1,15 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using Microsoft.Win32;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Data.OxOdbc;
 using Xunit;
 
 namespace Ox.Tests.OxServicesData
 {
     /// <summary>
     /// DataHelper: the config file, the database file it picks, the connection, backups and
-    /// their restore, on the SQL Server Compact stand-in.
+    /// their restore, on the SQL Server Compact stand-in; ODBCHelper's data sources.
     /// </summary>
     public class DataHelperTests
     {
@@ -115,6 +117,30 @@ namespace Ox.Tests.OxServicesData
             using (IResult restored = DataHelper.RestoreDataBase(DataPlugTestContext.Root + "none" + DataHelper.BackupDataPlugExt))
                 Assert.True(restored.IsError);
             Assert.Equal(new List<string> { "kept" }, DataPlugTestContext.Select("SELECT Value FROM Marker"));
+        }
+
+        [Fact]
+        public void OdbcSourcesNameTheRegistryKeyThatIsMissing()
+        {
+            // Mono keeps the registry in files, where the user has SOFTWARE (made when first opened)
+            // and no ODBC key: the test makes SOFTWARE\ODBC alone.
+            Assert.Null(Registry.CurrentUser.OpenSubKey(@"SOFTWARE\ODBC"));
+            try
+            {
+                using (IDataResult<IInformationsOdbcSource[]> sources = ODBCHelper.GetUserDataSourceNames())
+                    Assert.Equal("Register Key ODBC not defined", sources.ErrorDetails);
+
+                Registry.CurrentUser.CreateSubKey(@"SOFTWARE\ODBC").Close();
+                using (IDataResult<IInformationsOdbcSource[]> sources = ODBCHelper.GetUserDataSourceNames())
+                {
+                    Assert.True(sources.IsError);
+                    Assert.Equal("Register Key ODBC.INI not defined", sources.ErrorDetails);
+                }
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\ODBC", false);
+            }
         }
     }
 }

@@ -38,9 +38,9 @@ namespace Ox.Sys.OxServices.Data.OxOdbc
 
         /// <summary>
         /// Reads SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources under the given root. Each source found
-        /// becomes an InformationsOdbcSource tagged with the given type. When the SOFTWARE,
+        /// becomes an InformationsOdbcSource tagged with the given type. When the SOFTWARE, ODBC,
         /// ODBC.INI or "ODBC Data Sources" key is missing, Data is null and the result is marked as
-        /// an error. A missing ODBC key falls through with Data left unset and no error.
+        /// an error that names the missing key.
         /// </summary>
         private static IDataResult<IInformationsOdbcSource[]> GetDataSourceNames( RegistryKey contextKey, ODBCDataSourceType type )
         {
@@ -115,12 +115,18 @@ namespace Ox.Sys.OxServices.Data.OxOdbc
                             result.AppendLine(@"Register Key ODBC Data Sources not defined") ;
                         }
                     }
+                    else
+                    {
+                        result.Data = null ;
+                        result.IsError = true ;
+                        result.AppendLine(@"Register Key ODBC.INI not defined") ;
+                    }
                 }
                 else
                 {
                     result.Data = null ;
                     result.IsError = true ;
-                    result.AppendLine(@"Register Key ODBC.INI not defined") ;
+                    result.AppendLine(@"Register Key ODBC not defined") ;
                 }
             }
             else
