@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
+using Ox.Sys.OxServices.Data.VerX;
 using Xunit;
 
 namespace Ox.Tests.OxServicesData
@@ -8,7 +10,8 @@ namespace Ox.Tests.OxServicesData
     /// <summary>
     /// The upgrade service (DataHelper.MajDataBase): the steps registered on the entry assembly
     /// between the stored version and the application's run in version order, then the
-    /// application's version is stored.
+    /// application's version is stored. A component's version record (DataVersion2) is locked and
+    /// unlocked by its component.
     /// </summary>
     public class MajDataBaseTests
     {
@@ -73,6 +76,33 @@ namespace Ox.Tests.OxServicesData
             {
                 DataPlugTestContext.SetDbVersion("1.0.0.0");
             }
+        }
+
+        [Fact]
+        public void AComponentsVersionRecordIsLockedThenUnlocked()
+        {
+            using (var component = new LockingComponent())
+            using (var version = new DataVersion2(component))
+            {
+                version.Lock(component);
+                Assert.True(version.IsLock);
+                version.UnLock(component);
+                Assert.False(version.IsLock);
+            }
+        }
+
+        /// <summary>A versioned component with its Guid and nothing else.</summary>
+        [Guid("6F1D2C3B-4A59-4E8B-9C7D-0E1F2A3B4C5D")]
+        private sealed class LockingComponent : AbstractComponentVerX
+        {
+            public LockingComponent() : base(typeof(LockingComponent)) { }
+            public override IDataVersX2 DataComponentVers { get { return null; } }
+            public override IOxDbVersXCallBack GlobalCallBack { get { return null; } }
+            public override IOxDbVersXCallBack InitDataBaseCallBack { get { return null; } }
+            public override IOxVerXControler[] Updates { get { return null; } }
+            public override IOxSettingVersXControler Setting { get { return null; } }
+            public override IResult Execute(OxDbVerXContext context) { return null; }
+            public override IResult RestoreDataBase(string fileName) { return null; }
         }
     }
 }

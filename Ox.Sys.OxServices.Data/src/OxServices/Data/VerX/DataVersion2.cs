@@ -94,12 +94,11 @@ namespace Ox.Sys.OxServices.Data.VerX
     }
 
     /// <summary>
-    /// This calls Lock with the same arguments as Lock, so the lock instance receives the same
-    /// request in both cases.
+    /// Releases the lock that Lock took, with the same owner.
     /// </summary>
     public void UnLock(IITCDisposable owner)
     {
-      lockInstance.Lock(owner, this);
+      lockInstance.UnLock(owner, this);
     }
 
     public bool IsLock
