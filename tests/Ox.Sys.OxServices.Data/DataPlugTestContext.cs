@@ -126,6 +126,7 @@ namespace Ox.Tests.OxServicesData
                 Execute("CREATE TABLE DataVersion (ID int NOT NULL PRIMARY KEY, LatestVersion nvarchar(50) NULL, CurrentVersion nvarchar(50) NULL)");
                 Execute("CREATE TABLE UpgradeLog (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, Name nvarchar(50) NULL)");
                 Execute("CREATE TABLE Marker (ID int NOT NULL PRIMARY KEY, Value nvarchar(50) NULL)");
+                Execute("CREATE TABLE ComponentVersion (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, CurrentDbVersion nvarchar(50) NULL, LatestDbVersion nvarchar(50) NULL, MetaName nvarchar(200) NULL, Guid nvarchar(50) NULL, Description nvarchar(200) NULL)");
                 Execute("INSERT INTO DataVersion (ID, LatestVersion, CurrentVersion) VALUES (1, '1.0.0.0', '1.0.0.0')");
                 Execute("INSERT INTO Marker (ID, Value) VALUES (1, 'none')");
 

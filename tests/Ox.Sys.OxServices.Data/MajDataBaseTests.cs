@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using IxdeNia.Sys.ITCData.Data.Query;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Data;
 using Ox.Sys.OxServices.Data.VerX;
@@ -10,8 +12,8 @@ namespace Ox.Tests.OxServicesData
     /// <summary>
     /// The upgrade service (DataHelper.MajDataBase): the steps registered on the entry assembly
     /// between the stored version and the application's run in version order, then the
-    /// application's version is stored. A component's version record (DataVersion2) is locked and
-    /// unlocked by its component.
+    /// application's version is stored. A component's version record (DataVersion2) takes a new
+    /// version only while its component has not locked it.
     /// </summary>
     public class MajDataBaseTests
     {
@@ -79,16 +81,23 @@ namespace Ox.Tests.OxServicesData
         }
 
         [Fact]
-        public void AComponentsVersionRecordIsLockedThenUnlocked()
+        public void AComponentsVersionRecordTakesAVersionOnceUnlockedAndIsUpdated()
         {
+            DataPlugTestContext.InitDataBase();
+            DataPlugTestContext.Execute("DELETE FROM ComponentVersion");
             using (var component = new LockingComponent())
-            using (var version = new DataVersion2(component))
+            using (var version = new DataVersion2(component) { CurrentDbVersion = "1.0.0.0", LatestDbVersion = "1.0.0.0" })
+            using (var query = new ITCOMQuery<DataVersion2>(false))
             {
+                query.Insert(version);
                 version.Lock(component);
-                Assert.True(version.IsLock);
+                Assert.ThrowsAny<Exception>(() => version.ApplyVersion(new Version(1, 1, 0, 0)));
                 version.UnLock(component);
                 Assert.False(version.IsLock);
+                version.ApplyVersion(new Version(1, 1, 0, 0));
+                Assert.Equal(1, query.Update(version));
             }
+            Assert.Equal(new List<string> { "1.1.0.0" }, DataPlugTestContext.Select("SELECT CurrentDbVersion FROM ComponentVersion"));
         }
 
         /// <summary>A versioned component with its Guid and nothing else.</summary>

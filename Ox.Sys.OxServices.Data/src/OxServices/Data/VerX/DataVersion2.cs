@@ -165,10 +165,9 @@ namespace Ox.Sys.OxServices.Data.VerX
                   throw new MiroVanException("Invalid Component, Guid not Unic : " + ((IDataVersX2)args.HandlerParam).MetaName);
                 }
                 break;
-              // After an update any matching row fails the check, which is stricter than the
-              // insert rule.
+              // After an update the updated row itself is counted too, so the same rule holds.
               case ITCTypeRequete.tr_Update:
-                if (dt.Rows.Count > 0)
+                if (dt.Rows.Count > 1)
                 {
                   throw new MiroVanException("Invalid Component, Guid not Unic : " + ((IDataVersX2)args.HandlerParam).MetaName);
                 }
