@@ -5,7 +5,9 @@ using System.IO;
 using System.Reflection;
 using IxdeNia.Sys.ITCData.Data.ExpertSQL;
 using IxdeNia.Sys.ITCData.ManagerDrivers;
+using Microsoft.Win32;
 using Ox.DataPlug.Application;
+using Ox.DataPlug.Application.VersX;
 using Ox.Sys.OxComponentModel;
 using Ox.Sys.OxComponentModel.SysServices;
 using Ox.Sys.OxServices.Contracts;
@@ -51,6 +53,53 @@ namespace Ox.Tests.DataPlugApplication
             Assert.Equal(new List<string> { "13.19" }, runner.Select("SELECT CAST(PriceVATIncluded AS nvarchar) FROM ProductPrices WHERE PriceIndex = 1"));
             Assert.Equal(new List<string> { "5.5" }, runner.Select("SELECT CAST(TaxRateValue AS nvarchar) FROM ProductPrices WHERE PriceIndex = 1"));
         }
+
+        /// <summary>
+        /// With no backup before an upgrade (registry value DisableBackupOnUpgrade), an upgrade that a
+        /// statement of the 9.00 Products step stops is finished by the next one, once the cause is gone.
+        /// </summary>
+        [Fact]
+        public void AnUpgradeStoppedInTheProductsStepIsFinishedByTheNextOne()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+            bool hadKey;
+            object disabled = null;
+            using (RegistryKey before = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Valnetia"))
+                if (hadKey = before != null)
+                    disabled = before.GetValue("DisableBackupOnUpgrade");
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Valnetia"))
+                key.SetValue("DisableBackupOnUpgrade", "1");
+            try
+            {
+                // A Category4Name already there stops the step's ADD of it.
+                Assert.Contains("Category4Name", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "Products", "ALTER TABLE Products ADD Category4Name ntext NULL"));
+                Assert.Equal("11.30.0.0 11.30 ", runner.Upgrade("Products", "ALTER TABLE Products DROP COLUMN Category4Name"));
+            }
+            finally
+            {
+                // As it was: no key, no value, or its value.
+                if (!hadKey)
+                    Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Valnetia", false);
+                else
+                    using (RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Valnetia"))
+                        if (disabled == null) key.DeleteValue("DisableBackupOnUpgrade", false); else key.SetValue("DisableBackupOnUpgrade", disabled);
+            }
+            Assert.Equal(new List<string> { "Category4Name", "CategoryParentID9", "State" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
+                "WHERE TABLE_NAME = 'Products' AND COLUMN_NAME IN ('Category4Name', 'CategoryParentID9', 'State') ORDER BY COLUMN_NAME"));
+        }
+
+        /// <summary>The 8.00 CielSettings step, on a database that has one of its two columns (an upgrade stopped between them), adds the other.</summary>
+        [Fact]
+        public void TheCielSettingsStepAddsTheColumnThatIsMissing()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+            Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "CielSettings"));
+            Assert.Equal("", runner.RunStep(typeof(_8_00_CielSettingsUpdate).FullName, "ALTER TABLE CielSettings DROP COLUMN CheckPhone"));
+            Assert.Equal(new List<string> { "CheckPhone", "ImportSalesRepresentative" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
+                "WHERE TABLE_NAME = 'CielSettings' AND COLUMN_NAME IN ('ImportSalesRepresentative', 'CheckPhone') ORDER BY COLUMN_NAME"));
+        }
     }
 
     /// <summary>In the test's domain: the program's exe as entry assembly, its local database in a temp folder.</summary>
@@ -73,6 +122,12 @@ namespace Ox.Tests.DataPlugApplication
             using (IDataResult<bool> copy = DataHelper.CopyBDD(FilesResources.MiroVanPlug, DataHelper.GetDataBasePathFile()))
                 if (!copy.Data)
                     return copy.ErrorDetails;
+            return Upgrade(tables, before);
+        }
+
+        /// <summary>Runs the given statements on this domain's database, then the upgrade; returns as CreateFromNothing does.</summary>
+        public string Upgrade(string tables, params string[] before)
+        {
             foreach (string sql in before)
                 DataPlugTestContext.Execute(sql);
             using (IResult result = DataHelper.MajDataBase())
@@ -91,6 +146,34 @@ namespace Ox.Tests.DataPlugApplication
                 }
             }
             return found;
+        }
+
+        /// <summary>
+        /// Runs the given statements, then the upgrade step of that type as the upgrade runs it (Init,
+        /// then Execute, on one instance); returns their errors.
+        /// </summary>
+        public string RunStep(string stepType, params string[] before)
+        {
+            foreach (string sql in before)
+                DataPlugTestContext.Execute(sql);
+            var step = (IOxDbVersXCallBack)Activator.CreateInstance(typeof(FilesResources).Assembly.GetType(stepType, true));
+            using (ITCManagerDriver manager = DataHelper.NewITCManagerDriver(null))
+            {
+                manager.Open();
+                var args = new StepArgs { ManagerDriver = manager };
+                using (IResult init = step.Init(null, args))
+                using (IResult execute = step.Execute(null, args))
+                    return init.ErrorDetails + execute.ErrorDetails;
+            }
+        }
+
+        private sealed class StepArgs : IOxDbVersXCallBackArgs
+        {
+            public ITCManagerDriver ManagerDriver { get; set; }
+            public OxDbVerXContext ContextVersX { get { return OxDbVerXContext.MajApp; } }
+            public Version CurrentDbVersion { get { return null; } }
+            public Version FinalDbVers { get { return null; } }
+            public OxDbVersXStep Step { get { return OxDbVersXStep.Execute; } }
         }
 
         /// <summary>The first column of the rows the query returns, from the database of this domain.</summary>

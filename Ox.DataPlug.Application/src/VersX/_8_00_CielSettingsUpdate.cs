@@ -17,10 +17,11 @@ namespace Ox.DataPlug.Application.VersX
         private const string cst_ColumnRepresentativeExists = @"select Count(1) from information_schema.columns where table_name = 'CielSettings' and Column_Name='ImportSalesRepresentative'";
         private const string cst_ColumnPhoneExists = @"select Count(1) from information_schema.columns where table_name = 'CielSettings' and Column_Name='CheckPhone'";
         /// <summary>
-        /// Shared by both checks below: set to true if either column is found, so one existing
-        /// column stops both ADD commands.
+        /// One flag for each check below, so that an existing column stops only its own ADD
+        /// command.
         /// </summary>
-        private bool _Exists;
+        private bool _RepresentativeExists;
+        private bool _PhoneExists;
 
         #endregion
         #region CST COMMANDS
@@ -34,24 +35,23 @@ namespace Ox.DataPlug.Application.VersX
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 if (result != null && result == 1)
-                    _Exists = true;
+                    _RepresentativeExists = true;
             }
-            // Runs even when the first check already set _Exists; it can only set the flag to
-            // true, never clear it.
+            // Runs whatever the first check found, and sets its own flag.
             using (ITCSQLCommande command = new ITCSQLCommande(cst_ColumnPhoneExists, System.Data.CommandType.Text, ITCTypeRequete.Query))
             {
                 int? result = ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) as int?;
                 if (result != null && result == 1)
-                    _Exists = true;
+                    _PhoneExists = true;
             }
             return ResultServiceHelper.NewResultOK();
         }
 
         public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
         {
-            // Both columns are added only when neither was found; if exactly one exists, the other
-            // is never added by this step.
-            if (!_Exists)
+            // Each column is added only when it was not found; if exactly one exists, only the
+            // other is added.
+            if (!_RepresentativeExists || !_PhoneExists)
             {
                 foreach (ITCSQLCommande command in CommandList())
                 {
@@ -65,16 +65,17 @@ namespace Ox.DataPlug.Application.VersX
         }
 
         /// <summary>
-        /// The order here sets the order of the ALTERs in Execute, and a new list is built on every
-        /// call.
+        /// The ALTERs of the columns that Init did not find; the order here sets their order in
+        /// Execute, and a new list is built on every call.
         /// </summary>
         private List<ITCSQLCommande> CommandList()
         {
-            return new List<ITCSQLCommande>()
-            {
-                new ITCSQLCommande(cst_AlterAddImportSalesRepresentative, System.Data.CommandType.Text, ITCTypeRequete.Query),
-                new ITCSQLCommande(cst_AlterAddCheckPhone, System.Data.CommandType.Text, ITCTypeRequete.Query)
-            };
+            List<ITCSQLCommande> commands = new List<ITCSQLCommande>();
+            if (!_RepresentativeExists)
+                commands.Add(new ITCSQLCommande(cst_AlterAddImportSalesRepresentative, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            if (!_PhoneExists)
+                commands.Add(new ITCSQLCommande(cst_AlterAddCheckPhone, System.Data.CommandType.Text, ITCTypeRequete.Query));
+            return commands;
         }
 
     }

@@ -8,9 +8,9 @@ namespace Ox.DataPlug.Application.VersX
     using Ox.Sys.OxServices.Helpers;
 
     /// <summary>
-    /// Upgrade step for the Products table: removes old indexes, adds State and the extra category
-    /// columns, widens the SKU columns to 40 characters, then rebuilds the SKU indexes. Init must
-    /// run before Execute, because Execute relies on the flag Init sets.
+    /// Upgrade step for the Products table: removes old indexes, widens the SKU columns to 40
+    /// characters, adds the extra category columns and State, then rebuilds the SKU indexes. Init
+    /// must run before Execute, because Execute relies on the flag Init sets.
     /// </summary>
     internal sealed class _9_00_DataProductsUpdate : AbstractDbVerXCallBack
     {
@@ -19,8 +19,8 @@ namespace Ox.DataPlug.Application.VersX
         #region Command
 
         /// <summary>
-        /// Only the State column is checked, so a database that has State but lacks any category
-        /// column is treated as already upgraded and gets nothing.
+        /// Only the State column is checked: it is added last, so a database that has it has every
+        /// change of the list.
         /// </summary>
         private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name='State'";
 
@@ -145,18 +145,14 @@ namespace Ox.DataPlug.Application.VersX
                 {
                     #region Drop index
 
-                    // The count this query returns is thrown away, so the drop below runs whether
-                    // or not the index was found. A missing index makes the drop throw, and the
-                    // empty catch swallows that.
+                    // The drop below runs only when this query finds the index (a rerun finds the
+                    // indexes gone): a failed drop would leave the manager in error, and every
+                    // later statement of the step would fail with it, whatever the empty catch does.
                     using (var command = new ITCSQLCommande(cst_selectIndex1Sqlce, System.Data.CommandType.Text, ITCTypeRequete.tr_Select))
                     {
-                        // The result is ignored. This call only proves that the catalog view can
-                        // be queried, and on a server without it the exception jumps straight to
-                        // the catch.
-                        ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
-
                         // The drop has to happen before the column changes below, because the
                         // ItemSKU alter can fail while an index still uses the column.
+                        if (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) != null)
                         using (var command1 = new ITCSQLCommande(cst_DropIndex1, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
@@ -178,8 +174,7 @@ namespace Ox.DataPlug.Application.VersX
                     // starts from a table without it.
                     using (var command = new ITCSQLCommande(cst_selectIndex2Sqlce, System.Data.CommandType.Text, ITCTypeRequete.tr_Select))
                     {
-                        ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
-
+                        if (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) != null)
                         using (var command1 = new ITCSQLCommande(cst_DropIndex2, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
@@ -201,8 +196,7 @@ namespace Ox.DataPlug.Application.VersX
                     // not hit an existing name.
                     using (var command = new ITCSQLCommande(cst_selectIndex3Sqlce, System.Data.CommandType.Text, ITCTypeRequete.tr_Select))
                     {
-                        ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command);
-
+                        if (ITCManagerDriver.ExecuteScalar(args.ManagerDriver, command) != null)
                         using (var command1 = new ITCSQLCommande(cst_DropIndex3, System.Data.CommandType.Text, ITCTypeRequete.tr_Update))
                         {
                             ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command1);
@@ -294,7 +288,6 @@ namespace Ox.DataPlug.Application.VersX
             // commands created in the using blocks.
             return new System.Collections.Generic.List<ITCSQLCommande>()
                     {
-                        new ITCSQLCommande(cst_AlterAddState, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
                         new ITCSQLCommande(cst_AlterItemSKU, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
                         new ITCSQLCommande(cst_AlterParentItemSKU, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
                         new ITCSQLCommande(cst_AlterLinkedItemSKU, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
@@ -329,7 +322,9 @@ namespace Ox.DataPlug.Application.VersX
                         new ITCSQLCommande(cst_AddCategoryParentID6, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
                         new ITCSQLCommande(cst_AddCategoryParentID7, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
                         new ITCSQLCommande(cst_AddCategoryParentID8, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
-                        new ITCSQLCommande(cst_AddCategoryParentID9, System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
+                        new ITCSQLCommande(cst_AddCategoryParentID9, System.Data.CommandType.Text, ITCTypeRequete.tr_Update),
+
+                        new ITCSQLCommande(cst_AlterAddState, System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
                     };
         }
 
