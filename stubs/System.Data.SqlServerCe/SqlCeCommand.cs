@@ -74,11 +74,12 @@ namespace System.Data.SqlServerCe
             {
                 throw new InvalidOperationException("ExecuteNonQuery requires an open and available Connection.");
             }
-            SqliteCommand inner = connection.Inner.CreateCommand();
+            SqlCeTransaction runIn = transaction ?? SqlCeTransaction.OpenOnOtherConnection(connection);
+            SqliteCommand inner = (runIn != null ? runIn.Connection : connection).Inner.CreateCommand();
             inner.CommandText = sql;
-            if (transaction != null)
+            if (runIn != null)
             {
-                inner.Transaction = transaction.Inner;
+                inner.Transaction = runIn.Inner;
             }
             foreach (SqlCeParameter parameter in parameters)
             {

@@ -10,6 +10,14 @@ namespace System.Data.SqlServerCe
     /// </summary>
     public sealed class SqlCeTransaction : DbTransaction
     {
+        /// <summary>
+        /// The transaction open on this thread. SQLite locks the whole file where SQL Server Compact
+        /// locks rows: a statement that another connection to the same file runs on this thread
+        /// while it is open runs in it (SqlCeCommand), instead of waiting for good on this thread's lock.
+        /// </summary>
+        [ThreadStatic]
+        private static SqlCeTransaction open;
+
         private readonly SqlCeConnection connection;
         private readonly SqliteTransaction inner;
         private readonly IsolationLevel isolationLevel;
@@ -19,6 +27,21 @@ namespace System.Data.SqlServerCe
             this.connection = connection;
             this.inner = inner;
             this.isolationLevel = isolationLevel;
+            open = this;
+        }
+
+        /// <summary>
+        /// The transaction open on this thread on another connection to the file of the given one, or null.
+        /// </summary>
+        internal static SqlCeTransaction OpenOnOtherConnection(SqlCeConnection connection)
+        {
+            return open != null && open.connection != connection && open.connection.State == ConnectionState.Open
+                && string.Equals(open.connection.DataSource, connection.DataSource, StringComparison.OrdinalIgnoreCase) ? open : null;
+        }
+
+        internal SqlCeConnection Connection
+        {
+            get { return connection; }
         }
 
         internal SqliteTransaction Inner
@@ -41,6 +64,7 @@ namespace System.Data.SqlServerCe
             try
             {
                 inner.Commit();
+                Close();
             }
             catch (SqliteException e)
             {
@@ -53,6 +77,7 @@ namespace System.Data.SqlServerCe
             try
             {
                 inner.Rollback();
+                Close();
             }
             catch (SqliteException e)
             {
@@ -65,8 +90,17 @@ namespace System.Data.SqlServerCe
             if (disposing)
             {
                 inner.Dispose();
+                Close();
             }
             base.Dispose(disposing);
+        }
+
+        private void Close()
+        {
+            if (open == this)
+            {
+                open = null;
+            }
         }
     }
 }

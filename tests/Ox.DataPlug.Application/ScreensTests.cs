@@ -138,6 +138,25 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// Deletes the account's user as the user list's Delete does (ResetData.DeleteUser, whose
+        /// session's transaction is open while TriggerDeleteUserSyncTables takes the user off the shop's
+        /// queue); gives back the error text, or null when the delete has not ended in 30 seconds.
+        /// </summary>
+        public string DeleteUserAsTheListDoes(int account, string email)
+        {
+            OxSecurityPrincipal.SetIdentity(new TestIdentity(account));
+            IWSIdentity identity = Ox.DataPlug.Application.Helper.InnerServicesHelper.Identity;
+            using (var users = new UserCRUDService())
+            using (var byEmail = new ITCEqualExpression("Email", email))
+            {
+                IDataPlugUser user = users.NewDataUser(identity);
+                user.Id = users.Select(identity, byEmail).Single().Id;
+                var delete = System.Threading.Tasks.Task.Run(() => Ox.WinCRUDServices.Helpers.ResetData.DeleteUser(identity, user, users));
+                return delete.Wait(30000) ? delete.Result.ErrorDetails ?? "" : null;
+            }
+        }
+
+        /// <summary>
         /// Signs the account in as the program's start does (its row becomes the account in use),
         /// opens the quotation list as the main window's menu does, ticks its filter box and gives
         /// back the box's text, then the ValnetiaIDs of the rows it keeps.
@@ -526,6 +545,18 @@ namespace Ox.Tests.DataPlugApplication
             DataPlugTestContext.Execute("INSERT INTO ProductsExt (PRODUCTID, AccountsId, Name, Language) SELECT ID, AccountsId, 'Chaise', 'fr' FROM Products WHERE ItemSKU = 'SKU-3986'");
             screens.ChangeProductsLanguage(account, "fr", "en");
             Assert.Equal(new object[] { "en", "en" }, SchedulerTestContext.Rows("SELECT Products.Language, ProductsExt.Language FROM Products INNER JOIN ProductsExt ON Products.ID = ProductsExt.PRODUCTID WHERE ItemSKU = 'SKU-3986'").Single());
+        }
+
+        /// <summary>The user list's delete takes a user that an import queued for the shop out of Users and out of the queue.</summary>
+        [Fact]
+        public void UserListDeleteRemovesAUserQueuedForTheShop()
+        {
+            const int account = 3987;
+            DataPlugTestContext.Execute("INSERT INTO Users (AccountsId, ValnetiaID, Email) VALUES (@Account, 19, 'queued@example.com')", P("Account", account));
+            DataPlugTestContext.Execute("INSERT INTO SyncTables (AccountsID, ValnetiaID, TableName, Created, Modified) SELECT AccountsId, ID, 'Users', '2026-03-01', '2026-03-01' FROM Users WHERE Email = 'queued@example.com'");
+            Assert.Equal("", screens.DeleteUserAsTheListDoes(account, "queued@example.com"));
+            Assert.Empty(SchedulerTestContext.Rows("SELECT ID FROM Users WHERE AccountsId = 3987"));
+            Assert.Empty(SchedulerTestContext.Rows("SELECT ID FROM SyncTables WHERE AccountsID = 3987"));
         }
     }
 }
