@@ -58,13 +58,14 @@ namespace Ox.ExcelConnector.Helpers
                         // The file is saved even when there are no rows.
                         Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
 
+                        var manager = Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null);
                         foreach (DataRow row in dt.Rows)
                         {
                             var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET ExternalID = 1", CommandType.Text, ITCTypeRequete.tr_Update)
                             {
                                 Predicate = new ITCAndJunction(predicateA, new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]))
                             };
-                            IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
+                            IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(manager, sqlc2);
                         }
 
                         _userExported = dt.Rows.Count;
