@@ -970,11 +970,11 @@ namespace Ox.CommonApplicationServices.ValidatorClasses
                                 }
                                 else
                                 {
-                                    // When names are extracted, a backslash is inserted only while
-                                    // the accumulated name contains none yet. Empty names are
-                                    // appended without a separator.
+                                    // When names are extracted, a backslash is inserted between
+                                    // levels unless the name so far already ends with one. Empty
+                                    // names are appended without a separator.
                                     if (!STRUtils.IsNullOrEmptyOrWhiteSpace(result_ext_category_Name) && 
-                                        !STRUtils.Contains(result_ext_category_Name, "\\") &&
+                                        !result_ext_category_Name.EndsWith("\\") &&
                                         !STRUtils.IsNullOrEmptyOrWhiteSpace(catName))
                                         result_ext_category_Name += "\\";
                                     result_ext_category_Name += catName;
