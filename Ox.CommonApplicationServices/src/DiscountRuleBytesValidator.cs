@@ -60,13 +60,12 @@ namespace Ox.CommonApplicationServices
 
         private static string[] headerlist = new[] { "gZip" };
         /// <summary>
-        /// This reads Data.MediaType without a null check, so an entity with no Data makes this
-        /// handler throw.
+        /// An entity with no Data has no media type to check here, as CheckStream lets it pass.
         /// </summary>
         internal static void CheckMediaType(IDiscountRuleBytesEntity discountRuleBytesEntity, ResultService result)
         {
             // Only the exact, case-sensitive media type "bin" is accepted.
-            if (discountRuleBytesEntity.Data.MediaType != "bin")
+            if (discountRuleBytesEntity.Data != null && discountRuleBytesEntity.Data.MediaType != "bin")
             {
                 result.IsError = true;
                 result.AppendLine(SR.ImageGalleryMediaTypeNotSupported.Format(discountRuleBytesEntity.GZipFileName, discountRuleBytesEntity.Data.MediaType));
