@@ -3,6 +3,7 @@ using System.Linq;
 using IxdeNia.Sys.Utils;
 using Ox.CommonApplicationServices;
 using Ox.CommonApplicationServices.Contracts;
+using Ox.CommonApplicationServices.ValidatorClasses;
 using Ox.Sys.OxServices.Contracts;
 using Ox.Sys.OxServices.Helpers;
 using Xunit;
@@ -102,6 +103,15 @@ namespace Ox.Tests.CommonApplicationServices
         }
 
         [Fact]
+        public void ImageCategoryNamesAreJoinedByABackslashAtEachLevel()
+        {
+            IDataResult<string> path = InnerProductValidator.ExtractCategoryName(
+                "Name[=]A[|]Desc[=]a[/]Name[=]B[|]Desc[=]b[/]Name[=]C[|]Desc[=]c", "photo.jpg");
+            Assert.True(path.IsOk, path.ErrorDetails);
+            Assert.Equal("A\\B\\C", path.Data);
+        }
+
+        [Fact]
         public void UserCustomFieldsAreCheckedByTheirType()
         {
             IUserEntity user = EntityFactories.UserFactory.NewUserEntity();
@@ -162,6 +172,16 @@ namespace Ox.Tests.CommonApplicationServices
             IResult bad = Validate(order);
             Assert.True(bad.IsError);
             Assert.Contains(new string('9', 21), bad.ErrorDetails);
+        }
+
+        [Fact]
+        public void DiscountRuleFileWithNoDataGetsAResultNotAnException()
+        {
+            IDiscountRuleBytesEntity rules = EntityFactories.DiscountRuleFactory.NewDiscountRuleBytesEntity();
+            rules.GZipFileName = "rules.csv.gz";
+            rules.Data = null;
+            IResult result = Validate(rules);
+            Assert.True(result.IsOk, result.ErrorDetails);
         }
 
         [Fact]
