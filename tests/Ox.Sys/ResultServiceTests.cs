@@ -85,6 +85,17 @@ namespace Ox.Tests.OxSys
         }
 
         [Fact]
+        public void DataResultsOfOneTypeWriteDataOfEachRuntimeType()
+        {
+            foreach (object data in new object[] { "text", 5 })
+            {
+                var text = new StringWriter();
+                new XmlSerializer(typeof(DataResultService<object>)).Serialize(text, new DataResultService<object>(data));
+                Assert.Contains(">" + data + "</", text.ToString());
+            }
+        }
+
+        [Fact]
         public void DataResultCrossesADomainBoundaryBySerialization()
         {
             var result = new DataResultService<string>("payload", 500, "failed", new InvalidOperationException("why"));

@@ -491,7 +491,7 @@ namespace Ox.Sys.OxServices
 
         /// <summary>
         /// The data is read only when the element name matches the root name chosen for this result
-        /// type, compared through IdemTEXT.
+        /// and data type, compared through IdemTEXT.
         /// </summary>
         protected override void ReadElement(XmlReader reader, string nameElement)
         {
@@ -516,15 +516,15 @@ namespace Ox.Sys.OxServices
 
         private static IDataResultReaderWriterXML GetDataWriterXML(Type typeDataResult, Type typeOfData)
         {
-            // One reader/writer per result type, cached for the life of the process; the
-            // XmlSerializer it builds is costly. The data type seen on first use decides the
-            // serializer for that result type.
-            if (_DataResultWriterXMLCached.Contains(typeDataResult) == false)
+            // One reader/writer per result type and data type, cached for the life of the process;
+            // the XmlSerializer it builds is costly.
+            Tuple<Type, Type> key = Tuple.Create(typeDataResult, typeOfData);
+            if (_DataResultWriterXMLCached.Contains(key) == false)
             {
-                _DataResultWriterXMLCached[typeDataResult] = new DataResulReadertWriterXML(typeDataResult, typeOfData);
+                _DataResultWriterXMLCached[key] = new DataResulReadertWriterXML(typeDataResult, typeOfData);
             }
 
-            return (IDataResultReaderWriterXML)_DataResultWriterXMLCached[typeDataResult];
+            return (IDataResultReaderWriterXML)_DataResultWriterXMLCached[key];
 
         }
         /// <summary>
