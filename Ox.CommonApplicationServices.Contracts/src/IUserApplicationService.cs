@@ -112,8 +112,8 @@ namespace Ox.CommonApplicationServices.Contracts
         IDataResult<IUserEntity> UserGetPriceIndex(IWSIdentity identity, IUserIdEntity User);
         
         /// <summary>
-        /// This id pair, 40200 and 40210, breaks the even/odd rule and is also used by the matching
-        /// update methods. Only the second attribute argument tells the read from the update.
+        /// This id pair, 40200 and 40210, breaks the even/odd rule; the matching update methods take
+        /// 40201 and 40211.
         /// </summary>
         [OxWSMethodInfos(40200, 0, Name = "UserGetDiscount")]
         IDataResult<IUserEntity> UserGetDiscount(IWSIdentity identity, IUserIdEntity User);
