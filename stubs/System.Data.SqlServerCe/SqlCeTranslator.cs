@@ -8,7 +8,7 @@ namespace System.Data.SqlServerCe
     /// Rewrites the SQL Server Compact forms that the program sends into SQLite's: SELECT TOP n,
     /// IDENTITY(s,i) columns, @@IDENTITY, INFORMATION_SCHEMA views, bracketed type names, index
     /// names (within a table), sp_rename of a table, ALTER COLUMN, EXISTS((...)), table-qualified
-    /// columns of INSERT and UPDATE. Text columns compare without case, as in SQL Server Compact.
+    /// columns of INSERT and UPDATE, DELETE without FROM. Text columns compare without case, as in SQL Server Compact.
     /// </summary>
     internal static class SqlCeTranslator
     {
@@ -29,6 +29,7 @@ namespace System.Data.SqlServerCe
         private static readonly Regex AlterColumn = new Regex(@"^\s*ALTER\s+TABLE\s*\S+\s*(ALTER\s+COLUMN|DROP\s+CONSTRAINT)\b", Options);
         private static readonly Regex WriteTable = new Regex(@"^\s*(?:INSERT\s+INTO|UPDATE)\s+(\[?\w+\]?)", Options);
         private static readonly Regex ExistsDoubleParenthesis = new Regex(@"\bEXISTS\s*\(\s*\(", Options);
+        private static readonly Regex DeleteWithoutFrom = new Regex(@"^(\s*DELETE)\s+(?!FROM\b|TOP\b)", Options);
         private static readonly Regex RowCountStatement = new Regex(@"^\s*(INSERT|UPDATE|DELETE)\b", Options);
 
         /// <summary>
@@ -83,6 +84,7 @@ namespace System.Data.SqlServerCe
             }
 
             result = SingleExistsParenthesis(result);
+            result = DeleteWithoutFrom.Replace(result, "$1 FROM ");
             result = RenameTable.Replace(result, "ALTER TABLE [$1] RENAME TO [$2]");
             // An index is named within its table, as in SQL Server Compact; SQLite names it in the
             // whole file, so it is stored as [table.index].

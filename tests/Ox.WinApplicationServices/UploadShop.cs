@@ -212,20 +212,26 @@ namespace Ox.Tests.WinApplicationServices
         /// A customer's price on a product entered as the connectors enter it
         /// (DiscountRuleApplicationService.AddDiscountRuleCustomPrice, kept for upload).
         /// </summary>
-        public string EnterCustomerPrice(string name, string sku, string email, double value)
+        public string EnterCustomerPrice(string name, string sku, string email, double value, bool active = true)
         {
             SignIn();
             var rule = new DataPlugDiscountRuleCustomPriceEntity();
             rule.OxId = ProductId(sku);
             rule.UserIdEntity.OxId = UserId(email);
             rule.DiscountRuleEntity.Name = name;
-            rule.DiscountRuleEntity.Active = true;
+            rule.DiscountRuleEntity.Active = active;
             rule.DiscountRuleEntity.DiscountValue = value;
             var service = new DiscountRuleApplicationService();
             service.SessionStart(OxSecurityPrincipal.Principal.Identity);
             IDataResult<int> result = service.AddDiscountRuleCustomPrice(OxSecurityPrincipal.Principal.Identity, rule);
             service.SessionEnd(OxSecurityPrincipal.Principal.Identity);
             return result.StatusCode + ":" + result.ErrorDetails;
+        }
+
+        /// <summary>The names of the local database's discount rules.</summary>
+        public string[] LocalRuleNames()
+        {
+            return DataPlugTestContext.Select("SELECT Name FROM DiscountRules").ToArray();
         }
 
         /// <summary>The scheduled task's call (UploadDiscountRulesTaskClient): the rules as one file.</summary>

@@ -148,6 +148,20 @@ namespace Ox.Tests.WinApplicationServices
             Assert.Equal(files + 1, shop.Rows("tasks").Length);
         }
 
+        [Fact]
+        public void InactiveCustomerPriceGoesUpInARuleFileAndLeavesTheLocalRules()
+        {
+            Assert.StartsWith("200:", shop.Session.EnterProduct("SKU-4316", "Chaise", 3));
+            Assert.StartsWith("200:", shop.Session.EnterUser("buyer4316@example.com", "Petit"));
+            shop.Session.UploadProducts();
+            shop.Session.UploadUsers();
+            Assert.StartsWith("200:", shop.Session.EnterCustomerPrice("Price4316", "SKU-4316", "buyer4316@example.com", 7, false));
+
+            Assert.DoesNotContain(shop.Session.UploadDiscountRules(), r => r.StartsWith("5"));
+            Assert.Contains("Price4316", Unzip(UploadShop.Child(shop.Rows("tasks").Last(), "GZipBytes")));
+            Assert.DoesNotContain("Price4316", shop.Session.LocalRuleNames());
+        }
+
         private static string Unzip(string base64)
         {
             using (var zip = new System.IO.Compression.GZipStream(new System.IO.MemoryStream(Convert.FromBase64String(base64)), System.IO.Compression.CompressionMode.Decompress))
