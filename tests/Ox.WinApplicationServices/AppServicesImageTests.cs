@@ -79,6 +79,23 @@ namespace Ox.Tests.WinApplicationServices
             }
         }
 
+        /// <summary>An image given without a category (the call of OxItemExtendedCategoryImageCallBack) is stored.</summary>
+        [Fact]
+        public void ImageWithoutACategoryIsStored()
+        {
+            using (TestIdentity identity = new TestIdentity(4317))
+            using (ImageGalleryApplicationService service = new ImageGalleryApplicationService(folder))
+            {
+                FileInfo file = Picture("clog.png", Color.Green);
+                IDataResult<int> added;
+                using (DataPlugImageGalleryEntity entity = new DataPlugImageGalleryEntity(folder, file))
+                    added = service.UpdateFile(identity, file, folder, entity, true);
+                Assert.False(added.IsError, added.ErrorDetails);
+                Assert.True(service.NewImage);
+                Assert.True(File.Exists(service.ImageFromProduct(identity, "clog.png")));
+            }
+        }
+
         [Fact]
         public void ImageNotInTheGalleryIsLookedForInTheDataFolderOnly()
         {

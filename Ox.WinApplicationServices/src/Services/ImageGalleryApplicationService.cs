@@ -121,9 +121,8 @@ namespace Ox.WinApplicationServices.Services
             IDataResult<int> result = new DataResultService<int>();
             DataResultService<IDataImageGallery> dataResult = new DataResultService<IDataImageGallery>();
 
-            // ImageGallery.Category.Name is read here, before the null checks below, so
-            // ImageGallery and its Category must be non-null on entry.
-            if (FileToUpdate(identity, file, ImageGallery.Category.Name, dataResult))
+            // Without a category, the stored image is looked for by its file name alone.
+            if (FileToUpdate(identity, file, ImageGallery.Category != null ? ImageGallery.Category.Name : null, dataResult))
             {
 
                 if (!dataResult.IsError)
