@@ -100,6 +100,31 @@ namespace Ox.Tests.DataPlugApplication
             Assert.Equal(new List<string> { "CheckPhone", "ImportSalesRepresentative" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
                 "WHERE TABLE_NAME = 'CielSettings' AND COLUMN_NAME IN ('ImportSalesRepresentative', 'CheckPhone') ORDER BY COLUMN_NAME"));
         }
+
+        /// <summary>The 7.40 ProductPackaging step, on a database that an upgrade left with its first three columns, adds the other two.</summary>
+        [Fact]
+        public void TheProductPackagingStepAddsTheColumnsThatAreMissing()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+            Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "ProductPackaging"));
+            Assert.Equal("", runner.RunStep(typeof(_7_40_DataProductPackagingUpdate).FullName,
+                "ALTER TABLE ProductPackaging DROP COLUMN Optional", "ALTER TABLE ProductPackaging DROP COLUMN DefaultPackagingName"));
+            Assert.Equal(new List<string> { "DefaultPackagingName", "Optional", "UserID" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
+                "WHERE TABLE_NAME = 'ProductPackaging' AND COLUMN_NAME IN ('UserID', 'Optional', 'DefaultPackagingName') ORDER BY COLUMN_NAME"));
+        }
+
+        /// <summary>The 7.50 Products step, on a database that an upgrade left with TaxClassID alone, adds TaxClassName.</summary>
+        [Fact]
+        public void TheProductsTaxClassStepAddsTheNameThatIsMissing()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+            Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "Products"));
+            Assert.Equal("", runner.RunStep(typeof(_7_50_DataProductUpdate).FullName, "ALTER TABLE Products DROP COLUMN TaxClassName"));
+            Assert.Equal(new List<string> { "TaxClassID", "TaxClassName" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
+                "WHERE TABLE_NAME = 'Products' AND COLUMN_NAME IN ('TaxClassID', 'TaxClassName') ORDER BY COLUMN_NAME"));
+        }
     }
 
     /// <summary>In the test's domain: the program's exe as entry assembly, its local database in a temp folder.</summary>

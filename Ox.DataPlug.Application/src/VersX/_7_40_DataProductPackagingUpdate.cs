@@ -11,15 +11,16 @@ namespace Ox.DataPlug.Application.VersX
 {
     /// <summary>
     /// Upgrade step that adds the UserID, DisableDiscount, DefaultPackagingPrice, Optional and
-    /// DefaultPackagingName columns to ProductPackaging when UserID is not yet there.
+    /// DefaultPackagingName columns to ProductPackaging when DefaultPackagingName is not yet there.
     /// </summary>
     internal sealed class _7_40_DataProductPackagingUpdate : AbstractDbVerXCallBack
     {
         #region Constants
         /// <summary>
-        /// UserID is the only column probed, so it stands for the whole set of five columns.
+        /// DefaultPackagingName is the only column probed: it is added last, so it stands for the
+        /// whole set of five columns.
         /// </summary>
-        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'ProductPackaging' and Column_Name='UserID'";
+        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'ProductPackaging' and Column_Name='DefaultPackagingName'";
         private const string cst_AlterAddUserID = "ALTER TABLE [ProductPackaging] ADD UserID int NULL";
         private const string cst_AlterDisableDiscount = "ALTER TABLE [ProductPackaging] ADD DisableDiscount BIT NULL";
         private const string cst_AlterAddDefaultPackagingPrice = "ALTER TABLE [ProductPackaging] ADD DefaultPackagingPrice float NULL";
@@ -66,23 +67,23 @@ namespace Ox.DataPlug.Application.VersX
         {
             if (!_Exists)
             {
-                // UserID goes first. Once it exists, Init marks the step done, so later runs skip
-                // all five ALTERs even if a later one never ran.
+                // UserID goes first. A column that an earlier run added is not added again, so a
+                // run stopped part way is finished by the next one.
                 using (var commandAlter = new ITCSQLCommande(cst_AlterAddUserID, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                 {
-                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter) != 0)
+                    if (ColumnExists(args, "ProductPackaging", "UserID") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter) != 0)
                     {
                         using (var commandAlter2 = new ITCSQLCommande(cst_AlterDisableDiscount, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                         {
-                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter2) != 0)
+                            if (ColumnExists(args, "ProductPackaging", "DisableDiscount") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter2) != 0)
                             {
                                 using (var commandAlter3 = new ITCSQLCommande(cst_AlterAddDefaultPackagingPrice, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                 {
-                                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter3) != 0)
+                                    if (ColumnExists(args, "ProductPackaging", "DefaultPackagingPrice") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter3) != 0)
                                     {
                                         using (var commandAlter4 = new ITCSQLCommande(cst_AlterOptional, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                         {
-                                            if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter4) != 0)
+                                            if (ColumnExists(args, "ProductPackaging", "Optional") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandAlter4) != 0)
                                             {
                                                 using (var commandAlter5 = new ITCSQLCommande(cst_AlterAddDefaultPackagingName, CommandType.Text, ITCTypeRequete.ExecuteNonQuery))
                                                 {

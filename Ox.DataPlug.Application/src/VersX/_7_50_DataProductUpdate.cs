@@ -1,8 +1,8 @@
 namespace Ox.DataPlug.Application.VersX
 {
     /// <summary>
-    /// Adds TaxClassID and TaxClassName to Products. Init records whether TaxClassID is already
-    /// present, and Execute skips both ALTERs when it is.
+    /// Adds TaxClassID and TaxClassName to Products. Init records whether TaxClassName, added
+    /// last, is already present, and Execute skips both ALTERs when it is.
     /// </summary>
     internal sealed class _7_50_DataProductUpdate : Ox.Sys.OxServices.Data.VerX.AbstractDbVerXCallBack
     {
@@ -10,7 +10,7 @@ namespace Ox.DataPlug.Application.VersX
         /// Count(1) over information_schema.columns yields 1 when the column exists and 0 when it
         /// doesn't, so only an exact 1 counts as present.
         /// </summary>
-        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name='TaxClassID'";
+        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Products' and Column_Name='TaxClassName'";
         private bool _Exists = false;
 
         private const string cst_AlterAddTaxClassID = "ALTER TABLE Products ADD TaxClassID int NULL";
@@ -39,14 +39,15 @@ namespace Ox.DataPlug.Application.VersX
 
         public override Ox.Sys.OxServices.Contracts.IResult Execute(object sender, Ox.Sys.OxServices.Data.VerX.IOxDbVersXCallBackArgs args)
         {
-            // Only TaxClassID is probed, so a table that already has TaxClassID but lacks
-            // TaxClassName is treated as up to date.
+            // Only TaxClassName is probed; a TaxClassID that an earlier run added is not added
+            // again, so a table that has TaxClassID but lacks TaxClassName gets TaxClassName.
             if (this._Exists == false)
             {
                 using (IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande dbCmd = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddTaxClassID, System.Data.CommandType.Text))
                 {
-                    // TaxClassName is added only when this ALTER reports a nonzero count.
-                    if (IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, dbCmd) != 0)
+                    // TaxClassName is added only when TaxClassID is there or this ALTER reports a
+                    // nonzero count.
+                    if (ColumnExists(args, "Products", "TaxClassID") || IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, dbCmd) != 0)
                     {
                         using (IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande dbCmd2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddTaxClassName, System.Data.CommandType.Text))
                         {
