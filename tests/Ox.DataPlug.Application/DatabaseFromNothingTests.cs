@@ -101,29 +101,37 @@ namespace Ox.Tests.DataPlugApplication
                 "WHERE TABLE_NAME = 'CielSettings' AND COLUMN_NAME IN ('ImportSalesRepresentative', 'CheckPhone') ORDER BY COLUMN_NAME"));
         }
 
-        /// <summary>The 7.40 ProductPackaging step, on a database that an upgrade left with its first three columns, adds the other two.</summary>
+        /// <summary>The 7.40 steps, on a database that an upgrade left part way (ProductPackaging with its first three columns, Accounts with Password alone), add the columns missing.</summary>
         [Fact]
-        public void TheProductPackagingStepAddsTheColumnsThatAreMissing()
+        public void The740StepsAddTheColumnsThatAreMissing()
         {
             AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
             var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
             Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "ProductPackaging"));
             Assert.Equal("", runner.RunStep(typeof(_7_40_DataProductPackagingUpdate).FullName,
                 "ALTER TABLE ProductPackaging DROP COLUMN Optional", "ALTER TABLE ProductPackaging DROP COLUMN DefaultPackagingName"));
-            Assert.Equal(new List<string> { "DefaultPackagingName", "Optional", "UserID" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
-                "WHERE TABLE_NAME = 'ProductPackaging' AND COLUMN_NAME IN ('UserID', 'Optional', 'DefaultPackagingName') ORDER BY COLUMN_NAME"));
+            Assert.Equal("", runner.RunStep(typeof(_7_40_DataAccountUpdate).FullName, "ALTER TABLE Accounts DROP COLUMN AuthorizeProductPackagingSalePerUnit"));
+            Assert.Equal(new List<string> { "AuthorizeProductPackagingSalePerUnit", "DefaultPackagingName", "Optional", "Password", "UserID" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
+                "WHERE TABLE_NAME = 'ProductPackaging' AND COLUMN_NAME IN ('UserID', 'Optional', 'DefaultPackagingName') " +
+                "OR TABLE_NAME = 'Accounts' AND COLUMN_NAME IN ('Password', 'AuthorizeProductPackagingSalePerUnit') ORDER BY COLUMN_NAME"));
         }
 
-        /// <summary>The 7.50 Products step, on a database that an upgrade left with TaxClassID alone, adds TaxClassName.</summary>
+        /// <summary>
+        /// The 7.50 steps, on a database that an upgrade left with the first of their two columns alone
+        /// (Products' TaxClassID, OrdersTaxDetail's TaxRateID, Users' TaxUserGroupID, which 7.54 drops later), add the second.
+        /// </summary>
         [Fact]
-        public void TheProductsTaxClassStepAddsTheNameThatIsMissing()
+        public void The750StepsAddTheNameThatIsMissing()
         {
             AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
             var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
             Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "Products"));
             Assert.Equal("", runner.RunStep(typeof(_7_50_DataProductUpdate).FullName, "ALTER TABLE Products DROP COLUMN TaxClassName"));
-            Assert.Equal(new List<string> { "TaxClassID", "TaxClassName" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
-                "WHERE TABLE_NAME = 'Products' AND COLUMN_NAME IN ('TaxClassID', 'TaxClassName') ORDER BY COLUMN_NAME"));
+            Assert.Equal("", runner.RunStep(typeof(_7_50_DataOrdersTaxDetailUpdate).FullName, "ALTER TABLE OrdersTaxDetail DROP COLUMN TaxRateName"));
+            Assert.Equal("", runner.RunStep(typeof(_7_50_DataUserUpdate).FullName, "ALTER TABLE Users ADD TaxUserGroupID int NULL"));
+            Assert.Equal(new List<string> { "TaxClassName", "TaxRateName", "TaxUserGroupName" }, runner.Select("SELECT COLUMN_NAME FROM INFORMATION_SCHEMA.COLUMNS " +
+                "WHERE TABLE_NAME = 'Products' AND COLUMN_NAME = 'TaxClassName' OR TABLE_NAME = 'OrdersTaxDetail' AND COLUMN_NAME = 'TaxRateName' " +
+                "OR TABLE_NAME = 'Users' AND COLUMN_NAME = 'TaxUserGroupName' ORDER BY COLUMN_NAME"));
         }
     }
 

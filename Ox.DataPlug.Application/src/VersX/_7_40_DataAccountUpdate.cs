@@ -18,15 +18,15 @@ namespace Ox.DataPlug.Application.VersX
     internal sealed class _7_40_DataAccountUpdate : AbstractDbVerXCallBack
     {
         /// <summary>
-        /// Filled by Init and read by Execute. While it is false, Execute adds both columns.
+        /// Filled by Init and read by Execute. While it is false, Execute adds the columns missing.
         /// </summary>
         private Boolean _Exists = false;
 
         /// <summary>
-        /// Only Password is probed. AuthorizeProductPackagingSalePerUnit is assumed to exist
-        /// whenever Password does.
+        /// Only AuthorizeProductPackagingSalePerUnit is probed: it is added after Password, so
+        /// Password exists whenever it does.
         /// </summary>
-        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Accounts' and Column_Name='Password'";
+        private const string cst_ColumnExists = "select Count(1) from information_schema.columns where table_name = 'Accounts' and Column_Name='AuthorizeProductPackagingSalePerUnit'";
 
         private const string cst_AlterColAddPassword = "ALTER TABLE Accounts ADD Password nvarchar(20) NULL";
         private const string cst_AlterColAddAuthorizeProductPackagingSalePerUnit = "ALTER TABLE Accounts ADD AuthorizeProductPackagingSalePerUnit bit NULL";
@@ -66,13 +66,13 @@ namespace Ox.DataPlug.Application.VersX
         /// <returns>Une liste d'erreurs</returns>
         public override IResult Execute(Object sender, IOxDbVersXCallBackArgs args)
         {
-            // Password is added before AuthorizeProductPackagingSalePerUnit. A zero return from
-            // the first ALTER means the second never runs.
+            // Password is added before AuthorizeProductPackagingSalePerUnit, unless an earlier run
+            // added it. A zero return from the first ALTER means the second never runs.
             if (_Exists == false)
             {
                 using (ITCSQLCommande l_SQLCommande = new ITCSQLCommande(_7_40_DataAccountUpdate.cst_AlterColAddPassword, CommandType.Text, ITCTypeRequete.QueryAsSingleton))
                 {
-                    if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, l_SQLCommande) != 0)
+                    if (ColumnExists(args, "Accounts", "Password") || ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, l_SQLCommande) != 0)
                     {
                         using (ITCSQLCommande l_SQLCommande2 = new ITCSQLCommande(_7_40_DataAccountUpdate.cst_AlterColAddAuthorizeProductPackagingSalePerUnit, CommandType.Text, ITCTypeRequete.QueryAsSingleton))
                         {

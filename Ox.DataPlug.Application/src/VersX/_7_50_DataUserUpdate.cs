@@ -1,15 +1,15 @@
 namespace Ox.DataPlug.Application.VersX
 {
     /// <summary>
-    /// Adds TaxUserGroupID and TaxUserGroupName to Users. Only the first column is probed before
-    /// both are added.
+    /// Adds TaxUserGroupID and TaxUserGroupName to Users. Only the second column is probed before
+    /// the columns missing are added.
     /// </summary>
     internal sealed class _7_50_DataUserUpdate : Ox.Sys.OxServices.Data.VerX.AbstractDbVerXCallBack
     {
         /// <summary>
         /// The CASE WHEN EXISTS form always returns exactly 0 or 1, however many rows match.
         /// </summary>
-        private const string cst_ColumnExists = "select case when exists((select * from information_schema.columns where table_name = 'Users' and column_name = 'TaxUserGroupID')) then 1 else 0 end";
+        private const string cst_ColumnExists = "select case when exists((select * from information_schema.columns where table_name = 'Users' and column_name = 'TaxUserGroupName')) then 1 else 0 end";
         private bool _Exists = false;
 
         private const string cst_AlterAddTaxUserGroupID = "ALTER TABLE Users ADD TaxUserGroupID int NULL";
@@ -43,8 +43,8 @@ namespace Ox.DataPlug.Application.VersX
                 using (IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande dbCmd = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddTaxUserGroupID, System.Data.CommandType.Text))
                 {
                     // The columns are added in order. TaxUserGroupName is tried only after
-                    // TaxUserGroupID reports a nonzero count.
-                    if (IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, dbCmd) != 0)
+                    // TaxUserGroupID is found (an earlier run added it) or reports a nonzero count.
+                    if (ColumnExists(args, "Users", "TaxUserGroupID") || IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, dbCmd) != 0)
                     {
                         using (IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande dbCmd2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande(cst_AlterAddTaxUserGroupName, System.Data.CommandType.Text))
                         {
@@ -56,8 +56,7 @@ namespace Ox.DataPlug.Application.VersX
                     }
 
                     // Reached when either ALTER reports zero. If the first succeeded,
-                    // TaxUserGroupID stays in place, and the next Init will see it and skip both
-                    // columns.
+                    // TaxUserGroupID stays in place, and the next run adds TaxUserGroupName alone.
                     return Ox.Sys.OxServices.Helpers.ResultServiceHelper.NewError(Ox.DataPlug.Application.Resources.SR.ErrorUpdatingDatabase);
                 }
             }
