@@ -160,5 +160,29 @@ namespace Ox.Tests.ITCData
             Assert.Same(critere.MapChamp, copy.MapChamp);
             Assert.Equal(critere.Where(), copy.Where());
         }
+
+        [Fact]
+        public void LikeCriterion_SentAcrossSerialization_KeepsItsMatchMode()
+        {
+            ITCMapClasse map = MapClassUtils.MapClasse(typeof(TestProduct));
+            var like = new ITCLikeExpression(typeof(TestProduct), "Name", "Cha", ITCMatchMode.End);
+            var formatter = new BinaryFormatter();
+            ITCLikeExpression copy;
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, like);
+                stream.Position = 0;
+                copy = (ITCLikeExpression)formatter.Deserialize(stream);
+            }
+
+            Assert.Equal("%Cha", Parametres(map, copy).Single().Value);
+        }
+
+        [Fact]
+        public void ValueCriterion_WritesADecimalWithAllItsDigits()
+        {
+            Assert.Equal("PRODUCTS.PRICE = 1.005", new ITCEqualExpressionBuilder("Products", "Price", 1.005m).Where());
+            Assert.Equal("PRODUCTS.PRICE > 0.125", new ITCGreaterThanExpressionBuilder("Products", "Price", 0.125).Where());
+        }
     }
 }

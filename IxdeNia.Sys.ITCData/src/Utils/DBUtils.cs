@@ -226,8 +226,7 @@ namespace IxdeNia.Sys.ITCData.Utils
                     decimal valueDecimal = (decimal)ReflexionUtils.Converter(value, typeof(decimal));
 
                     // Invariant culture keeps the decimal point a dot whatever the thread culture;
-                    // the "{0:F}" format gives two decimals, so 1.005m becomes 1.01 and 3 becomes
-                    // 3.00.
+                    // the "{0}" format keeps every digit, so 1.005m stays 1.005.
                     return STRUtils.Format(CultureInfo.InvariantCulture, FormatDBData.GetFormatDBData(dbtype), valueDecimal);
 
                 case DbType.Single:
@@ -447,7 +446,7 @@ namespace IxdeNia.Sys.ITCData.Utils
                     case DbType.Decimal:
                     case DbType.Double:
                     case DbType.Single:
-                        return FormatDBData.FixedPoint;
+                        return FormatDBData.Default;
 
                     case DbType.Byte:
                     case DbType.Int16:

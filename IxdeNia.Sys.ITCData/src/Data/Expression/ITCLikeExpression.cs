@@ -16,9 +16,10 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
     public  class ITCLikeExpression : ITCMapChampSimpleExpression
     {
         #region fields membres
+	    private const string cst_SValue_MatchMode = "MatchMode";
+
 	    /// <summary>
-	    /// Not marked NonSerialized, while the serialization constructor does not restore it, so it
-	    /// is empty after the expression is deserialized.
+	    /// Written by GetObjectData and read back in OnDeserialization, as the value is.
 	    /// </summary>
 	    private ITCMatchMode _MatchMode;
         #endregion
@@ -100,6 +101,20 @@ namespace IxdeNia.Sys.ITCData.Data.Expression
             return new IDbDataParameter[] { param };
         }
 
+        #endregion
+
+        #region surcharge
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            SetValueObject(info, cst_SValue_MatchMode, _MatchMode);
+        }
+
+        public override void OnDeserialization(object sender)
+        {
+            base.OnDeserialization(sender);
+            _MatchMode = GetValue<ITCMatchMode>(MInfo, cst_SValue_MatchMode);
+        }
         #endregion
 
         /// <summary> 
