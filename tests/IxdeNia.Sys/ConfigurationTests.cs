@@ -45,5 +45,14 @@ namespace Ox.Tests.Sys
             Assert.Throws<VariableNonPresenteException>(() => IOEnvironnementUtils.GetDirInfo("NoSuchVariable"));
             Assert.Throws<ValueConfigurationPropertyException>(() => IOEnvironnementUtils.GetDirInfo("NoValue"));
         }
+
+        [Fact]
+        public void EnumConverter_SaysItConvertsToTheStringItWrites()
+        {
+            var converter = new ITCEnumConverter<DayOfWeek>();
+
+            Assert.True(converter.CanConvertTo(typeof(string)));
+            Assert.Equal("Monday", converter.ConvertToInvariantString(DayOfWeek.Monday));
+        }
     }
 }

@@ -1,10 +1,12 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Data;
 using System.IO;
 using IxdeNia.Sys;
 using IxdeNia.Sys.ITCDiagnostics;
 using IxdeNia.Sys.Utils;
+using IxdeNia.Sys.Utils.Classes;
 using Xunit;
 
 namespace Ox.Tests.Sys
@@ -118,6 +120,17 @@ namespace Ox.Tests.Sys
             {
                 Directory.Delete(root, true);
             }
+        }
+    }
+
+    public class TypeUtilsTests
+    {
+        [Fact]
+        public void DBTypeToEnumType_WithoutThrowing_GivesObjectForAnUnregisteredDbType()
+        {
+            Assert.Equal(ITCTypeDotNet.tdn_Decimal, TypeUtils.DBTypeToEnumType(DbType.Decimal, false));
+            Assert.Equal(ITCTypeDotNet.tdn_Object, TypeUtils.DBTypeToEnumType(DbType.Currency, false));
+            Assert.Throws<TypeUtilsException>(() => TypeUtils.DBTypeToEnumType(DbType.Binary));
         }
     }
 }

@@ -444,7 +444,9 @@ namespace IxdeNia.Sys.Utils
 
 		public static ITCTypeDotNet DBTypeToEnumType(DbType in_DataType, bool in_ThrowErreur)
 		{
-			return Get_DefinitionType(in_DataType, FindDefinitionTypeByDbType, in_ThrowErreur).TypeDotNet;
+			IDefinitionType definition = Get_DefinitionType(in_DataType, FindDefinitionTypeByDbType, in_ThrowErreur);
+
+			return definition != null ? definition.TypeDotNet : ITCTypeDotNet.tdn_Object;
 		}
 
 		private static string SupRefNameType(string in_NameType)

@@ -62,7 +62,7 @@ namespace IxdeNia.Sys.Utils.Classes.Configuration
 		public override bool CanConvertTo(ITypeDescriptorContext ctx, Type type)
 		{
 
-            return type.IsEnum;
+            return type.IsEnum || typeof(string) == type;
 		}
 
 		public override bool CanConvertFrom(ITypeDescriptorContext ctx, Type type)
