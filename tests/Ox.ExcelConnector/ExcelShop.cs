@@ -255,6 +255,18 @@ namespace Ox.Tests.ExcelConnector
             return Texts(ExportQuotationsHelper.Export(fileName, null, null, false, null, false, new List<IResult>(), true));
         }
 
+        /// <summary>
+        /// ExportQuotationsTaskClient or the open-script connector's quotations wizard, stopped by the user as
+        /// the first quotation is handled: its worker asked to cancel.
+        /// </summary>
+        public string[] ExportQuotationsCancelled(string fileName)
+        {
+            SignIn();
+            var worker = new Ox.Sys.OxComponentModel.OxBackgroundWorker { WorkerSupportsCancellation = true, WorkerReportsProgress = true };
+            worker.CancelAsync();
+            return Texts(ExportQuotationsHelper.Export(fileName, null, worker, false, null, false, new List<IResult>(), true));
+        }
+
         public bool Exported(int oxId)
         {
             return SchedulerTestContext.Rows("SELECT ExportDate FROM Orders WHERE AccountsId = @A AND ValnetiaID = @V",

@@ -115,6 +115,19 @@ namespace Ox.Tests.ExcelConnector
         }
 
         [Fact]
+        public void QuotationsOfACancelledExportAreWrittenByTheNextOne()
+        {
+            session.Quotation(150302, "buyer1505@example.com", "SKU-1532");
+
+            session.ExportQuotationsCancelled(session.FilePath("quotations3.csv"));
+            Assert.False(session.Exported(150302));
+
+            string file = session.FilePath("quotations4.csv");
+            session.ExportQuotations(file);
+            Assert.Contains("SKU-1532", session.Text(file));
+        }
+
+        [Fact]
         public void OrdersNotYetExportedAreWrittenToTheFileOnce()
         {
             session.Order(150101, "buyer1501@example.com", "SKU-1511", null);

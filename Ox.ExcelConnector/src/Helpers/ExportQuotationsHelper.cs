@@ -66,7 +66,7 @@ namespace Ox.ExcelConnector.Helpers
 
         /// <summary>
         /// Exports quotations through the configured export connector to the given stream, stamping
-        /// each one's export date and id as it goes. When scheduler is true, the stream argument is
+        /// each one's export date and id once the file is written. When scheduler is true, the stream argument is
         /// ignored and the file is created fresh from fileName. Returns an empty list when no
         /// connector is configured.
         /// </summary>
@@ -134,15 +134,6 @@ namespace Ox.ExcelConnector.Helpers
                                         tabDataPlugQuotationEntity[i++] = dpQuotation;
                                     }
 
-                                    // Each quotation is marked as exported in the database before
-                                    // the file is written, so a failure or cancel later in the run
-                                    // still leaves earlier quotations stamped.
-                                    var resultUpdate = qCRUDService.Update(quotation);
-                                    if (resultUpdate.IsError)
-                                    {
-                                        results.Add(resultUpdate);
-                                        return results;
-                                    }
                                     // Signaler l'avancée du traitement.
                                     if (BackgroundWorker != null)
                                     {
@@ -170,6 +161,18 @@ namespace Ox.ExcelConnector.Helpers
                                 {
                                     results.Add(result2);
                                     return results;
+                                }
+                                // Each quotation is marked as exported in the database once the
+                                // file holding it is written, so a failure or cancel before leaves
+                                // it for the next export.
+                                foreach (DataOrder quotation in list)
+                                {
+                                    var resultUpdate = qCRUDService.Update(quotation);
+                                    if (resultUpdate.IsError)
+                                    {
+                                        results.Add(resultUpdate);
+                                        return results;
+                                    }
                                 }
                             }
                         }
