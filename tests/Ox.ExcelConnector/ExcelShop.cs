@@ -176,13 +176,24 @@ namespace Ox.Tests.ExcelConnector
         /// <summary>An order downloaded from the shop: its row and one line per SKU (with the SKU's first option when given).</summary>
         public void Order(int oxId, string email, params string[] skuAndOption)
         {
+            Document(0, oxId, email, skuAndOption);
+        }
+
+        /// <summary>A quotation downloaded from the shop: its row and one line per SKU (with the SKU's first option when given).</summary>
+        public void Quotation(int oxId, string email, params string[] skuAndOption)
+        {
+            Document(1, oxId, email, skuAndOption);
+        }
+
+        private static void Document(int docType, int oxId, string email, string[] skuAndOption)
+        {
             var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
-            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, Created, Modified) VALUES (@A, 0, @V, '2026-03-01 10:00:00', @E, @U, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
-                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000));
+            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, Created, Modified) VALUES (@A, @D, @V, '2026-03-01 10:00:00', @E, @U, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
+                P("A", AccountId), P("D", docType), P("V", oxId), P("E", email), P("U", oxId + 100000));
             for (int i = 0; i < skuAndOption.Length; i += 2)
-                DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemSKU, OptionValue1, Quantity, NetPrice, Created, Modified) VALUES (@A, 0, @V, @S, " +
+                DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemSKU, OptionValue1, Quantity, NetPrice, Created, Modified) VALUES (@A, @D, @V, @S, " +
                     (skuAndOption[i + 1] == null ? "NULL" : "@O") + ", 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
-                    P("A", AccountId), P("V", oxId), P("S", skuAndOption[i]), P("O", skuAndOption[i + 1] ?? string.Empty));
+                    P("A", AccountId), P("D", docType), P("V", oxId), P("S", skuAndOption[i]), P("O", skuAndOption[i + 1] ?? string.Empty));
         }
 
         /// <summary>Ox.OpenScriptConnector's ExportOrdersTaskClient: the orders not yet exported written to a file.</summary>
@@ -238,21 +249,17 @@ namespace Ox.Tests.ExcelConnector
                 SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("V", oxId))[0][0];
         }
 
-        /// <summary>A quotation downloaded from the shop, with one line.</summary>
-        public void Quotation(int oxId, string email, string sku)
-        {
-            var P = (Func<string, object, KeyValuePair<string, object>>)SchedulerTestContext.P;
-            DataPlugTestContext.Execute("INSERT INTO Orders (AccountsId, DocType, ValnetiaID, OrderDate, EMail, UserID, Created, Modified) VALUES (@A, 1, @V, '2026-03-01 10:00:00', @E, @U, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
-                P("A", AccountId), P("V", oxId), P("E", email), P("U", oxId + 100000));
-            DataPlugTestContext.Execute("INSERT INTO OrdersDetail (AccountsId, DocType, ValnetiaID, ItemSKU, Quantity, NetPrice, Created, Modified) VALUES (@A, 1, @V, @S, 2, 9.5, '2026-03-01 10:00:00', '2026-03-01 10:00:00')",
-                P("A", AccountId), P("V", oxId), P("S", sku));
-        }
-
         /// <summary>Ox.OpenScriptConnector's ExportQuotationsTaskClient: the quotations not yet exported written to a file.</summary>
         public string[] ExportQuotations(string fileName)
         {
             SignIn();
             return Texts(ExportQuotationsHelper.Export(fileName, null, null, false, null, false, new List<IResult>(), true));
+        }
+
+        /// <summary>Ox.ExcelConnector's accounting export of quotations (ExportQuotationsHelper.Export by file name only), as ExportOrdersForAccounting.</summary>
+        public string[] ExportQuotationsForAccounting(string fileName)
+        {
+            return SignInForAccounting() ? Texts(ExportQuotationsHelper.Export(fileName, null, false, null)) : new[] { "not active" };
         }
 
         /// <summary>

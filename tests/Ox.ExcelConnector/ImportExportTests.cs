@@ -100,7 +100,7 @@ namespace Ox.Tests.ExcelConnector
         [Fact]
         public void QuotationsNotYetExportedAreWrittenToTheFileOnce()
         {
-            session.Quotation(150301, "buyer1504@example.com", "SKU-1531");
+            session.Quotation(150301, "buyer1504@example.com", "SKU-1531", null);
             string file = session.FilePath("quotations1.csv");
 
             string[] results = session.ExportQuotations(file);
@@ -117,7 +117,7 @@ namespace Ox.Tests.ExcelConnector
         [Fact]
         public void QuotationsOfACancelledExportAreWrittenByTheNextOne()
         {
-            session.Quotation(150302, "buyer1505@example.com", "SKU-1532");
+            session.Quotation(150302, "buyer1505@example.com", "SKU-1532", null);
 
             session.ExportQuotationsCancelled(session.FilePath("quotations3.csv"));
             Assert.False(session.Exported(150302));
@@ -125,6 +125,20 @@ namespace Ox.Tests.ExcelConnector
             string file = session.FilePath("quotations4.csv");
             session.ExportQuotations(file);
             Assert.Contains("SKU-1532", session.Text(file));
+        }
+
+        [Fact]
+        public void AccountingExportLeavesForTheNextOneAQuotationRejectedOnALaterLine()
+        {
+            // Rows come by product: the line of A-1533 is read before the one that lacks its variation.
+            session.Quotation(150303, "buyer1506@example.com", "A-1533", "Red", "SKU-1533", null);
+            string file = session.FilePath("quotations5.csv");
+
+            string[] results = session.ExportQuotationsForAccounting(file);
+
+            Assert.Contains(results, r => r.Contains("SKU-1533"));
+            Assert.DoesNotContain("A-1533", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150303));
         }
 
         [Fact]

@@ -277,21 +277,6 @@ namespace Ox.ExcelConnector.Helpers
                             }
                             else
                             {
-                                // These updates run per row, so a quotation with several lines is
-                                // updated several times, and earlier lines of a quotation later
-                                // rejected have already been stamped.
-                                var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
-                                {
-                                    Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", ((System.Data.DataRow)dro)["ValnetiaId"])
-                                };
-                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
-                                // ExternalId -1 marks the customer as pending for the user export,
-                                // which selects -1 and then sets it to 1.
-                                var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
-                                {
-                                    Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", ((System.Data.DataRow)dro)["UserId"])
-                                };
-                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc3);
                                 //Incrémentation du nombre de devis traités
                                 if (currentQuoteId != (int)((System.Data.DataRow)dro)["ValnetiaId"])
                                 {
@@ -326,6 +311,25 @@ namespace Ox.ExcelConnector.Helpers
                     if (dt.Rows.Count > 0)
                     {
                         Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
+                    }
+                    // Only the rows the file holds, once it is written, stamp their quotation, so a
+                    // cancel or a quotation rejected on a later line leaves it for the next export.
+                    // These updates run per row, so a quotation with several lines is updated
+                    // several times.
+                    foreach (System.Data.DataRow dro in dt.Rows)
+                    {
+                        var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
+                        {
+                            Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", dro["ValnetiaId"])
+                        };
+                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
+                        // ExternalId -1 marks the customer as pending for the user export,
+                        // which selects -1 and then sets it to 1.
+                        var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
+                        {
+                            Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", dro["UserId"])
+                        };
+                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc3);
                     }
                     // Any shortfall, from rejected quotations or a counting mismatch, makes the
                     // result a warning that asks the user to check the file.
