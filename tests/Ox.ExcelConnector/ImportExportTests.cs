@@ -142,6 +142,18 @@ namespace Ox.Tests.ExcelConnector
         }
 
         [Fact]
+        public void AccountingExportOfQuotationsLeavesOutASalesOrder()
+        {
+            session.Order(150304, "buyer1507@example.com", "A-1534", "Red");
+            string file = session.FilePath("quotations6.csv");
+
+            session.ExportQuotationsForAccounting(file);
+
+            Assert.DoesNotContain("A-1534", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150304));
+        }
+
+        [Fact]
         public void OrdersNotYetExportedAreWrittenToTheFileOnce()
         {
             session.Order(150101, "buyer1501@example.com", "SKU-1511", null);

@@ -223,7 +223,8 @@ namespace Ox.ExcelConnector.Helpers
             // Same default filter as the file export: no predicates and not all means only rows
             // with a null ExportDate.
             var condition = Predicates ?? (all ? null : new ITCNullExpressionBuilder("Orders", "ExportDate"));
-            var condition2 = new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId);
+            // The order mapping's query reads sales orders too: only the account's quotations are taken.
+            var condition2 = new ITCAndJunction(new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId), new ITCEqualExpressionBuilder("Orders", "DocType", (int)Ox.InternalConstants.Enum.DocType.Quotation));
             if (condition == null)
             {
                 condition = condition2;
