@@ -100,7 +100,7 @@ namespace Ox.Tests.ExcelConnector
         [Fact]
         public void QuotationsNotYetExportedAreWrittenToTheFileOnce()
         {
-            session.Quotation(150301, "buyer1504@example.com", "SKU-1531");
+            session.Quotation(150301, "buyer1504@example.com", "SKU-1531", null);
             string file = session.FilePath("quotations1.csv");
 
             string[] results = session.ExportQuotations(file);
@@ -112,6 +112,45 @@ namespace Ox.Tests.ExcelConnector
             string again = session.FilePath("quotations2.csv");
             session.ExportQuotations(again);
             Assert.DoesNotContain("SKU-1531", session.Text(again) ?? string.Empty);
+        }
+
+        [Fact]
+        public void QuotationsOfACancelledExportAreWrittenByTheNextOne()
+        {
+            session.Quotation(150302, "buyer1505@example.com", "SKU-1532", null);
+
+            session.ExportQuotationsCancelled(session.FilePath("quotations3.csv"));
+            Assert.False(session.Exported(150302));
+
+            string file = session.FilePath("quotations4.csv");
+            session.ExportQuotations(file);
+            Assert.Contains("SKU-1532", session.Text(file));
+        }
+
+        [Fact]
+        public void AccountingExportLeavesForTheNextOneAQuotationRejectedOnALaterLine()
+        {
+            // Rows come by product: the line of A-1533 is read before the one that lacks its variation.
+            session.Quotation(150303, "buyer1506@example.com", "A-1533", "Red", "SKU-1533", null);
+            string file = session.FilePath("quotations5.csv");
+
+            string[] results = session.ExportQuotationsForAccounting(file);
+
+            Assert.Contains(results, r => r.Contains("SKU-1533"));
+            Assert.DoesNotContain("A-1533", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150303));
+        }
+
+        [Fact]
+        public void AccountingExportOfQuotationsLeavesOutASalesOrder()
+        {
+            session.Order(150304, "buyer1507@example.com", "A-1534", "Red");
+            string file = session.FilePath("quotations6.csv");
+
+            session.ExportQuotationsForAccounting(file);
+
+            Assert.DoesNotContain("A-1534", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150304));
         }
 
         [Fact]

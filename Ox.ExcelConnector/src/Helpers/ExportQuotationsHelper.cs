@@ -66,7 +66,7 @@ namespace Ox.ExcelConnector.Helpers
 
         /// <summary>
         /// Exports quotations through the configured export connector to the given stream, stamping
-        /// each one's export date and id as it goes. When scheduler is true, the stream argument is
+        /// each one's export date and id once the file is written. When scheduler is true, the stream argument is
         /// ignored and the file is created fresh from fileName. Returns an empty list when no
         /// connector is configured.
         /// </summary>
@@ -134,15 +134,6 @@ namespace Ox.ExcelConnector.Helpers
                                         tabDataPlugQuotationEntity[i++] = dpQuotation;
                                     }
 
-                                    // Each quotation is marked as exported in the database before
-                                    // the file is written, so a failure or cancel later in the run
-                                    // still leaves earlier quotations stamped.
-                                    var resultUpdate = qCRUDService.Update(quotation);
-                                    if (resultUpdate.IsError)
-                                    {
-                                        results.Add(resultUpdate);
-                                        return results;
-                                    }
                                     // Signaler l'avancée du traitement.
                                     if (BackgroundWorker != null)
                                     {
@@ -170,6 +161,18 @@ namespace Ox.ExcelConnector.Helpers
                                 {
                                     results.Add(result2);
                                     return results;
+                                }
+                                // Each quotation is marked as exported in the database once the
+                                // file holding it is written, so a failure or cancel before leaves
+                                // it for the next export.
+                                foreach (DataOrder quotation in list)
+                                {
+                                    var resultUpdate = qCRUDService.Update(quotation);
+                                    if (resultUpdate.IsError)
+                                    {
+                                        results.Add(resultUpdate);
+                                        return results;
+                                    }
                                 }
                             }
                         }
@@ -220,7 +223,8 @@ namespace Ox.ExcelConnector.Helpers
             // Same default filter as the file export: no predicates and not all means only rows
             // with a null ExportDate.
             var condition = Predicates ?? (all ? null : new ITCNullExpressionBuilder("Orders", "ExportDate"));
-            var condition2 = new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId);
+            // The order mapping's query reads sales orders too: only the account's quotations are taken.
+            var condition2 = new ITCAndJunction(new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId), new ITCEqualExpressionBuilder("Orders", "DocType", (int)Ox.InternalConstants.Enum.DocType.Quotation));
             if (condition == null)
             {
                 condition = condition2;
@@ -274,21 +278,6 @@ namespace Ox.ExcelConnector.Helpers
                             }
                             else
                             {
-                                // These updates run per row, so a quotation with several lines is
-                                // updated several times, and earlier lines of a quotation later
-                                // rejected have already been stamped.
-                                var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
-                                {
-                                    Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", ((System.Data.DataRow)dro)["ValnetiaId"])
-                                };
-                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
-                                // ExternalId -1 marks the customer as pending for the user export,
-                                // which selects -1 and then sets it to 1.
-                                var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
-                                {
-                                    Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", ((System.Data.DataRow)dro)["UserId"])
-                                };
-                                IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc3);
                                 //Incrémentation du nombre de devis traités
                                 if (currentQuoteId != (int)((System.Data.DataRow)dro)["ValnetiaId"])
                                 {
@@ -323,6 +312,25 @@ namespace Ox.ExcelConnector.Helpers
                     if (dt.Rows.Count > 0)
                     {
                         Valnetia.Framework.IO.CsvReader.Save(dt, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
+                    }
+                    // Only the rows the file holds, once it is written, stamp their quotation, so a
+                    // cancel or a quotation rejected on a later line leaves it for the next export.
+                    // These updates run per row, so a quotation with several lines is updated
+                    // several times.
+                    foreach (System.Data.DataRow dro in dt.Rows)
+                    {
+                        var sqlc2 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
+                        {
+                            Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", dro["ValnetiaId"])
+                        };
+                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc2);
+                        // ExternalId -1 marks the customer as pending for the user export,
+                        // which selects -1 and then sets it to 1.
+                        var sqlc3 = new IxdeNia.Sys.ITCData.Data.ExpertSQL.ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", System.Data.CommandType.Text, ITCTypeRequete.tr_Update)
+                        {
+                            Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", dro["UserId"])
+                        };
+                        IxdeNia.Sys.ITCData.ManagerDrivers.ITCManagerDriver.ExecuteNonQuery(Sys.OxServices.Data.DataHelper.NewITCManagerDriver(null), sqlc3);
                     }
                     // Any shortfall, from rejected quotations or a counting mismatch, makes the
                     // result a warning that asks the user to check the file.
