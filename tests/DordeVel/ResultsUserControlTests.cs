@@ -32,6 +32,30 @@ namespace Ox.Tests.DordeVel
         }
 
         [Fact]
+        public void DisplayResults_AfterARunThatFailed_ARunWithoutErrorsShowsNoneOfTheOldErrors()
+        {
+            // The same control shown again: a failed run, then one that went well.
+            using (Form form = new Form())
+            {
+                ResultsUserControl results = new ResultsUserControl { Dock = DockStyle.Fill };
+                form.Controls.Add(results);
+                form.Show();
+                results.DisplayResults(new List<IResult> { new ResultService(500, "The script failed") }, "The script failed");
+                Application.DoEvents();
+
+                results.DisplayResults(new List<IResult> { new ResultService(200, "2 products") }, "Products imported");
+                Application.DoEvents();
+
+                DataGridView errors = (DataGridView)results.Controls.Find("errorsWarningDataGridView", true).Single();
+                DataGridView done = (DataGridView)results.Controls.Find("resultDataGridView", true).Single();
+                Assert.Empty(errors.Rows.Cast<DataGridViewRow>());
+                Assert.Equal("resultsTabPage", ((TabControl)results.Controls.Find("resultTabControl", true).Single()).SelectedTab.Name);
+                Assert.True(done.Visible);
+                Assert.Equal("2 products", done.Rows.Cast<DataGridViewRow>().Single().Cells["errorDetailsDataGridViewTextBoxColumn"].Value);
+            }
+        }
+
+        [Fact]
         public void DisplayResults_ShowsTheSummaryBesideTheGridsOnTheWizardsFinishPage()
         {
             // The finish page as the script wizards build it and fill it once the run is over.

@@ -134,11 +134,11 @@ namespace DordeVel.UI
                 resultTabControl.TabPages.Remove(resultsTabPage);
             }
 
+            // Rebound on every call, so a call without errors or warnings leaves none of an earlier
+            // call's in the grid.
+            errorsWarningDataGridView.DataSource = errorsWarningService;
             if (errorsWarningService != null && errorsWarningService.Count > 0)
             {
-                // When this list is null or empty the grid is not rebound here and keeps whatever
-                // the earlier free left in it.
-                errorsWarningDataGridView.DataSource = errorsWarningService;
                 // Selected after the results branch, so when both lists have items the errors tab
                 // is the one left shown.
                 resultTabControl.SelectedTab = errosWarningsTabPage;
