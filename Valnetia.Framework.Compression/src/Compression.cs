@@ -71,9 +71,10 @@ namespace Valnetia.Framework.Compression
             {
                 _Count++;
                 // Integer percent of files handled, e.g. 3 of 4 files gives 75. The count can pass
-                // the total when FastZip takes files that were left out of _Files, so Progress
-                // caps the value at 100.
-                Progress(_Count * 100 / _TotalCount);
+                // the total when FastZip takes files that were left out of _Files (the archive
+                // itself, written in the folder), so Progress caps the value at 100; a total of
+                // zero is taken as one.
+                Progress(_Count * 100 / Math.Max(_TotalCount, 1));
                 e.ContinueRunning = !Cancel;
             };
             _Evts.Progress = (s, e) =>
@@ -102,7 +103,11 @@ namespace Valnetia.Framework.Compression
 
                 _ZipFile = new ZipFile(sOutFile);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                // Packing or opening that fails is reported: the output is deleted below.
+                Errors += ex.Message;
+            }
 
             // -1 tells listeners that packing has ended and testing begins.
             Progress(-1);

@@ -67,6 +67,28 @@ namespace Ox.Tests.Compression
         }
 
         [Fact]
+        public void CompressDirectory_IntoTheFolderItPacks_WithNoOtherFile_ReportsTheEndOfPacking()
+        {
+            // No file is counted before packing; the archive, written in the folder, is the one file met.
+            string source = Path.Combine(_root, "empty");
+            Directory.CreateDirectory(source);
+            var compression = new Valnetia.Framework.Compression.Compression();
+            var progress = new List<long>();
+            compression.FileProgress += p => progress.Add(p);
+
+            Assert.True(compression.CompressDirectory(source, Path.Combine(source, "backup.zip")).IsOk);
+            Assert.Equal(new[] { 100L, -1L }, progress);
+        }
+
+        [Fact]
+        public void CompressDirectory_ToAFolderThatDoesNotExist_ReportsAnError()
+        {
+            var compression = new Valnetia.Framework.Compression.Compression();
+
+            Assert.True(compression.CompressDirectory(_source, Path.Combine(_root, "missing", "backup.zip")).IsError);
+        }
+
+        [Fact]
         public void Cancel_StopsCompressionAndDeletesTheArchive()
         {
             var compression = new Valnetia.Framework.Compression.Compression();
