@@ -20,6 +20,9 @@ namespace DordeVel.UI
         private bool previewIsVisible;
         private IOxFileSystemPreview _FileSystemPreview;
         private IOxFileSystemContainer _FileSystemContainer;
+        private FileSystemContainerSelectedChangedHandler _SelectedChanged;
+        private AfterUserActionFileSystemHandler _AfterUserAction;
+        private BeforeUserActionFileSystemHandler _BeforeUserAction;
         #endregion
         #region Created Events
 
@@ -55,19 +58,21 @@ namespace DordeVel.UI
         }
 
         /// <summary>
-        /// Container events forward to the FileContainer field, not to the FileSystemContainer
-        /// property, so replacing the container does not move these subscriptions.
+        /// Container events forward to the FileSystemContainer property; the subscriptions are kept
+        /// so that a container set later gets them too.
         /// </summary>
         [Category("FileSystemContainer")]
         public event FileSystemContainerSelectedChangedHandler FileSystemContainerSelectedChanged
         {
             add
             {
-                this.FileContainer.FileSystemContainerSelectedChanged += value;
+                _SelectedChanged += value;
+                this.FileSystemContainer.FileSystemContainerSelectedChanged += value;
             }
             remove
             {
-                this.FileContainer.FileSystemContainerSelectedChanged -= value;
+                _SelectedChanged -= value;
+                this.FileSystemContainer.FileSystemContainerSelectedChanged -= value;
             }
         }
 
@@ -76,11 +81,13 @@ namespace DordeVel.UI
         {
             add
             {
-                this.FileContainer.AfterUserActionFileSystem += value;
+                _AfterUserAction += value;
+                this.FileSystemContainer.AfterUserActionFileSystem += value;
             }
             remove
             {
-                this.FileContainer.AfterUserActionFileSystem -= value;
+                _AfterUserAction -= value;
+                this.FileSystemContainer.AfterUserActionFileSystem -= value;
             }
         }
 
@@ -89,11 +96,13 @@ namespace DordeVel.UI
         {
             add
             {
-                this.FileContainer.BeforeUserActionFileSystem += value;
+                _BeforeUserAction += value;
+                this.FileSystemContainer.BeforeUserActionFileSystem += value;
             }
             remove
             {
-                this.FileContainer.BeforeUserActionFileSystem -= value;
+                _BeforeUserAction -= value;
+                this.FileSystemContainer.BeforeUserActionFileSystem -= value;
             }
         }
         [Category("FileSystemWatcher")]
@@ -218,7 +227,7 @@ namespace DordeVel.UI
                         {
                             this.fileSystemWatcher.EnableRaisingEvents = false;
 
-                            FileContainer.Clear();
+                            FileSystemContainer.Clear();
                             DirectoryInfo dirInfo = new DirectoryInfo(value);
 
                             // The watcher filter also limits the listing, so the list and the
@@ -230,16 +239,16 @@ namespace DordeVel.UI
                                 // and IsOfflineFile are all false.
                                 if (this.fileSystemWatcher.IncludeSubdirectories && fsInfo.IsDirectory())
                                 {
-                                    FileContainer.AddFileSystem(fsInfo.FullName);
+                                    FileSystemContainer.AddFileSystem(fsInfo.FullName);
                                 }
                                 else if (!fsInfo.IsDirectory() && !fsInfo.IsFileSystem() && !fsInfo.IsHiddenFile() && !fsInfo.IsOfflineFile())
                                 {
-                                    FileContainer.AddFileSystem(fsInfo.FullName);
+                                    FileSystemContainer.AddFileSystem(fsInfo.FullName);
                                 }
 
                             }
 
-                            FileContainer.SelectedFirst();
+                            FileSystemContainer.SelectedFirst();
                             // The watcher moves to the new folder only after the listing succeeds.
                             // If enumeration throws, the list is already cleared but the watcher
                             // keeps the old path.
@@ -317,12 +326,12 @@ namespace DordeVel.UI
         {
             get
             {
-                return FileContainer.EnabledContextMenu;
+                return FileSystemContainer.EnabledContextMenu;
             }
             set
             {
 
-                FileContainer.EnabledContextMenu = value;
+                FileSystemContainer.EnabledContextMenu = value;
 
 
             }
@@ -333,11 +342,11 @@ namespace DordeVel.UI
         {
             get
             {
-                return FileContainer.FileActionType;
+                return FileSystemContainer.FileActionType;
             }
             set
             {
-                FileContainer.FileActionType = value;
+                FileSystemContainer.FileActionType = value;
             }
         }
 
@@ -346,11 +355,11 @@ namespace DordeVel.UI
         {
             get
             {
-                return FileContainer.DirectoryActionType;
+                return FileSystemContainer.DirectoryActionType;
             }
             set
             {
-                FileContainer.DirectoryActionType = value;
+                FileSystemContainer.DirectoryActionType = value;
             }
         }
 
@@ -361,7 +370,7 @@ namespace DordeVel.UI
         /// <summary>
         /// Setting a new value removes and frees the current container first. Null leaves the panel
         /// empty, and a value that is not a Control throws after the old container is already gone.
-        /// Watcher handlers keep using the FileContainer field.
+        /// Watcher handlers, Path and the container events use the container set here.
         /// </summary>
         [Browsable(false)]
         public IOxFileSystemContainer FileSystemContainer
@@ -390,6 +399,10 @@ namespace DordeVel.UI
                         ctl.TabIndex = 0;
 
                         _FileSystemContainer = value;
+                        value.FileSystemContainerSelectedChanged += FileSystemContainer_FileSystemContainerSelectedChanged;
+                        value.FileSystemContainerSelectedChanged += _SelectedChanged;
+                        value.AfterUserActionFileSystem += _AfterUserAction;
+                        value.BeforeUserActionFileSystem += _BeforeUserAction;
 
                         return;
                     }
@@ -409,7 +422,7 @@ namespace DordeVel.UI
 
         /// <summary>
         /// Follows the same replace rules as FileSystemContainer. PreviewVisible and the handlers
-        /// keep using the FilePreview field.
+        /// use the preview set here.
         /// </summary>
         [Browsable(false)]
         public IOxFileSystemPreview FileSystemPreview
@@ -466,8 +479,8 @@ namespace DordeVel.UI
                     {
                         this.splitContainer1.Panel2Collapsed = false;
                         this.splitContainer1.Panel2.Show();
-                        if (FileContainer.IsSelection())
-                            FilePreview.Preview(FileContainer.FullPathSelected());
+                        if (FileSystemContainer.IsSelection())
+                            FileSystemPreview.Preview(FileSystemContainer.FullPathSelected());
 
                     }
                     else
@@ -510,9 +523,9 @@ namespace DordeVel.UI
             if (ComponentUtils.IsDesignMode(this))
                 return;
 
-            this.FileContainer.ChangedFileSystem(e.FullPath);
-            if (FileContainer.IsSelected(e.FullPath))
-                this.FilePreview.Preview(e.FullPath);
+            this.FileSystemContainer.ChangedFileSystem(e.FullPath);
+            if (FileSystemContainer.IsSelected(e.FullPath))
+                this.FileSystemPreview.Preview(e.FullPath);
 
         }
         private void fileSystemWatcher_Created(object sender, FileSystemEventArgs e)
@@ -520,7 +533,7 @@ namespace DordeVel.UI
             if (ComponentUtils.IsDesignMode(this))
                 return;
             
-            FileContainer.AddFileSystem(e.FullPath);
+            FileSystemContainer.AddFileSystem(e.FullPath);
         }
 
         private void fileSystemWatcher_Deleted(object sender, FileSystemEventArgs e)
@@ -528,7 +541,7 @@ namespace DordeVel.UI
             if (ComponentUtils.IsDesignMode(this))
                 return;
             
-            FileContainer.RemoveFileSystem(e.FullPath);
+            FileSystemContainer.RemoveFileSystem(e.FullPath);
         }
         /// <summary>
         /// Passes both the old and the new path, so the container can replace the existing entry.
@@ -538,7 +551,7 @@ namespace DordeVel.UI
             if (ComponentUtils.IsDesignMode(this))
                 return;
 
-            FileContainer.RenamedFileSystem(e.OldFullPath, e.FullPath);
+            FileSystemContainer.RenamedFileSystem(e.OldFullPath, e.FullPath);
         }
         #endregion
 
@@ -555,9 +568,9 @@ namespace DordeVel.UI
 
             // A null argument means nothing is selected, so the preview is cleared.
             if (arg != null)
-                FilePreview.Preview(arg.Id);
+                FileSystemPreview.Preview(arg.Id);
             else
-                FilePreview.Clear();
+                FileSystemPreview.Clear();
         }
         #endregion
 
