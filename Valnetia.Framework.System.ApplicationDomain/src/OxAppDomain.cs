@@ -299,14 +299,14 @@ namespace Ox.Sys.ApplicationDomain
                 throw new OxArgumentException("friendlyName not defined");
             }
 
-            // Checks the child exists but then sends to the owner, not to that child.
-            if (!appDomainChilds.ContainsKey(friendlyName))
+            _IOxAppDomainChild child;
+            if (!appDomainChilds.TryGetValue(friendlyName, out child) || child == null)
             {
                 throw new OxAppDomainException("not found " + friendlyName); 
             }
 
             CheckMessage(message);
-            InnerSendMessageOwner(message);
+            InnerSendMessageChild(child, message);
         }
 
         public void SendMessage(string friendlyName, object data, bool releaseData)
