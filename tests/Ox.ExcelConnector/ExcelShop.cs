@@ -196,6 +196,13 @@ namespace Ox.Tests.ExcelConnector
                     P("A", AccountId), P("D", docType), P("V", oxId), P("S", skuAndOption[i]), P("O", skuAndOption[i + 1] ?? string.Empty));
         }
 
+        /// <summary>The special instructions the buyer of that order typed at the shop's checkout.</summary>
+        public void Instructions(int oxId, string text)
+        {
+            DataPlugTestContext.Execute("UPDATE Orders SET SpecialInstructions = @S WHERE AccountsId = @A AND ValnetiaID = @V",
+                SchedulerTestContext.P("A", AccountId), SchedulerTestContext.P("V", oxId), SchedulerTestContext.P("S", text));
+        }
+
         /// <summary>Ox.OpenScriptConnector's ExportOrdersTaskClient: the orders not yet exported written to a file.</summary>
         public string[] ExportOrders(string fileName)
         {

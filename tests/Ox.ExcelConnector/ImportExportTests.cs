@@ -189,6 +189,23 @@ namespace Ox.Tests.ExcelConnector
         }
 
         [Fact]
+        public void OrdersOfAnExportWhoseFileFailsAreWrittenByTheNextOne()
+        {
+            session.Order(150102, "buyer1508@example.com", "SKU-1512", null);
+            session.Order(150103, "buyer1509@example.com", "SKU-1513", null);
+            // More than a spreadsheet cell holds (32,767 characters): the file is not written.
+            session.Instructions(150103, new string('x', 40000));
+
+            Assert.Contains(session.ExportOrders(session.FilePath("orders3.csv")), r => r.StartsWith("5"));
+            Assert.False(session.Exported(150102));
+
+            session.Instructions(150103, "Ring twice");
+            string file = session.FilePath("orders4.csv");
+            session.ExportOrders(file);
+            Assert.Contains("SKU-1512", session.Text(file));
+        }
+
+        [Fact]
         public void UsersFlaggedByTheAccountingExportAreWrittenToTheFileOnce()
         {
             session.UserToExport(150601, "client1506@example.com");

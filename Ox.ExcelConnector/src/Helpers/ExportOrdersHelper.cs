@@ -318,8 +318,8 @@ namespace Ox.ExcelConnector.Helpers
         /// <summary>
         /// Exports orders to a file in the format implied by the file name. XML goes through
         /// DataPlug entities, any other format goes through the flat CSV rows. Each order is
-        /// stamped and saved before the file is written, so an order whose update fails stops the
-        /// run with nothing written.
+        /// stamped and saved once the file holding it is written, so a failed write leaves it for
+        /// the next export.
         /// </summary>
         public static IList<IResult> Export(string fileName, FileStream fileStream, IOxBackgroundWorker BackgroundWorker, bool all, IITCCritere Predicates, bool excludeLineItems, IList<IResult> resultService, bool scheduler)
         {
@@ -329,6 +329,7 @@ namespace Ox.ExcelConnector.Helpers
             DataPlugOrderEntity[] orderEntities = null;
             IList<DataPlugOrderEntity> orderEntityList = new List<DataPlugOrderEntity>();
             CSVOrderEntity[] CSVOrderEntities = null;
+            IList<IDataOrder> gatheredOrders = new List<IDataOrder>();
 
             using (OrderDetailCRUDService orderDetailCRUDService = new OrderDetailCRUDService())
             {
@@ -372,8 +373,7 @@ namespace Ox.ExcelConnector.Helpers
                                                                             IxdeNia.Sys.Utils.DateUtils.DateTimeToString(dataOrder.OrderDate.Value));
 
                                     // The order is stamped in memory here and saved by the Update
-                                    // below. This happens before the file is written, so an order
-                                    // can be marked exported even if the later file export fails.
+                                    // below, once the file holding it is written.
                                     dataOrder.ExportDate = DateTime.Now;
                                     dataOrder.ExportID = dataOrder.ValnetiaId.ToString();
 
@@ -399,15 +399,7 @@ namespace Ox.ExcelConnector.Helpers
 
                                         }
                                     }
-                                    // The first failing update ends the export. Orders already
-                                    // updated keep their ExportDate, and no file content is
-                                    // written.
-                                    IDataResult<int> updateReport = orderCRUDService.Update(dataOrder);
-                                    if (updateReport.IsError)
-                                    {
-                                        result.Add(updateReport);
-                                        return result;
-                                    }
+                                    gatheredOrders.Add(dataOrder);
                                     //BackgroundWorker maj avancement du traitement dans Ox
                                     if (BackgroundWorker != null)
                                     {
@@ -466,6 +458,19 @@ namespace Ox.ExcelConnector.Helpers
                                     }
                                 };
                                 #endregion
+                                // Each order gathered, which the file holds, is marked as exported
+                                // in the database once it is written, so a failure before leaves it
+                                // for the next export. The first failing update ends the export; orders already
+                                // updated keep their ExportDate.
+                                foreach (DataOrder dataOrder in gatheredOrders)
+                                {
+                                    IDataResult<int> updateReport = orderCRUDService.Update(dataOrder);
+                                    if (updateReport.IsError)
+                                    {
+                                        result.Add(updateReport);
+                                        return result;
+                                    }
+                                }
                                 // The cancel result is added only after the partial file was
                                 // written successfully.
                                 if (BackgroundWorker != null && BackgroundWorker.CancellationPending)
