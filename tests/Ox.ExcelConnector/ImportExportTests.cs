@@ -206,6 +206,20 @@ namespace Ox.Tests.ExcelConnector
         }
 
         [Fact]
+        public void AccountingExportLeavesForTheNextOneAnOrderRejectedOnALaterLine()
+        {
+            // Rows come by product: the line of A-1523 is read before the one that lacks its variation.
+            session.Order(150203, "buyer1510@example.com", "A-1523", "Red", "SKU-1523", null);
+            string file = session.FilePath("accounting2.csv");
+
+            string[] results = session.ExportOrdersForAccounting(file);
+
+            Assert.Contains(results, r => r.Contains("SKU-1523"));
+            Assert.DoesNotContain("A-1523", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150203));
+        }
+
+        [Fact]
         public void UsersFlaggedByTheAccountingExportAreWrittenToTheFileOnce()
         {
             session.UserToExport(150601, "client1506@example.com");

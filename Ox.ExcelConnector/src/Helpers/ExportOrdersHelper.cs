@@ -579,8 +579,7 @@ namespace Ox.ExcelConnector.Helpers
                         {
                             // A row whose first column is set but whose dVariation1 is null
                             // rejects the whole order. Every row with that ValnetiaId is deleted,
-                            // so none of its lines reach the file, and the order is not stamped
-                            // through this row.
+                            // so none of its lines reach the file, and the order is not stamped.
                             if (row[0] != DBNull.Value && row["dVariation1"] == DBNull.Value)
                             {
                                 resultService.Add(ResultServiceHelper.FormatNewWarning(string.Format(Resources.SR.ProductOptionIsMissing, row["dProduct"])));
@@ -590,19 +589,6 @@ namespace Ox.ExcelConnector.Helpers
                             }
                             else
                             {
-                                // This runs once per accepted row, so an order with several lines
-                                // is stamped several times. Any of its rows that have not been
-                                // rejected yet have already stamped it.
-                                ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.tr_Update);
-                                ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", row["ValnetiaId"]);
-                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
-
-                                // The ordering user is flagged with EXTERNALID -1 for each
-                                // exported row.
-                                ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.tr_Update);
-                                ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]);
-                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
-
                                 // Orders are counted on a change of ValnetiaId from the previous
                                 // row. Because the rows are sorted by product, the rows of one
                                 // order need not be adjacent, so one order can be counted more
@@ -651,6 +637,22 @@ namespace Ox.ExcelConnector.Helpers
                     // No file is written when every order was rejected.
                     if (table.Rows.Count > 0)
                         CsvReader.Save(table, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
+                    // Only the rows the file holds, once it is written, stamp their order, so a
+                    // cancel or an order rejected on a later line leaves it for the next export.
+                    // This runs once per row, so an order with several lines is stamped several
+                    // times.
+                    foreach (DataRow row in table.Rows)
+                    {
+                        ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.tr_Update);
+                        ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", row["ValnetiaId"]);
+                        ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
+
+                        // The ordering user is flagged with EXTERNALID -1 for each
+                        // exported row.
+                        ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.tr_Update);
+                        ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]);
+                        ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
+                    }
 
                     // A count that differs from the distinct-order total, for example because
                     // orders were rejected, produces warnings asking the user to check the file
