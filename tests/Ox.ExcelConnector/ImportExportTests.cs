@@ -220,6 +220,18 @@ namespace Ox.Tests.ExcelConnector
         }
 
         [Fact]
+        public void AccountingExportOfOrdersLeavesOutAQuotation()
+        {
+            session.Quotation(150305, "buyer1511@example.com", "A-1535", "Red");
+            string file = session.FilePath("accounting3.csv");
+
+            session.ExportOrdersForAccounting(file);
+
+            Assert.DoesNotContain("A-1535", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150305));
+        }
+
+        [Fact]
         public void UsersFlaggedByTheAccountingExportAreWrittenToTheFileOnce()
         {
             session.UserToExport(150601, "client1506@example.com");

@@ -519,8 +519,8 @@ namespace Ox.ExcelConnector.Helpers
 
         /// <summary>
         /// Builds the accounting CSV from the mapping query in the configured schema file. The
-        /// query is always restricted to the current account and, by default, to orders not yet
-        /// exported. Orders with a product lacking its first variation are dropped with a warning.
+        /// query is always restricted to the current account's sales orders and, by default, to
+        /// orders not yet exported. Orders with a product lacking its first variation are dropped with a warning.
         /// </summary>
         public static IList<IResult> Export(string fileName, IOxBackgroundWorker BackgroundWorker, bool all, IITCCritere Predicates)
         {
@@ -534,7 +534,8 @@ namespace Ox.ExcelConnector.Helpers
             // This uses the same rule as the other export: an explicit predicate wins, "all" means
             // no filter, and otherwise only rows with a null Orders.ExportDate are selected.
             IITCCritere predicatTemp = (Predicates == null) ? ((all) ? null : new ITCNullExpressionBuilder("Orders", "ExportDate")) : Predicates;
-            predicatAccount = new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId);
+            // The order mapping's query reads quotations too: only the account's sales orders are taken.
+            predicatAccount = new ITCAndJunction(new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId), new ITCEqualExpressionBuilder("Orders", "DocType", (int)Ox.InternalConstants.Enum.DocType.Order));
             if (predicatTemp != null)
                 predicat = predicatTemp;
             else
