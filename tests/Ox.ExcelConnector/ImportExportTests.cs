@@ -189,6 +189,49 @@ namespace Ox.Tests.ExcelConnector
         }
 
         [Fact]
+        public void OrdersOfAnExportWhoseFileFailsAreWrittenByTheNextOne()
+        {
+            session.Order(150102, "buyer1508@example.com", "SKU-1512", null);
+            session.Order(150103, "buyer1509@example.com", "SKU-1513", null);
+            // More than a spreadsheet cell holds (32,767 characters): the file is not written.
+            session.Instructions(150103, new string('x', 40000));
+
+            Assert.Contains(session.ExportOrders(session.FilePath("orders3.csv")), r => r.StartsWith("5"));
+            Assert.False(session.Exported(150102));
+
+            session.Instructions(150103, "Ring twice");
+            string file = session.FilePath("orders4.csv");
+            session.ExportOrders(file);
+            Assert.Contains("SKU-1512", session.Text(file));
+        }
+
+        [Fact]
+        public void AccountingExportLeavesForTheNextOneAnOrderRejectedOnALaterLine()
+        {
+            // Rows come by product: the line of A-1523 is read before the one that lacks its variation.
+            session.Order(150203, "buyer1510@example.com", "A-1523", "Red", "SKU-1523", null);
+            string file = session.FilePath("accounting2.csv");
+
+            string[] results = session.ExportOrdersForAccounting(file);
+
+            Assert.Contains(results, r => r.Contains("SKU-1523"));
+            Assert.DoesNotContain("A-1523", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150203));
+        }
+
+        [Fact]
+        public void AccountingExportOfOrdersLeavesOutAQuotation()
+        {
+            session.Quotation(150305, "buyer1511@example.com", "A-1535", "Red");
+            string file = session.FilePath("accounting3.csv");
+
+            session.ExportOrdersForAccounting(file);
+
+            Assert.DoesNotContain("A-1535", session.Text(file) ?? string.Empty);
+            Assert.False(session.Exported(150305));
+        }
+
+        [Fact]
         public void UsersFlaggedByTheAccountingExportAreWrittenToTheFileOnce()
         {
             session.UserToExport(150601, "client1506@example.com");

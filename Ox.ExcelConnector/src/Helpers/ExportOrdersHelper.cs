@@ -318,8 +318,8 @@ namespace Ox.ExcelConnector.Helpers
         /// <summary>
         /// Exports orders to a file in the format implied by the file name. XML goes through
         /// DataPlug entities, any other format goes through the flat CSV rows. Each order is
-        /// stamped and saved before the file is written, so an order whose update fails stops the
-        /// run with nothing written.
+        /// stamped and saved once the file holding it is written, so a failed write leaves it for
+        /// the next export.
         /// </summary>
         public static IList<IResult> Export(string fileName, FileStream fileStream, IOxBackgroundWorker BackgroundWorker, bool all, IITCCritere Predicates, bool excludeLineItems, IList<IResult> resultService, bool scheduler)
         {
@@ -329,6 +329,7 @@ namespace Ox.ExcelConnector.Helpers
             DataPlugOrderEntity[] orderEntities = null;
             IList<DataPlugOrderEntity> orderEntityList = new List<DataPlugOrderEntity>();
             CSVOrderEntity[] CSVOrderEntities = null;
+            IList<IDataOrder> gatheredOrders = new List<IDataOrder>();
 
             using (OrderDetailCRUDService orderDetailCRUDService = new OrderDetailCRUDService())
             {
@@ -372,8 +373,7 @@ namespace Ox.ExcelConnector.Helpers
                                                                             IxdeNia.Sys.Utils.DateUtils.DateTimeToString(dataOrder.OrderDate.Value));
 
                                     // The order is stamped in memory here and saved by the Update
-                                    // below. This happens before the file is written, so an order
-                                    // can be marked exported even if the later file export fails.
+                                    // below, once the file holding it is written.
                                     dataOrder.ExportDate = DateTime.Now;
                                     dataOrder.ExportID = dataOrder.ValnetiaId.ToString();
 
@@ -399,15 +399,7 @@ namespace Ox.ExcelConnector.Helpers
 
                                         }
                                     }
-                                    // The first failing update ends the export. Orders already
-                                    // updated keep their ExportDate, and no file content is
-                                    // written.
-                                    IDataResult<int> updateReport = orderCRUDService.Update(dataOrder);
-                                    if (updateReport.IsError)
-                                    {
-                                        result.Add(updateReport);
-                                        return result;
-                                    }
+                                    gatheredOrders.Add(dataOrder);
                                     //BackgroundWorker maj avancement du traitement dans Ox
                                     if (BackgroundWorker != null)
                                     {
@@ -466,6 +458,19 @@ namespace Ox.ExcelConnector.Helpers
                                     }
                                 };
                                 #endregion
+                                // Each order gathered, which the file holds, is marked as exported
+                                // in the database once it is written, so a failure before leaves it
+                                // for the next export. The first failing update ends the export; orders already
+                                // updated keep their ExportDate.
+                                foreach (DataOrder dataOrder in gatheredOrders)
+                                {
+                                    IDataResult<int> updateReport = orderCRUDService.Update(dataOrder);
+                                    if (updateReport.IsError)
+                                    {
+                                        result.Add(updateReport);
+                                        return result;
+                                    }
+                                }
                                 // The cancel result is added only after the partial file was
                                 // written successfully.
                                 if (BackgroundWorker != null && BackgroundWorker.CancellationPending)
@@ -514,8 +519,8 @@ namespace Ox.ExcelConnector.Helpers
 
         /// <summary>
         /// Builds the accounting CSV from the mapping query in the configured schema file. The
-        /// query is always restricted to the current account and, by default, to orders not yet
-        /// exported. Orders with a product lacking its first variation are dropped with a warning.
+        /// query is always restricted to the current account's sales orders and, by default, to
+        /// orders not yet exported. Orders with a product lacking its first variation are dropped with a warning.
         /// </summary>
         public static IList<IResult> Export(string fileName, IOxBackgroundWorker BackgroundWorker, bool all, IITCCritere Predicates)
         {
@@ -529,7 +534,8 @@ namespace Ox.ExcelConnector.Helpers
             // This uses the same rule as the other export: an explicit predicate wins, "all" means
             // no filter, and otherwise only rows with a null Orders.ExportDate are selected.
             IITCCritere predicatTemp = (Predicates == null) ? ((all) ? null : new ITCNullExpressionBuilder("Orders", "ExportDate")) : Predicates;
-            predicatAccount = new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId);
+            // The order mapping's query reads quotations too: only the account's sales orders are taken.
+            predicatAccount = new ITCAndJunction(new ITCEqualExpressionBuilder("Orders", "AccountsId", InnerServicesHelper.Identity.AccountId), new ITCEqualExpressionBuilder("Orders", "DocType", (int)Ox.InternalConstants.Enum.DocType.Order));
             if (predicatTemp != null)
                 predicat = predicatTemp;
             else
@@ -574,8 +580,7 @@ namespace Ox.ExcelConnector.Helpers
                         {
                             // A row whose first column is set but whose dVariation1 is null
                             // rejects the whole order. Every row with that ValnetiaId is deleted,
-                            // so none of its lines reach the file, and the order is not stamped
-                            // through this row.
+                            // so none of its lines reach the file, and the order is not stamped.
                             if (row[0] != DBNull.Value && row["dVariation1"] == DBNull.Value)
                             {
                                 resultService.Add(ResultServiceHelper.FormatNewWarning(string.Format(Resources.SR.ProductOptionIsMissing, row["dProduct"])));
@@ -585,19 +590,6 @@ namespace Ox.ExcelConnector.Helpers
                             }
                             else
                             {
-                                // This runs once per accepted row, so an order with several lines
-                                // is stamped several times. Any of its rows that have not been
-                                // rejected yet have already stamped it.
-                                ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.tr_Update);
-                                ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", row["ValnetiaId"]);
-                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
-
-                                // The ordering user is flagged with EXTERNALID -1 for each
-                                // exported row.
-                                ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.tr_Update);
-                                ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]);
-                                ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
-
                                 // Orders are counted on a change of ValnetiaId from the previous
                                 // row. Because the rows are sorted by product, the rows of one
                                 // order need not be adjacent, so one order can be counted more
@@ -646,6 +638,22 @@ namespace Ox.ExcelConnector.Helpers
                     // No file is written when every order was rejected.
                     if (table.Rows.Count > 0)
                         CsvReader.Save(table, fileName, InnerServicesHelper.SageFacturaPlusSettings.FileEncoding);
+                    // Only the rows the file holds, once it is written, stamp their order, so a
+                    // cancel or an order rejected on a later line leaves it for the next export.
+                    // This runs once per row, so an order with several lines is stamped several
+                    // times.
+                    foreach (DataRow row in table.Rows)
+                    {
+                        ITCSQLCommande ExportSQLCommande = new ITCSQLCommande("UPDATE ORDERS SET ExportDate = getdate()", CommandType.Text, ITCTypeRequete.tr_Update);
+                        ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Orders", "ValnetiaID", row["ValnetiaId"]);
+                        ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
+
+                        // The ordering user is flagged with EXTERNALID -1 for each
+                        // exported row.
+                        ExportSQLCommande = new ITCSQLCommande("UPDATE USERS SET EXTERNALID = -1 ", CommandType.Text, ITCTypeRequete.tr_Update);
+                        ExportSQLCommande.Predicate = new ITCEqualExpressionBuilder("Users", "ValnetiaID", row["UserId"]);
+                        ITCManagerDriver.ExecuteNonQuery(DataHelper.NewITCManagerDriver(null), ExportSQLCommande);
+                    }
 
                     // A count that differs from the distinct-order total, for example because
                     // orders were rejected, produces warnings asking the user to check the file
