@@ -8,7 +8,8 @@ namespace System.Data.SqlServerCe
     /// Rewrites the SQL Server Compact forms that the program sends into SQLite's: SELECT TOP n,
     /// IDENTITY(s,i) columns, @@IDENTITY, INFORMATION_SCHEMA views, bracketed type names, index
     /// names (within a table), sp_rename of a table, ALTER COLUMN, EXISTS((...)), table-qualified
-    /// columns of INSERT and UPDATE, DELETE without FROM. Text columns compare without case, as in SQL Server Compact.
+    /// columns of INSERT and UPDATE, DELETE without FROM. Text columns compare without case, as in
+    /// SQL Server Compact.
     /// </summary>
     internal static class SqlCeTranslator
     {
