@@ -189,11 +189,11 @@ namespace Ox.Sys.MessagingSystems
                     identClient = mArgs.IdentityClient;
                 }
             }
-            // Without a supplied identity, the name is built from the server name and
-            // Environment.TickCount. Two instances created within the same tick get the same name.
+            // Without a supplied identity, the name is built from the server name and a new Guid,
+            // so each instance has a name of its own (the clients are kept by it).
             if (identClient == null)
             {
-                identClient = IdentityMessagingHelper.NewLocalClientIdentity(null, this.Identity.Name, Environment.TickCount.ToString());
+                identClient = IdentityMessagingHelper.NewLocalClientIdentity(null, this.Identity.Name, Guid.NewGuid().ToString("N"));
             }
             else if (!STRUtils.IdemTEXT(this.Identity.ServerName, identClient.ServerName))
                 throw new MessagingSystemsException(String.Format("Invalid serverName : {0} != {1}", identClient.ServerName, this.Identity.ServerName));
