@@ -209,6 +209,39 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         /// <summary>
+        /// A link from one product to another entered as the connectors enter it
+        /// (ProductLinkedItemsApplicationService.UpdateProductLinkedItem, kept for upload).
+        /// </summary>
+        public string EnterLinkedItem(string sku, string linkedSku)
+        {
+            SignIn();
+            var link = EntityFactories.LinkedProductsFactory.NewLinkedProductV2Entity();
+            link.Item.OxId = ProductId(sku);
+            link.LinkedItem.OxId = ProductId(linkedSku);
+            link.Quantity = 1;
+            using (var service = new ProductLinkedItemsApplicationService())
+            {
+                service.SessionStart(OxSecurityPrincipal.Principal.Identity);
+                IDataResult<int> result = service.UpdateProductLinkedItem(OxSecurityPrincipal.Principal.Identity, link);
+                service.SessionEnd(OxSecurityPrincipal.Principal.Identity);
+                return result.StatusCode + ":" + result.ErrorDetails;
+            }
+        }
+
+        /// <summary>A product deleted locally as the products screen deletes it (InnerProductHelper.DeleteProduct).</summary>
+        public string DeleteProduct(string sku)
+        {
+            SignIn();
+            using (var products = new ProductCRUDService())
+            {
+                IDataProduct product = products.NewDataProduct(OxSecurityPrincipal.Principal.Identity);
+                product.Id = ProductId(sku);
+                IDataResult<int> result = Ox.WinApplicationServices.Helpers.InnerProductHelper.DeleteProduct(OxSecurityPrincipal.Principal.Identity, product, products, false);
+                return result.StatusCode + ":" + result.ErrorDetails;
+            }
+        }
+
+        /// <summary>
         /// A customer's price on a product entered as the connectors enter it
         /// (DiscountRuleApplicationService.AddDiscountRuleCustomPrice, kept for upload).
         /// </summary>

@@ -80,6 +80,23 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         [Fact]
+        public void LinkToAProductDeletedSinceIsNotSentAndTheOthersAre()
+        {
+            Assert.StartsWith("200:", shop.Session.EnterProduct("SKU-4320", "Bed", 1));
+            Assert.StartsWith("200:", shop.Session.EnterProduct("SKU-4322", "Sheet", 1));
+            shop.Session.UploadProducts();
+            Assert.StartsWith("200:", shop.Session.EnterProduct("SKU-4321", "Pillow", 1));
+            Assert.StartsWith("200:", shop.Session.EnterLinkedItem("SKU-4320", "SKU-4321"));
+            Assert.StartsWith("200:", shop.Session.EnterLinkedItem("SKU-4320", "SKU-4322"));
+            Assert.StartsWith("200:", shop.Session.DeleteProduct("SKU-4321"));
+
+            string[] results = shop.Session.UploadProducts();
+            Assert.DoesNotContain(results, r => r.StartsWith("5"));
+            string sheet = OxId("products", "ItemSKU", "SKU-4322");
+            Assert.Equal(new[] { sheet }, shop.Rows("linked").Select(l => UploadShop.Child(l.Elements().First(e => e.Name.LocalName == "LinkedItem"), "OxID")));
+        }
+
+        [Fact]
         public void UserIsOnTheShop()
         {
             Assert.StartsWith("200:", shop.Session.EnterUser("buyer4311@example.com", "Martin"));

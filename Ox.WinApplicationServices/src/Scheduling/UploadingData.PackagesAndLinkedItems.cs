@@ -467,7 +467,10 @@ namespace Ox.WinApplicationServices.Scheduling
                                         }
                                         else
                                         {
-                                            if (linkedDataProduct == null)
+                                            // The select fills the product it is given, so a linked
+                                            // product deleted since is left with neither a shop id
+                                            // nor a SKU; that relation is skipped.
+                                            if (linkedDataProduct == null || (linkedDataProduct.ValnetiaId == 0 && STRUtils.IsNullOrEmpty(linkedDataProduct.ItemSKU)))
                                                 continue;
                                             using (ILinkedProductV2Entity linkedProductEntity = EntityFactories.LinkedProductsFactory.NewLinkedProductV2Entity())
                                             {
