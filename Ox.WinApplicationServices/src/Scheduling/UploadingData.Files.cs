@@ -285,8 +285,8 @@ namespace Ox.WinApplicationServices.Scheduling
                     // Infos subtracts 1.
                     discountRuleLines.Insert(0, new DiscountRuleLine());
 
-                    // The CSV path depends only on the account id, so each call overwrites the
-                    // file left by the previous call.
+                    // The CSV path holds the account id and a new Guid, so each call writes a
+                    // file of its own.
                     string dataFilePath = WinCRUDServices.Helpers.Misc.DiscountRuleDataCSVFileName(Ox.Sys.OxSecurity.OxPrincipal.OxSecurityPrincipal.Principal.Identity.AccountId);
                     DiscountRuleDataFileHelper drDataFile = new DiscountRuleDataFileHelper(dataFilePath);
                     drDataFile.FillWith(discountRuleLines, true);
@@ -295,8 +295,8 @@ namespace Ox.WinApplicationServices.Scheduling
                     byte[] data = File.ReadAllBytes(fileInfo.FullName);
 
                     drBytesEntity.GZipFileName = fileInfo.FullName + ".gz";
-                    // FileMode.CreateNew throws if the .gz file already exists. A leftover archive
-                    // from an earlier run makes this call fail.
+                    // FileMode.CreateNew throws if the .gz file already exists; its name comes
+                    // from the CSV path, new on each call.
                     using (FileStream fileStream = new FileStream(drBytesEntity.GZipFileName, FileMode.CreateNew))
                     using (GZipStream gZipStream = new GZipStream(fileStream, CompressionMode.Compress, false))
                         gZipStream.Write(data, 0, data.Length);
