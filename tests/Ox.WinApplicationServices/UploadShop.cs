@@ -68,6 +68,13 @@ namespace Ox.Tests.WinApplicationServices
             return Rows(table).FirstOrDefault(r => Child(r, name) == value);
         }
 
+        /// <summary>The account's value the shop keeps under that name, null when none.</summary>
+        public string Setting(string name)
+        {
+            XElement value = Rows("settings").FirstOrDefault(v => (string)v.Attribute("Name") == name);
+            return value == null ? null : value.Value;
+        }
+
         /// <summary>The stand-in's own call: an order placed as a shopper would; gives its shop id.</summary>
         public int PlaceOrder(string email)
         {
@@ -310,6 +317,19 @@ namespace Ox.Tests.WinApplicationServices
             using (var upload = new UploadingData(true))
                 upload.UpdateOrderTracking(null, results, null);
             return Texts(results);
+        }
+
+        /// <summary>
+        /// The account's tax settings as its settings form leaves them: holding site in France, a default user
+        /// tax class (already on the shop under that id) and no EU one, to be sent.
+        /// </summary>
+        public void SetDefaultUserTaxClass(int oxId)
+        {
+            DataPlugTestContext.Execute("INSERT INTO UserTaxClasses (ID, AccountsID, Name, ValnetiaID, SentToValnetia, Created, Modified) VALUES (@ID, @Account, 'Retail', @OxId, @Now, @Now, @Now)",
+                new KeyValuePair<string, object>("ID", oxId), new KeyValuePair<string, object>("Account", AccountId),
+                new KeyValuePair<string, object>("OxId", oxId), new KeyValuePair<string, object>("Now", DateTime.Now));
+            DataPlugTestContext.Execute("UPDATE Accounts SET TaxEngineSettingsNeedsToUpload = 1, TaxEngineVersion = 0, CountryHoldingSite = 'FR', DefaultUserTaxClass = @ID, DefaultUEUserTaxClass = 0 WHERE ID = @Account",
+                new KeyValuePair<string, object>("ID", oxId), new KeyValuePair<string, object>("Account", AccountId));
         }
 
         /// <summary>Sets one of the account's switches (a column of Accounts), as its settings form does.</summary>

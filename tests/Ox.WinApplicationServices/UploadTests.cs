@@ -97,6 +97,22 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         [Fact]
+        public void DefaultUserTaxClassWithoutAnEUOneGoesUpWithTheTaxSettings()
+        {
+            shop.Session.SetDefaultUserTaxClass(4319);
+            try
+            {
+                Assert.DoesNotContain(shop.Session.UploadProducts(), r => r.StartsWith("5"));
+                XElement mode = XElement.Parse(shop.Setting("TaxEngineMode"));
+                Assert.Equal("4319", UploadShop.Child(mode.Elements().Single(e => e.Name.LocalName == "DefaultUserTaxClass"), "OxID"));
+            }
+            finally
+            {
+                shop.Session.SetAccount("TaxEngineSettingsNeedsToUpload", false);
+            }
+        }
+
+        [Fact]
         public void UserIsOnTheShop()
         {
             Assert.StartsWith("200:", shop.Session.EnterUser("buyer4311@example.com", "Martin"));
