@@ -109,6 +109,27 @@ namespace Ox.Tests.CallBackLibrary
             }
         }
 
+        [Theory]
+        [InlineData("image/jpg")]
+        [InlineData("image/jpeg; charset=binary")]
+        public void JpegAtAWebAddressEndingInJpgIsSavedWhateverJpegTypeTheServerNames(string contentType)
+        {
+            byte[] jpeg;
+            using (Bitmap bitmap = new Bitmap(60, 40))
+            using (MemoryStream stream = new MemoryStream())
+            {
+                bitmap.Save(stream, ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            string url = Serve(jpeg, contentType) + ".jpg";
+            using (ImportImageProvider provider = new ImportImageProvider())
+            using (IDataResult<FileInfo> result = provider.ImportImage(this, url, "SKU-1803"))
+            {
+                Assert.False(result.IsError, result.ErrorDetails);
+                Assert.Equal(jpeg, File.ReadAllBytes(folder + "SKU-1803.jpg"));
+            }
+        }
+
         [Fact]
         public void LocalPictureIsUsedInPlaceAndABareFileNameIsNotFetched()
         {

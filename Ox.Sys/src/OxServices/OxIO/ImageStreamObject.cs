@@ -359,11 +359,12 @@ namespace Ox.Sys.OxServices.OxIO
                             String ext = IxdeNia.Sys.Utils.FilesUtils.ExtractExtFileName(extFile);
                             returned.Data = ImageHelper.GetImageHeaderByExtFileImg(ext);
                             String mt = ImageHelper.GetMediaTypeName(returned.Data);
-                            // An extension that maps to a known image type must match the declared
-                            // media type. An unknown extension (NotSupported) skips this check
-                            // and is decided by the content below.
+                            // An extension that maps to a known image type must match the type of
+                            // the declared media type, so "image/jpg" or "image/jpeg;
+                            // charset=binary" matches ".jpg". An unknown extension (NotSupported)
+                            // skips this check and is decided by the content below.
                             if (returned.Data != EnumImageHeader.NotSupported &&
-                                !STRUtils.IdemTEXT(mt,streamObject.MediaType))
+                                returned.Data != ImageHelper.GetEnumImageHeaderByMediaTypeName(streamObject.MediaType))
                             {
                                 returned.Data = EnumImageHeader.NotSupported;
                                 returned.IsError = true;
