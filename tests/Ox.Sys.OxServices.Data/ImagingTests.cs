@@ -86,6 +86,30 @@ namespace Ox.Tests.OxServicesData
             }
         }
 
+        [Fact]
+        public void AListThatStampsTheSourceLeavesItUsableOnceDone()
+        {
+            using (var list = new OxWaterMarkerList())
+            {
+                list.Add(new OxWaterMarkerText { Text = "OX", FontColor = Color.Red, Font = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Bold) });
+                list.Processing(source);
+            }
+            Assert.True(HasRed(source));
+        }
+
+        [Fact]
+        public void AListSetToCloneAfterStampingTheSourceLeavesTheSourceUsable()
+        {
+            using (var list = new OxWaterMarkerList())
+            {
+                list.Add(new OxWaterMarkerText { Text = "OX", FontColor = Color.Red, Font = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Bold) });
+                list.Processing(source);
+                list.CloneSource = true;
+                list.Reset();
+                Assert.True(HasRed(source));
+            }
+        }
+
         private static bool HasRed(Bitmap image)
         {
             for (int x = 0; x < image.Width; x++)

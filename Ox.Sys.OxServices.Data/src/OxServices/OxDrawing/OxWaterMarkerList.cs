@@ -65,6 +65,10 @@ namespace Ox.Sys.OxServices.OxDrawing
       }
       set
       {
+        // The destination goes with the flag it was made under: a clone is freed and the
+        // caller's source dropped, so Reset and Dispose never free the caller's image.
+        if (value != cloneSource)
+          ResetDestinationImage();
         cloneSource = value;
       }
     }

@@ -75,7 +75,20 @@ namespace Ox.Sys.OxServices.OxDrawing
 		public bool CloneSource
 		{
 			get { return cloneSource; }
-			set { cloneSource = value; }
+			set
+			{
+				// The destination goes with the flag it was made under: a clone is freed and the
+				// caller's source dropped, so ResetImage never frees the caller's image (a list
+				// turns the flag off while it stamps its own destination, then back on).
+				if (value != cloneSource)
+				{
+					if (cloneSource)
+						ClassUtils.FreeAndNull(ref destinationImage);
+					else
+						destinationImage = null;
+				}
+				cloneSource = value;
+			}
 		}
 		/// <summary>
 		/// Image utilisé pour le watermarker
