@@ -110,6 +110,19 @@ namespace Ox.Tests.OxServicesData
             }
         }
 
+        [Fact]
+        public void DisposingAClonedTransformationLeavesTheOriginalsWatermarks()
+        {
+            using (var transformation = new OxTransformationImage())
+            {
+                transformation.AddWaterMarker(new OxWaterMarkerText { Text = "OX", FontColor = Color.Red, Font = new Font(FontFamily.GenericSansSerif, 40, FontStyle.Bold) });
+                transformation.Clone().Dispose();
+                Assert.Equal(1, transformation.CountWaterMarkers);
+                transformation.WaterMarkers.Processing(source);
+                Assert.True(HasRed(source));
+            }
+        }
+
         private static bool HasRed(Bitmap image)
         {
             for (int x = 0; x < image.Width; x++)

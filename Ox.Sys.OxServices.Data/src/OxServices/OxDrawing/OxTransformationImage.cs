@@ -1752,7 +1752,10 @@ namespace Ox.Sys.OxServices.OxDrawing
 				}
 				if (this.WaterMarkers != null && this.WaterMarkers.Count > 0)
 				{
-					rValue.waterMarkers = this.WaterMarkers;
+					// The clone gets a copy of its own, as SaveSetting writes it, so disposing one
+					// does not free the other's water markers.
+					rValue.waterMarkers.Dispose();
+					rValue.waterMarkers = SerializationUtils.LoadObjectBinnary<OxWaterMarkerList>(SerializationUtils.SaveObjectBinnary(this.WaterMarkers));
 				}
 				rValue.DefaultDirectoryDestination = this.DefaultDirectoryDestination;
 				rValue.TransformationImageSetting = this.TransformationImageSetting;
