@@ -650,6 +650,9 @@ namespace Ox.CallBackLibrary
             }
             catch
             {
+                // The transformation records a handler's exception as its error result, which
+                // SaveTransformation returns to TransformImage, so a failed upload is reported.
+                throw;
             }
         }
 
