@@ -196,6 +196,30 @@ namespace Ox.Tests.SageMurano
                 SchedulerTestContext.P("A", AccountId)).Single();
         }
 
+        /// <summary>
+        /// The connector's settings window opened on the account's settings, the last character of
+        /// the server name deleted and typed again, that password typed in and OK pressed: the stored
+        /// settings' login and password.
+        /// </summary>
+        public object[] SaveSettingsWithTheServerTypedAgain(string password)
+        {
+            SignIn();
+            InnerServicesHelper.SetIdentityChanged(InnerServicesHelper.Identity);
+            using (var form = new GeneralSettingsForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                var server = Field<TextBox>(form, "serverNameTextBox");
+                string name = server.Text;
+                server.Text = name.Substring(0, name.Length - 1);
+                server.Text = name;
+                Field<TextBox>(form, "passwordTextBox").Text = password;
+                typeof(GeneralSettingsForm).GetMethod("butOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, EventArgs.Empty });
+            }
+            return SchedulerTestContext.Rows("SELECT SQLLogin, SQLPassword FROM SageMuranoSettings WHERE AccountsId = @A",
+                SchedulerTestContext.P("A", AccountId)).Single();
+        }
+
         /// <summary>A window of the connector opened on the account's settings, as its menu command opens it, shown, at that tab (a field) when named.</summary>
         private T Open<T>(string tab = null) where T : Form, new()
         {

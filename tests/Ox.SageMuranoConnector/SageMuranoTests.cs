@@ -85,6 +85,20 @@ namespace Ox.Tests.SageMurano
         }
 
         [Fact]
+        public void TheLoginIsKeptWhenTheServerNameIsTypedAgain()
+        {
+            try
+            {
+                // The login of the settings, tested and saved (before: "logic" replaced it).
+                Assert.Equal(new object[] { "sa", "w" }, session.SaveSettingsWithTheServerTypedAgain("w"));
+            }
+            finally
+            {
+                session.Local("UPDATE SageMuranoSettings SET SQLLogin = 'sa', SQLPassword = 'x' WHERE AccountsId = @A");
+            }
+        }
+
+        [Fact]
         public void TheProductImportTaskImportsTheErpsProducts()
         {
             session.Erp("INSERT INTO Articulos (CodigoEmpresa, CodigoArticulo, DescripcionArticulo, GrupoIVA, GrupoTalla_, FormulaLote, PrecioVenta, PrecioVentasinIVA1, TipoArticulo) " +

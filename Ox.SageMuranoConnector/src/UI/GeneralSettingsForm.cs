@@ -265,8 +265,10 @@ namespace Ox.SageMuranoConnector.UI
         private void EnableCtrls(bool testSQLConnection, bool displayMessage, IDataSageMuranoSettings dataSageMuranoSettings)
         {
 
-            // The login box is prefilled when there are no settings or no server name.
-            if (dataSageMuranoSettings == null || dataSageMuranoSettings.SQLServerName.IsNullOrEmptyOrWhiteSpace())
+            // The login box is prefilled when there are no settings or no server name, and only
+            // while it is empty: the fresh settings that the server name's edits and the test
+            // button pass have no server name, and the login typed must stay.
+            if ((dataSageMuranoSettings == null || dataSageMuranoSettings.SQLServerName.IsNullOrEmptyOrWhiteSpace()) && loginTextBox.Text.IsNullOrEmpty())
                 loginTextBox.Text = "logic";
 
             // All connection fields except the server name are enabled only once a server name is
