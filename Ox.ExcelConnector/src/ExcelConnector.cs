@@ -1013,14 +1013,17 @@ namespace Ox.ExcelConnector
 
 		/// <summary>
 		/// Rebuilds the workbook from the stored file name and setting under an instance lock. The
-		/// sheet map from construction is reused and not rebuilt, so the selected sheet name must
-		/// still be a key in it. Count is not recomputed here.
+		/// sheet map from construction is reused and not rebuilt, so the selected sheet name, when
+		/// construction loaded one, must still be a key in it. Count is not recomputed here.
 		/// </summary>
 		public void Reload()
 		{
 			lock (this)
 			{
-				this.workbook.Dispose();
+				if (this.workbook != null)
+				{
+					this.workbook.Dispose();
+				}
 				this.workbook = null;
 
 				IDataResult<WorkBook> idrWorkBook = NewExcelWorksheet(this.fileName, this.pswd, this.setting);
@@ -1035,7 +1038,10 @@ namespace Ox.ExcelConnector
 				{
 					this.workbook = idrWorkBook.Data;
 
-					this.workbook.Sheet = this.workSheetNameCollection[this.workSheetName];
+					if (this.workSheetName != null)
+					{
+						this.workbook.Sheet = this.workSheetNameCollection[this.workSheetName];
+					}
 					IDataResult<bool> idrCanUsedColNameHeader = GetCanUsedGetNameColumn(this.workbook);
 					if (idrCanUsedColNameHeader.IsError)
 					{
