@@ -346,6 +346,26 @@ namespace Ox.Tests.DataPlugApplication
         }
 
         /// <summary>
+        /// Signs the account in and opens the general settings as the main window does: whether the
+        /// window raised HandleCreated as its handle was made.
+        /// </summary>
+        public bool GeneralSettingsRaiseHandleCreated(int account)
+        {
+            OxSecurityPrincipal.SetIdentity(new ShopDomainSession.ShopIdentity(token, account));
+            using (var accounts = new AccountCRUDService())
+            using (var id = new ITCEqualExpression("ID", account))
+                Ox.DataPlug.Application.Helper.InnerServicesHelper.UpdateDataAccount(accounts.Select(id).Single());
+            using (var form = new GeneralSettings(false))
+            {
+                bool raised = false;
+                form.HandleCreated += (sender, e) => raised = true;
+                form.Show();
+                Application.DoEvents();
+                return raised;
+            }
+        }
+
+        /// <summary>
         /// Opens the product language window as its menu entry does, picks the source and target
         /// languages and launches the change.
         /// </summary>
@@ -534,6 +554,16 @@ namespace Ox.Tests.DataPlugApplication
             screens.SaveGeneralSettings(account, "Errors of 3985");
             object[] row = SchedulerTestContext.Rows("SELECT EmailNotification, EmailNotificationSubject FROM Accounts WHERE ID = @ID", P("ID", account)).Single();
             Assert.Equal(new object[] { true, "Errors of 3985" }, row);
+        }
+
+        /// <summary>The general settings window raises HandleCreated, its base's handling of the new handle having run.</summary>
+        [Fact]
+        public void GeneralSettingsRaiseHandleCreated()
+        {
+            const int account = 3988;
+            DataPlugTestContext.Execute("INSERT INTO Accounts (ID, EnableDynamicImages, EnableDiscountRulesFile, RemoveNonExistentProducts, ResetPackComponentsBeforeUpdate, " +
+                "DoNotCreateNewProduct, DoNotUpdateProductDataOnWebsite, SyncDiscountRuleComputeMode) VALUES (@ID, 0, 0, 0, 0, 0, 0, 0)", P("ID", account));
+            Assert.True(screens.GeneralSettingsRaiseHandleCreated(account));
         }
 
         /// <summary>The language window moves the account's products of one language to another.</summary>

@@ -646,12 +646,9 @@ namespace Ox.DataPlug.Application.Forms
             DataHelper.SetUpdateFlag(updateDataPlugCheckBox.Checked);
         }
 
-        /// <summary>
-        /// Because the override is empty, base.OnHandleCreated is never called, so the form itself
-        /// does not raise HandleCreated.
-        /// </summary>
         protected override void OnHandleCreated(EventArgs e)
         {
+            base.OnHandleCreated(e);
         }
 
         private void OptionsForm_Load(object sender, EventArgs e)
