@@ -115,7 +115,7 @@ namespace Valnetia.Framework.Compression
             // names. A cancel, a failed open or any other test error deletes the output file.
             if (!Cancel && _ZipFile != null && (_ZipFile.TestArchive(true, TestStrategy.FindAllErrors, ZipTestResultHandler) || InvalidFileName))
             {
-
+                _ZipFile.Close();
             }
             else
             {

@@ -56,6 +56,14 @@ namespace Ox.Tests.Compression
         }
 
         [Fact]
+        public void CompressDirectory_ThatSucceeds_LeavesTheArchiveFreeForTheNextBackup()
+        {
+            Assert.True(new Valnetia.Framework.Compression.Compression().CompressDirectory(_source, _archive).IsOk);
+
+            Assert.True(new Valnetia.Framework.Compression.Compression().CompressDirectory(_source, _archive).IsOk);
+        }
+
+        [Fact]
         public void CompressDirectory_LeavesOutTaskLogsAndPicturesWhenAsked()
         {
             var compression = new Valnetia.Framework.Compression.Compression {ExcludeTasksLogs = true, ExcludePicturesFromArchive = true};
