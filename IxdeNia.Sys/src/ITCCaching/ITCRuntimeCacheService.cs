@@ -212,8 +212,8 @@ namespace IxdeNia.Sys.ITCCaching
 
         /// <summary>
         /// Returns the cached value for the file, or builds it with newValueHandler and caches it.
-        /// The key is the file name without its directory, so two paths with the same file name
-        /// share one entry.
+        /// The key is the file's path, so two files with the same name in different directories
+        /// have one entry each.
         /// </summary>
         public static object AddOrGet_FileDependency( string filePath, ITCGEventTypeSenderHandle<Object, String> newValueHandler)
         {
@@ -221,7 +221,7 @@ namespace IxdeNia.Sys.ITCCaching
             if (! Enabled)
                 throw new ITCException("Cache Not available" );
 
-            var itemKey = FilesUtils.ExtractFileName(filePath);
+            var itemKey = filePath;
 
             var found = defaultCacheService[itemKey];
 
@@ -238,7 +238,7 @@ namespace IxdeNia.Sys.ITCCaching
         }
 
         /// <summary>
-        /// ajoute un un file dependence dans le cache string recoit le nom du fichier sans le path
+        /// ajoute un un file dependence dans le cache string recoit le nom du fichier avec le path
         /// </summary>
         /// <param name="filePath"></param>
         public static object Add_FileDependency( string filePath, object value)
@@ -251,9 +251,9 @@ namespace IxdeNia.Sys.ITCCaching
             if (!FilesUtils.Exists (filePath))
                 throw new ITCException(filePath + "not exist" );
 
-            var itemKey = FilesUtils.ExtractFileName(filePath);
+            var itemKey = filePath;
             
-            // The dependency watches the full path, while the cache key is only the file name.
+            // The dependency watches the path that is also the cache key.
             var dependencyContainer = defaultCacheDependencyFactory.NewCacheDependency( CacheDependencyType.File , new Object[] {filePath});
 
 
