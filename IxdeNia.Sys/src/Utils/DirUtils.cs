@@ -250,6 +250,16 @@ namespace IxdeNia.Sys.Utils {
 		public static ActionFileInfo[] GetFilesModified(string pathRef, string path, string searchPattern, GetFileMethod action, SearchOption option, CompareFileInfo compareHandler) {
 			var filesLoc = InnerGetFiles(pathRef, searchPattern, option);
 			var files = InnerGetFiles(path, searchPattern, option);
+			// By default a file is matched by its path under its folder, so that files of the same
+			// name in different subfolders are not paired.
+			if(compareHandler == null) {
+				var names = new Dictionary<FileInfo, string>();
+				foreach(var file in filesLoc)
+					names[file] = file.FullName.Substring(CompleteDirName(new DirectoryInfo(pathRef)).Length);
+				foreach(var file in files)
+					names[file] = file.FullName.Substring(CompleteDirName(new DirectoryInfo(path)).Length);
+				compareHandler = (file1, file2) => names[file1] == names[file2];
+			}
 			return GetFilesModified(filesLoc, files, action, compareHandler);
 		}
 		#endregion
