@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using IxdeNia.Sys;
+using IxdeNia.Sys.ITCCaching;
 using IxdeNia.Sys.ITCDiagnostics;
 using IxdeNia.Sys.Utils;
 using IxdeNia.Sys.Utils.Classes;
@@ -118,6 +119,75 @@ namespace Ox.Tests.Sys
             }
             finally
             {
+                Directory.Delete(root, true);
+            }
+        }
+
+        [Fact]
+        public void GetFilesModified_PairsTheFilesOfOneNameBySubfolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "OxTests_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                // Two copies of a tree whose subfolders a and b each hold a config.xml of its own date.
+                foreach (string side in new[] { "ref", "copy" })
+                    foreach (string sub in new[] { "a", "b" })
+                    {
+                        string file = Path.Combine(root, side, sub, "config.xml");
+                        Directory.CreateDirectory(Path.GetDirectoryName(file));
+                        File.WriteAllText(file, sub);
+                        File.SetLastWriteTime(file, sub == "a" ? new DateTime(2020, 1, 1) : new DateTime(2021, 6, 1));
+                    }
+
+                Assert.Empty(DirUtils.GetFilesModified(Path.Combine(root, "ref"), Path.Combine(root, "copy"), "*.xml", null));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+
+    public class RuntimeCacheServiceTests
+    {
+        private sealed class MemoryCache : IITCCacheService
+        {
+            private readonly Hashtable items = new Hashtable();
+            public Guid Id { get { return typeof(MemoryCache).GUID; } }
+            public object SyncRoot { get { return items; } }
+            public bool IsSynchronized { get { return false; } }
+            public object this[string key] { get { return items[key]; } }
+            public object Add(string key, object value, object dependency, DateTime absoluteExpiration, TimeSpan slidingExpiration, ITCCacheItemPriority priority) { items[key] = value; return null; }
+            public void Dispose() { }
+        }
+
+        private sealed class FileDependencies : IITCCacheDependencyFactoryService
+        {
+            public Guid Id { get { return typeof(FileDependencies).GUID; } }
+            public object NewCacheDependency(CacheDependencyType dependencyType, object[] args) { return args[0]; }
+            public void Dispose() { }
+        }
+
+        [Fact]
+        public void AddOrGet_FileDependency_GivesEachOfTwoFilesOfOneNameItsOwnData()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "OxTests_" + Guid.NewGuid().ToString("N"));
+            string first = Path.Combine(root, "a", "settings.xml"), second = Path.Combine(root, "b", "settings.xml");
+            Directory.CreateDirectory(Path.Combine(root, "a"));
+            Directory.CreateDirectory(Path.Combine(root, "b"));
+            File.WriteAllText(first, "first");
+            File.WriteAllText(second, "second");
+            ITCRuntimeCacheService.DefaultCacheService = new MemoryCache();
+            ITCRuntimeCacheService.DefaultCacheDependencyFactory = new FileDependencies();
+            try
+            {
+                Assert.Equal("first", ITCRuntimeCacheService.AddOrGet_FileDependency(first, File.ReadAllText));
+                Assert.Equal("second", ITCRuntimeCacheService.AddOrGet_FileDependency(second, File.ReadAllText));
+            }
+            finally
+            {
+                ITCRuntimeCacheService.DefaultCacheService = null;
+                ITCRuntimeCacheService.DefaultCacheDependencyFactory = null;
                 Directory.Delete(root, true);
             }
         }
