@@ -133,6 +133,21 @@ namespace Ox.Tests.DataPlugApplication
                 "WHERE TABLE_NAME = 'Products' AND COLUMN_NAME = 'TaxClassName' OR TABLE_NAME = 'OrdersTaxDetail' AND COLUMN_NAME = 'TaxRateName' " +
                 "OR TABLE_NAME = 'Users' AND COLUMN_NAME = 'TaxUserGroupName' ORDER BY COLUMN_NAME"));
         }
+
+        /// <summary>The 7.90 ProductPackaging step, on a table whose Quantity is still nullable and holds NULL, gives that row the default 1.</summary>
+        [Fact]
+        public void The790PackagingStepGivesANullQuantityTheDefault()
+        {
+            AppDomain domain = AppDomain.CreateDomain("DataPlugDatabase", null, AppDomain.CurrentDomain.SetupInformation);
+            var runner = (DatabaseRunner)domain.CreateInstanceAndUnwrap(typeof(DatabaseRunner).Assembly.FullName, typeof(DatabaseRunner).FullName);
+            Assert.Equal("11.30.0.0 11.30 ", runner.CreateFromNothing(DataHelper.cst_DataPlugFileData, "ProductPackaging"));
+            // "Init": the step keeps the default Init, whose success result says so.
+            Assert.Equal("Init", runner.RunStep(typeof(_7_90_DataProductPackagingUpdate).FullName, "DROP TABLE ProductPackaging",
+                "CREATE TABLE ProductPackaging (ID int IDENTITY(1,1) NOT NULL PRIMARY KEY, AccountsID int NOT NULL, ProductID int NOT NULL, Quantity float NULL, Price float NOT NULL)",
+                "INSERT INTO ProductPackaging (AccountsID, ProductID, Quantity, Price) VALUES (1, 1, NULL, 9.5)",
+                "INSERT INTO ProductPackaging (AccountsID, ProductID, Quantity, Price) VALUES (1, 1, 6, 50)"));
+            Assert.Equal(new List<string> { "1", "6" }, runner.Select("SELECT CAST(CAST(Quantity AS int) AS nvarchar) FROM ProductPackaging ORDER BY ID"));
+        }
     }
 
     /// <summary>In the test's domain: the program's exe as entry assembly, its local database in a temp folder.</summary>

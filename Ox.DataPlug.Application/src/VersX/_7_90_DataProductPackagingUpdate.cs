@@ -31,6 +31,7 @@ namespace Ox.DataPlug.Application.VersX
                                                         INNER JOIN sys.columns c ON dc.parent_object_id = c.object_id AND c.column_id = dc.parent_column_id
                                                         where t.name = 'ProductPackaging' AND c.name = 'Quantity'";
 		private const string cst_AlterAddConstraint = @"ALTER TABLE [ProductPackaging] ADD CONSTRAINT DEFAULTQTYVALUE DEFAULT 1 FOR QUANTITY";
+		private const string cst_UpdateNullQuantity = @"UPDATE [ProductPackaging] SET [Quantity] = @Quantity WHERE [Quantity] IS NULL";
 
 
 		#endregion constants
@@ -46,6 +47,13 @@ namespace Ox.DataPlug.Application.VersX
 		#region public overrides methods
 		public override IResult Execute(object sender, IOxDbVersXCallBackArgs args)
 		{
+			// Rows with no quantity take the default, 1, first: the NOT NULL change below fails
+			// while a row still holds NULL.
+			using (var commandNullQuantity = new ITCSQLCommande(cst_UpdateNullQuantity, CommandType.Text, ITCTypeRequete.Execute))
+			{
+				commandNullQuantity.AddParametre(args.ManagerDriver.NewDataParameter("Quantity", 1));
+				ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, commandNullQuantity);
+			}
 			// Two paths. One drops and sets the default through ALTER COLUMN syntax. The other
 			// looks up the default constraint by name, drops it, and adds DEFAULTQTYVALUE.
 			if (!DataHelper.IsLocalDB)
@@ -58,8 +66,7 @@ namespace Ox.DataPlug.Application.VersX
 					{
 						using (var command = new ITCSQLCommande(cst_AlterColQuantityInStock, CommandType.Text, ITCTypeRequete.Execute))
 						{
-							// Making Quantity NOT NULL fails in SQL Server while any row still
-							// holds NULL.
+							// No row holds NULL any more (see the UPDATE above).
 							if (ITCManagerDriver.ExecuteNonQuery(args.ManagerDriver, command) != 0)
 							{
 								using (var command2 = new ITCSQLCommande(cst_AlterColQuantityInStockSetDefault, CommandType.Text, ITCTypeRequete.Execute))
