@@ -12,6 +12,7 @@ using Ox.Sys.OxSecurity;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
+using Ox.Tests.OxServicesData;
 using Ox.WinApplicationServices.Scheduling;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
@@ -68,13 +69,24 @@ namespace Ox.Tests.WinApplicationServices
 
         /// <summary>
         /// The scheduled task's call (DownLoadOrdersTaskClient); gives back each result the task
-        /// would record, as "status:message", the summary last.
+        /// would record, as "status:message", the summary last. With a table named, the local
+        /// database has no such table while the task runs (a database failure).
         /// </summary>
-        public string[] DownloadOrders(bool forgedToken = false)
+        public string[] DownloadOrders(bool forgedToken = false, string tableAway = null)
         {
             SignIn(forgedToken);
-            using (DownloadingData download = new DownloadingData())
-                return download.DownloadOrders(null, null, true, true, false, false).Select(Text).ToArray();
+            if (tableAway != null)
+                DataPlugTestContext.Execute("ALTER TABLE " + tableAway + " RENAME TO " + tableAway + "Away");
+            try
+            {
+                using (DownloadingData download = new DownloadingData())
+                    return download.DownloadOrders(null, null, true, true, false, false).Select(Text).ToArray();
+            }
+            finally
+            {
+                if (tableAway != null)
+                    DataPlugTestContext.Execute("ALTER TABLE " + tableAway + "Away RENAME TO " + tableAway);
+            }
         }
 
         /// <summary>The scheduled task's call (DownLoadQuotationsTaskClient).</summary>

@@ -54,6 +54,14 @@ namespace Ox.Tests.WinApplicationServices
             // The refusal (AuthenticationStatusCode.Unauthorized) is no IsError: only the summary is left.
             Assert.StartsWith("200:", Assert.Single(results));
         }
+
+        [Fact]
+        public void LocalDatabaseFailingIsReportedAsAnError()
+        {
+            shop.PlaceOrder("buyer4306@example.com", "SKU-4306");
+            string[] results = shop.Session.DownloadOrders(tableAway: "Orders");
+            Assert.Contains(results, r => !r.StartsWith("200:") && r.Contains("no such table"));
+        }
     }
     /// <summary>
     /// Quotations placed on the shop stand-in, downloaded into the local database by Ox.WinApplicationServices's

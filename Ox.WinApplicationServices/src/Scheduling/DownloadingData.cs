@@ -25,6 +25,7 @@ using Ox.CommonApplicationServices.Helper;
 using Ox.ProxyApplicationServices.Services;
 using Ox.InternalConstants.Enum;
 using System.IO;
+using Ox.Sys.ModelException;
 namespace Ox.WinApplicationServices.Scheduling
 {
 		/// <summary>
@@ -481,6 +482,7 @@ namespace Ox.WinApplicationServices.Scheduling
 						}
 						catch (Exception ex)
 						{
+							out_result.Add(OxErrorHelper.GetResultError(SR.Error + ErreursUtils.FindInnerException(ex, OxErrorHelper.InternalTypeExection).Message, ex));
 						}
 						finally
 						{
