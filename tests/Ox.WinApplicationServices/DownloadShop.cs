@@ -6,14 +6,18 @@ using IxdeNia.Sys.ITCData.Data.Expression;
 using IxdeNia.Sys.Utils;
 using Ox.InternalConstants.Enum;
 using Ox.CommonApplicationServices;
+using Ox.CommonApplicationServices.Contracts;
 using Ox.CommonCRUDServices.Contracts;
 using Ox.CRUDServices.Helpers;
 using Ox.Sys.OxSecurity;
 using Ox.Sys.OxSecurity.OxPrincipal;
 using Ox.Sys.OxServices;
 using Ox.Sys.OxServices.Contracts;
+using Ox.ProxyApplicationServices.Services;
 using Ox.Tests.OxServicesData;
 using Ox.WinApplicationServices.Scheduling;
+using Ox.WinApplicationServices.Services;
+using Ox.WinApplicationServices.WinEntity;
 using Ox.WinCRUDServices;
 using Ox.WinCRUDServices.Services;
 using Xunit;
@@ -86,6 +90,38 @@ namespace Ox.Tests.WinApplicationServices
             {
                 if (tableAway != null)
                     DataPlugTestContext.Execute("ALTER TABLE " + tableAway + "Away RENAME TO " + tableAway);
+            }
+        }
+
+        /// <summary>A user of the shop, subscribed to its newsletters or not, sent as the program sends one.</summary>
+        public void AddShopUser(string email, bool subscribed)
+        {
+            SignIn();
+            using (var service = new ProxyUserApplicationService())
+            {
+                IUserEntity user = EntityFactories.UserFactory.NewUserEntity();
+                user.Email = email;
+                user.SubscribeToNewletters = subscribed;
+                using (IDataResult<int> added = service.UserImport(OxSecurityPrincipal.Principal.Identity, user))
+                    Assert.True(added.IsOk, added.ErrorDetails);
+            }
+        }
+
+        /// <summary>
+        /// The local user of that email as "RemoveFromNewsLetter/SubscribeToNewletters": the stored
+        /// column the customer list shows, then the flag of the customer's card (View).
+        /// </summary>
+        public string LocalUserNewsletter(string email)
+        {
+            SignIn();
+            IWSIdentity identity = OxSecurityPrincipal.Principal.Identity;
+            using (var users = new UserCRUDService())
+            using (var service = new UserApplicationService())
+            {
+                var row = (DataUser)users.Select(identity, new ITCEqualExpression("Email", email)).Single();
+                var user = new DataPlugUserEntity { Id = row.Id };
+                Assert.False(service.View(user, identity).IsError);
+                return row.RemoveFromNewsLetter + "/" + user.SubscribeToNewletters;
             }
         }
 

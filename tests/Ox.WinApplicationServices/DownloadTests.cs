@@ -56,6 +56,16 @@ namespace Ox.Tests.WinApplicationServices
         }
 
         [Fact]
+        public void BuyerSubscribedToTheNewslettersIsStoredAsSubscribed()
+        {
+            shop.Session.AddShopUser("buyer4305@example.com", true);
+            shop.PlaceOrder("buyer4305@example.com", "SKU-4305");
+            shop.Session.DownloadOrders();
+            // Not removed from the newsletter in the customer list, subscribed on the customer's card.
+            Assert.Equal("False/True", shop.Session.LocalUserNewsletter("buyer4305@example.com"));
+        }
+
+        [Fact]
         public void LocalDatabaseFailingIsReportedAsAnError()
         {
             shop.PlaceOrder("buyer4306@example.com", "SKU-4306");

@@ -77,7 +77,7 @@ namespace Ox.WinApplicationServices.Services
             User.Discount = dataUser.Discount;
             User.DiscountGridCode = dataUser.DiscountGridCode;
             User.DiscountCartItems = dataUser.DiscountCartItems;
-            User.SubscribeToNewletters = dataUser.RemoveFromNewsLetter;
+            User.SubscribeToNewletters = !dataUser.RemoveFromNewsLetter;
             User.SubscribeToSMSCampaign = dataUser.SubscribeToSMSMarketing;
             User.SalesRepCode = dataUser.SalesRepCode;
             User.ShippingAddress = dataUser.ShippingAddress;
@@ -299,7 +299,7 @@ namespace Ox.WinApplicationServices.Services
             if (!STRUtils.IsNullOrEmpty(User.DiscountGridCode))
                 dataUser.DiscountGridCode = User.DiscountGridCode;
             if (User.SubscribeToNewletters.HasValue)
-                dataUser.RemoveFromNewsLetter = User.SubscribeToNewletters.Value;
+                dataUser.RemoveFromNewsLetter = !User.SubscribeToNewletters.Value;
             if (User.SubscribeToSMSCampaign.HasValue)
                 dataUser.SubscribeToSMSMarketing = User.SubscribeToSMSCampaign.Value;
             if (!STRUtils.IsNullOrEmpty(User.SalesRepCode))
