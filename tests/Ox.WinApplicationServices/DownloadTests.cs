@@ -54,6 +54,24 @@ namespace Ox.Tests.WinApplicationServices
             // The refusal (AuthenticationStatusCode.Unauthorized) is no IsError: only the summary is left.
             Assert.StartsWith("200:", Assert.Single(results));
         }
+
+        [Fact]
+        public void BuyerSubscribedToTheNewslettersIsStoredAsSubscribed()
+        {
+            shop.Session.AddShopUser("buyer4305@example.com", true);
+            shop.PlaceOrder("buyer4305@example.com", "SKU-4305");
+            shop.Session.DownloadOrders();
+            // Not removed from the newsletter in the customer list, subscribed on the customer's card.
+            Assert.Equal("False/True", shop.Session.LocalUserNewsletter("buyer4305@example.com"));
+        }
+
+        [Fact]
+        public void LocalDatabaseFailingIsReportedAsAnError()
+        {
+            shop.PlaceOrder("buyer4306@example.com", "SKU-4306");
+            string[] results = shop.Session.DownloadOrders(tableAway: "Orders");
+            Assert.Contains(results, r => !r.StartsWith("200:") && r.Contains("no such table"));
+        }
     }
     /// <summary>
     /// Quotations placed on the shop stand-in, downloaded into the local database by Ox.WinApplicationServices's
