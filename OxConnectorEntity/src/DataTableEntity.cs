@@ -836,8 +836,8 @@ namespace OxConnectorEntity
 					cbresult.Dispose();
 				}
 			}
-			// Entity-level validation runs only when the row has no error so far, and its error
-			// state overwrites IsError at 782.
+			// Entity-level validation runs only when the row has no error so far; its error marks
+			// the row, and a warning from the callbacks stays when it passes.
 			if (!result.IsError && DescriptionEntity.CanValidate && DescriptionEntity.Validator.CanValidate(DescriptionEntity.Infos))
 			{
 				IResult validResult = DescriptionEntity.Validator.Validate(DescriptionEntity.Infos, entity);
@@ -845,7 +845,8 @@ namespace OxConnectorEntity
 					result.AppendLine(validResult.ErrorDetails);
 				else
 					result.AppendLine(RowNumber(idxRow, row) + validResult.ErrorDetails);
-				result.IsError = validResult.IsError;
+				if (validResult.IsError)
+					result.IsError = true;
 				if (result.IsError)
 					row.RowError = result.ErrorDetails;
 			}

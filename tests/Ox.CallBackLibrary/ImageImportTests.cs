@@ -103,14 +103,10 @@ namespace Ox.Tests.CallBackLibrary
                 schema.Add(new OxItemImageCallBack(true, true, "BigImgFileName", null, null, null, null, false, false));
                 schema.SaveAs(schemaFile);
             }
+            // The file imported with its saved format, as Main.ExcelImportItems does: the results it lists.
             using (ISchemaEntity schema = ConnectorHelper.LoadSchema<IExcelConnector>(schemaFile))
-            using (var connector = (IExcelConnector)ExcelConnectorHelper.GetExcelConnector((SettingConnectorExcel)schema.Setting, file, string.Empty))
-            {
-                // The file's row as ImportProductHelper.Import reads it.
-                DataTableEntity rows = connector.GetDataTableEntity<DataPlugProductEntity>(schema, 1, connector.Count, LoadMappingOption.Update);
-                rows.StartIndexRow = 2;
-                return rows.RowsToEntities<DataPlugProductEntity>().Single().ErrorDetails;
-            }
+            using (var helper = new ImportProductHelper())
+                return string.Join("\n", helper.Import(null, schema, file, null, false).Select(r => r.ErrorDetails));
         }
     }
 }
