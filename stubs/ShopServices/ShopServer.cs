@@ -219,7 +219,9 @@ namespace ShopServices
             DeleteOf("ProductDeleteAllUpSellItems", "upSell", "Item", Id);
             DeleteOf("ProductDeleteAllRelatedItemOf", "crossSell", "RelatedItem", Id);
             DeleteOf("ProductDeleteAllLowerEndItems", "upSell", "RelatedItem", Id);
-            DeleteOf("ProductDeleteLinkedItem", "linked", null, Id);
+            // One link: the stored row whose product and linked product are the request's.
+            Func<XElement, string, string> linkRef = (e, n) => ProductRef(e.Elements().FirstOrDefault(c => c.Name.LocalName == n));
+            methods["ProductDeleteLinkedItem"] = d => Id(store.Remove("linked", (id, row) => linkRef(row, "Item") == linkRef(d[0], "Item") && linkRef(row, "LinkedItem") == linkRef(d[0], "LinkedItem")));
             DeleteOf("ProductDeletePackaging", "packaging", null, Int);
             DeleteOf("ProductDeleteUserPackagingPrices", "userPackagingPrices", null, Int);
 
