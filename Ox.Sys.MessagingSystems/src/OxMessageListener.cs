@@ -138,6 +138,10 @@ namespace Ox.Sys.MessagingSystems
                 switch (this.state)
                 {
                     case OxStateListener.Connected:
+                        // The connect thread says Connected before it starts the read thread:
+                        // it ends first, so the read thread below is the one it started.
+                        if (this.PipeConnectThread.IsAlive && Thread.CurrentThread != this.PipeConnectThread)
+                            this.PipeConnectThread.Join();
                         if (this.readThread.IsAlive)
                         {
                             if (forceDisconnect)
